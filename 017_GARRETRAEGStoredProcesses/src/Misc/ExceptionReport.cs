@@ -1,0 +1,28 @@
+namespace GARRETRA.EG.StoredProcesses.Misc 
+{
+    #region namespaces
+    using System.Windows.Forms;
+
+    using GARRETRA.EG.Controls;
+    using GARRETRA.EG.StoredProcesses.UI.Data_Provider;
+    using GARRETRA.EG.Shared.Utilities;
+    using GARRETRA.EG.StoredProcesses.Misc;
+    #endregion
+
+    internal enum EExceptionType
+    {
+        Normal,
+        UserCancel,
+        Warning,
+        FeatureNotSupported,
+        Error
+    };
+
+    internal enum ELineStatus
+    {
+        Normal,
+        Changed,
+        Added,
+        Deleted
+    };
+}
