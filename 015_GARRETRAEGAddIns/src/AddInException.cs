@@ -1,6 +1,6 @@
 using System;
 
-namespace GARRETRA.EG.AddIns
+namespace GARRETRA.Shared.AddIns
 {
 
 	/// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace GARRETRA.EG.AddIns
+namespace GARRETRA.Shared.AddIns
 {
 	/// <remarks>This class implements the <see cref="ISASTaskAddIn">ISASTaskAddIn</see> interface definition.
 	/// Sample Add-In source that is intended to be overwritten with you Add-In Source.</remarks>

@@ -1,6 +1,6 @@
 using System;
 
-namespace GARRETRA.EG.AddIns
+namespace GARRETRA.Shared.AddIns
 {
 	// Data Access
 	/// <summary>
@@ -23,7 +23,9 @@ namespace GARRETRA.EG.AddIns
 		/// <summary>
 		/// The kind of output data is unknown.
 		/// </summary>
-		Unknown
+		Unknown,
+		/// <summary>A libref-based data set.</summary>
+		otnLIBRARY = Libref
 	} // OutputData 
 
 	/// <summary>
@@ -248,7 +250,13 @@ namespace GARRETRA.EG.AddIns
 		/// <summary>A color value.</summary>
 		Color,
 		/// <summary>A date value.</summary>
-		Date
+		Date,
+		/// <summary>A time value.</summary>
+		Time,
+		/// <summary>A date and time value.</summary>
+		DateTime,
+		/// <summary>The type is not defined.</summary>
+		Undefined = Unsupported
 
 	} //StoredProcessParameterTypes
 
@@ -283,7 +291,11 @@ namespace GARRETRA.EG.AddIns
 		/// <summary>
 		/// Value list is defined, which identifies the set of accepted values for a given parameter.
 		/// </summary>
-		ListOfValues
+		ListOfValues,
+		/// <summary>Floating point number range.</summary>
+		FloatRange = FloatingPointRange,
+		/// <summary>Value list.</summary>
+		List = ListOfValues
 	} // StoredProcessParameterConstraints
 
 	/// <summary>
@@ -301,4 +313,19 @@ namespace GARRETRA.EG.AddIns
 		/// </summary>
 		OK
 	} // StoredProcessDialogResult
+
+	/// <summary>
+	/// The views that a task offers to the host.
+	/// </summary>
+	public enum ViewType
+	{
+		/// <summary>The task's own dialog of panels.</summary>
+		Task = 0,
+		/// <summary>Spellings of the task's dialog used by older tasks.</summary>
+		FullPanels = Task, CodeView = Task, CODER = Task, DataCode = Task, ITEM_STORE_VIEW = Task,
+		/// <summary>A wizard of pages.</summary>
+		Wizard = 1,
+		/// <summary>Spellings of the wizard used by older tasks.</summary>
+		WizardView = Wizard, DESIGNER = Wizard, RESULTS_VIEW = Wizard
+	} // ViewType
 }

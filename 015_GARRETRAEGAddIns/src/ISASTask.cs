@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace GARRETRA.EG.AddIns
+namespace GARRETRA.Shared.AddIns
 {
 	/// <summary>
 	/// Implemented on the task object; supplies the task's code, state, label and output data.

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace GARRETRA.EG.AddIns
+namespace GARRETRA.Shared.AddIns
 {
 	/// <summary>
 	/// Implemented on Add-In Model object.
@@ -45,4 +45,4 @@ namespace GARRETRA.EG.AddIns
 		void							Disconnect();
 		#endregion
 	}  // ISASTaskAddin
-} // namespace GARRETRA.EG.AddIns
+} // namespace GARRETRA.Shared.AddIns

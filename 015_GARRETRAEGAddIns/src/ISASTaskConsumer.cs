@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-namespace GARRETRA.EG.AddIns
+namespace GARRETRA.Shared.AddIns
 {
 	/// <summary>
 	/// GARRETRA EG execution and design tool. Consumes Add-Ins. Uses the ISASTask and ISASTaskAddin interfaces.
@@ -46,4 +46,14 @@ namespace GARRETRA.EG.AddIns
 		/// </summary>
 		ISASTaskData					FilerefData(string Server, string Source);
 	} // ISASTaskConsumer
-} // GARRETRA.EG.AddIns
+	/// <summary>
+	/// The second version of the host's interface: web service proxies and the forecast project.
+	/// </summary>
+	public interface ISASTaskConsumer2 : ISASTaskConsumer
+	{
+		/// <summary>A proxy of the web service whose type is named, and its session key.</summary>
+		object							GetWebServiceProxy(string TypeName, out string SessionKey);
+		/// <summary>The name of the forecast project that the host has open, or null.</summary>
+		string							ForecastProjectName {get; }
+	}
+} // GARRETRA.Shared.AddIns

@@ -1,4 +1,4 @@
-namespace GARRETRA.EG.AddIns
+namespace GARRETRA.Shared.AddIns
 {
     public interface ISASTaskDataSink
     {

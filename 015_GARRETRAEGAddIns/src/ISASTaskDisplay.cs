@@ -1,4 +1,4 @@
-namespace GARRETRA.EG.AddIns
+namespace GARRETRA.Shared.AddIns
 {	
 	/// <summary>
 	/// Provides properties of the managed task's dialog which are of interest when designing add-in tasks.

@@ -1,4 +1,4 @@
-namespace GARRETRA.EG.AddIns
+namespace GARRETRA.Shared.AddIns
 {
 	/// <summary>
 	/// An exposed interface to access properties of the managed stored process parameters.

@@ -1,4 +1,4 @@
-namespace GARRETRA.EG.AddIns
+namespace GARRETRA.Shared.AddIns
 {
 	/// <summary>
 	/// Interface for managing batch submission from EG at the consumer level

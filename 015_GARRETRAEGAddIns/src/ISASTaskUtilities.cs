@@ -1,4 +1,4 @@
-namespace GARRETRA.EG.AddIns
+namespace GARRETRA.Shared.AddIns
 {
 	/// <summary>
 	/// Utility services provided by the consumer.

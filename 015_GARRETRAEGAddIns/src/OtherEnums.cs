@@ -1,4 +1,4 @@
-namespace GARRETRA.EG.AddIns
+namespace GARRETRA.Shared.AddIns
 {
 	/// <summary>
 	/// Returns the type of the vendor-specific data source associated with an add-in.
