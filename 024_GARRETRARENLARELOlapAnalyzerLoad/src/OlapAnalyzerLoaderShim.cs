@@ -8,7 +8,6 @@ using System.Runtime.InteropServices;
 using System.Reflection;
 
 using GARRETRA.RENLAREL.OlapAnalyzer.LoaderShim;
-using GARRETRA.RENLAREL.OlapAnalyzer.LoaderShim.OlapAnalyzer2;
 
 using GARRETRA.RENLAREL.Viewer;
 
