@@ -24,7 +24,7 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
 {
 	internal partial class ParameterEditor : System.Windows.Forms.Form
 	{
-        public enum EDialogType { NewParameters = 0, EditParameter = 1 };
+        public enum EDialogType { NewParameters = 0, EditParameter = 1, Editor = NewParameters };
         
         /// <summary>
         /// Selects the parsing rule and the comparison that validateTextBox applies. The Float

@@ -276,13 +276,15 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
             resources.ApplyResources(this.constraintValueList, "constraintValueList");
             this.constraintValueList.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.constraintValueList.Name = "constraintValueList";
+            this.constraintValueList.DataSource = this.enumeratedDataSet1.EnumeratedData;
+            this.constraintValueList.DisplayMember = "value";
             this.constraintValueList.SelectedIndexChanged += new System.EventHandler(this.constraintValueList_SelectedIndexChanged);
             // 
             // ckbxUseDefaultValue
             // 
             resources.ApplyResources(this.ckbxUseDefaultValue, "ckbxUseDefaultValue");
             this.ckbxUseDefaultValue.Name = "ckbxUseDefaultValue";
-            this.ckbxUseDefaultValue.CheckedChanged += new System.EventHandler(this.cbxUseDefaultValue_CheckedChanged);
+            this.ckbxUseDefaultValue.CheckedChanged += new System.EventHandler(this.ckbxUseDefaultValue_CheckedChanged);
             // 
             // clrColorSelector
             // 
@@ -291,7 +293,7 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
             this.clrColorSelector.SelectedColor = System.Drawing.Color.White;
             this.clrColorSelector.SelectedIndex = 0;
             this.clrColorSelector.TextColorPopup = System.Drawing.SystemColors.Window;
-            this.clrColorSelector.ColorChanged += new GARRETRA.SharedUI.Controls.GARRETRAColorSelector.ColorChangeHandler(this.clrColorSelector_ColorChanged);
+            this.clrColorSelector.ColorChanged += new GARRETRA.SharedUI.Controls.GARRETRAColorSelector.ColorChangeHandler(this.clrColorSelector_ColorSelected);
             // 
             // cbxBoolean
             // 
@@ -480,6 +482,7 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
             // 
             resources.ApplyResources(this.enumeratedValuesGrid, "enumeratedValuesGrid");
             this.enumeratedValuesGrid.DataMember = "";
+            this.enumeratedValuesGrid.DataSource = this.enumeratedDataSet1.EnumeratedData;
             this.enumeratedValuesGrid.HeaderForeColor = System.Drawing.SystemColors.ControlText;
             this.enumeratedValuesGrid.Name = "enumeratedValuesGrid";
             this.enumeratedValuesGrid.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {

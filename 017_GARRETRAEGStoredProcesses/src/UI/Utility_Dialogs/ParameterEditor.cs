@@ -14,7 +14,6 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
 {
 	internal partial class ParameterEditor : System.Windows.Forms.Form
 	{
-		enum EDialogType { NewParameters, EditParameter };
 		private EDialogType m_dialogType;
 
 		private Hashtable m_parametersHashtable;
