@@ -168,6 +168,27 @@ namespace GARRETRA.EG.Controls
 		private System.Windows.Forms.Timer scrollTimer;
 		#endregion
 
+		public GraphicView()
+		{
+			// Set before InitializeComponent, which reads GridOffset; the page size must not be
+			// empty for ResizeSurfaceBounds.
+			m_Zoom = 1.0f;
+			m_GridSize = 20.0f;
+			m_GridLineWidth = 1;
+			m_GridColor = Color.Gainsboro;
+			m_MarginLineWidth = 1;
+			m_MarginColor = Color.DarkGray;
+			m_NonPrintingAreaColor = SystemColors.ControlDark;
+			m_PageSize = new Rectangle(0, 0, 850, 1100);
+			mOffset = 20;
+			m_AutoArrangeOffsetX = 40;
+			m_AutoArrangeOffsetY = 40;
+			m_DrawingObjects = new GraphicObjectCollection();
+			m_SelectionObjects = new GraphicObjectCollection();
+			mArrow = new ArrowGraphic();
+			InitializeComponent();
+		}
+
 		protected override void Dispose( bool disposing )
 		{
 			if( disposing )
@@ -419,6 +440,133 @@ namespace GARRETRA.EG.Controls
 					break;
 			}
 			base.OnKeyDown(e);
+		}
+
+		/// <summary>
+		/// A press on empty surface clears the selection and starts a band, on a handle of the
+		/// selected object a resize, on a shape's right edge a connection, and elsewhere on an
+		/// object selects it and starts a move when AllowDragging is set. A double click activates
+		/// the selected object; with AllowMouseClickEdit a later click on its label renames it.
+		/// </summary>
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			base.OnMouseDown(e);
+			if (Busy || e.Button != MouseButtons.Left || DrawingObjects == null)
+				return;
+
+			EndEdit(false);
+			if (!Focused)
+				Focus();
+
+			Point pt = CC2GOC(e.X, e.Y);
+			prevMousePT = new Point(e.X, e.Y);
+			selectedPT = pt;
+
+			bool onConnect = false;
+			GraphicObject graphic = DrawingObjects.FindObjectAtPoint(pt, ref onConnect);
+
+			if (graphic == null)
+			{
+				RaiseSelectGraphicEvent(null);
+				m_SelectionObjects.Clear();
+				selectionRect = new Rectangle(e.X - ScrollPosition.X, e.Y - ScrollPosition.Y, 0, 0);
+				selectionDragging = true;
+			}
+			else if (graphic.Selected && graphic.Nodes && graphic.HitNode(pt) && graphic.NodeAt(pt) != NodeType.None)
+			{
+				m_ResizingObject = graphic;
+				selectionNode = graphic.NodeAt(pt);
+				resizing = true;
+			}
+			else if (onConnect)
+			{
+				m_ConnectObject = graphic;
+				m_SelectionObjects.Clear();
+				selectionRect = new Rectangle(e.X - ScrollPosition.X, e.Y - ScrollPosition.Y, 0, 0);
+				selectionDragging = true;
+				connectionDragging = true;
+			}
+			else
+			{
+				DateTime lastClick = m_LastClickDateTime;
+				m_LastClickDateTime = DateTime.Now;
+				if (graphic == m_SelectedObject && e.Clicks > 1)
+				{
+					OnUpdate(new UpdateEventArgs(UpdateType.GraphicActivate, graphic, new Point(0, 0), 0));
+					return;
+				}
+				if (graphic == m_SelectedObject && AllowMouseClickEdit && graphic.Label != null && graphic.Label.HitTest(pt) &&
+					(m_LastClickDateTime - lastClick).TotalMilliseconds > SystemInformation.DoubleClickTime)
+				{
+					BeginEdit();
+					return;
+				}
+
+				// A press on an object of a multiple selection keeps the others, so they move
+				// together.
+				if (graphic.Selected)
+					SelectObject(graphic, false);
+				else
+					RaiseSelectGraphicEvent(graphic);
+
+				dragOffset = new Point(graphic.X - pt.X, graphic.Y - pt.Y);
+				dragging = AllowDragging;
+			}
+			Invalidate();
+		}
+
+		/// <summary>
+		/// Ends what the press started: a connection is made when it ends on another shape that
+		/// CanConnect accepts, a band leaves its objects selected, and moved objects snap to the
+		/// grid.
+		/// </summary>
+		protected override void OnMouseUp(MouseEventArgs e)
+		{
+			EndScroll();
+			if (connectionDragging)
+			{
+				// Undo the highlight of the shapes the arrow tip passed over.
+				foreach (GraphicObject g in m_SelectionObjects)
+					g.Selected = !g.Selected;
+
+				GraphicObject target = DrawingObjects.FindObjectAtPoint(CC2GOC(e.X, e.Y));
+				if (!(target is ArrowGraphic) && CanConnect(m_ConnectObject, target))
+					OnConnect(m_ConnectObject, target);
+			}
+			else if (selectionDragging)
+			{
+				if (m_SelectedObject == null || !m_SelectedObject.Selected)
+				{
+					ArrayList selected = SelectedObjects;
+					m_SelectedObject = selected.Count > 0 ? (GraphicObject)selected[0] : null;
+					if (m_SelectedObject != null)
+						m_SelectedObject.Focus = Focused;
+				}
+			}
+			else if (dragging)
+			{
+				foreach (GraphicObject g in m_DrawingObjects)
+				{
+					Point snapped = SNAP2GRID(g.GetPosition());
+					if (g.Selected && snapped != g.GetPosition())
+					{
+						g.SetPosition(snapped);
+						OnUpdate(new UpdateEventArgs(UpdateType.GraphicMoved, g, snapped, 0.0f));
+					}
+				}
+			}
+
+			m_SelectionObjects.Clear();
+			selectionDragging = false;
+			connectionDragging = false;
+			dragging = false;
+			resizing = false;
+			Capture = false;
+
+			ResizeSurfaceBounds();
+			AdjustScrollBars();
+			Invalidate();
+			base.OnMouseUp(e);
 		}
 
 		protected override void OnMouseMove(MouseEventArgs e)

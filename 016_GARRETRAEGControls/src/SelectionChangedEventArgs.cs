@@ -1,0 +1,11 @@
+using System;
+
+namespace GARRETRA.EG.Controls
+{
+	/// <summary>
+	/// Arguments of GraphicView.SelectionChangedEventHandler.
+	/// </summary>
+	public class SelectionChangedEventArgs : EventArgs
+	{
+	}
+}
