@@ -1197,6 +1197,8 @@ namespace GARRETRA.EG.Controls
 				selectionRect.Height = ptClient.Y - ScrollPos.Y - selectionRect.Y;
 
 				Rectangle deZoomed = DeZoomRectangle(selectionRect);
+				// Surface units, as CC2GOC gives them: the margin is taken off too.
+				if (m_ShowMargins) deZoomed.Offset(-mOffset, -mOffset);
 
 				if (connectionDragging)
 				{

@@ -171,18 +171,35 @@ namespace GARRETRA.EG.Controls.Tests
 			Assert.Equal(expectConnect, onConnect);
 		}
 
+		// Points in surface units; with margins shown the surface sits 20 px further right and
+		// down on screen. The band selects what it touches, dragged either way.
+		[Theory]
+		[InlineData(false, 40, 60, 80, 230, "ac")]
+		[InlineData(false, 120, 260, 40, 60, "ac")]
+		[InlineData(true, 40, 60, 80, 230, "ac")]
+		[InlineData(true, 30, 60, 55, 230, "")]
+		[InlineData(false, 250, 60, 300, 100, "b")]
+		public void BandSelectsTouchedShapes(bool margins, int x1, int y1, int x2, int y2, string expected)
+		{
+			TaskGraphic a, b, c;
+			TestView view = MakeView(out a, out b, out c);
+			view.ShowMargins = margins;
+			int m = margins ? 20 : 0;
+			view.Drag(x1 + m, y1 + m, x2 + m, y2 + m);
+			string selected = (a.Selected ? "a" : "") + (b.Selected ? "b" : "") + (c.Selected ? "c" : "");
+			Assert.Equal(expected, selected);
+		}
+
 		[Fact]
-		public void BandSelectsTouchedShapesAndTheyMoveTogether()
+		public void PressOnSelectedShapeMovesTheSelectionTogether()
 		{
 			TaskGraphic a, b, c;
 			TestView view = MakeView(out a, out b, out c);
 			view.Drag(40, 60, 80, 230);
-			Assert.True(a.Selected && c.Selected);
-			Assert.False(b.Selected);
-
 			view.Drag(70, 90, 80, 110);
 			Assert.Equal(new Point(70, 100), a.GetPosition());
 			Assert.Equal(new Point(70, 220), c.GetPosition());
+			Assert.False(b.Selected);
 
 			view.Press(400, 350);
 			view.Release(400, 350);
