@@ -4,8 +4,6 @@ namespace GARRETRA.EG.StoredProcesses.Misc
     using System.Windows.Forms;
 
     using GARRETRA.EG.Controls;
-    using GARRETRA.EG.StoredProcesses.UI.Data_Provider;
-    using GARRETRA.EG.Shared.Utilities;
     using GARRETRA.EG.StoredProcesses.Misc;
     #endregion
 

@@ -7,7 +7,6 @@ using System.ComponentModel ;
 using System.Windows.Forms ;
 using System.Data ;
 
-using GARRETRA.EG.StoredProcesses.Misc.Utilities ;
 using GARRETRA.Shared.AddIns;
 using GARRETRA.SharedImages;
 

@@ -1,4 +1,4 @@
-using GARRETRA.BI.StoredProcess.Validate;
+using static GARRETRA.BI.StoredProcess.Validate;
 using GARRETRA.EG.StoredProcesses.Misc;
 using GARRETRA.EG.StoredProcessIntrNetCommon;
 using GARRETRA.SharedUI;

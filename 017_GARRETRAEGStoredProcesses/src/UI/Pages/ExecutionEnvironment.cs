@@ -9,7 +9,7 @@ namespace GARRETRA.EG.StoredProcesses.UI.Pages
     using GARRETRA.EG.StoredProcesses.UI;
     using GARRETRA.EG.StoredProcesses.Misc;
     using GARRETRA.BI.StoredProcess.Metadata;
-    using GARRETRA.BI.StoredProcess.Validate;
+    using static GARRETRA.BI.StoredProcess.Validate;
     using GARRETRA.EG.Utilities;
     using GARRETRA.Shared.AddIns;
     using GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs;

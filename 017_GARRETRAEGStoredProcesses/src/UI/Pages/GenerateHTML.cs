@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using GARRETRA.EG.StoredProcesses.Misc;
 using GARRETRA.EG.StoredProcessIntrNetCommon;
-using GARRETRA.BI.StoredProcess.Validate;
+using static GARRETRA.BI.StoredProcess.Validate;
 using GARRETRA.SharedUI;
 
 namespace GARRETRA.EG.StoredProcesses.UI.Pages

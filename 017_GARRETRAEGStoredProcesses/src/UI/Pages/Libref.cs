@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using GARRETRA.EG.StoredProcessIntrNetCommon;
 using GARRETRA.EG.StoredProcesses.Misc;
-using GARRETRA.BI.StoredProcess.Validate;
+using static GARRETRA.BI.StoredProcess.Validate;
 
 namespace GARRETRA.EG.StoredProcesses.UI.Pages
 {

@@ -7,7 +7,7 @@ using GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs ;
 using GARRETRA.BI.StoredProcess.Metadata;
 using GARRETRA.EG.StoredProcesses.UI.Pages;
 using GARRETRA.EG.StoredProcessIntrNetCommon;
-using GARRETRA.BI.StoredProcess.Validate;
+using static GARRETRA.BI.StoredProcess.Validate;
 using GARRETRA.BI.StoredProcess.BaseClasses;
 using GARRETRA.BI.StoredProcess.SupportClasses;
 using GARRETRA.BI.StoredProcess.Inputs;

@@ -13,7 +13,7 @@ using GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs;
 using Syncfusion.Windows.Forms.Tools.XPMenus;
 using GARRETRA.Shared;
 using GARRETRA.BI.StoredProcess.Metadata;
-using GARRETRA.BI.StoredProcess.Validate;
+using static GARRETRA.BI.StoredProcess.Validate;
 using GARRETRA.BI.StoredProcess.DesignTime;
 using GARRETRA.EG.DataAccess.OpenDialogs;
 

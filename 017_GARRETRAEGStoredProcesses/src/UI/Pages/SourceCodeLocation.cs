@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using GARRETRA.EG.SharedUI.Controls;
 using GARRETRA.SharedUI;
 using GARRETRA.EG.StoredProcesses.Misc;
 using GARRETRA.EG.Utilities;

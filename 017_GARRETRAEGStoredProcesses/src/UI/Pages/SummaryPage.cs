@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using GARRETRA.EG.StoredProcessIntrNetCommon;
 using GARRETRA.EG.StoredProcesses.API;
 using GARRETRA.BI.StoredProcess.Parameters.DesignTime;
-using GARRETRA.BI.StoredProcess.Validate;
+using static GARRETRA.BI.StoredProcess.Validate;
 using GARRETRA.BI.StoredProcess.BaseClasses;
 using System.Text;
 using GARRETRA.BI.StoredProcess.Metadata;

@@ -3,13 +3,11 @@ using System.ComponentModel;
 using System.Text;
 
 using GARRETRA.EG.StoredProcessIntrNetCommon;
-using GARRETRA.BI.StoredProcess.Validate;
+using static GARRETRA.BI.StoredProcess.Validate;
 
 using GARRETRA.EG.StoredProcesses.API;
-using GARRETRA.EG.StoredProcesses.IntrNet.Common.UI;
 using GARRETRA.EG.IntrNet.API;
 
-using GARRETRA.EG.StoredProcesses.UI.Resources;
 
 namespace GARRETRA.EG.StoredProcesses.UI.Pages
 {

@@ -13,19 +13,14 @@ using GARRETRA.SharedUI;
 using GARRETRA.SharedUI.Controls;
 using GARRETRA.SharedUI.Panels;
 
-using GARRETRA.BI.StoredProcess.Metadata.Generated;
 using GARRETRA.BI.StoredProcess.BaseClasses;
 
 using GARRETRA.BI.StoredProcess.DesignTime;
 
-using GARRETRA.BI.StoredProcess.Parameter;
-using GARRETRA.BI.StoredProcess.Validate;
+using static GARRETRA.BI.StoredProcess.Validate;
 
 
-using GARRETRA.EG.StoredProcesses.UI.Pages.IntrNet;
-using GARRETRA.EG.StoredProcessIntrNetCommon.Utility;
 using GARRETRA.EG.StoredProcessIntrNetCommon;
-using sasspl;
 
 namespace GARRETRA.EG.StoredProcesses.UI.PropertySheets
 {

@@ -13,21 +13,15 @@ using System.IO;
 using Microsoft.Win32;
 
 using GARRETRA.Shared.AddIns;
-using GARRETRA.Shared.Exceptions;
 
 using GARRETRA.EG.StoredProcesses.Misc;
-using GARRETRA.EG.StoredProcesses.Misc.Wizard2;
 using GARRETRA.EG.StoredProcesses.UI.NotificationDialogs;
-using GARRETRA.EG.StoredProcesses.UI.BrowseDialogs;
-using GARRETRA.EG.StoredProcesses.UI.Dialogs;
 
 using GARRETRA.EG.SDS.Dialogs;
 
 using GARRETRA.SharedUI;
 using GARRETRA.SharedUI.Controls;
-using GARRETRA.SharedUI.ImageUtilities;
 
-using GARRETRA.Shared.MetadataTypes;
 
 using GARRETRA.BI.StoredProcess;
 using GARRETRA.BI.StoredProcess.Parameters;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using log4net;
 using GARRETRA.BI.StoredProcess.Parameters;
 using GARRETRA.BI.StoredProcess.Parameters.DesignTime;
-using GARRETRA.EG.Logging;
 using GARRETRA.EG.StoredProcessIntrNetCommon;
 using GARRETRA.EG.StoredProcesses.UI.NotificationDialogs;
 using GARRETRA.Shared.AddIns;

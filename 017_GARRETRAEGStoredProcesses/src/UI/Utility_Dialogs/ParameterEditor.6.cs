@@ -5,19 +5,14 @@ using System.Text;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using GARRETRA.BI.StoredProcess.Execution;
 using GARRETRA.BI.StoredProcess.Parameters;
 using GARRETRA.BI.StoredProcess.Parameters.DesignTime;
 
 using GARRETRA.Shared.AddIns;
 
-using GARRETRA.Shared.Base;
-using GARRETRA.Shared.UI.Controls;
-using GARRETRA.Shared.UI.Dialogs;
 
 using GARRETRA.EG;
 using GARRETRA.EG.Controls;
-using GARRETRA.EG.MetadataObject.Model;
 using GARRETRA.EG.StoredProcesses.Misc;
 
 namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs

@@ -21,7 +21,7 @@ using GARRETRA.EG.StoredProcesses.UI.NotificationDialogs;
 using GARRETRA.EG.StoredProcesses.UI;
 using GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs;
 using GARRETRA.BI.StoredProcess;
-using GARRETRA.BI.StoredProcess.Validate;
+using static GARRETRA.BI.StoredProcess.Validate;
 using GARRETRA.BI.StoredProcess.Metadata;
 using GARRETRA.EG.StoredProcesses.UI.Pages;
 

@@ -1,0 +1,37 @@
+using System;
+
+using GARRETRA.SharedUI;
+using GARRETRA.EG.StoredProcesses.Misc;
+
+namespace GARRETRA.EG.StoredProcesses.UI.NotificationDialogs
+{
+	/// <summary>
+	/// The stored process manager's error dialog: the shared error dialog, opened either with a
+	/// caption, a message and details, or with one of the manager's own exceptions, whose caption,
+	/// message, details, kind and inner exception it shows.
+	/// </summary>
+	internal class ErrorDialog : UtilErrorDialog
+	{
+		internal ErrorDialog(string caption, string message, string details)
+			: this(caption, message, details, EButtons.OK, null)
+		{
+		}
+
+		internal ErrorDialog(string caption, string message, string details, EButtons buttons)
+			: this(caption, message, details, buttons, null)
+		{
+		}
+
+		internal ErrorDialog(string caption, string message, string details, EButtons buttons, Exception exception)
+			: base(caption, message, details, buttons, false, false, exception, GARRETRA.SharedUI.EExceptionType.Error)
+		{
+		}
+
+		internal ErrorDialog(ApplicationGenericException exception)
+			: base(exception.Caption, exception.Message, exception.Details, EButtons.OK, false, false, exception.InnerException,
+				exception.ExceptionType == GARRETRA.EG.StoredProcesses.Misc.EExceptionType.Warning
+					? GARRETRA.SharedUI.EExceptionType.Warning : GARRETRA.SharedUI.EExceptionType.Error)
+		{
+		}
+	}
+}
