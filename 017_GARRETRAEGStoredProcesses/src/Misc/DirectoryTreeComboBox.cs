@@ -26,6 +26,14 @@ namespace GARRETRA.EG.StoredProcesses.Misc
          InitializeComponent();
       }
 
+      /// <summary>
+      /// A tree whose folders the list can be loaded from, and whether it has been. The parameter
+      /// editor fills the list itself and leaves both unset.
+      /// </summary>
+      public TreeView TreeView { get; set; }
+
+      public bool TreeViewLoaded { get; set; }
+
       private void InitializeComponent()
       {
          this.components = new System.ComponentModel.Container();

@@ -19,7 +19,6 @@ using GARRETRA.EG.SDS.Model;
 using GARRETRA.EG.StoredProcesses.API;
 using GARRETRA.EG.StoredProcesses.Misc;
 using GARRETRA.EG.StoredProcesses.UI;
-using GARRETRA.EG.StoredProcesses.UI.Misc;
 using GARRETRA.EG.StoredProcesses.UI.NotificationDialogs;
 using GARRETRA.EG.StoredProcesses.UI.PropertySheets;
 using GARRETRA.EG.StoredProcesses.UI.Wizards;
@@ -2188,7 +2187,7 @@ namespace GARRETRA.EG.StoredProcesses.UI
 					}
 
 					dialog.ShowDialog( );
-					e.Result = dialog.DialogResult;
+					e.Result = (Notification.EDialogResult)(int)dialog.DialogResult;
 				}
 			}
 			else

@@ -412,10 +412,10 @@ namespace GARRETRA.EG.StoredProcesses.UI.Pages
                 return;
             }
 
-            if (this.StoredProcessManager.GetNewItemsCallback != null)
+            if (StoredProcessManager.GetNewItemsCallback != null)
             {
                 string code = string.Empty;
-                DialogResult result = this.StoredProcessManager.GetNewItemsCallback(this, source, out code);
+                DialogResult result = StoredProcessManager.GetNewItemsCallback(this, source, out code);
                 if (result == DialogResult.OK)
                 {
                     garretraCodeEditor.Text = code;

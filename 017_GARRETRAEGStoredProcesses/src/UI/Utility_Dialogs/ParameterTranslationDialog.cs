@@ -3,7 +3,7 @@ using System.Collections.Specialized;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace GARRETRA.EG.StoredProcesses.UI.Misc
+namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
 {
 	/// <summary>
 	/// Lists what could not be carried over when the task's parameters became stored process
