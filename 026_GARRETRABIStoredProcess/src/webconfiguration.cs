@@ -28,7 +28,8 @@ namespace GARRETRA.BI.StoredProcess
         public enum TargetOption 
         { 
             IntrNet,
-            StoredProcess
+            StoredProcess,
+            StoredService = IntrNet
         }
 
         /// <summary>
@@ -38,7 +39,9 @@ namespace GARRETRA.BI.StoredProcess
         public enum HTTPMethodOption 
         { 
             Get,
-            Post
+            Post,
+            GET = Get,
+            POST = Post
         }
 
         /// <summary>

@@ -13,6 +13,7 @@ namespace GARRETRA.BI.StoredProcess.DesignTime
     using GARRETRA.BI.StoredProcess.SupportClasses;
 
     using cp = GARRETRA.BI.StoredProcess.DesignTime;
+    using ParameterInfo = GARRETRA.BI.StoredProcess.Parameters.DesignTime.ParameterInfo;
 
     /// <summary>
     /// Our StoredProcess object is the primary object for the Design Time

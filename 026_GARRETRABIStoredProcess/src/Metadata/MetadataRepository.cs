@@ -5,7 +5,6 @@ using GARRETRAObjectManager;
 using System.Resources;
 using System.Collections;
 using System.Reflection;
-using GARRETRA.BI.StoredProcess.Exceptions;
 
 namespace GARRETRA.BI.StoredProcess.Metadata
 {
@@ -1500,7 +1499,7 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 		{
 			if (m_serverDef != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_serverDef);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_serverDef)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_serverDef);
 				m_serverDef = null;
 			}
 
@@ -1510,14 +1509,14 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 				// object factory is released in every case.
 				if (!_keepOmiOpen)
 				{
-					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_omi);
+					if (System.Runtime.InteropServices.Marshal.IsComObject(m_omi)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_omi);
 					m_omi = null;
 				}
 			}
 
 			if (m_objFact != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_objFact);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_objFact)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_objFact);
 				m_objFact = null;
 			}
 		}

@@ -9,7 +9,7 @@ using System.Xml;
 // Additional namespaces
 using System.Runtime.InteropServices;
 
-using GARRETRA.Interop.GARRETRA;
+
 
 using GARRETRA.BI.StoredProcess.BaseClasses;
 using GARRETRA.BI.StoredProcess.Inputs;
@@ -2760,12 +2760,12 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 				do
 				{
 				}
-				while(Marshal.ReleaseComObject(w1) != 0);
+				while (Marshal.IsComObject(w1) && Marshal.ReleaseComObject(w1) != 0);
 				
 				do
 				{
 				}
-				while(Marshal.ReleaseComObject(stp) != 0);
+				while (Marshal.IsComObject(stp) && Marshal.ReleaseComObject(stp) != 0);
 			}
 			else if (logicalServer.ServerGUID.ToUpper()=="440196D4-90F0-11D0-9F41-00A024BB830C")
 			{
@@ -2826,13 +2826,13 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(fss) != 0);
+					while (Marshal.IsComObject(fss) && Marshal.ReleaseComObject(fss) != 0);
 				
 				if (ws != null)
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(ws) != 0);
+					while (Marshal.IsComObject(ws) && Marshal.ReleaseComObject(ws) != 0);
 			}
 		}
 
@@ -3038,13 +3038,13 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(fr) != 0);
+					while (Marshal.IsComObject(fr) && Marshal.ReleaseComObject(fr) != 0);
 				
 				if (ws != null)
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(ws) != 0);
+					while (Marshal.IsComObject(ws) && Marshal.ReleaseComObject(ws) != 0);
 			}
 
 		}
@@ -3245,13 +3245,13 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(fs) != 0);
+					while (Marshal.IsComObject(fs) && Marshal.ReleaseComObject(fs) != 0);
 				
 				if (ws!=null)
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(ws) != 0);
+					while (Marshal.IsComObject(ws) && Marshal.ReleaseComObject(ws) != 0);
 			}
 			return entries;
 		}
@@ -3318,13 +3318,13 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(fs) != 0);
+					while (Marshal.IsComObject(fs) && Marshal.ReleaseComObject(fs) != 0);
 				
 				if (ws!=null)
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(ws) != 0);
+					while (Marshal.IsComObject(ws) && Marshal.ReleaseComObject(ws) != 0);
 			}
 		}
 
@@ -3355,13 +3355,13 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(fs) != 0);
+					while (Marshal.IsComObject(fs) && Marshal.ReleaseComObject(fs) != 0);
 				
 				if (ws!=null)
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(ws) != 0);
+					while (Marshal.IsComObject(ws) && Marshal.ReleaseComObject(ws) != 0);
 			}
 		}
 
@@ -3392,13 +3392,13 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(fs) != 0);
+					while (Marshal.IsComObject(fs) && Marshal.ReleaseComObject(fs) != 0);
 				
 				if (ws!=null)
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(ws) != 0);
+					while (Marshal.IsComObject(ws) && Marshal.ReleaseComObject(ws) != 0);
 			}
 		}
 

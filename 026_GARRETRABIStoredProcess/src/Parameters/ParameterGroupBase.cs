@@ -89,7 +89,7 @@ namespace GARRETRA.BI.StoredProcess.Parameters
 		/// <summary>
 		/// This gets an untyped object that can hold whatever the user wants.
 		/// </summary>
-		[GARRETRA.BI.StoredProcess.SupportClasses.DeepCompareActionAttribute(GARRETRA.BI.StoredProcess.SupportClasses.DeepCompareActionEnum.Ignore)]
+		[GARRETRA.BI.StoredProcess.SupportClasses.DeepCompareAction(GARRETRA.BI.StoredProcess.SupportClasses.DeepCompareActionEnum.Ignore)]
 		public object Tag {
 			get {return (m_tag);}
 			set {m_tag = value;}

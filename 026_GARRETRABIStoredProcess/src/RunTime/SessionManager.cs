@@ -259,7 +259,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                     // is freed once the last session sharing it is gone. Any other reference still
                     // holding this StpServer can no longer be used after this.
                     do{}
-                    while(Marshal.ReleaseComObject(serverInfo.StpServer) != 0);
+                    while (Marshal.IsComObject(serverInfo.StpServer) && Marshal.ReleaseComObject(serverInfo.StpServer) != 0);
                     serverInfo.StpServer = null;
 
                     Servers.Remove( session.ServerId );

@@ -87,7 +87,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                         // repeats until the count reaches zero so no runtime wrapper keeps the
                         // server object alive.
                         m_stpContext.Close();
-                        while (Marshal.ReleaseComObject(m_stpContext) != 0) ;
+                        while (Marshal.IsComObject(m_stpContext) && Marshal.ReleaseComObject(m_stpContext) != 0) ;
                         m_stpContext = null;
                     }
 
@@ -95,7 +95,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                     // was handed it for later calls with the same session id.
                     if (m_stp != null && !m_sessionKept)
                     {
-                        while (Marshal.ReleaseComObject(m_stp) != 0);
+                        while (Marshal.IsComObject(m_stp) && Marshal.ReleaseComObject(m_stp) != 0);
                         m_stp = null;
                     }
                     
@@ -106,7 +106,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                     if (m_wks != null)
                     {
                         
-                        while (Marshal.ReleaseComObject(m_wks) != 0);
+                        while (Marshal.IsComObject(m_wks) && Marshal.ReleaseComObject(m_wks) != 0);
                         m_wks = null;
                     }
                     break;
@@ -586,7 +586,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                     if (m_resultPackage != null)
                     {
                         m_resultPackage.Close();
-                        while (Marshal.ReleaseComObject(m_resultPackage) != 0);
+                        while (Marshal.IsComObject(m_resultPackage) && Marshal.ReleaseComObject(m_resultPackage) != 0);
                     }
                 }
                 catch {}
@@ -666,8 +666,8 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                 {
                     // Utilities and the package service are released in every case, since only the
                     // package itself is kept and returned.
-                    if (util != null) while (Marshal.ReleaseComObject(util) != 0);
-                    if (rps != null) while (Marshal.ReleaseComObject(rps) != 0);
+                    if (util != null) while (Marshal.IsComObject(util) && Marshal.ReleaseComObject(util) != 0);
+                    if (rps != null) while (Marshal.IsComObject(rps) && Marshal.ReleaseComObject(rps) != 0);
 
                 }
 
@@ -841,8 +841,8 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                     // status is set.
                     if (m_parent.ExecutionComplete != null)
                         m_parent.ExecutionComplete(this, this.m_executionStatus);
-                    if (l != null) while (Marshal.ReleaseComObject(l) != 0);
-                    if (stps != null) while (Marshal.ReleaseComObject(stps) != 0);
+                    if (l != null) while (Marshal.IsComObject(l) && Marshal.ReleaseComObject(l) != 0);
+                    if (stps != null) while (Marshal.IsComObject(stps) && Marshal.ReleaseComObject(stps) != 0);
                 }
             }
 
@@ -1006,7 +1006,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
 
                     LanguageService l = m_parent.m_wks.LanguageService;
                     l.FlushLogLines(maxlines, ref cca, ref ta, ref ta2);
-                    while (Marshal.ReleaseComObject(l) != 0) ;
+                    while (Marshal.IsComObject(l) && Marshal.ReleaseComObject(l) != 0) ;
                 }
 
                 // examine and massage buffers for a naked/plain text log

@@ -246,7 +246,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
             {
                 m_cacheRdr.Close();
                 /* Release the COM object, this should remove it's reference from our CacheService */
-                while (System.Runtime.InteropServices.Marshal.ReleaseComObject(m_cacheRdr) != 0) ;
+                while (System.Runtime.InteropServices.Marshal.IsComObject(m_cacheRdr) && System.Runtime.InteropServices.Marshal.ReleaseComObject(m_cacheRdr) != 0) ;
                 m_closed = true;
             }
         }

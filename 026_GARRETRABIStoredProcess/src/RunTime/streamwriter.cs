@@ -194,7 +194,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
             {
                 m_cacheWrtr.Close();
                 /* Release the COM object, this should remove it's reference from our CacheService */
-                while (Marshal.ReleaseComObject(m_cacheWrtr) != 0) ;
+                while (Marshal.IsComObject(m_cacheWrtr) && Marshal.ReleaseComObject(m_cacheWrtr) != 0) ;
                 m_closed = true;
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using GARRETRA.BI.StoredProcess.SupportClasses;
 
 namespace GARRETRA.BI.StoredProcess.Parameters.DesignTime
 {
