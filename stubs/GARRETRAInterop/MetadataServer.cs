@@ -427,11 +427,14 @@ namespace SASOMI
 			path.Add(id);
 			foreach (XmlElement a in MetadataStore.Children(t))
 			{
-				XmlElement ae = (XmlElement)e.AppendChild(d.CreateElement(a.Name));
+				XmlElement ae = d.CreateElement(a.Name);
 				string filter = Normalize(a.GetAttribute("Search"));
 				foreach (XmlElement target in m_store.Targets(o, a.Name))
 					if (filter.Length == 0 || Test(Shallow(new XmlDocument(), target), "/R/*[" + filter + "]"))
 						ae.AppendChild(Render(d, target, templates, path));
+				// An association with no objects is left out, as the server does.
+				if (ae.HasChildNodes)
+					e.AppendChild(ae);
 			}
 			path.RemoveAt(path.Count - 1);
 			return e;

@@ -18,10 +18,19 @@ namespace GARRETRA.Interop
 		}
 
 		/// <summary>The XML file that holds the metadata server's objects.</summary>
-		public static string MetadataStore { get { return Get("GARRETRA.MetadataStore", "metadata.xml"); } }
+		public static string MetadataStore { get { return Local(Get("GARRETRA.MetadataStore", "metadata.xml")); } }
 
 		/// <summary>The local folder that stands for the file system of the servers.</summary>
-		public static string ServerFiles { get { return Get("GARRETRA.ServerFiles", "serverfiles"); } }
+		public static string ServerFiles { get { return Local(Get("GARRETRA.ServerFiles", "serverfiles")); } }
+
+		/// <summary>A file that each run request is appended to (none when unset).</summary>
+		public static string RunLog { get { string l = Get("GARRETRA.RunLog", ""); return l.Length == 0 ? l : Local(l); } }
+
+		/// <summary>A relative path in the settings is taken from the program's folder.</summary>
+		static string Local(string path)
+		{
+			return Path.IsPathRooted(path) ? path : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path);
+		}
 
 		/// <summary>Maps a server path ("/stp/src/a.sas", "C:\x") to a local file under ServerFiles.</summary>
 		public static string LocalPath(string serverPath)

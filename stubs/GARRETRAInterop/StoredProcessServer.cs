@@ -133,7 +133,7 @@ namespace GARRETRAStoredProcess
 				m_request.InputStreams[name] = ((GARRETRACache.CacheWriter)m_writers[name]).Data;
 			lock (StoredProcessServer.Requests)
 				StoredProcessServer.Requests.Add(m_request);
-			string log = Settings.Get("GARRETRA.RunLog", "");
+			string log = Settings.RunLog;
 			if (log.Length > 0)
 				File.AppendAllText(log, m_request.ToString() + Environment.NewLine);
 

@@ -1,6 +1,7 @@
 using System;
 
 using GARRETRA.BI.StoredProcess.RunTime;
+using GARRETRA.BI.StoredProcess.Metadata;
 
 namespace HelloWorldDotNet
 {
@@ -22,21 +23,20 @@ namespace HelloWorldDotNet
             // *****************************************************************
             // 1 - Connect to metadata repository
             // *****************************************************************
-            MetadataRepository mr = MetadataRepository.Connect("HelloWorldDotNetApp", stp_repository_name, user, password);
+            MetadataRepository mr = new MetadataRepository(new GARRETRAObjectManager.ObjectFactoryClass().GetOMRServerDef(), stp_repository_name, user, password);
 
             // *****************************************************************
             // 2 - Form a Stored Process
             // *****************************************************************
-            GARRETRA.BI.StoredProcess.RunTime.StoredProcess sp = new GARRETRA.BI.StoredProcess.RunTime.StoredProcess();
-            // The repository must be attached before the source reference and logical server are
-            // set, since both are resolved through metadata.
-            sp.MetadataRepository = mr;
+            GARRETRA.BI.StoredProcess.RunTime.StoredProcess sp;
+            // The stored process is loaded from the repository, which resolves its source code and
+            // its logical server through metadata.
 
-            // 2.1 - Set the source code reference of the SP
-            sp.SourceCodeReference = "/Shared Data/MyStoredProcesses/DotNetStoredProcesses/StoredProcessWriteLine";
+            // 2.1 - Load the SP by its source code reference (metadata path)
+            sp = Serializer.Load(mr, "/Shared Data/MyStoredProcesses/DotNetStoredProcesses/StoredProcessWriteLine");
 
-            // 2.2 - Set the server to run it
-            sp.LogicalServer = "GARRETRAApp - Logical Stored Process Server";
+            // 2.2 - The server to run it comes with it from metadata
+            // ("GARRETRAApp - Logical Stored Process Server")
 
             // 2.3 - Set the result type to status
             sp.Result = new GARRETRA.BI.StoredProcess.Results.Status();

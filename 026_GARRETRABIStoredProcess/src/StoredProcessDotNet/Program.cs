@@ -2,6 +2,7 @@ using System;
 using System.IO;
 
 using GARRETRA.BI.StoredProcess.RunTime;
+using GARRETRA.BI.StoredProcess.Metadata;
 
 
 namespace StoredProcessDotNet
@@ -27,8 +28,8 @@ namespace StoredProcessDotNet
             string stp_repository_name = args[0];
             string user = args[1];
             string password = args[2];
-            // The source directory and archive directory are hard-coded here, so the .stp file and
-            // the output archive both live in this folder on the client machine.
+            // The .stp file is found by its name; the output archive goes to the logical server's
+            // archive directory.
             string stp_path = @"C:\Users\stpuser\";
             string stp_name = "ExecutePeopleStoredProcess.stp";
             string servername = "GARRETRAApp - Logical Stored Process Server";
@@ -36,29 +37,25 @@ namespace StoredProcessDotNet
             // *****************************************************************
             // 1 - Connect to metadata repository
             // *****************************************************************
-            MetadataRepository mr = MetadataRepository.Connect("StoredProcessDotNetApp", stp_repository_name, user, password);
+            MetadataRepository mr = new MetadataRepository(new GARRETRAObjectManager.ObjectFactoryClass().GetOMRServerDef(), stp_repository_name, user, password);
 
 
             // *****************************************************************
             // 2 - Form a Stored Process
             // *****************************************************************
-            StoredProcess sp = new StoredProcess();
-            sp.MetadataRepository = mr;
+            StoredProcess sp;
 
-            // 2.1 - Set the source to the  STP in the currrent directory
-            sp.SourceCodeDirectory = stp_path;
-            // Directory and file name are set separately because the server context is created
-            // from SourceCodeDirectory.Path and SourceCodeFileName as two arguments.
-            sp.SourceCodeFileName = stp_name;
+            // 2.1 - Load the SP whose source file is the STP; its source code directory and file
+            // name, and its logical server, come from metadata.
+            sp = Serializer.Load(mr, "OMSOBJ:ClassifierMap?SourceCode/File[@FileName='" + stp_name + "']");
 
-            // 2.2 - Set the server to run it
-            sp.LogicalServer = servername;
+            // 2.2 - The server to run it comes with it from metadata (servername)
 
             // 2.3 - Set the result type to Archive
             GARRETRA.BI.StoredProcess.Results.ArchivePackage Targetloc = new GARRETRA.BI.StoredProcess.Results.ArchivePackage();
             // The archive path and file name are sent to the server as the _ARCHIVE_PATH and
             // _ARCHIVE_NAME hints when the context is built.
-            Targetloc.DestinationDirectory.Path = @"C:\Users\stpuser\";
+            Targetloc.DestinationDirectory = sp.LogicalServer.ArchiveDirectories[0];
             Targetloc.FileName = "test.txt";
             sp.Result = Targetloc;
 
