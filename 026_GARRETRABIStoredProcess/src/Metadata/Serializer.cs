@@ -139,7 +139,7 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 									@"<TCPIPConnection Name="""" HostName="""" Port="""" ApplicationProtocol="""" CommunicationProtocol=""""><Domain /><Properties /></TCPIPConnection>" +
 									@"<AuthenticationDomain Name=""""><Logins /></AuthenticationDomain><Login Name="""" UserId="""" Password="""" />" +
 		                            @"<Property Name="""" Desc="""" PropertyName="""" PropertyRole="""" DefaultValue="""" IsExpert="""" IsRequired="""" IsVisible="""" IsUpdateable=""""><ExternalIdentities /><OwningType /><PrimaryPropertyGroup /><Properties /><StoredConfiguration /></Property>" +
-									@"<PropertyGroup Name="""" IsVisible=""""><Properties /><PropertySets /><SubPropertyGroups /></PropertyGroup>" +
+									@"<PropertyGroup Name="""" IsVisible=""""><Properties /><PropertySets /><SubpropertyGroups /></PropertyGroup>" +
 									@"<PropertySet Name=""""><SetProperties /></PropertySet><PropertyType Name=""""><Properties /></PropertyType>" +
 									@"<ExternalIdentity Context="""" Identifier="""" Name="""" />" +
 									@"<TextStore Name="""" TextRole="""" StoredText="""" />";
@@ -1527,14 +1527,14 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 				xml.Append("<Properties>");
 				if ((spGrp.Attributes & Parameters.Attributes.Modifiable) != 0)
 				{
-					xml.Append("<Property Name=\"Modifiable\">");
+					xml.Append("<Property Name=\"Modifiable\" DefaultValue=\"1\">");
 					xml.Append(GenerateOwningType("GenericString", ptg, noOMS));
 					xml.Append("</Property>");
 				}
 
 				if ((spGrp.Attributes & Parameters.Attributes.Expert) != 0)
 				{
-					xml.Append("<Property Name=\"Expert\">");
+					xml.Append("<Property Name=\"Expert\" DefaultValue=\"1\">");
 					xml.Append(GenerateOwningType("GenericString", ptg, noOMS));
 					xml.Append("</Property>");
 				}

@@ -184,19 +184,19 @@ namespace GARRETRA.BI.StoredProcess.Parameters {
 					case GARRETRA.BI.StoredProcess.Parameters.ConstraintsBase.ConstraintForm.Enumeration:
 
 						if (c.m_enums != null && c.m_enums.Count > 0){
-							// The enumeration check is skipped when the list is null or empty, so
-							// any value then passes it.
+							// The enumeration check is skipped when the list is null or empty, or
+							// when values other than those listed are allowed.
 							ei = c.m_enums.FindValue(value2validate,0);
 
-							if (ei == -1) errorList.Add(r("E020: Value does not exist in the enumeration valu"));
+							if (ei == -1 && !c.EnumerationAllowOthers) errorList.Add(r("E020: Value does not exist in the enumeration valu"));
 						}
 
-						// Only one length bound is checked per value: MinSet checks the minimum
-						// alone and MaxSet the maximum alone.
+						// Each bound that is set is checked: the RangeSet bits combine, so a range
+						// with both bounds checks both.
 						if (c.StringLengthSet == GARRETRA.BI.StoredProcess.Parameters.ConstraintsBase.RangeSet.Unset) break;
-						if (c.StringLengthSet == GARRETRA.BI.StoredProcess.Parameters.ConstraintsBase.RangeSet.MinSet && value2validate.Length<c.StringLengthMin)
+						if ((c.StringLengthSet & GARRETRA.BI.StoredProcess.Parameters.ConstraintsBase.RangeSet.MinSet) != 0 && value2validate.Length<c.StringLengthMin)
 							errorList.Add(r("S020: String value is less than the minimum requir")+c.StringLengthMin);
-						if (c.StringLengthSet == GARRETRA.BI.StoredProcess.Parameters.ConstraintsBase.RangeSet.MaxSet && value2validate.Length>c.StringLengthMax)
+						if ((c.StringLengthSet & GARRETRA.BI.StoredProcess.Parameters.ConstraintsBase.RangeSet.MaxSet) != 0 && value2validate.Length>c.StringLengthMax)
 							errorList.Add(r("S030: String value is greater than the maximum req")+c.StringLengthMax);
 						break;
 
@@ -210,9 +210,9 @@ namespace GARRETRA.BI.StoredProcess.Parameters {
 						}
 
 						if (c.IntegerRangeSet == GARRETRA.BI.StoredProcess.Parameters.ConstraintsBase.RangeSet.Unset) break;
-						if (c.IntegerRangeSet == GARRETRA.BI.StoredProcess.Parameters.ConstraintsBase.RangeSet.MinSet && iv<c.IntegerRangeMin)
+						if ((c.IntegerRangeSet & GARRETRA.BI.StoredProcess.Parameters.ConstraintsBase.RangeSet.MinSet) != 0 && iv<c.IntegerRangeMin)
 							errorList.Add(r("I030: Integer value is less than the minimum requi")+c.IntegerRangeMin);
-						if (c.IntegerRangeSet == GARRETRA.BI.StoredProcess.Parameters.ConstraintsBase.RangeSet.MaxSet && iv>c.IntegerRangeMax)
+						if ((c.IntegerRangeSet & GARRETRA.BI.StoredProcess.Parameters.ConstraintsBase.RangeSet.MaxSet) != 0 && iv>c.IntegerRangeMax)
 							errorList.Add(r("I040: Integer value is greater than the maximum re")+c.IntegerRangeMax);
 						break;
 
@@ -226,17 +226,17 @@ namespace GARRETRA.BI.StoredProcess.Parameters {
 						}
 
 						if (c.NumericRangeSet == GARRETRA.BI.StoredProcess.Parameters.ConstraintsBase.RangeSet.Unset) break;
-						if (c.NumericRangeSet == GARRETRA.BI.StoredProcess.Parameters.ConstraintsBase.RangeSet.MinSet && dv<c.NumericRangeMin)
+						if ((c.NumericRangeSet & GARRETRA.BI.StoredProcess.Parameters.ConstraintsBase.RangeSet.MinSet) != 0 && dv<c.NumericRangeMin)
 							errorList.Add(r("N030: Numeric value is less than the minimum requi")+c.NumericRangeMin);
-						if (c.NumericRangeSet == GARRETRA.BI.StoredProcess.Parameters.ConstraintsBase.RangeSet.MaxSet && dv>c.NumericRangeMax)
+						if ((c.NumericRangeSet & GARRETRA.BI.StoredProcess.Parameters.ConstraintsBase.RangeSet.MaxSet) != 0 && dv>c.NumericRangeMax)
 							errorList.Add(r("N040: Numeric value is greater than the maximum re")+c.NumericRangeMax);
 						break;
 
 					case GARRETRA.BI.StoredProcess.Parameters.ConstraintsBase.ConstraintForm.String:
 						if (c.StringLengthSet == GARRETRA.BI.StoredProcess.Parameters.ConstraintsBase.RangeSet.Unset) break;
-						if (c.StringLengthSet == GARRETRA.BI.StoredProcess.Parameters.ConstraintsBase.RangeSet.MinSet && value2validate.Length<c.StringLengthMin)
+						if ((c.StringLengthSet & GARRETRA.BI.StoredProcess.Parameters.ConstraintsBase.RangeSet.MinSet) != 0 && value2validate.Length<c.StringLengthMin)
 							errorList.Add(r("S020: String value is less than the minimum requir")+c.StringLengthMin);
-						if (c.StringLengthSet == GARRETRA.BI.StoredProcess.Parameters.ConstraintsBase.RangeSet.MaxSet && value2validate.Length>c.StringLengthMax)
+						if ((c.StringLengthSet & GARRETRA.BI.StoredProcess.Parameters.ConstraintsBase.RangeSet.MaxSet) != 0 && value2validate.Length>c.StringLengthMax)
 							errorList.Add(r("S030: String value is greater than the maximum req")+c.StringLengthMax);
 						break;
 				}

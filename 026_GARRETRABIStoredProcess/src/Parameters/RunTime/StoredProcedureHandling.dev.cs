@@ -91,13 +91,11 @@ namespace GARRETRA.BI.StoredProcess.Parameters.RunTime
         }
         
         /// <summary>
-        /// Clears m_params on every call, including the recursive calls for child groups, so only
-        /// the last group processed keeps its entries.
+        /// Adds the parameters of the group and of its child groups, so every group keeps its
+        /// entries.
         /// </summary>
         private void ProcessPropertyGroup(ParameterGroup pg)
         {
-            m_params.Clear();
-
             for (int i = 0; i < pg.Parameters.Count; i++)
             {
                 Parameter parm = pg.Parameters[i];
