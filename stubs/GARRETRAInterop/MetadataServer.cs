@@ -14,7 +14,12 @@ using System.Xml;
 
 namespace SASOMI
 {
-	public interface IOMI_1_1
+	/// <summary>The metadata connection as 017 names it.</summary>
+	public interface IOMI
+	{
+	}
+
+	public interface IOMI_1_1 : IOMI
 	{
 		int GetMetadata(string inMetadata, out string outMetadata, string ns, int flags, string options);
 		int GetRepositories(out string repositories, int flags, string options);

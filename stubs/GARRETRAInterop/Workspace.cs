@@ -14,7 +14,7 @@ namespace GARRETRA
 	public enum FileServiceListFilesMode { FileServiceListFilesModeFile, FileServiceListFilesModeDirectory }
 	public enum FileServiceTypeCategory { FileServiceTypeCategoryFile, FileServiceTypeCategoryDirectory }
 
-	public class Workspace
+	public class Workspace : GARRETRA.Interop.GARRETRA.IWorkspace
 	{
 		string m_name;
 		string m_id = Guid.NewGuid().ToString();

@@ -9,7 +9,7 @@ using System.Xml;
 // Additional namespaces
 using System.Runtime.InteropServices;
 
-
+using GARRETRA.Interop.GARRETRA;
 
 using GARRETRA.BI.StoredProcess.BaseClasses;
 using GARRETRA.BI.StoredProcess.Inputs;
