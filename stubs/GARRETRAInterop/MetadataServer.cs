@@ -338,7 +338,8 @@ namespace SASOMI
 					if (a.Name != "Id")
 						o.SetAttribute(a.Name, a.Value);
 				o.SetAttribute("MetadataUpdated", MetadataStore.Now());
-				string repo = o.GetAttribute("Id");
+				// New objects nested in the update go to the repository of the object updated.
+				string repo = "A0000001." + o.GetAttribute("Id").Split('.')[0];
 				foreach (XmlElement a in MetadataStore.Children(e))
 				{
 					string f = a.GetAttribute("Function").ToLower();
