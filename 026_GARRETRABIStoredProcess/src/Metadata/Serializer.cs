@@ -139,7 +139,7 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 									@"<TCPIPConnection Name="""" HostName="""" Port="""" ApplicationProtocol="""" CommunicationProtocol=""""><Domain /><Properties /></TCPIPConnection>" +
 									@"<AuthenticationDomain Name=""""><Logins /></AuthenticationDomain><Login Name="""" UserId="""" Password="""" />" +
 		                            @"<Property Name="""" Desc="""" PropertyName="""" PropertyRole="""" DefaultValue="""" IsExpert="""" IsRequired="""" IsVisible="""" IsUpdateable=""""><ExternalIdentities /><OwningType /><PrimaryPropertyGroup /><Properties /><StoredConfiguration /></Property>" +
-									@"<PropertyGroup Name="""" IsVisible=""""><Properties /><PropertySets /><SubPropertyGroups /></PropertyGroup>" +
+									@"<PropertyGroup Name="""" IsVisible=""""><Properties /><PropertySets /><SubpropertyGroups /></PropertyGroup>" +
 									@"<PropertySet Name=""""><SetProperties /></PropertySet><PropertyType Name=""""><Properties /></PropertyType>" +
 									@"<ExternalIdentity Context="""" Identifier="""" Name="""" />" +
 									@"<TextStore Name="""" TextRole="""" StoredText="""" />";
@@ -1527,14 +1527,14 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 				xml.Append("<Properties>");
 				if ((spGrp.Attributes & Parameters.Attributes.Modifiable) != 0)
 				{
-					xml.Append("<Property Name=\"Modifiable\">");
+					xml.Append("<Property Name=\"Modifiable\" DefaultValue=\"1\">");
 					xml.Append(GenerateOwningType("GenericString", ptg, noOMS));
 					xml.Append("</Property>");
 				}
 
 				if ((spGrp.Attributes & Parameters.Attributes.Expert) != 0)
 				{
-					xml.Append("<Property Name=\"Expert\">");
+					xml.Append("<Property Name=\"Expert\" DefaultValue=\"1\">");
 					xml.Append(GenerateOwningType("GenericString", ptg, noOMS));
 					xml.Append("</Property>");
 				}
@@ -2760,12 +2760,12 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 				do
 				{
 				}
-				while(Marshal.ReleaseComObject(w1) != 0);
+				while (Marshal.IsComObject(w1) && Marshal.ReleaseComObject(w1) != 0);
 				
 				do
 				{
 				}
-				while(Marshal.ReleaseComObject(stp) != 0);
+				while (Marshal.IsComObject(stp) && Marshal.ReleaseComObject(stp) != 0);
 			}
 			else if (logicalServer.ServerGUID.ToUpper()=="440196D4-90F0-11D0-9F41-00A024BB830C")
 			{
@@ -2826,13 +2826,13 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(fss) != 0);
+					while (Marshal.IsComObject(fss) && Marshal.ReleaseComObject(fss) != 0);
 				
 				if (ws != null)
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(ws) != 0);
+					while (Marshal.IsComObject(ws) && Marshal.ReleaseComObject(ws) != 0);
 			}
 		}
 
@@ -3038,13 +3038,13 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(fr) != 0);
+					while (Marshal.IsComObject(fr) && Marshal.ReleaseComObject(fr) != 0);
 				
 				if (ws != null)
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(ws) != 0);
+					while (Marshal.IsComObject(ws) && Marshal.ReleaseComObject(ws) != 0);
 			}
 
 		}
@@ -3245,13 +3245,13 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(fs) != 0);
+					while (Marshal.IsComObject(fs) && Marshal.ReleaseComObject(fs) != 0);
 				
 				if (ws!=null)
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(ws) != 0);
+					while (Marshal.IsComObject(ws) && Marshal.ReleaseComObject(ws) != 0);
 			}
 			return entries;
 		}
@@ -3318,13 +3318,13 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(fs) != 0);
+					while (Marshal.IsComObject(fs) && Marshal.ReleaseComObject(fs) != 0);
 				
 				if (ws!=null)
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(ws) != 0);
+					while (Marshal.IsComObject(ws) && Marshal.ReleaseComObject(ws) != 0);
 			}
 		}
 
@@ -3355,13 +3355,13 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(fs) != 0);
+					while (Marshal.IsComObject(fs) && Marshal.ReleaseComObject(fs) != 0);
 				
 				if (ws!=null)
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(ws) != 0);
+					while (Marshal.IsComObject(ws) && Marshal.ReleaseComObject(ws) != 0);
 			}
 		}
 
@@ -3392,13 +3392,13 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(fs) != 0);
+					while (Marshal.IsComObject(fs) && Marshal.ReleaseComObject(fs) != 0);
 				
 				if (ws!=null)
 					do
 					{
 					}
-					while(Marshal.ReleaseComObject(ws) != 0);
+					while (Marshal.IsComObject(ws) && Marshal.ReleaseComObject(ws) != 0);
 			}
 		}
 
