@@ -22,7 +22,7 @@ namespace GARRETRA.EG.SDS.Model
 		public static File.eAccessMode TransferMode = File.eAccessMode.AUTOMATIC;
 
 		/// <summary>
-		/// When set, the servers list this machine first, as the server named Local.
+		/// When set, the servers also list this machine, as the server named Local.
 		/// </summary>
 		public static bool GenerateLocalServer = false;
 

@@ -31,13 +31,14 @@ namespace GARRETRA.EG.SDS.Model
 				if (m_servers == null)
 				{
 					Collection servers = new Collection();
-					if (Broker.GenerateLocalServer)
-					{
-						servers.Add(new Server(LocalServerName, "localhost"));
-					}
 					foreach (XmlElement server in Definitions.DocumentElement.SelectNodes("Server"))
 					{
 						servers.Add(new Server(server));
+					}
+					// Added only when the definitions have no server of that name.
+					if (Broker.GenerateLocalServer)
+					{
+						servers.Add(new Server(LocalServerName, "localhost"));
 					}
 					m_servers = servers;
 				}
