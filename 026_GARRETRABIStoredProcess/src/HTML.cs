@@ -1761,7 +1761,8 @@ namespace GARRETRA.BI.StoredProcess
 		    	    output.Append(formEle + ".elementName = \"" + p.GarretraVariableName + "\";" + eol);
 		    	    output.Append(formEle + ".description = \"" + QuoteHTML(p.Description) + "\";" + eol);
 		    	    output.Append(formEle + ".groupName = \"" + QuoteHTML(groupName) + "\";" + eol);
-		            output.Append(formEle + ".metaType = \"" + Enum.GetName(typeof(Types), p.Type) + "\";" + eol);
+		            // Types carries older spellings as aliases; the first declared name of the value is its own.
+		            output.Append(formEle + ".metaType = \"" + Array.Find(typeof(Types).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static), f => (Types)f.GetValue(null) == p.Type).Name + "\";" + eol);
 
 			    // specify if parameter is expert
 			    Boolean paramIsExpert = ((p.Attributes & Attributes.Expert) > 0);

@@ -253,7 +253,15 @@ namespace GARRETRA.BI.StoredProcess
 			EndNotification	=	5,
 			MessageBox		=	6,
 			SuppressUI		=	7,
-			EnableUI		=	8
+			EnableUI		=	8,
+			// The spellings that the stored process manager (017) uses.
+			StartStatus = BeginNotification, nStart = BeginNotification,
+			ChangeStatus = UpdateMessage, nMessage = UpdateMessage,
+			UpdateStatus = AdvanceBar, nProgress = AdvanceBar,
+			SetBarMaximum = SetBar, nChange = SetBar,
+			FinishStatus = FinishBar, nFinish = FinishBar,
+			SimpleMessage = MessageBox, Question = MessageBox, nError = MessageBox, nInteractionRequired = MessageBox,
+			nSuppressUI = SuppressUI, ShowUI = EnableUI, nReenableUI = EnableUI
 		}
 		/// <summary>
 		/// EButtons gives the buttons to display in a message box.
@@ -285,7 +293,10 @@ namespace GARRETRA.BI.StoredProcess
 			HelpOKCancel = Help | OKCancel,
 			YesNo = Yes | No,
 			YesNoCancel = YesNo | Cancel,
-			ContinueExit = Continue | Exit
+			ContinueExit = Continue | Exit,
+			// The spellings that the stored process manager (017) uses; Ignore is the first custom button.
+			bOK = OK, bCancel = Cancel, bYesNo = YesNo, Warning = NoButtons,
+			DS_YesNo = YesNo, DS_YesNoCancel = YesNoCancel, DS_YesNoCancelIgnore = YesNoCancel | Custom1
 		}
 		/// <summary>
 		/// EDialogResult gives the value that results from closing the message box.
@@ -310,7 +321,9 @@ namespace GARRETRA.BI.StoredProcess
 			Help,
 			Yes,
 			No,
-			DialogNotDisplayed=13
+			DialogNotDisplayed=13,
+			// The spellings that the stored process manager (017) uses; Ignore is the first custom button.
+			drYes = Yes, drNo = No, drCancel = Cancel, Ignore = Custom1
 		}
 		#endregion
 	#endregion

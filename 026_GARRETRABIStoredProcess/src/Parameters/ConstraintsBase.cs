@@ -39,7 +39,9 @@ namespace GARRETRA.BI.StoredProcess.Parameters
 			Unset = 1,
 			MinSet = 2,
 			MaxSet = 4,
-			IncSet = 8
+			IncSet = 8,
+			// The spellings that the stored process manager (017) uses.
+			NONE = Unset, MIN = MinSet, MAX = MaxSet, IMPLICIT_RANGE_INCREMENT = IncSet
 		}
 
 		#endregion

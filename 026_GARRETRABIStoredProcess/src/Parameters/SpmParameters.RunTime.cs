@@ -20,6 +20,12 @@ namespace GARRETRA.BI.StoredProcess.Parameters
 		Integer,
 		MultiLineText,
 		String,
+		// The spellings of an older model that the stored process manager (017) uses, each
+		// naming the type it handles: lists of colours, booleans, dates and strings are offered
+		// for Color, Boolean, Date and String, and a date-time or time becomes a Date.
+		Unknown = Undefined, Collection = Undefined, Floating = Float, Number = Float,
+		StringList = Color, BooleanList = Boolean, DateList = Date, MultiString = String,
+		AnyTypeAcceptable = MultiLineText, DateTime = Date, Time = Date,
 	}
 
 	/// <summary>
@@ -51,7 +57,14 @@ namespace GARRETRA.BI.StoredProcess.Parameters
 		/// <summary>
 		/// Parameter should only be seen by "expert" (some user)
 		/// </summary>
-		Expert		= 0x0010
+		Expert		= 0x0010,
+
+		/// <summary>
+		/// The spellings of an older model that the stored process manager (017) uses. This model
+		/// has no prompt, hidden or multi-value bit: a prompted parameter is one the user can
+		/// modify, and hidden and multi-value name the neutral None bit.
+		/// </summary>
+		UserVisible = Visible, Prompt = Modifiable, Hidden = None, Multivalue = None, Multivalued = None
 	}
 }
 

@@ -27,6 +27,17 @@ namespace GARRETRA.EG.StoredProcesses.UI.NotificationDialogs
 		{
 		}
 
+		/// <summary>
+		/// A message box that the stored process API asks for: Yes and No become the Yes/No
+		/// dialog, Cancel the OK/Cancel dialog, anything else the OK dialog.
+		/// </summary>
+		internal ErrorDialog(string caption, string message, string details, GARRETRA.BI.StoredProcess.Notification.EButtons buttons)
+			: this(caption, message, details,
+				(buttons & GARRETRA.BI.StoredProcess.Notification.EButtons.YesNo) != 0 ? EButtons.YesNo
+				: (buttons & GARRETRA.BI.StoredProcess.Notification.EButtons.Cancel) != 0 ? EButtons.OKCancel : EButtons.OK, null)
+		{
+		}
+
 		internal ErrorDialog(ApplicationGenericException exception)
 			: base(exception.Caption, exception.Message, exception.Details, EButtons.OK, false, false, exception.InnerException,
 				exception.ExceptionType == GARRETRA.EG.StoredProcesses.Misc.EExceptionType.Warning

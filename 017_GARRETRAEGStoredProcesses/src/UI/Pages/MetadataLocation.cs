@@ -229,7 +229,7 @@ namespace GARRETRA.EG.StoredProcesses.UI.Pages {
 
             Broker broker = new Broker();
 
-            using ( BrowserDialog dialog = new BrowserDialog( broker.Root.BIRoot, View.eFilter.AllFolders, selectedPath ) ) {
+            using ( BrowserDialog dialog = new BrowserDialog( broker.Root.BIRoot, GARRETRA.EG.SDS.Views.View.eFilter.AllFolders, selectedPath ) ) {
                 dialog.ShowDialog();
 
                 // On cancel the current text is reloaded, so the view and the folder state are

@@ -233,7 +233,8 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
 			{
 				// Collection and Unknown are never offered as choices, so the user can only pick a
 				// concrete scalar type.
-				if ( ( Types.Collection != value ) && ( Types.Unknown != value ) )
+				// Types carries older spellings as aliases of its values; each type is listed once.
+				if ( ( Types.Collection != value ) && ( Types.Unknown != value ) && !typeList.Items.Contains(ParameterHelp.TypeEnumToTypeString(value)) )
 				{
 					typeList.Items.Add(ParameterHelp.TypeEnumToTypeString(value));
 				}
