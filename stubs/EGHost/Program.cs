@@ -12,7 +12,7 @@ namespace EGHost
 {
 	public static class Program
 	{
-		private const string Usage = "Usage: EGHost <task assembly path or name> [-data:file.csv] [-state:saved.xml | -migrate:old.xml] [-show] [-save:out.xml]";
+		private const string Usage = "Usage: EGHost <task assembly path or name> [-data:file.csv] [-state:saved.xml | -migrate:old.xml] [-show] [-save:out.xml] [-storedprocess]\n       EGHost -openstoredprocess:<open name>";
 
 		[STAThread]
 		public static int Main(string[] args)
@@ -22,11 +22,26 @@ namespace EGHost
 				new Argument("state", 2, ArgumentTypes.String),
 				new Argument("migrate", 1, ArgumentTypes.String),
 				new Argument("show", 2, ArgumentTypes.Boolean),
-				new Argument("save", 2, ArgumentTypes.String));
+				new Argument("save", 2, ArgumentTypes.String),
+				new Argument("storedprocess", 3, ArgumentTypes.Boolean),
+				new Argument("openstoredprocess", 1, ArgumentTypes.String));
 			Parser parser = new Parser(valid, 1, false);
 			Arguments found;
 			if (!parser.Parse(args, out found))
 				return Fail(parser.ParseErrorMessage);
+			if (found.Contains("openstoredprocess"))
+			{
+				// The stored process is opened by its name; no task is loaded.
+				try
+				{
+					Console.Write(StoredProcessHost.Open(found["openstoredprocess"].StringValue));
+					return 0;
+				}
+				catch (HostException e)
+				{
+					return Fail(e.Message);
+				}
+			}
 			if (found.FreeStrings.Count == 0)
 				return Fail(Usage);
 			if (found.Contains("state") && found.Contains("migrate"))
@@ -48,6 +63,8 @@ namespace EGHost
 						task.XmlState = before;
 				}
 				Console.Write(TaskHost.Print(task));
+				if (found["storedprocess"].BooleanValue)
+					Console.Write(StoredProcessHost.CreateFromTask(task));
 				if (found.Contains("save"))
 					File.WriteAllText(found["save"].StringValue, task.XmlState);
 				task.Terminate();
