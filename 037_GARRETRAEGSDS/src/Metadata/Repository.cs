@@ -60,12 +60,22 @@ namespace GARRETRA.EG.SDS.Metadata
 		}
 
 		/// <summary>
-		/// The open metadata connection. The server definitions name no metadata server that can
-		/// be opened, so there is none (the callers handle NotSupportedException as "no OMI").
+		/// A new connection to the metadata server, as the repository's user, at the host:port of
+		/// its connection parameters when they are given (else the object manager's defaults).
 		/// </summary>
 		public object Connection
 		{
-			get { throw new NotSupportedException(string.Format("No metadata server connection for repository {0}.", RepName)); }
+			get
+			{
+				GARRETRAObjectManager.ObjectFactory factory = new GARRETRAObjectManager.ObjectFactoryClass();
+				GARRETRAObjectManager.ServerDef server = factory.GetOMRServerDef();
+				string[] hostPort = Parm.Split(':');
+				if (hostPort[0].Length > 0)
+					server.MachineDNSName = hostPort[0];
+				if (hostPort.Length > 1)
+					server.Port = int.Parse(hostPort[1]);
+				return factory.CreateOMRConnection(server, User, string.Empty);
+			}
 		}
 	}
 

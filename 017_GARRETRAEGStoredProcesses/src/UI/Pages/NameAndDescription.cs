@@ -30,7 +30,7 @@ namespace GARRETRA.EG.StoredProcesses.UI.Pages
 		}
 
 		internal NameAndDescription(StpIntrnetCommon commonApp)
-			: base(commonApp, EValidationFlag.Name | EValidationFlag.Description | EValidationFlag.Keywords)
+			: base(commonApp, EValidationFlag.Name)
 		{
 			InitializeComponent();
 		}

@@ -337,7 +337,8 @@ namespace GARRETRA.EG.StoredProcesses.UI.Pages
         {
             GARRETRA.BI.StoredProcess.Results.ArchivePackage resultPackage = m_commonApp.Result as GARRETRA.BI.StoredProcess.Results.ArchivePackage;
             cbxArchivePath.Items.Clear();
-            MDArchiveDirectory[] archiveDirectories = m_commonApp.LogicalServer.ArchiveDirectories;
+            // A new stored process has no execution server until one is chosen, and so no folders.
+            MDArchiveDirectory[] archiveDirectories = m_commonApp.LogicalServer != null ? m_commonApp.LogicalServer.ArchiveDirectories : new MDArchiveDirectory[0];
             for (int i = 0; i < archiveDirectories.Length; i++)
             {
                 int index = cbxArchivePath.Items.Add(archiveDirectories[i]);
