@@ -1924,7 +1924,7 @@ namespace GARRETRA.EG.StoredProcesses.UI
 				// name, so reopening finds the same object.
 				spmData.OpenName			= "GARRETRA:\\StoredProcess\\" + 
 					((Base) m_Broker.Root.BIRoot).Name +
-					storedProcess.BIPath.Replace( "/", "\\" ) + 
+					storedProcess.BIPath.Replace( "/", "\\" ) + "\\" +
 					storedProcess.Name;
 				spmData.SerializedStoredProcessSettings = storedProcess.getSettingsXML();
 

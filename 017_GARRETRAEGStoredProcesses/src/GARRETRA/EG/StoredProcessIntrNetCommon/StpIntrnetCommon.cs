@@ -274,7 +274,8 @@ goptions &GOPT &_GOPTIONS;
 		{
 			get 
 			{
-				return StripHeaders(m_clientSideGARRETRACode).Replace(c_crlf, c_lf).Replace(c_lf, c_crlf);
+				// Null until a caller hands over its copy of the code (an opened stored process has none).
+				return m_clientSideGARRETRACode == null ? null : StripHeaders(m_clientSideGARRETRACode).Replace(c_crlf, c_lf).Replace(c_lf, c_crlf);
 			}
 			set 
 			{ 
