@@ -1,0 +1,171 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GARRETRA.BI.StoredProcess.Parameters;
+using GARRETRA.EG.StoredProcesses.UI;
+using GARRETRA.EG.StoredProcessIntrNetCommon;
+using Xunit;
+
+namespace GARRETRA.EG.StoredProcesses.Tests
+{
+	/// <summary>
+	/// Drives the stored process manager as EGHost does: a new stored process from a task's code
+	/// through the wizard, then the same stored process opened again by its name.
+	/// </summary>
+	public class StoredProcessManagerTests : IDisposable
+	{
+		private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+		private const string Code = "proc print data=sashelp.class; where age > &minage; run;";
+		private readonly string m_dir = Path.Combine(Path.GetTempPath(), "spm" + Guid.NewGuid().ToString("N"));
+
+		public StoredProcessManagerTests()
+		{
+			Directory.CreateDirectory(m_dir);
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "metadata.xml"), Path.Combine(m_dir, "metadata.xml"));
+			Environment.SetEnvironmentVariable("GARRETRA_MetadataStore", Path.Combine(m_dir, "metadata.xml"));
+			Environment.SetEnvironmentVariable("GARRETRA_ServerFiles", Path.Combine(m_dir, "serverfiles"));
+		}
+
+		public void Dispose()
+		{
+			Directory.Delete(m_dir, true);
+		}
+
+		[Fact]
+		public void WizardSavesTheTaskCodeWithAPromptAndTheSheetReopensIt()
+		{
+			string openName = null, sheet = null;
+			object result = null;
+			RunOnSta(() =>
+			{
+				StoredProcessManager manager = new StoredProcessManager();
+				manager.Code = Code;
+				manager.Name = "Class listing";
+				result = Drive(() => manager.ShowDialog(), WizardStep);
+				openName = manager.OpenName;
+			});
+			Assert.Equal(EStoredProcessManagerResult.Finish, result);
+			string metadata = File.ReadAllText(Path.Combine(m_dir, "metadata.xml"));
+			Assert.Contains("Name=\"Class listing\"", metadata);
+			Assert.Contains("PropertyName=\"minage\"", metadata);
+			Assert.Contains(Code, File.ReadAllText(Path.Combine(m_dir, "serverfiles", "stp", "source", "Class_listing.garretra")));
+
+			RunOnSta(() =>
+			{
+				StoredProcessManager manager = new StoredProcessManager();
+				manager.OpenName = openName;
+				Drive(() => manager.ShowDialog(), form =>
+				{
+					if (form.GetType().Name != "StoredProcessPropertySheet")
+						return false;
+					StpIntrnetCommon app = (StpIntrnetCommon)Field(form, "m_commonApp");
+					sheet = app.Name + "|" + string.Join(",", new ArrayList(((Hashtable)app.GetType().GetMethod("GetAllParameters", Any).Invoke(app, null)).Keys).ToArray()) + "|" + app.ServerSideGARRETRACode;
+					form.Close();
+					return true;
+				});
+			});
+			Assert.Equal("Class listing|minage|" + Code, sheet);
+		}
+
+		/// <summary>
+		/// One step of a user going through the wizard: on the location page the folder is picked
+		/// from the list, on the execution page the first server and its source folder, on the
+		/// parameters page one prompt is added, on the outputs page streaming is chosen; then Next,
+		/// or Finish on the last page.
+		/// </summary>
+		private static bool WizardStep(Form form)
+		{
+			if (form.GetType().Name != "StoredProcessWizard")
+				return false;
+			object page = form.GetType().GetProperty("ActivePage").GetValue(form, null);
+			StpIntrnetCommon app = (StpIntrnetCommon)Field(form, "m_commonApp");
+			switch (page.GetType().Name)
+			{
+				case "MetadataLocation":
+					ComboBox location = (ComboBox)Field(page, "sdsvwLocation");
+					location.SelectedIndex = location.FindStringExact("//Foundation/Shared Data/MyStoredProcesses/DotNetStoredProcesses");
+					location.GetType().GetMethod("OnSelectionChangeCommitted", Any).Invoke(location, new object[] { EventArgs.Empty });
+					break;
+				case "ExecutionEnvironment":
+					app.LogicalServer = app.MetadataRepository.GetMDLogicalServers()[0];
+					app.SourceCodeDirectory = app.LogicalServer.SourceCodeDirectories[0];
+					page.GetType().GetMethod("BeforeDisplay").Invoke(page, null);
+					break;
+				case "Parameters":
+					if (app.ParameterGroup.Parameters.Count == 0)
+						app.ParameterGroup.CreateNewParameter("Minimum age", "minage", "Lowest age listed", Types.Integer,
+							Attributes.Modifiable | Attributes.Visible, new ParameterTags());
+					break;
+				case "OutputOptions":
+					((RadioButton)Field(page, "btnStreaming")).Checked = true;
+					break;
+			}
+			Button next = (Button)Field(form, "m_NextBtn");
+			Button finish = (Button)Field(form, "m_FinishBtn");
+			form.BeginInvoke((MethodInvoker)(next.Enabled ? (MethodInvoker)next.PerformClick : finish.PerformClick));
+			return true;
+		}
+
+		/// <summary>
+		/// Runs the call while a timer hands the manager's open form to the step; an error dialog
+		/// fails the test with its message.
+		/// </summary>
+		private static object Drive(Func<object> call, Func<Form, bool> step)
+		{
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			string error = null;
+			timer.Interval = 300;
+			timer.Tick += delegate
+			{
+				foreach (Form form in Application.OpenForms)
+				{
+					if (form is GARRETRA.SharedUI.UtilErrorDialog)
+					{
+						error = ((Control)Field(form, "m_Message")).Text + " " + ((Control)Field(form, "m_Details")).Text;
+						form.Close();
+						return;
+					}
+				}
+				foreach (Form form in Application.OpenForms)
+				{
+					if (step(form))
+						return;
+				}
+			};
+			timer.Start();
+			object result = call();
+			timer.Stop();
+			Assert.Null(error);
+			return result;
+		}
+
+		private static object Field(object target, string name)
+		{
+			for (Type type = target.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name, Any | BindingFlags.DeclaredOnly);
+				if (field != null)
+					return field.GetValue(target);
+			}
+			throw new MissingFieldException(target.GetType().Name, name);
+		}
+
+		private static void RunOnSta(Action action)
+		{
+			Exception failure = null;
+			Thread thread = new Thread(() =>
+			{
+				try { action(); }
+				catch (Exception e) { failure = e; }
+			});
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+			thread.Join();
+			if (failure != null)
+				throw new Exception(failure.Message, failure);
+		}
+	}
+}
