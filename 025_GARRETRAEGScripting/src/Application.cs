@@ -224,7 +224,7 @@ namespace GARRETRA.EG.Scripting
 
         #region Utility Methods
         [ComVisible(false)]
-        internal static void RunElement(StoredProcess sp)
+        internal static void RunElement(GARRETRA.EG.ProjectElements.StoredProcess sp)
 		{
 			ProjectCollection currentProject = Scripting.Project.EGProject; 
 			if (currentProject != null) 
@@ -245,7 +245,7 @@ namespace GARRETRA.EG.Scripting
 
 
 		[ComVisible(false)]
-		internal static void RunElement(SubmitableElement se)
+		internal static void RunElement(GARRETRA.EG.ProjectElements.SubmitableElement se)
 		{
             ProjectCollection currentProject = Scripting.Project.EGProject;
             
@@ -336,8 +336,8 @@ namespace GARRETRA.EG.Scripting
                     {
                         foreach (ProcessObject po in processList)
                         {
-                            StoredProcess sp = po.Element as StoredProcess;
-                            SubmitableElement se = po.Element as SubmitableElement;
+                            GARRETRA.EG.ProjectElements.StoredProcess sp = po.Element as GARRETRA.EG.ProjectElements.StoredProcess;
+                            GARRETRA.EG.ProjectElements.SubmitableElement se = po.Element as GARRETRA.EG.ProjectElements.SubmitableElement;
 
 
 
@@ -372,7 +372,7 @@ namespace GARRETRA.EG.Scripting
                 }
                 finally
                 {
-                    foreach (SubmitableElement se in tasks)
+                    foreach (GARRETRA.EG.ProjectElements.SubmitableElement se in tasks)
                     {
                         try
                         {
@@ -388,7 +388,7 @@ namespace GARRETRA.EG.Scripting
 
 
         [System.Runtime.InteropServices.ComVisible(false)]
-        private static void CheckConnection(SubmitableElement se)
+        private static void CheckConnection(GARRETRA.EG.ProjectElements.SubmitableElement se)
         {
             string serverName = se.Server;
 
@@ -446,7 +446,7 @@ namespace GARRETRA.EG.Scripting
         }
 
 		[System.Runtime.InteropServices.ComVisible(false)]
-		internal static void SaveAs(Element element, GARRETRA.Shared.OpenName on)
+		internal static void SaveAs(GARRETRA.EG.ProjectElements.Element element, GARRETRA.Shared.OpenName on)
 		{
 			IExportable ie = element as IExportable;
 			if (ie != null)
@@ -462,7 +462,7 @@ namespace GARRETRA.EG.Scripting
 
 
 		[System.Runtime.InteropServices.ComVisible(false)]
-		internal static bool SendToMail(Element element, string profile, 
+		internal static bool SendToMail(GARRETRA.EG.ProjectElements.Element element, string profile, 
 			string password, object[] toList, object[] copyList, 
 			string subject, string text)
 		{
@@ -763,7 +763,7 @@ namespace GARRETRA.EG.Scripting
             if (inString.StartsWith("{garretra001}"))
             {
 
-                string s2 = inString.Remove(0, 8);
+                string s2 = inString.Remove(0, 13);
                 byte[] b = System.Convert.FromBase64String(s2);
                 UTF8Encoding unicode = new UTF8Encoding();
 

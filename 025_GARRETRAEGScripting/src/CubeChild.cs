@@ -43,7 +43,7 @@ namespace GARRETRA.EG.Scripting
             {
                 foreach (Object child in children)
                 {
-                    SubmitableElement childElem = child as SubmitableElement;
+                    GARRETRA.EG.ProjectElements.SubmitableElement childElem = child as GARRETRA.EG.ProjectElements.SubmitableElement;
                     if (null != childElem)
                     {
                         // Only task proxies are kept; notes, logs and other child kinds are

@@ -32,7 +32,7 @@ namespace GARRETRA.EG.Scripting
 			GARRETRA.EG.ProjectElements.OrderList olElem = element as GARRETRA.EG.ProjectElements.OrderList;
 			if (null != olElem)
 			{
-				foreach (SubmitableElement child in olElem.GetElementList())
+				foreach (GARRETRA.EG.ProjectElements.SubmitableElement child in olElem.GetElementList())
 				{
 					// Elements with no proxy kind are skipped, so Items can hold fewer entries
 					// than the list.

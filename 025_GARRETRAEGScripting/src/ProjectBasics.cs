@@ -596,7 +596,6 @@ namespace GARRETRA.EG.Scripting
         GARRETRA.EG.DataAccess.Credentials.DataSetCredentials _credentials;
         private Tasks _tasks = null;
 
-        [ComVisible(false)]
         internal Data(object parent, GARRETRA.EG.ProjectElements.ShortCutToData element) : base(parent, element)
         {
             type = SASEGItemType.egData;
@@ -723,7 +722,6 @@ namespace GARRETRA.EG.Scripting
     [ProgId("")]
     public class ReportSnapshot : Element, ISASEGReport
     {
-        [ComVisible(false)]
         internal ReportSnapshot(object parent, GARRETRA.EG.ProjectElements.ReportBuilderElement element)
             : base(parent, element)
         {
@@ -768,7 +766,6 @@ namespace GARRETRA.EG.Scripting
         private object parent = null;
         internal ArrayList list = new ArrayList();
 
-        [ComVisible(false)]
         internal Collection(object parent)
         {
             this.parent = parent;
@@ -879,7 +876,6 @@ namespace GARRETRA.EG.Scripting
     [ClassInterface(ClassInterfaceType.None)]
     public class Notes : Collection, ISASEGNotes                                    
     {
-        [ComVisible(false)]
         internal Notes(object parent) : base(parent) {}
 
         public new ISASEGNote this[object index]
@@ -894,7 +890,6 @@ namespace GARRETRA.EG.Scripting
     [ClassInterface(ClassInterfaceType.None)]
     public class CubeCollection : Collection, ISASEGCubeCollection
     {
-        [ComVisible(false)]
         internal CubeCollection(object parent) : base(parent) {}
 
         public new ISASEGCube this[object index]
@@ -906,7 +901,6 @@ namespace GARRETRA.EG.Scripting
     [ClassInterface(ClassInterfaceType.None)]
     public class CubeSliceCollection : Collection, ISASEGCubeSliceCollection
     {
-        [ComVisible(false)]
         internal CubeSliceCollection(object parent) : base(parent) {}
 
         public new ISASEGCubeSlice this[object index]
@@ -918,7 +912,6 @@ namespace GARRETRA.EG.Scripting
     [ClassInterface(ClassInterfaceType.None)]
     public class CubeDetailCollection : Collection, ISASEGCubeDetailCollection
     {
-        [ComVisible(false)]
         internal CubeDetailCollection(object parent) : base(parent) {}
 
         public new ISASEGCubeDetail this[object index]
@@ -930,7 +923,6 @@ namespace GARRETRA.EG.Scripting
     [ClassInterface(ClassInterfaceType.None)]
     public class DataCollection : Collection, ISASEGDataCollection
     {
-        [ComVisible(false)]
         internal DataCollection(object parent) : base(parent) {}
 
         public new ISASEGData this[object index]
@@ -942,7 +934,6 @@ namespace GARRETRA.EG.Scripting
     [ClassInterface(ClassInterfaceType.None)]
     public class CodeCollection : Collection, ISASEGCodeCollection
     {
-        [ComVisible(false)]
         internal CodeCollection(object parent) : base(parent) {}
 
         public ISASEGCode Add()
@@ -954,10 +945,10 @@ namespace GARRETRA.EG.Scripting
             {
                 // A new code item goes into the default regular container, which is created first
                 // if the project has none.
-                ContainerElement container = Project.EGProject.GetDefaultContainer(ContainerType.Regular);
+                ContainerElement container = Project.EGProject.GetDefaultContainer(GARRETRA.EG.ProjectElements.ContainerType.Regular);
                 if (container == null)
                 {
-                    container = Project.EGProject.AddContainer(ContainerType.Regular);
+                    container = Project.EGProject.AddContainer(GARRETRA.EG.ProjectElements.ContainerType.Regular);
                 }
                 CodeTask item = new CodeTask(Project.EGProject.GetDefaultElementName(GARRETRA.EG.ProjectElements.ElementType.Code), container.ID);
                 Project.EGProject.AddElement(item);
@@ -978,7 +969,6 @@ namespace GARRETRA.EG.Scripting
     [ClassInterface(ClassInterfaceType.None)]
     public class DocumentBuilderCollection : Collection, ISASEGDocumentBuilderCollection
     {
-        [ComVisible(false)]
         internal DocumentBuilderCollection(object parent) : base(parent) {}
 
         public new ISASEGDocumentBuilder this[object index]
@@ -990,7 +980,6 @@ namespace GARRETRA.EG.Scripting
     [ClassInterface(ClassInterfaceType.None)]
     public class QueryCollection : Collection, ISASEGQueryCollection
     {
-        [ComVisible(false)]
         internal QueryCollection(object parent) : base(parent) {}
 
         public new ISASEGQuery this[object index]
@@ -1002,7 +991,6 @@ namespace GARRETRA.EG.Scripting
     [ClassInterface(ClassInterfaceType.None)]
     public class Tasks : Collection, ISASEGTasks
     {
-        [ComVisible(false)]
         internal Tasks(object parent) : base(parent) {}
 
         public new ISASEGTask this[object index]
@@ -1014,7 +1002,6 @@ namespace GARRETRA.EG.Scripting
     [ClassInterface(ClassInterfaceType.None)]
     public class PublishActions : Collection, ISASEGPublishActions
     {
-        [ComVisible(false)]
         internal PublishActions(object parent) : base(parent) {}
 
         public new ISASEGPublishAction this[object index]
@@ -1026,7 +1013,6 @@ namespace GARRETRA.EG.Scripting
     [ClassInterface(ClassInterfaceType.None)]
     public class StoredProcessCollection : Collection, ISASEGStoredProcessCollection
     {
-        [ComVisible(false)]
         internal StoredProcessCollection(object parent) : base(parent) {}
 
         public new ISASEGStoredProcess this[object index]
@@ -1037,7 +1023,6 @@ namespace GARRETRA.EG.Scripting
     [ClassInterface(ClassInterfaceType.None)]
     public class OutputDatasets : Collection, ISASEGOutputDatasets
     {
-        [ComVisible(false)]
         internal OutputDatasets(object parent) : base(parent) { }
 
         public new ISASEGOutputData this[object index]
@@ -1065,7 +1050,6 @@ namespace GARRETRA.EG.Scripting
     [ClassInterface(ClassInterfaceType.None)]
     public class ContainerCollection : Collection, ISASEGContainerCollection
     {
-        [ComVisible(false)]
         internal ContainerCollection(object parent) : base(parent) {}
 
         public new ISASEGContainer this[object index]
@@ -1077,7 +1061,6 @@ namespace GARRETRA.EG.Scripting
     [ClassInterface(ClassInterfaceType.None)]
     public class ProjectItems : Collection, ISASEGProjectItems
     {
-        [ComVisible(false)]
         internal ProjectItems(object parent)
             : base(parent)
         {
@@ -1118,7 +1101,6 @@ namespace GARRETRA.EG.Scripting
     [ClassInterface(ClassInterfaceType.None)]
     public class StoredProcessParameterList : Collection, ISASEGStoredProcessParameterList
     {
-        [ComVisible(false)]
         internal StoredProcessParameterList(object parent) : base(parent) { }
 
         new public ISASEGStoredProcessParameter this[object index]

@@ -1,0 +1,363 @@
+using System;
+using System.Collections;
+using System.Xml;
+
+namespace GARRETRA.EG.ProjectElements
+{
+	/// <summary>
+	/// An OLAP cube on a cube server.
+	/// </summary>
+	public class Cube : Element
+	{
+		private string m_cubeServer = string.Empty;
+
+		protected Cube()
+		{
+		}
+
+		public Cube(string label, string containerId, string cubeServer) : base(label, containerId)
+		{
+			m_cubeServer = cubeServer;
+		}
+
+		public override ElementType Type
+		{
+			get { return ElementType.Cube; }
+		}
+
+		public string CubeServer
+		{
+			get { return m_cubeServer; }
+		}
+
+		protected override void WriteProperties(XmlElement el)
+		{
+			SetProperty(el, "CubeServer", m_cubeServer);
+		}
+
+		protected override void ReadProperties(XmlElement el)
+		{
+			m_cubeServer = GetProperty(el, "CubeServer", string.Empty);
+		}
+	}
+
+	/// <summary>
+	/// A view of a cube: a dimension (detail) or a slice, given by its MDX query.
+	/// </summary>
+	public abstract class CubeChild : Element
+	{
+		public enum CHILDType
+		{
+			Dimension,
+			Slice
+		}
+
+		private string m_mdx = string.Empty;
+
+		protected CubeChild()
+		{
+		}
+
+		protected CubeChild(string label, Cube cube, string mdx) : base(label, cube.ContainerID)
+		{
+			AddParent(cube);
+			m_mdx = mdx;
+		}
+
+		public override ElementType Type
+		{
+			get { return ElementType.CubeChild; }
+		}
+
+		public abstract CHILDType ChildType { get; }
+
+		public string MDX
+		{
+			get { return m_mdx; }
+		}
+
+		/// <summary>The server of the cube this view is of.</summary>
+		public string CubeServer
+		{
+			get
+			{
+				foreach (Element parent in GetParents())
+				{
+					if (parent is Cube)
+						return ((Cube)parent).CubeServer;
+				}
+				return string.Empty;
+			}
+		}
+
+		protected override void WriteProperties(XmlElement el)
+		{
+			SetProperty(el, "MDX", m_mdx);
+		}
+
+		protected override void ReadProperties(XmlElement el)
+		{
+			m_mdx = GetProperty(el, "MDX", string.Empty);
+		}
+	}
+
+	public class CubeDetail : CubeChild
+	{
+		protected CubeDetail()
+		{
+		}
+
+		public CubeDetail(string label, Cube cube, string mdx) : base(label, cube, mdx)
+		{
+		}
+
+		public override CHILDType ChildType
+		{
+			get { return CHILDType.Dimension; }
+		}
+	}
+
+	public class CubeSlice : CubeChild
+	{
+		protected CubeSlice()
+		{
+		}
+
+		public CubeSlice(string label, Cube cube, string mdx) : base(label, cube, mdx)
+		{
+		}
+
+		public override CHILDType ChildType
+		{
+			get { return CHILDType.Slice; }
+		}
+	}
+
+	/// <summary>
+	/// A document built from results, laid out in a style.
+	/// </summary>
+	public class DocBuilderElement : Element
+	{
+		private IDocumentStyle m_style;
+
+		protected DocBuilderElement()
+		{
+		}
+
+		public DocBuilderElement(string label, string containerId) : base(label, containerId)
+		{
+		}
+
+		public override ElementType Type
+		{
+			get { return ElementType.DocBuilder; }
+		}
+
+		public IDocumentStyle Style
+		{
+			get { return m_style; }
+			set { m_style = value; SetModified(); }
+		}
+	}
+
+	/// <summary>
+	/// A report, or a snapshot of one, styled by a client style file.
+	/// </summary>
+	public class ReportBuilderElement : Element, IClientStyleCommands
+	{
+		private bool m_isSnapshot;
+		private string m_styleReference = string.Empty;
+
+		protected ReportBuilderElement()
+		{
+		}
+
+		public ReportBuilderElement(string label, string containerId, bool isSnapshot) : base(label, containerId)
+		{
+			m_isSnapshot = isSnapshot;
+		}
+
+		public override ElementType Type
+		{
+			get { return m_isSnapshot ? ElementType.ReportSnapshot : ElementType.Report; }
+		}
+
+		public bool IsSnapshot
+		{
+			get { return m_isSnapshot; }
+		}
+
+		public bool SupportsClientStyle
+		{
+			get { return true; }
+		}
+
+		public string StyleReference
+		{
+			get { return m_styleReference; }
+			set { m_styleReference = value; SetModified(); }
+		}
+
+		protected override void WriteProperties(XmlElement el)
+		{
+			SetProperty(el, "IsSnapshot", m_isSnapshot);
+			SetProperty(el, "StyleReference", m_styleReference);
+		}
+
+		protected override void ReadProperties(XmlElement el)
+		{
+			m_isSnapshot = GetProperty(el, "IsSnapshot", false);
+			m_styleReference = GetProperty(el, "StyleReference", string.Empty);
+		}
+	}
+
+	public class ScheduleElement : Element
+	{
+		protected ScheduleElement()
+		{
+		}
+
+		public ScheduleElement(string label, string containerId) : base(label, containerId)
+		{
+		}
+
+		public override ElementType Type
+		{
+			get { return ElementType.Schedule; }
+		}
+	}
+
+	/// <summary>
+	/// An application of the intranet server.
+	/// </summary>
+	public class IntrNet : Element
+	{
+		protected IntrNet()
+		{
+		}
+
+		public IntrNet(string label, string containerId) : base(label, containerId)
+		{
+		}
+
+		public override ElementType Type
+		{
+			get { return ElementType.IntrNet; }
+		}
+	}
+
+	/// <summary>
+	/// A link drawn from one element to another.
+	/// </summary>
+	public class Link : Element
+	{
+		private string m_fromId;
+		private string m_toId;
+
+		protected Link()
+		{
+		}
+
+		public Link(Element from, Element to) : base(null, from.ContainerID)
+		{
+			m_fromId = from.ID;
+			m_toId = to.ID;
+		}
+
+		public override ElementType Type
+		{
+			get { return ElementType.Link; }
+		}
+
+		public string FromID
+		{
+			get { return m_fromId; }
+		}
+
+		public string ToID
+		{
+			get { return m_toId; }
+		}
+
+		protected override void WriteProperties(XmlElement el)
+		{
+			SetProperty(el, "FromID", m_fromId);
+			SetProperty(el, "ToID", m_toId);
+		}
+
+		protected override void ReadProperties(XmlElement el)
+		{
+			m_fromId = GetProperty(el, "FromID", (string)null);
+			m_toId = GetProperty(el, "ToID", (string)null);
+		}
+	}
+
+	/// <summary>
+	/// A stored process in the project: a program kept on a server that runs with parameters.
+	/// </summary>
+	public class StoredProcess : Element
+	{
+		public event SubmitJobEventHandler JobStateChanged;
+
+		private string m_server = string.Empty;
+		private string m_sourceCode = string.Empty;
+
+		protected StoredProcess()
+		{
+		}
+
+		public StoredProcess(string label, string containerId, string server, string sourceCode) : base(label, containerId)
+		{
+			m_server = server;
+			m_sourceCode = sourceCode;
+		}
+
+		public override ElementType Type
+		{
+			get { return ElementType.StoredProcess; }
+		}
+
+		public string Server
+		{
+			get { return m_server; }
+		}
+
+		/// <summary>The program the stored process runs.</summary>
+		public string SourceCode
+		{
+			get { return m_sourceCode; }
+		}
+
+		public void RaiseJobStateChanged(SubmitJobState state)
+		{
+			SubmitJobEventHandler handler = JobStateChanged;
+			if (handler != null)
+				handler(this, new SubmitJobEventArgs(state));
+		}
+
+		protected override void WriteProperties(XmlElement el)
+		{
+			SetProperty(el, "Server", m_server);
+			SetProperty(el, "SourceCode", m_sourceCode);
+		}
+
+		protected override void ReadProperties(XmlElement el)
+		{
+			m_server = GetProperty(el, "Server", string.Empty);
+			m_sourceCode = GetProperty(el, "SourceCode", string.Empty);
+		}
+	}
+
+	/// <summary>
+	/// The prompt parameters of a project.
+	/// </summary>
+	public class ProjectParameterCollection
+	{
+		private ArrayList m_values = new ArrayList();
+
+		public ICollection Values
+		{
+			get { return m_values; }
+		}
+	}
+}
