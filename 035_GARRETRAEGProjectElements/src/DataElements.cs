@@ -24,7 +24,25 @@ namespace GARRETRA.EG.ProjectElements
 		{
 			if (server == null || server.Length == 0)
 				server = DataSourceManager.DefaultServer;
-			return new OpenName(string.Format("GARRETRA:\\Server\\{0}\\{1}\\{2}", server, libref, member));
+			return new DataSetOpenName(string.Format("GARRETRA:\\Server\\{0}\\{1}\\{2}", server, libref, member));
+		}
+	}
+
+	/// <summary>
+	/// The open name of a data set on a server; it has no local file.
+	/// </summary>
+	public class DataSetOpenName : OpenName
+	{
+		private string m_name;
+
+		public DataSetOpenName(string name)
+		{
+			m_name = name;
+		}
+
+		public override string DisplayName
+		{
+			get { return m_name; }
 		}
 	}
 

@@ -1,6 +1,9 @@
 using System;
 using System.Collections;
+using System.Drawing;
+using System.Windows.Forms;
 using System.Xml;
+using GARRETRA.Shared.Parameters;
 
 namespace GARRETRA.EG.ProjectElements
 {
@@ -328,6 +331,15 @@ namespace GARRETRA.EG.ProjectElements
 			get { return m_sourceCode; }
 		}
 
+		/// <summary>
+		/// The parameters the stored process's metadata defines; null, as the project keeps only
+		/// the program and its server.
+		/// </summary>
+		public GARRETRAMetadata.IPropertyCollection Parameters
+		{
+			get { return null; }
+		}
+
 		public void RaiseJobStateChanged(SubmitJobState state)
 		{
 			SubmitJobEventHandler handler = JobStateChanged;
@@ -358,6 +370,61 @@ namespace GARRETRA.EG.ProjectElements
 		public ICollection Values
 		{
 			get { return m_values; }
+		}
+
+		/// <summary>
+		/// Asks the user for the values of the parameters that prompt for one. False when there is
+		/// nothing to ask or the user cancels; OK sets their current values.
+		/// </summary>
+		public bool PromptForParameters(IWin32Window owner)
+		{
+			ArrayList prompted = new ArrayList();
+			foreach (Parameter p in m_values)
+			{
+				if (p.PromptForValue)
+					prompted.Add(p);
+			}
+			if (prompted.Count == 0)
+				return false;
+
+			using (Form form = new Form())
+			{
+				form.Text = "Project parameters";
+				form.FormBorderStyle = FormBorderStyle.FixedDialog;
+				form.StartPosition = FormStartPosition.CenterParent;
+				form.ClientSize = new Size(360, 30 * prompted.Count + 50);
+				TextBox[] boxes = new TextBox[prompted.Count];
+				for (int i = 0; i < prompted.Count; i++)
+				{
+					Parameter p = (Parameter)prompted[i];
+					Label label = new Label();
+					label.Text = p.Label;
+					label.SetBounds(10, 13 + 30 * i, 140, 20);
+					boxes[i] = new TextBox();
+					boxes[i].Text = p.CurrentValue;
+					boxes[i].UseSystemPasswordChar = p.IsPassword;
+					boxes[i].SetBounds(155, 10 + 30 * i, 195, 20);
+					form.Controls.Add(label);
+					form.Controls.Add(boxes[i]);
+				}
+				Button ok = new Button();
+				ok.Text = "OK";
+				ok.DialogResult = DialogResult.OK;
+				ok.SetBounds(194, 30 * prompted.Count + 15, 75, 25);
+				Button cancel = new Button();
+				cancel.Text = "Cancel";
+				cancel.DialogResult = DialogResult.Cancel;
+				cancel.SetBounds(275, 30 * prompted.Count + 15, 75, 25);
+				form.Controls.Add(ok);
+				form.Controls.Add(cancel);
+				form.AcceptButton = ok;
+				form.CancelButton = cancel;
+				if (form.ShowDialog(owner) != DialogResult.OK)
+					return false;
+				for (int i = 0; i < prompted.Count; i++)
+					((Parameter)prompted[i]).CurrentValue = boxes[i].Text;
+			}
+			return true;
 		}
 	}
 }

@@ -35,6 +35,17 @@ namespace GARRETRA
 
 		public StoredProcessService StoredProcessService { get { return new StoredProcessService(m_server); } }
 
+		/// <summary>Records the submitted code (as the request's SOURCE stream); nothing is run.</summary>
+		public void Submit(string statements)
+		{
+			Request r = new Request();
+			r.Server = m_server;
+			r.Names = r.Values = new string[0];
+			r.InputStreams["SOURCE"] = Encoding.UTF8.GetBytes(statements);
+			lock (StoredProcessServer.Requests)
+				StoredProcessServer.Requests.Add(r);
+		}
+
 		/// <summary>The log is empty: nothing was run.</summary>
 		public void FlushLogLines(int maxLines, ref Array carriageControls, ref Array lineTypes, ref Array lines)
 		{
