@@ -9,6 +9,12 @@ namespace GARRETRA.Shared
 		/// <summary>The name as shown to the user.</summary>
 		public abstract string DisplayName { get; }
 
+		/// <summary>The path of the local file the name stands for; null when it is not one.</summary>
+		public virtual string FilePath
+		{
+			get { return null; }
+		}
+
 		public override string ToString()
 		{
 			return DisplayName;
@@ -32,6 +38,11 @@ namespace GARRETRA.Shared
 		}
 
 		public override string DisplayName
+		{
+			get { return m_Path; }
+		}
+
+		public override string FilePath
 		{
 			get { return m_Path; }
 		}
