@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Collections;
 using GARRETRA.EG.ProjectElements;
-using GARRETRA.Shared.Scripting;
 
 namespace GARRETRA.EG.Scripting
 {

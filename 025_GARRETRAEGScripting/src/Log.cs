@@ -1,5 +1,6 @@
 using System.Runtime.InteropServices;
 using GARRETRA.EG.ProjectElements;
+using GARRETRA.Shared;
 
 namespace GARRETRA.EG.Scripting
 {

@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 using GARRETRA.EG.ProjectElements;
 
-using GARRETRA.Shared.Scripting;
 using GARRETRA.Shared.Parameters;
 using GARRETRA.Shared;
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Runtime.InteropServices;
 using GARRETRA.EG.ProjectElements;
 using GARRETRA.Shared;
-using GARRETRA.Shared.Scripting;
 using GARRETRA.EG.QueryModel;
 
 namespace GARRETRA.EG.Scripting

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using GARRETRA.EG.ProjectElements;
-using GARRETRA.Shared.Scripting;
 
 namespace GARRETRA.EG.Scripting
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Runtime.InteropServices;
 using GARRETRA.EG.ProjectElements;
-using GARRETRA.Shared.Scripting;
 using GARRETRA.Shared;
 
 using GARRETRAMetadata;

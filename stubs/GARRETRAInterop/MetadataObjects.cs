@@ -174,7 +174,7 @@ namespace GARRETRAMetadata
 namespace GARRETRA.Interop.GARRETRA
 {
 	/// <summary>The workspace as the tasks see it (023); the stand-in workspace is one.</summary>
-	public interface IWorkspace
+	public interface IWorkspace : global::GARRETRA.Shared.IWorkspace
 	{
 		string UniqueIdentifier { get; }
 	}

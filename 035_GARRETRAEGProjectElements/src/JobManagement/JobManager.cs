@@ -1,11 +1,14 @@
 using System;
 using System.Text;
+using GARRETRA.EG.ProjectElements;
+using GARRETRA.EG.SDS;
+using GARRETRA.EG.SDS.Model;
 
 namespace GARRETRA.EG.JobManagement
 {
 	/// <summary>
-	/// Runs code in a server's workspace and gives back the log of the run: the lines that were
-	/// submitted, numbered, followed by the lines the server logged.
+	/// Runs code in the workspace of a server of the server definitions and gives back the log of
+	/// the run: the lines that were submitted, numbered, followed by the lines the server logged.
 	/// </summary>
 	public class JobManager
 	{
@@ -15,7 +18,10 @@ namespace GARRETRA.EG.JobManagement
 
 		public static string Run(string server, string jobName, string code)
 		{
-			GARRETRA.LanguageService language = new GARRETRA.Workspace(server).LanguageService;
+			Server svr = RepositoryHelper.Broker.Root.Servers[server] as Server;
+			if (svr == null)
+				throw new ElementException(string.Format("No server is named {0}.", server));
+			GARRETRA.LanguageService language = ((GARRETRA.Workspace)svr.GARRETRAWorkspace()).LanguageService;
 			language.Submit(code);
 
 			Array carriageControls = null;

@@ -53,6 +53,18 @@ namespace GARRETRA.EG.SDS.Model
 			return m_libraries;
 		}
 
+		/// <summary>
+		/// A session on the server's workspace. Only servers on this machine are reached; another
+		/// host raises SDSException.
+		/// </summary>
+		public GARRETRA.Shared.IWorkspace GARRETRAWorkspace()
+		{
+			string host = HostName == null ? string.Empty : HostName.ToLower();
+			if (host.Length > 0 && host != "localhost" && host != "127.0.0.1" && host != "::1" && host != System.Environment.MachineName.ToLower())
+				throw new SDSException(string.Format("The server {0} on {1} cannot be reached from this machine.", Name, HostName), null);
+			return new global::GARRETRA.Workspace(LogicalName != null ? LogicalName : Name);
+		}
+
 		public override void Clear()
 		{
 			m_libraries = null;

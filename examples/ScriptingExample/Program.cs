@@ -1,0 +1,52 @@
+using System;
+using System.IO;
+using GARRETRA.EG.Scripting;
+
+namespace ScriptingExample
+{
+	/// <summary>
+	/// Does what a script does with the automation object model: makes a new project, adds a code
+	/// item, runs it, saves the project, opens it again, and lists its items and the code's log.
+	/// Usage: ScriptingExample [project file] (default: Example.gprj in the current folder).
+	/// </summary>
+	public class Program
+	{
+		[STAThread]
+		public static int Main(string[] args)
+		{
+			string file = Path.GetFullPath(args.Length > 0 ? args[0] : "Example.gprj");
+			ISASEGApplication app = new Application();
+			try
+			{
+				ISASEGProject project = app.New();
+				ISASEGCode code = project.CodeCollection.Add();
+				code.Server = "Local";
+				code.Text = "data work.squares;\n  do x = 1 to 5; y = x * x; output; end;\nrun;";
+				code.Run();
+				project.SaveAs(file);
+				project.Close();
+
+				project = app.Open(file, "");
+				Console.WriteLine("Project {0} ({1})", project.Name, project.Path);
+				foreach (ISASEGItem item in project.ProjectItems)
+				{
+					Console.WriteLine("  {0} ({1})", item.Name, (SASEGItemType)item.Type);
+				}
+				ISASEGCode opened = project.CodeCollection[0];
+				Console.WriteLine("Log of {0}:", opened.Name);
+				Console.WriteLine(opened.Log.Text);
+				project.Close();
+				return 0;
+			}
+			catch (ScriptingException ex)
+			{
+				Console.Error.WriteLine("Scripting error 0x{0:X8}: {1}", ex.HResult, ex.Message);
+				return 1;
+			}
+			finally
+			{
+				app.Quit();
+			}
+		}
+	}
+}
