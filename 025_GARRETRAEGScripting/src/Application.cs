@@ -708,7 +708,7 @@ namespace GARRETRA.EG.Scripting
                             switch (xtr.Name)
                             {
                                 case "xml":
-                                    m_CredentialsFileVersion = xtr.GetAttribute("FileVersion");
+                                    m_CredentialsFileVersion = xtr.GetAttribute("version");
                                     break;
 
                                 case "credentials":
@@ -846,7 +846,7 @@ namespace GARRETRA.EG.Scripting
                             switch (xtr.Name)
                             {
                                 case "xml":
-                                    m_CredentialsFileVersion = xtr.GetAttribute("FileVersion");
+                                    m_CredentialsFileVersion = xtr.GetAttribute("version");
                                     s += "<" + xtr.Name + " version=\"" + m_CredentialsFileVersion + "\">\n";
                                     break;
 

@@ -1,0 +1,194 @@
+using System;
+using System.IO;
+using System.Reflection;
+using GARRETRA.EG.ProjectElements;
+using GARRETRA.EG.Scripting;
+using GARRETRA.EG.SDS;
+using GARRETRA.EG.SDS.Model;
+using GARRETRA.Shared;
+using Xunit;
+
+// Every Project shares one underlying project (a static), so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GARRETRA.EG.Scripting.Tests
+{
+	public class ScriptingTests : IDisposable
+	{
+		private readonly string m_folder = Path.Combine(Path.GetTempPath(), "ScriptingTests-" + Guid.NewGuid().ToString("N"));
+		private readonly ISASEGApplication m_app;
+
+		public ScriptingTests()
+		{
+			Directory.CreateDirectory(m_folder);
+			m_app = new GARRETRA.EG.Scripting.Application();
+			m_app.PromptForCredentials = false;
+			// The server the code runs on: this machine, as the server named Local.
+			Broker.GenerateLocalServer = true;
+			((Base)RepositoryHelper.Broker.Root).Clear();
+		}
+
+		public void Dispose()
+		{
+			if (m_app.Project != null)
+				m_app.Project.Close();
+			m_app.Quit();
+			Directory.Delete(m_folder, true);
+		}
+
+		private string PathOf(string name)
+		{
+			return Path.Combine(m_folder, name);
+		}
+
+		private static int Code(SASEGReturnCodes code)
+		{
+			return unchecked((int)0x80040000) | (int)code;
+		}
+
+		// The example's job: a new project with a code item that is run, saved, opened again,
+		// and its items and the code's log listed.
+		[Fact]
+		public void NewProjectRunSaveOpenListsItemsAndLog()
+		{
+			ISASEGProject project = m_app.New();
+			ISASEGCode code = project.CodeCollection.Add();
+			code.Server = "Local";
+			code.Text = "data work.one;\n  x = 1;\nrun;";
+			code.Run();
+			string file = PathOf("Job.gprj");
+			project.SaveAs(file);
+			project.Close();
+
+			project = m_app.Open(file, "");
+			Assert.Equal("Job", project.Name);
+			Assert.False(project.Modified);
+			string items = "";
+			foreach (ISASEGItem item in project.ProjectItems)
+				items += item.Name + ":" + (SASEGItemType)item.Type + ";";
+			Assert.Equal("Code:egCode;Process Flow:egContainer;", items);
+			ISASEGCode opened = project.CodeCollection["Code"];
+			Assert.Equal("data work.one;\n  x = 1;\nrun;", opened.Text);
+			Assert.Contains("2       x = 1;", opened.Log.Text);
+			Assert.Equal(opened.Text, opened.TaskCode.Text);
+		}
+
+		// A file that is not a project ends in the scripting error that Open throws.
+		[Theory]
+		[InlineData("notes.txt", "just some text", SASEGReturnCodes.EG_E_OPENFAILED)]
+		[InlineData("other.xml", "<Options><DefaultServer>Local</DefaultServer></Options>", SASEGReturnCodes.EG_E_OPENFAILED)]
+		[InlineData("old.seg", "<GARRETRAProject />", SASEGReturnCodes.EG_E_INVALID_PROJECT_FILE)]
+		public void OpeningAFileThatIsNotAProjectFails(string name, string content, SASEGReturnCodes expected)
+		{
+			System.IO.File.WriteAllText(PathOf(name), content);
+			ScriptingException ex = Assert.Throws<ScriptingException>(() => m_app.Open(PathOf(name), ""));
+			Assert.Equal(Code(expected), ex.HResult);
+		}
+
+		[Fact]
+		public void OpeningAMissingFileFails()
+		{
+			ScriptingException ex = Assert.Throws<ScriptingException>(() => m_app.Open(PathOf("none.gprj"), ""));
+			Assert.Equal(Code(SASEGReturnCodes.EG_E_OPENFAILED), ex.HResult);
+		}
+
+		// Items are found by position or by name; anything else is an invalid index.
+		[Theory]
+		[InlineData(1)]
+		[InlineData(-1)]
+		[InlineData("Code1")]
+		public void AnIndexThatNamesNoItemFails(object index)
+		{
+			ISASEGProject project = m_app.New();
+			project.CodeCollection.Add();
+			ScriptingException ex = Assert.Throws<ScriptingException>(() => project.CodeCollection[index]);
+			Assert.Equal(Code(SASEGReturnCodes.EG_E_INVALIDINDEX), ex.HResult);
+		}
+
+		// A project saved before it has a file name, and code run on a server that is not
+		// defined (with prompting off), fail with their own codes.
+		[Fact]
+		public void SaveWithoutAFileNameFails()
+		{
+			ISASEGProject project = m_app.New();
+			ScriptingException ex = Assert.Throws<ScriptingException>(() => project.Save());
+			Assert.Equal(Code(SASEGReturnCodes.EG_E_SAVEFAILED), ex.HResult);
+		}
+
+		[Fact]
+		public void RunningOnAServerThatIsNotDefinedFails()
+		{
+			ISASEGCode code = m_app.New().CodeCollection.Add();
+			code.Server = "Elsewhere";
+			code.Text = "run;";
+			ScriptingException ex = Assert.Throws<ScriptingException>(() => code.Run());
+			Assert.Equal(Code(SASEGReturnCodes.EG_E_RUNFAILED), ex.HResult);
+			Assert.Null(code.Log);
+		}
+
+		// The output table of a query is library.member: a library of up to 8 characters and a
+		// member of up to 32, each a valid name.
+		[Theory]
+		[InlineData(" sasuser.Totals ", null, "sasuser.Totals")]
+		[InlineData("Totals", SASEGReturnCodes.EG_E_INVALIDLIBREFFORMAT, "WORK.Query")]
+		[InlineData(".Totals", SASEGReturnCodes.EG_E_INVALIDLIBREFFORMAT, "WORK.Query")]
+		[InlineData("mylibrary.Totals", SASEGReturnCodes.EG_E_INVALIDLIBRARYNAME, "WORK.Query")]
+		[InlineData("work.1Totals", SASEGReturnCodes.EG_E_INVALIDDATASETNAME, "WORK.Query")]
+		public void QueryOutputTableNameIsChecked(string name, SASEGReturnCodes? expected, string result)
+		{
+			ProjectCollection pc = new ProjectCollection();
+			ContainerElement flow = pc.AddContainer(GARRETRA.EG.ProjectElements.ContainerType.Regular);
+			pc.AddElement(new GARRETRA.EG.ProjectElements.Query("Query", flow.ID));
+			pc.SaveAs(new LocalFileOpenName(PathOf("Query.gprj")));
+
+			ISASEGQuery query = m_app.Open(PathOf("Query.gprj"), "").QueryCollection[0];
+			if (expected == null)
+			{
+				query.QueryOutputTableName = name;
+			}
+			else
+			{
+				ScriptingException ex = Assert.Throws<ScriptingException>(() => query.QueryOutputTableName = name);
+				Assert.Equal(Code(expected.Value), ex.HResult);
+			}
+			Assert.Equal(result, query.QueryOutputTableName);
+		}
+
+		// The graph format of an item is one of the names scripts know, in any case; its own
+		// setting counts once the item stops using the application's options.
+		[Theory]
+		[InlineData("gif", "GIF")]
+		[InlineData("SasEmf", "SASEMF")]
+		[InlineData("ActiveXImage", "ACTIVEXIMAGE")]
+		[InlineData("bmp", null)]
+		public void GraphImageFormatTakesKnownNames(string value, string expected)
+		{
+			ISASEGCode code = m_app.New().CodeCollection.Add();
+			code.UseApplicationOptions = false;
+			if (expected == null)
+			{
+				ScriptingException ex = Assert.Throws<ScriptingException>(() => code.GraphImageFormat = value);
+				Assert.Equal(Code(SASEGReturnCodes.EG_E_INVALID_GRAPH_IMAGE_FORMAT), ex.HResult);
+			}
+			else
+			{
+				code.GraphImageFormat = value;
+				Assert.Equal(expected, code.GraphImageFormat);
+			}
+		}
+
+		// A password kept in the credentials file with the {garretra001} prefix is read back as
+		// it was written.
+		[Theory]
+		[InlineData("secret")]
+		[InlineData("p@ss w0rd")]
+		public void StoredPasswordReadsBackAsWritten(string password)
+		{
+			Type type = typeof(GARRETRA.EG.Scripting.Application);
+			BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+			string stored = (string)type.GetMethod("encryptPassword", flags).Invoke(m_app, new object[] { password });
+			Assert.StartsWith("{garretra001}", stored);
+			Assert.Equal(password, type.GetMethod("checkForEncryptedPassword", flags).Invoke(m_app, new object[] { stored }));
+		}
+	}
+}
