@@ -21,11 +21,6 @@ namespace GARRETRA.EG.Controls
 		{
 		}
 
-		public ProjectCollection Project
-		{
-			get { return m_project; }
-		}
-
 		public void AddProject(ProjectCollection project)
 		{
 			m_project = project;

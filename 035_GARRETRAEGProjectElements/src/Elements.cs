@@ -75,11 +75,6 @@ namespace GARRETRA.EG.ProjectElements
 			get { return ElementType.OrderList; }
 		}
 
-		public void Add(SubmitableElement element)
-		{
-			m_elementIds.Add(element.ID);
-		}
-
 		public ArrayList GetElementList()
 		{
 			ArrayList list = new ArrayList();
