@@ -25,8 +25,8 @@ namespace GARRETRA.SharedUI.Panels
 	/// <summary>
 	/// A dialog of panels: the list on the left names each panel (a panel may sit under another),
 	/// the panel chosen fills the right, and OK, Cancel and Apply sit below with the help box and
-	/// the status bar. Panels are kept in the order added; choosing one in the list shows it and
-	/// raises ActivePanelChanged.
+	/// the status bar. Panels are kept in the order added; a hidden page is left out of the list
+	/// until it is shown again. Choosing a panel in the list shows it and raises ActivePanelChanged.
 	/// </summary>
 	public class GARRETRAPanelStack : Form
 	{
@@ -47,7 +47,10 @@ namespace GARRETRA.SharedUI.Panels
 		private System.Windows.Forms.TreeView m_PanelList;
 
 		private PanelCollection m_Panels = new PanelCollection();
+		/// <summary>The list's node of each panel shown in it.</summary>
 		private Hashtable m_Nodes = new Hashtable();
+		/// <summary>The parent of each panel (null at the top level).</summary>
+		private Hashtable m_Parents = new Hashtable();
 		private IPage m_CurrentPanel;
 		private bool m_ShowContextHelp = true;
 		private bool m_ShowStatusBar = true;
@@ -115,20 +118,59 @@ namespace GARRETRA.SharedUI.Panels
 		public void AddPanel(IPage panel, IPage parent)
 		{
 			m_Panels.Add(panel);
-			TreeNode node = new TreeNode(panel.Title);
-			node.Tag = panel;
-			TreeNode parentNode = parent == null ? null : (TreeNode)m_Nodes[parent];
-			if (parentNode != null)
-			{
-				parentNode.Nodes.Add(node);
-				parentNode.Expand();
-			}
-			else
-				m_PanelList.Nodes.Add(node);
-			m_Nodes[panel] = node;
+			m_Parents[panel] = parent;
 			Page page = panel as Page;
 			if (page != null)
+			{
 				page.PageStateChanged += new PageStateChangedEventHandler(Page_StateChanged);
+				page.HiddenChanged += new EventHandler(Page_HiddenChanged);
+			}
+			RebuildList();
+		}
+
+		private static bool IsHidden(IPage panel)
+		{
+			Page page = panel as Page;
+			return page != null && page.Hidden;
+		}
+
+		/// <summary>
+		/// Lays the list anew: each panel that is not hidden, under its parent (a panel under a
+		/// hidden one is left out with it).
+		/// </summary>
+		private void RebuildList()
+		{
+			m_PanelList.BeginUpdate();
+			m_PanelList.Nodes.Clear();
+			m_Nodes.Clear();
+			foreach (IPage panel in m_Panels)
+			{
+				if (IsHidden(panel))
+					continue;
+				IPage parent = (IPage)m_Parents[panel];
+				TreeNode parentNode = parent == null ? null : (TreeNode)m_Nodes[parent];
+				if (parent != null && parentNode == null)
+					continue;
+				TreeNode node = new TreeNode(panel.Title);
+				node.Tag = panel;
+				if (parentNode != null)
+					parentNode.Nodes.Add(node);
+				else
+					m_PanelList.Nodes.Add(node);
+				m_Nodes[panel] = node;
+			}
+			m_PanelList.ExpandAll();
+			m_PanelList.EndUpdate();
+			TreeNode current = m_CurrentPanel == null ? null : (TreeNode)m_Nodes[m_CurrentPanel];
+			if (current != null)
+				m_PanelList.SelectedNode = current;
+		}
+
+		private void Page_HiddenChanged(object sender, EventArgs e)
+		{
+			RebuildList();
+			if (m_CurrentPanel != null && !m_Nodes.ContainsKey(m_CurrentPanel) && m_PanelList.Nodes.Count > 0)
+				ShowPanel((IPage)m_PanelList.Nodes[0].Tag);
 		}
 
 		private void Page_StateChanged(object sender, PageStateChangedEventArgs args)
@@ -172,8 +214,8 @@ namespace GARRETRA.SharedUI.Panels
 		protected override void OnLoad(EventArgs e)
 		{
 			base.OnLoad(e);
-			if (m_CurrentPanel == null && m_Panels.Count > 0)
-				ShowPanel(m_Panels[0]);
+			if (m_CurrentPanel == null && m_PanelList.Nodes.Count > 0)
+				ShowPanel((IPage)m_PanelList.Nodes[0].Tag);
 		}
 
 		private void PanelList_AfterSelect(object sender, TreeViewEventArgs e)
