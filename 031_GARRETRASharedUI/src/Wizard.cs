@@ -358,7 +358,6 @@ namespace GARRETRA.SharedUI
 			this.panelTitle.BackColor = System.Drawing.SystemColors.Window;
 			this.panelTitle.Controls.Add(this.m_Cnt1);
 			this.panelTitle.Controls.Add(this.m_PageDesc);
-			this.panelTitle.Controls.Add(this.imgBanner);
 			this.panelTitle.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			this.panelTitle.Location = new System.Drawing.Point(0, 0);
 			this.panelTitle.Name = "panelTitle";
@@ -373,7 +372,8 @@ namespace GARRETRA.SharedUI
 			this.m_PageDesc.Location = new System.Drawing.Point(24, 28);
 			this.m_PageDesc.Name = "m_PageDesc";
 			this.m_PageDesc.Size = new System.Drawing.Size(460, 26);
-			// imgBanner
+			// imgBanner: the wizard's picture, over the right end of the title
+			this.imgBanner.BackColor = System.Drawing.SystemColors.Window;
 			this.imgBanner.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.imgBanner.Location = new System.Drawing.Point(504, 5);
 			this.imgBanner.Name = "imgBanner";
@@ -463,6 +463,7 @@ namespace GARRETRA.SharedUI
 			// Wizard
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 			this.ClientSize = new System.Drawing.Size(560, 400);
+			this.Controls.Add(this.imgBanner);
 			this.Controls.Add(this.m_HelpBtn);
 			this.Controls.Add(this.m_CancelBtn);
 			this.Controls.Add(this.m_FinishBtn);
