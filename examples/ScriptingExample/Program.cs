@@ -6,8 +6,9 @@ namespace ScriptingExample
 {
 	/// <summary>
 	/// Does what a script does with the automation object model: makes a new project, adds a code
-	/// item, runs it, saves the project, opens it again, and lists its items and the code's log.
-	/// Usage: ScriptingExample [project file] (default: Example.gprj in the current folder).
+	/// item, runs it, saves the project as Example.gprj in the current folder, opens it again, and
+	/// lists its items and the code's log. Given a file (ScriptingExample FILE), it only opens that
+	/// project and lists it.
 	/// </summary>
 	public class Program
 	{
@@ -18,13 +19,17 @@ namespace ScriptingExample
 			ISASEGApplication app = new Application();
 			try
 			{
-				ISASEGProject project = app.New();
-				ISASEGCode code = project.CodeCollection.Add();
-				code.Server = "Local";
-				code.Text = "data work.squares;\n  do x = 1 to 5; y = x * x; output; end;\nrun;";
-				code.Run();
-				project.SaveAs(file);
-				project.Close();
+				ISASEGProject project;
+				if (args.Length == 0)
+				{
+					project = app.New();
+					ISASEGCode code = project.CodeCollection.Add();
+					code.Server = "Local";
+					code.Text = "data work.squares;\n  do x = 1 to 5; y = x * x; output; end;\nrun;";
+					code.Run();
+					project.SaveAs(file);
+					project.Close();
+				}
 
 				project = app.Open(file, "");
 				Console.WriteLine("Project {0} ({1})", project.Name, project.Path);
@@ -32,9 +37,11 @@ namespace ScriptingExample
 				{
 					Console.WriteLine("  {0} ({1})", item.Name, (SASEGItemType)item.Type);
 				}
-				ISASEGCode opened = project.CodeCollection[0];
-				Console.WriteLine("Log of {0}:", opened.Name);
-				Console.WriteLine(opened.Log.Text);
+				foreach (ISASEGCode opened in project.CodeCollection)
+				{
+					Console.WriteLine("Log of {0}:", opened.Name);
+					Console.WriteLine(opened.Log == null ? "(not run)" : opened.Log.Text);
+				}
 				project.Close();
 				return 0;
 			}
