@@ -52,6 +52,11 @@ namespace ScriptingExample
 			}
 			finally
 			{
+				// A failed open leaves the project's hidden flow window running until it is closed.
+				if (app.Project != null)
+				{
+					app.Project.Close();
+				}
 				app.Quit();
 			}
 		}
