@@ -1,0 +1,164 @@
+using System;
+
+namespace GARRETRA.EG.Tasks.TaskSDK
+{
+	/// <summary>
+	/// What changed in a state object. Parts of different ages name the same change differently;
+	/// each name is an alias of one value.
+	/// </summary>
+	public enum EventTypes
+	{
+		/// <summary>The value of a property changed.</summary>
+		PropertyValueChanged = 0,
+		PropertyChanged = PropertyValueChanged,
+		PropertyValueSet = PropertyValueChanged,
+		PropertyValue = PropertyValueChanged,
+		PropertyStateChangedValue = PropertyValueChanged,
+		BooleanChanged = PropertyValueChanged,
+		Changed = PropertyValueChanged,
+
+		/// <summary>A variable (or any item) was added to a role or collection.</summary>
+		VariableAdded = 1,
+		RoleVariableAdded = VariableAdded,
+		RoleVariableInserted = VariableAdded,
+		Add = VariableAdded,
+		ADD = VariableAdded,
+		Set = VariableAdded,
+		RoleBound = VariableAdded,
+		CollectionItemAdded = VariableAdded,
+		DataObjectCollectionObjectAdded = VariableAdded,
+
+		/// <summary>A variable (or any item) was removed from a role or collection.</summary>
+		VariableRemoved = 2,
+		RoleVariableRemoved = VariableRemoved,
+		Remove = VariableRemoved,
+		REMOVE = VariableRemoved,
+		Unset = VariableRemoved,
+		RoleUnbound = VariableRemoved,
+		CollectionItemRemoved = VariableRemoved,
+		DataObjectCollectionObjectRemoved = VariableRemoved,
+
+		/// <summary>An option of an option list was selected or deselected.</summary>
+		OptionChanged = 3,
+		ItemSelectedChanged = OptionChanged,
+		ETYPE_PROPERTYLIST_SELECTION_CHANGED = OptionChanged,
+
+		/// <summary>The whole state was restored from XML.</summary>
+		ETYPE_XMLSTATECHANGED = 4,
+		Refresh = ETYPE_XMLSTATECHANGED,
+
+		/// <summary>The condition of a state object turned it on or off.</summary>
+		EnabledChanged = 5,
+		DescriptionChanged = 6,
+		AllowedPropertyValuesChanged = 7,
+		RoleChanged = 8,
+		RoleVarPropertiesChanged = 9,
+		PreVariableAdded = 10,
+		TaskVariableDiscreteValuesChanged = 11,
+		CollectionChanged = 12,
+		/// <summary>Raised by part-defined state objects with their own event kinds.</summary>
+		TabMoEventType = 13
+	}
+
+	/// <summary>Other spellings of <see cref="EventTypes"/>.</summary>
+	public sealed class StateChangedEventType
+	{
+		private StateChangedEventType() {}
+		public const EventTypes ValueChanged = EventTypes.PropertyValueChanged;
+		public const EventTypes CurrentValue = EventTypes.PropertyValueChanged;
+		public const EventTypes EnabledChanged = EventTypes.EnabledChanged;
+		public const EventTypes DescriptionChanged = EventTypes.DescriptionChanged;
+		public const EventTypes SelectionChanged = EventTypes.OptionChanged;
+		public const EventTypes ItemValueChanged = EventTypes.OptionChanged;
+		public const EventTypes ItemChanged = EventTypes.OptionChanged;
+		public const EventTypes ElementAdded = EventTypes.VariableAdded;
+		public const EventTypes ElementDeleted = EventTypes.VariableRemoved;
+	}
+
+	/// <summary>Other spellings of <see cref="EventTypes"/>.</summary>
+	public sealed class StateChangeType
+	{
+		private StateChangeType() {}
+		public const EventTypes ValueChanged = EventTypes.PropertyValueChanged;
+		public const EventTypes OptionSelected = EventTypes.OptionChanged;
+		public const EventTypes OptionDeselected = EventTypes.OptionChanged;
+		public const EventTypes CollectionChanged = EventTypes.CollectionChanged;
+	}
+
+	/// <summary>Other spellings of <see cref="EventTypes"/>.</summary>
+	public sealed class StateChangedType
+	{
+		private StateChangedType() {}
+		public const EventTypes RestoreEvent = EventTypes.ETYPE_XMLSTATECHANGED;
+		public const EventTypes ChangeEvent = EventTypes.PropertyValueChanged;
+	}
+
+	/// <summary>Other spellings of <see cref="EventTypes"/>.</summary>
+	public sealed class StateEvent
+	{
+		private StateEvent() {}
+		public const EventTypes TaskStateObject_EnableChanged = EventTypes.EnabledChanged;
+	}
+
+	public delegate void StateChangedEventHandler(object sender, StateChangedEventArgs e);
+
+	public class StateChangedEventArgs : EventArgs
+	{
+		private TaskStateObject	_stateObject;
+		private EventTypes		_eventType;
+		private object			_priorValue;
+
+		public StateChangedEventArgs(TaskStateObject stateObject, EventTypes eventType)
+			: this(stateObject, eventType, null)
+		{
+		}
+
+		public StateChangedEventArgs(TaskStateObject stateObject, EventTypes eventType, object priorValue)
+		{
+			_stateObject = stateObject;
+			_eventType = eventType;
+			_priorValue = priorValue;
+		}
+
+		public TaskStateObject StateObject
+		{
+			get { return _stateObject; }
+		}
+
+		public EventTypes EventType
+		{
+			get { return _eventType; }
+		}
+
+		public object PriorValue
+		{
+			get { return _priorValue; }
+		}
+	}
+
+	/// <summary>
+	/// A variable was added to or removed from a role.
+	/// </summary>
+	public class RoleChangedEventArgs : StateChangedEventArgs
+	{
+		private Role		_role;
+		private Variable	_variable;
+
+		public RoleChangedEventArgs(Role role, Variable variable, EventTypes eventType)
+			: base(role, eventType)
+		{
+			_role = role;
+			_variable = variable;
+		}
+
+		public Role Role
+		{
+			get { return _role; }
+		}
+
+		public Variable Variable
+		{
+			get { return _variable; }
+		}
+	}
+}

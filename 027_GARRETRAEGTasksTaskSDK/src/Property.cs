@@ -1,0 +1,660 @@
+using System;
+using System.Collections;
+using System.Globalization;
+using System.Text;
+using System.Xml;
+
+namespace GARRETRA.EG.Tasks.TaskSDK
+{
+	/// <summary>
+	/// A task option kept in the state. Its code is <c>OPTION=value</c> (or the value alone), laid
+	/// out by TabCount, ShowGARRETRAOption, ShowEquals, AppendSemicolon, AppendSpace and AppendCRLF,
+	/// and written only while its condition holds.
+	/// </summary>
+	public class Property : TaskStateObject
+	{
+		/// <summary>
+		/// How a value is checked when it is set. Several spellings name one check.
+		/// </summary>
+		public enum ValidationType
+		{
+			None = 0,
+			Optional = None,
+			Numeric = None,
+			/// <summary>The value must lie within Min and Max.</summary>
+			Strict,
+			Range = Strict,
+			RangeInclusive = Strict,
+			/// <summary>The value must not be below Min.</summary>
+			Min,
+			/// <summary>The value must not be above Max.</summary>
+			Max,
+			/// <summary>The value must be above Min.</summary>
+			Greater,
+			GreaterThanMinimum = Greater,
+			/// <summary>The value must be below Max.</summary>
+			LessThanMaximum,
+			/// <summary>The value must be a whole number.</summary>
+			Integer,
+			INT = Integer,
+			IntLongValue = Integer,
+			NonNegativeFloat,
+			NonNegativeInteger,
+			NonZeroNatural,
+			/// <summary>The value is rounded to six decimal places.</summary>
+			SixDecimalPlaces
+		}
+
+		private string		_option;
+		private bool		_showOption = true;
+		private bool		_showEquals = true;
+		private bool		_appendCRLF = true;
+		private bool		_appendSemicolon = false;
+		private bool		_appendSpace = false;
+		private int			_tabCount = 1;
+		private bool		_parameterizable = true;
+		private bool		_parameterized = false;
+		private string		_macroName;
+		private bool		_allowCustomCode = false;
+		private bool		_serializable = true;
+		private TaskText	_storedProcessCategory = new TaskText();
+		private TaskText	_storedProcessDescription = new TaskText();
+		private PropertyGroup _group;
+		private EventTypes[] _allowedEvents;
+		protected object	priorValue;
+
+		public Property()
+		{
+			SetDefaultAllowedEvents();
+		}
+
+		public Property(string name, TaskModel model) : base(name, model)
+		{
+			SetDefaultAllowedEvents();
+		}
+
+		public Property(string name, PropertyGroup group) : base(name, group != null ? group.Model : null)
+		{
+			_group = group;
+			SetDefaultAllowedEvents();
+		}
+
+		/// <summary>The group that holds this property, or null at the top of the state.</summary>
+		public PropertyGroup Group
+		{
+			get { return _group; }
+			set { _group = value; }
+		}
+
+		public override bool Enabled
+		{
+			get { return Condition.Value && (_group == null || _group.Enabled); }
+		}
+
+		public virtual string GARRETRAOption
+		{
+			get { return _option; }
+			set { _option = value; }
+		}
+
+		public bool ShowGARRETRAOption
+		{
+			get { return _showOption; }
+			set { _showOption = value; }
+		}
+
+		public bool ShowEquals
+		{
+			get { return _showEquals; }
+			set { _showEquals = value; }
+		}
+
+		public virtual bool AppendCRLF
+		{
+			get { return _appendCRLF; }
+			set { _appendCRLF = value; }
+		}
+
+		public bool AppendSemicolon
+		{
+			get { return _appendSemicolon; }
+			set { _appendSemicolon = value; }
+		}
+
+		public bool AppendSpace
+		{
+			get { return _appendSpace; }
+			set { _appendSpace = value; }
+		}
+
+		/// <summary>Tabs written before the code; 1 lines an option up under its statement.</summary>
+		public int TabCount
+		{
+			get { return _tabCount; }
+			set { _tabCount = value; }
+		}
+
+		public virtual bool Parameterizable
+		{
+			get { return _parameterizable; }
+			set { _parameterizable = value; }
+		}
+
+		/// <summary>True when the value is replaced by a macro variable in stored-process code.</summary>
+		public bool Parameterized
+		{
+			get { return _parameterized && _parameterizable; }
+			set { _parameterized = value; }
+		}
+
+		public string MacroName
+		{
+			get { return _macroName != null ? _macroName : Name; }
+			set { _macroName = value; }
+		}
+
+		public bool AllowCustomCode
+		{
+			get { return _allowCustomCode; }
+			set { _allowCustomCode = value; }
+		}
+
+		public string CustomCodeName
+		{
+			get { return "Property_" + Name; }
+		}
+
+		/// <summary>False keeps the property out of the saved state.</summary>
+		public bool Serializable
+		{
+			get { return _serializable; }
+			set { _serializable = value; }
+		}
+
+		public TaskText StoredProcessCategory
+		{
+			get { return _storedProcessCategory; }
+		}
+
+		public TaskText StoredProcessDescription
+		{
+			get { return _storedProcessDescription; }
+		}
+
+		public EventTypes[] AllowedEvents
+		{
+			get { return _allowedEvents; }
+			set { _allowedEvents = value; }
+		}
+
+		protected virtual void SetDefaultAllowedEvents()
+		{
+			_allowedEvents = new EventTypes[] { EventTypes.PropertyValueChanged };
+		}
+
+		/// <summary>
+		/// Records the value before a change and raises StateChanged for it.
+		/// </summary>
+		protected void OnValueChanged(object prior)
+		{
+			priorValue = prior;
+			RaiseStateChanged(new StateChangedEventArgs(this, EventTypes.PropertyValueChanged, prior));
+		}
+
+		/// <summary>
+		/// The value as it goes into code: the macro reference when parameterized code is made.
+		/// </summary>
+		protected string CodeValue(string value)
+		{
+			if (Parameterized && Model != null && Model.GenerateMacroCode)
+				return "&" + MacroName;
+			return value;
+		}
+
+		/// <summary>
+		/// Lays out one piece of code as the flags say; an empty value gives no code.
+		/// </summary>
+		protected string FormatCode(string value, bool withOption)
+		{
+			if (value == null || value.Length == 0)
+				return string.Empty;
+			StringBuilder code = new StringBuilder();
+			code.Append('\t', Math.Max(0, _tabCount));
+			if (withOption && _showOption && _option != null && _option.Length > 0)
+			{
+				code.Append(_option);
+				code.Append(_showEquals ? "=" : " ");
+			}
+			code.Append(value);
+			if (_appendSemicolon)
+				code.Append(";");
+			if (AppendCRLF)
+				code.Append("\r\n");
+			else if (_appendSpace)
+				code.Append(" ");
+			return code.ToString();
+		}
+
+		/// <summary>
+		/// The value part of the code, or null for none.
+		/// </summary>
+		protected virtual string ValueCode()
+		{
+			return null;
+		}
+
+		public virtual string GARRETRACode()
+		{
+			if (!Enabled)
+				return string.Empty;
+			return FormatCode(CodeValue(ValueCode()), true);
+		}
+
+		public virtual string GARRETRACode(int index)
+		{
+			return GARRETRACode();
+		}
+
+		/// <summary>Sets the value from its saved text (the inverse of ValueAsString).</summary>
+		public virtual void SetValueFromString(string value)
+		{
+		}
+
+		public virtual void WriteXmlState(XmlTextWriter xml)
+		{
+			xml.WriteAttributeString("Value", ValueAsString);
+			if (_parameterized)
+				xml.WriteAttributeString("Parameterized", "true");
+		}
+
+		public virtual void ReadXmlState(XmlNode node)
+		{
+			XmlAttribute value = node.Attributes["Value"];
+			if (value != null)
+				SetValueFromString(value.Value);
+			XmlAttribute p = node.Attributes["Parameterized"];
+			_parameterized = p != null && p.Value == "true";
+		}
+	}
+
+
+	/// <summary>A property that only shows a text (a heading in a view) and writes no code.</summary>
+	public class PropertyNull : Property
+	{
+		public PropertyNull(string name, TaskModel model) : base(name, model) {}
+		public PropertyNull(string name, PropertyGroup group) : base(name, group) {}
+	}
+
+
+	public class PropertyBool : Property
+	{
+		private bool		_value;
+		private string		_trueCode;
+		private string		_falseCode;
+		private bool		_crlfWhenTrue = false;
+		private bool		_crlfWhenFalse = false;
+		private bool		_falseWhenDisabled = false;
+		private bool		_alwaysTrue = false;
+		private TaskText	_trueDescription = new TaskText();
+		private TaskText	_falseDescription = new TaskText();
+
+		public PropertyBool(string name, TaskModel model) : base(name, model) {}
+		public PropertyBool(string name, PropertyGroup group) : base(name, group) {}
+
+		public bool Value
+		{
+			get
+			{
+				if (_alwaysTrue)
+					return true;
+				if (_falseWhenDisabled && !Enabled)
+					return false;
+				return _value;
+			}
+			set
+			{
+				if (_value == value)
+					return;
+				bool prior = _value;
+				_value = value;
+				OnValueChanged(prior);
+			}
+		}
+
+		/// <summary>Code written when the value is true.</summary>
+		public string TrueCode
+		{
+			get { return _trueCode; }
+			set { _trueCode = value; }
+		}
+
+		/// <summary>Code written when the value is false.</summary>
+		public string FalseCode
+		{
+			get { return _falseCode; }
+			set { _falseCode = value; }
+		}
+
+		public bool AppendCRLFWhenTrue
+		{
+			get { return _crlfWhenTrue; }
+			set { _crlfWhenTrue = value; }
+		}
+
+		public bool AppendCRLFWhenFalse
+		{
+			get { return _crlfWhenFalse; }
+			set { _crlfWhenFalse = value; }
+		}
+
+		/// <summary>Sets the line break after both the true and the false code.</summary>
+		public override bool AppendCRLF
+		{
+			get { return Value ? _crlfWhenTrue : _crlfWhenFalse; }
+			set { _crlfWhenTrue = _crlfWhenFalse = value; }
+		}
+
+		/// <summary>When true, the value reads false while the condition is false.</summary>
+		public bool FalseWhenDisabled
+		{
+			get { return _falseWhenDisabled; }
+			set { _falseWhenDisabled = value; }
+		}
+
+		public bool ValueIsAlwaysTrue
+		{
+			get { return _alwaysTrue; }
+			set { _alwaysTrue = value; }
+		}
+
+		/// <summary>The text of the choice "true" (a radio button group shows both).</summary>
+		public TaskText TrueDescription
+		{
+			get { return _trueDescription; }
+		}
+
+		public TaskText FalseDescription
+		{
+			get { return _falseDescription; }
+		}
+
+		public override string ValueAsString
+		{
+			get { return _value ? "true" : "false"; }
+		}
+
+		public override void SetValueFromString(string value)
+		{
+			Value = value == "1" || string.Compare(value, "true", true) == 0;
+		}
+
+		protected override string ValueCode()
+		{
+			return Value ? _trueCode : _falseCode;
+		}
+
+		public override string ToString()
+		{
+			return Value ? "true" : "false";
+		}
+	}
+
+
+	/// <summary>The common part of the numeric properties: bounds and their check.</summary>
+	public abstract class PropertyNumericBase : Property
+	{
+		private double			_min = double.MinValue;
+		private double			_max = double.MaxValue;
+		private ValidationType	_validation = ValidationType.None;
+
+		protected PropertyNumericBase(string name, TaskModel model) : base(name, model) {}
+		protected PropertyNumericBase(string name, PropertyGroup group) : base(name, group) {}
+
+		public ValidationType Validation
+		{
+			get { return _validation; }
+			set { _validation = value; }
+		}
+
+		protected double MinBound
+		{
+			get { return _min; }
+			set { _min = value; }
+		}
+
+		protected double MaxBound
+		{
+			get { return _max; }
+			set { _max = value; }
+		}
+
+		/// <summary>True when the value passes the property's check.</summary>
+		public bool IsValid(double value)
+		{
+			switch (_validation)
+			{
+				case ValidationType.Strict:				return value >= _min && value <= _max;
+				case ValidationType.Min:				return value >= _min;
+				case ValidationType.Max:				return value <= _max;
+				case ValidationType.Greater:			return value > _min;
+				case ValidationType.LessThanMaximum:	return value < _max;
+				case ValidationType.Integer:			return value == Math.Floor(value);
+				case ValidationType.NonNegativeFloat:	return value >= 0;
+				case ValidationType.NonNegativeInteger:	return value >= 0 && value == Math.Floor(value);
+				case ValidationType.NonZeroNatural:		return value >= 1 && value == Math.Floor(value);
+			}
+			return true;
+		}
+
+		protected void Check(double value)
+		{
+			if (!IsValid(value))
+				throw new ArgumentOutOfRangeException(Name, value, "The value does not pass the " + _validation + " check of " + Name + ".");
+		}
+	}
+
+
+	public class PropertyInt : PropertyNumericBase
+	{
+		private int _value;
+
+		public PropertyInt(string name, TaskModel model) : base(name, model) {}
+		public PropertyInt(string name, PropertyGroup group) : base(name, group) {}
+
+		public int Value
+		{
+			get { return _value; }
+			set
+			{
+				Check(value);
+				if (_value == value)
+					return;
+				int prior = _value;
+				_value = value;
+				OnValueChanged(prior);
+			}
+		}
+
+		public int Min
+		{
+			get { return (int)Math.Max(int.MinValue, MinBound); }
+			set { MinBound = value; }
+		}
+
+		public int Max
+		{
+			get { return (int)Math.Min(int.MaxValue, MaxBound); }
+			set { MaxBound = value; }
+		}
+
+		public override string ValueAsString
+		{
+			get { return _value.ToString(CultureInfo.InvariantCulture); }
+		}
+
+		public override void SetValueFromString(string value)
+		{
+			Value = int.Parse(value, CultureInfo.InvariantCulture);
+		}
+
+		protected override string ValueCode()
+		{
+			return ValueAsString;
+		}
+
+		public override string ToString()
+		{
+			return ValueAsString;
+		}
+	}
+
+
+	public class PropertyDouble : PropertyNumericBase
+	{
+		private double	_value;
+		private bool	_undefined = false;
+		private bool	_allowUndefined = false;
+		private int		_decimalPlaces = -1;
+
+		public PropertyDouble(string name, TaskModel model) : base(name, model) {}
+		public PropertyDouble(string name, PropertyGroup group) : base(name, group) {}
+
+		public double Value
+		{
+			get { return _value; }
+			set
+			{
+				Check(value);
+				bool wasUndefined = _undefined;
+				_undefined = false;
+				if (_value == value && !wasUndefined)
+					return;
+				double prior = _value;
+				_value = value;
+				OnValueChanged(prior);
+			}
+		}
+
+		public double Min
+		{
+			get { return MinBound; }
+			set { MinBound = value; }
+		}
+
+		public double Max
+		{
+			get { return MaxBound; }
+			set { MaxBound = value; }
+		}
+
+		/// <summary>With no value, the property writes no code.</summary>
+		public bool ValueIsUndefined
+		{
+			get { return _undefined; }
+			set
+			{
+				if (_undefined == value)
+					return;
+				_undefined = value;
+				OnValueChanged(_value);
+			}
+		}
+
+		public bool AllowUndefinedValue
+		{
+			get { return _allowUndefined; }
+			set { _allowUndefined = value; }
+		}
+
+		/// <summary>Decimal places written; -1 writes the value as it is.</summary>
+		public int DecimalPlaces
+		{
+			get { return _decimalPlaces; }
+			set { _decimalPlaces = value; }
+		}
+
+		public override string ValueAsString
+		{
+			get { return _undefined ? string.Empty : ToString(); }
+		}
+
+		public override void SetValueFromString(string value)
+		{
+			if (value.Length == 0)
+				ValueIsUndefined = true;
+			else
+				Value = double.Parse(value, NumberStyles.Float, CultureInfo.InvariantCulture);
+		}
+
+		protected override string ValueCode()
+		{
+			return ValueAsString;
+		}
+
+		public override string ToString()
+		{
+			double v = Validation == ValidationType.SixDecimalPlaces ? Math.Round(_value, 6) : _value;
+			if (_decimalPlaces >= 0)
+				return v.ToString("F" + _decimalPlaces, CultureInfo.InvariantCulture);
+			return v.ToString(CultureInfo.InvariantCulture);
+		}
+	}
+
+
+	public class PropertyString : Property
+	{
+		private string			_value = string.Empty;
+		private bool			_suppressCode = false;
+		private ValidationType	_validation = ValidationType.None;
+
+		public PropertyString(string name, TaskModel model) : base(name, model) {}
+		public PropertyString(string name, PropertyGroup group) : base(name, group) {}
+
+		public virtual string Value
+		{
+			get { return _value; }
+			set
+			{
+				string v = value == null ? string.Empty : value;
+				if (_value == v)
+					return;
+				string prior = _value;
+				_value = v;
+				OnValueChanged(prior);
+			}
+		}
+
+		/// <summary>True keeps the value out of the code (it is used by the task itself).</summary>
+		public bool SuppressCode
+		{
+			get { return _suppressCode; }
+			set { _suppressCode = value; }
+		}
+
+		public ValidationType Validation
+		{
+			get { return _validation; }
+			set { _validation = value; }
+		}
+
+		public override string ValueAsString
+		{
+			get { return Value; }
+		}
+
+		public override void SetValueFromString(string value)
+		{
+			Value = value;
+		}
+
+		protected override string ValueCode()
+		{
+			return _suppressCode ? null : Value;
+		}
+
+		public override string ToString()
+		{
+			return Value;
+		}
+	}
+}

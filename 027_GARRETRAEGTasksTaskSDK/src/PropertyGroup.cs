@@ -1,0 +1,301 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using System.Text;
+using System.Xml;
+
+namespace GARRETRA.EG.Tasks.TaskSDK
+{
+	/// <summary>
+	/// The properties of a task or of a group, looked up by name.
+	/// </summary>
+	public class PropertyCollection : TaskStateObjectCollection
+	{
+		public PropertyCollection() {}
+		public PropertyCollection(TaskModel model) : base(model) {}
+
+		public new Property this[int index]
+		{
+			get { return (Property)base[index]; }
+		}
+
+		public new Property this[string name]
+		{
+			get { return (Property)Find(name); }
+		}
+
+		/// <summary>
+		/// The property of that name here, or else in the groups held here (depth first).
+		/// </summary>
+		public Property FindDeep(string name)
+		{
+			Property p = this[name];
+			if (p != null)
+				return p;
+			foreach (Property member in this)
+			{
+				PropertyGroup group = member as PropertyGroup;
+				if (group != null)
+				{
+					p = group.Properties.FindDeep(name);
+					if (p != null)
+						return p;
+				}
+			}
+			return null;
+		}
+
+		public PropertyBool GetPropertyBool(string name)					{ return (PropertyBool)this[name]; }
+		public PropertyInt GetPropertyInt(string name)						{ return (PropertyInt)this[name]; }
+		public PropertyDouble GetPropertyDouble(string name)				{ return (PropertyDouble)this[name]; }
+		public PropertyString GetPropertyString(string name)				{ return (PropertyString)this[name]; }
+		public PropertyOptionList GetPropertyOptionList(string name)		{ return (PropertyOptionList)this[name]; }
+		public PropertyGroup GetPropertyGroup(string name)					{ return (PropertyGroup)this[name]; }
+		public PropertyNull GetPropertyNull(string name)					{ return (PropertyNull)this[name]; }
+		public PropertyCodeFragment GetPropertyCodeFragment(string name)	{ return (PropertyCodeFragment)this[name]; }
+
+		/// <summary>
+		/// Writes each serializable property as a Property element holding its state.
+		/// </summary>
+		public void WriteXmlState(XmlTextWriter xml)
+		{
+			foreach (Property p in this)
+			{
+				if (!p.Serializable)
+					continue;
+				xml.WriteStartElement("Property");
+				xml.WriteAttributeString("Name", p.Name);
+				xml.WriteAttributeString("Type", p.GetType().FullName + ", " + p.GetType().Assembly.GetName().Name);
+				p.WriteXmlState(xml);
+				xml.WriteEndElement();
+			}
+		}
+
+		/// <summary>
+		/// Restores the properties from the Property elements under the node.
+		/// </summary>
+		public void ReadXmlState(XmlNode node)
+		{
+			ArrayList seen = new ArrayList();
+			foreach (XmlNode child in node.ChildNodes)
+			{
+				if (child.Name != "Property")
+					continue;
+				string name = child.Attributes["Name"].Value;
+				seen.Add(name);
+				Property p = this[name];
+				if (p == null && AddNewObjectsFoundInXml && child.Attributes["Type"] != null)
+				{
+					Type type = Type.GetType(child.Attributes["Type"].Value);
+					if (type != null)
+					{
+						p = (Property)Activator.CreateInstance(type, new object[] { name, Model });
+						Add(p);
+					}
+				}
+				if (p != null)
+					p.ReadXmlState(child);
+			}
+			if (RemoveExistingObjectsNotInXml)
+				for (int i = Count - 1; i >= 0; i--)
+					if (this[i].Serializable && !seen.Contains(this[i].Name))
+						RemoveAt(i);
+		}
+	}
+
+
+	/// <summary>
+	/// A property that holds other properties: a part of the options that is turned on and off
+	/// as one, and whose code is its members' code.
+	/// </summary>
+	public class PropertyGroup : Property
+	{
+		private PropertyCollection _properties;
+
+		public PropertyGroup(TaskModel model) : this(string.Empty, model) {}
+
+		public PropertyGroup(string name, TaskModel model) : base(name, model)
+		{
+			_properties = new PropertyCollection(model);
+		}
+
+		public PropertyGroup(string name, PropertyGroup group) : base(name, group)
+		{
+			_properties = new PropertyCollection(Model);
+		}
+
+		public PropertyCollection Properties
+		{
+			get { return _properties; }
+		}
+
+		public Property this[string name]
+		{
+			get { return _properties[name]; }
+		}
+
+		public PropertyBool GetPropertyBool(string name)					{ return _properties.GetPropertyBool(name); }
+		public PropertyInt GetPropertyInt(string name)						{ return _properties.GetPropertyInt(name); }
+		public PropertyDouble GetPropertyDouble(string name)				{ return _properties.GetPropertyDouble(name); }
+		public PropertyString GetPropertyString(string name)				{ return _properties.GetPropertyString(name); }
+		public PropertyOptionList GetPropertyOptionList(string name)		{ return _properties.GetPropertyOptionList(name); }
+		public PropertyGroup GetPropertyGroup(string name)					{ return _properties.GetPropertyGroup(name); }
+		public PropertyNull GetPropertyNull(string name)					{ return _properties.GetPropertyNull(name); }
+		public PropertyCodeFragment GetPropertyCodeFragment(string name)	{ return _properties.GetPropertyCodeFragment(name); }
+
+		/// <summary>Gives every member this stored-process category.</summary>
+		public void SetStoredProcessCategoryOnMembers(ResourceID category)
+		{
+			foreach (Property p in _properties)
+			{
+				p.StoredProcessCategory.ID = category;
+				PropertyGroup group = p as PropertyGroup;
+				if (group != null)
+					group.SetStoredProcessCategoryOnMembers(category);
+			}
+		}
+
+		/// <summary>The members' code, in order.</summary>
+		public override string GARRETRACode()
+		{
+			if (!Enabled)
+				return string.Empty;
+			StringBuilder code = new StringBuilder();
+			foreach (Property p in _properties)
+				code.Append(p.GARRETRACode());
+			return code.ToString();
+		}
+
+		public override void WriteXmlState(XmlTextWriter xml)
+		{
+			_properties.WriteXmlState(xml);
+		}
+
+		public override void ReadXmlState(XmlNode node)
+		{
+			_properties.ReadXmlState(node);
+		}
+	}
+
+
+	/// <summary>
+	/// A piece of code with {n} place holders filled from its Parameters, written while its
+	/// condition holds.
+	/// </summary>
+	public class CodeFragment
+	{
+		private string			_code = string.Empty;
+		private ParameterList	_parameters = new ParameterList();
+		private Condition		_condition;
+
+		public CodeFragment(TaskStateObject owner)
+		{
+			_condition = new Condition(owner);
+		}
+
+		public string Code
+		{
+			get { return _code; }
+			set { _code = value == null ? string.Empty : value; }
+		}
+
+		public ParameterList Parameters
+		{
+			get { return _parameters; }
+		}
+
+		public Condition Condition
+		{
+			get { return _condition; }
+		}
+
+		public string GARRETRACode()
+		{
+			if (!_condition.Value)
+				return string.Empty;
+			if (_parameters.Count == 0)
+				return _code;
+			return string.Format(_code, _parameters.Values());
+		}
+	}
+
+
+	/// <summary>
+	/// Code written from fragments (<see cref="CodeFragment"/>); <c>Fragments[i]</c> grows the list.
+	/// </summary>
+	public class PropertyCodeFragment : Property
+	{
+		private ArrayList _fragments = new ArrayList();
+
+		public PropertyCodeFragment(string name, TaskModel model) : base(name, model)
+		{
+			Serializable = false;
+		}
+
+		public PropertyCodeFragment(string name, PropertyGroup group) : base(name, group)
+		{
+			Serializable = false;
+		}
+
+		public FragmentList Fragments
+		{
+			get { return new FragmentList(this); }
+		}
+
+		public int FragmentCount
+		{
+			get { return _fragments.Count; }
+		}
+
+		internal CodeFragment Fragment(int index)
+		{
+			while (_fragments.Count <= index)
+				_fragments.Add(new CodeFragment(this));
+			return (CodeFragment)_fragments[index];
+		}
+
+		/// <summary>The code of one fragment.</summary>
+		public override string GARRETRACode(int index)
+		{
+			if (!Enabled || index >= _fragments.Count)
+				return string.Empty;
+			return Fragment(index).GARRETRACode();
+		}
+
+		/// <summary>The code of every fragment, in order.</summary>
+		public string GARRETRACodeAll()
+		{
+			if (!Enabled)
+				return string.Empty;
+			StringBuilder code = new StringBuilder();
+			for (int i = 0; i < _fragments.Count; i++)
+				code.Append(Fragment(i).GARRETRACode());
+			return code.ToString();
+		}
+
+		public override string GARRETRACode()
+		{
+			return GARRETRACodeAll();
+		}
+
+		public struct FragmentList
+		{
+			private PropertyCodeFragment _owner;
+
+			internal FragmentList(PropertyCodeFragment owner)
+			{
+				_owner = owner;
+			}
+
+			public CodeFragment this[int index]
+			{
+				get { return _owner.Fragment(index); }
+			}
+
+			public int Count
+			{
+				get { return _owner._fragments.Count; }
+			}
+		}
+	}
+}

@@ -1,0 +1,364 @@
+using System;
+using System.Collections;
+using System.Text;
+using System.Xml;
+
+namespace GARRETRA.EG.Tasks.TaskSDK
+{
+	/// <summary>
+	/// One choice of an option list: its name, its code and its text.
+	/// </summary>
+	public class Option : TaskStateObject
+	{
+		private string				_code;
+		private bool				_selected = false;
+		private string				_relatedMethod = "GARRETRACode";
+		private PropertyOptionList	_list;
+
+		public Option(string name, TaskModel model) : base(name, model) {}
+
+		public Option(string name, string code, ResourceID description, TaskModel model) : base(name, model)
+		{
+			_code = code;
+			Description.ID = description;
+		}
+
+		internal PropertyOptionList List
+		{
+			get { return _list; }
+			set { _list = value; }
+		}
+
+		/// <summary>The code of the option.</summary>
+		public string GARRETRAOption
+		{
+			get { return _code; }
+			set { _code = value; }
+		}
+
+		public bool Selected
+		{
+			get { return _selected; }
+			set
+			{
+				if (_list != null)
+					_list.Select(this, value);
+				else
+					_selected = value;
+			}
+		}
+
+		internal void SetSelected(bool value)
+		{
+			_selected = value;
+		}
+
+		/// <summary>
+		/// The member of RelatedObject that gives the option's code, when the option stands for
+		/// another state object (a variable, an effect).
+		/// </summary>
+		public string RelatedObjectGARRETRACodeMethod
+		{
+			get { return _relatedMethod; }
+			set { _relatedMethod = value; }
+		}
+
+		public string GARRETRACode()
+		{
+			if (_code == null && RelatedObject != null)
+				return new Parameter(RelatedObject, _relatedMethod).ToString();
+			return _code == null ? string.Empty : _code;
+		}
+
+		public override string ValueAsString
+		{
+			get { return Name; }
+		}
+	}
+
+
+	public class OptionsCollection : TaskStateObjectCollection
+	{
+		private PropertyOptionList	_list;
+		private ArrayList			_populateFrom = new ArrayList();
+		private object				_variableFilter;
+		private object				_effectsFilter;
+
+		public OptionsCollection(PropertyOptionList list) : base(list.Model)
+		{
+			_list = list;
+		}
+
+		public new Option this[int index]
+		{
+			get { return (Option)base[index]; }
+		}
+
+		public new Option this[string name]
+		{
+			get { return (Option)Find(name); }
+		}
+
+		public override void Insert(int index, TaskStateObject item)
+		{
+			Option option = (Option)item;
+			option.List = _list;
+			if (option.Model == null)
+				option.Model = _list.Model;
+			base.Insert(index, item);
+		}
+
+		public Option Add(string name)
+		{
+			return Add(name, name, null);
+		}
+
+		public Option Add(string name, string code)
+		{
+			return Add(name, code, null);
+		}
+
+		public Option Add(string name, string code, ResourceID description)
+		{
+			return Add(name, code, description, false);
+		}
+
+		public Option Add(string name, string code, ResourceID description, bool selected)
+		{
+			return Add(name, code, description, selected, _list.Model);
+		}
+
+		public Option Add(string name, string code, ResourceID description, bool selected, TaskModel model)
+		{
+			Option option = new Option(name, code, description, model);
+			Add(option);
+			if (selected)
+				option.Selected = true;
+			return option;
+		}
+
+		public bool AnySelected
+		{
+			get
+			{
+				foreach (Option o in this)
+					if (o.Selected && o.Enabled)
+						return true;
+				return false;
+			}
+		}
+
+		public int FindIndexOfName(string name)
+		{
+			for (int i = 0; i < Count; i++)
+				if (this[i].Name == name)
+					return i;
+			return -1;
+		}
+
+		/// <summary>State objects (roles) whose members become the options.</summary>
+		public ArrayList StateObjectsToPopulateFrom
+		{
+			get { return _populateFrom; }
+		}
+
+		public object VariableFilter
+		{
+			get { return _variableFilter; }
+			set { _variableFilter = value; }
+		}
+
+		public object EffectsFilter
+		{
+			get { return _effectsFilter; }
+			set { _effectsFilter = value; }
+		}
+	}
+
+
+	/// <summary>
+	/// A list of options of which one (MutuallyExclusive) or several are selected; the code is
+	/// the selected options' code.
+	/// </summary>
+	public class PropertyOptionList : Property
+	{
+		private OptionsCollection	_options;
+		private bool				_mutuallyExclusive = true;
+		private bool				_linePerOption = false;
+		private bool				_suppressWhenNone = true;
+		private bool				_nullSelectionIsValid = false;
+		private bool				_allowReordering = false;
+		private int					_minSelections = 0;
+
+		public PropertyOptionList(string name, TaskModel model) : base(name, model)
+		{
+			_options = new OptionsCollection(this);
+		}
+
+		public PropertyOptionList(string name, PropertyGroup group) : base(name, group)
+		{
+			_options = new OptionsCollection(this);
+		}
+
+		public override TaskModel Model
+		{
+			get { return base.Model; }
+			set
+			{
+				base.Model = value;
+				if (_options != null)
+					_options.Model = value;
+			}
+		}
+
+		public OptionsCollection Options
+		{
+			get { return _options; }
+		}
+
+		/// <summary>The selected option (the first, when several are selected), or null.</summary>
+		public Option Value
+		{
+			get
+			{
+				foreach (Option o in _options)
+					if (o.Selected)
+						return o;
+				return null;
+			}
+			set
+			{
+				if (value == null)
+				{
+					foreach (Option o in _options)
+						o.Selected = false;
+				}
+				else
+					Select(value, true);
+			}
+		}
+
+		public Option SelectedOption
+		{
+			get { return Value; }
+		}
+
+		public int SelectedIndex
+		{
+			get
+			{
+				Option o = Value;
+				return o == null ? -1 : _options.IndexOf(o);
+			}
+			set { Value = value < 0 ? null : _options[value]; }
+		}
+
+		public bool MutuallyExclusive
+		{
+			get { return _mutuallyExclusive; }
+			set { _mutuallyExclusive = value; }
+		}
+
+		public bool LinePerOption
+		{
+			get { return _linePerOption; }
+			set { _linePerOption = value; }
+		}
+
+		public bool SuppressCodeWhenNoOptions
+		{
+			get { return _suppressWhenNone; }
+			set { _suppressWhenNone = value; }
+		}
+
+		public bool NullSelectionIsValid
+		{
+			get { return _nullSelectionIsValid; }
+			set { _nullSelectionIsValid = value; }
+		}
+
+		public bool AllowReordering
+		{
+			get { return _allowReordering; }
+			set { _allowReordering = value; }
+		}
+
+		public int MinSelections
+		{
+			get { return _minSelections; }
+			set { _minSelections = value; }
+		}
+
+		public object EffectsFilter
+		{
+			get { return _options.EffectsFilter; }
+		}
+
+		internal void Select(Option option, bool selected)
+		{
+			if (option.Selected == selected && (!selected || !_mutuallyExclusive || Value == option))
+				return;
+			object prior = ValueAsString;
+			if (selected && _mutuallyExclusive)
+				foreach (Option o in _options)
+					o.SetSelected(false);
+			option.SetSelected(selected);
+			priorValue = prior;
+			RaiseStateChanged(new StateChangedEventArgs(this, EventTypes.OptionChanged, prior));
+		}
+
+		/// <summary>The names of the selected options, one per line.</summary>
+		public override string ValueAsString
+		{
+			get
+			{
+				StringBuilder names = new StringBuilder();
+				foreach (Option o in _options)
+					if (o.Selected)
+						names.Append(names.Length > 0 ? "\n" : "").Append(o.Name);
+				return names.ToString();
+			}
+		}
+
+		public override void SetValueFromString(string value)
+		{
+			ArrayList names = new ArrayList(value.Split('\n'));
+			foreach (Option o in _options)
+				o.SetSelected(names.Contains(o.Name));
+			RaiseStateChanged(new StateChangedEventArgs(this, EventTypes.OptionChanged));
+		}
+
+		public override string GARRETRACode()
+		{
+			if (!Enabled)
+				return string.Empty;
+			ArrayList codes = new ArrayList();
+			foreach (Option o in _options)
+			{
+				if (!o.Selected || !o.Enabled)
+					continue;
+				string code = o.GARRETRACode();
+				if (code.Length > 0)
+					codes.Add(code);
+			}
+			if (codes.Count == 0)
+				return string.Empty;
+			if (Parameterized && Model != null && Model.GenerateMacroCode)
+				return FormatCode(CodeValue(null), true);
+			if (_linePerOption)
+			{
+				StringBuilder lines = new StringBuilder();
+				foreach (string code in codes)
+					lines.Append(FormatCode(code, true));
+				return lines.ToString();
+			}
+			return FormatCode(string.Join(" ", (string[])codes.ToArray(typeof(string))), true);
+		}
+
+		public override string ToString()
+		{
+			Option o = Value;
+			return o == null ? string.Empty : o.ToString();
+		}
+	}
+}

@@ -1,0 +1,688 @@
+using System;
+using System.Collections;
+using System.Text;
+using System.Xml;
+
+using GARRETRA.Shared.AddIns;
+
+namespace GARRETRA.EG.Tasks.TaskSDK
+{
+	/// <summary>
+	/// A column of the data as the task knows it: its name, type, label and format, and the
+	/// alternate name that the task may give its copy.
+	/// </summary>
+	public class Variable : TaskStateObject
+	{
+		/// <summary>The kind of values a column holds. Spellings of one kind share a value.</summary>
+		public enum Groups
+		{
+			Unknown = 0,
+			Numeric,
+			NUMERIC = Numeric,
+			Num = Numeric,
+			Character,
+			Alphanumeric = Character,
+			Date,
+			DATE = Date,
+			JulianDate,
+			Time,
+			DateTime,
+			Currency,
+			Other,
+			OTHERCONTINUOUS,
+			Quantitative,
+			AllScalar,
+			Output,
+			SummaryStatistics
+		}
+
+		/// <summary>How the task treats a column.</summary>
+		public enum VariableClasses
+		{
+			Measure = 0,
+			NUMERIC = Measure,
+			Category,
+			DateTime,
+			Time,
+			/// <summary>Not a column of the data (a place holder such as a computed time ID).</summary>
+			Pseudo
+		}
+
+		private Groups			_group = Groups.Unknown;
+		private VariableClasses	_class = VariableClasses.Measure;
+		private string			_label = string.Empty;
+		private string			_format = string.Empty;
+		private string			_alternateName = string.Empty;
+		private string			_taskLabel = string.Empty;
+		private string			_taskFormat = string.Empty;
+		private bool			_descending = false;
+
+		public Variable(string name, TaskModel model) : base(name, model) {}
+
+		/// <summary>A variable for a column of the data.</summary>
+		public Variable(ISASTaskDataColumn column, TaskModel model) : base(column.Name, model)
+		{
+			_label = column.Label == null ? string.Empty : column.Label;
+			_format = column.Format == null ? string.Empty : column.Format;
+			switch (column.Group)
+			{
+				case VariableGroup.Numeric:		_group = Groups.Numeric; break;
+				case VariableGroup.Character:	_group = Groups.Character; _class = VariableClasses.Category; break;
+				case VariableGroup.Date:		_group = Groups.Date; _class = VariableClasses.DateTime; break;
+				case VariableGroup.Time:		_group = Groups.Time; _class = VariableClasses.Time; break;
+				case VariableGroup.Currency:	_group = Groups.Currency; break;
+				default:						_group = Groups.Other; break;
+			}
+		}
+
+		/// <summary>A variable that stands for no column of the data.</summary>
+		public static Variable NewPseudoVariable(string name, string label, Groups group, TaskModel model)
+		{
+			Variable v = new Variable(name, model);
+			v._label = label == null ? string.Empty : label;
+			v._group = group;
+			v._class = VariableClasses.Pseudo;
+			return v;
+		}
+
+		public string VariableName
+		{
+			get { return Name; }
+		}
+
+		public string CodeName
+		{
+			get { return CodeStringForStatement; }
+		}
+
+		public Groups Group
+		{
+			get { return _group; }
+			set { _group = value; }
+		}
+
+		public VariableClasses Class
+		{
+			get { return _class; }
+			set { _class = value; }
+		}
+
+		public bool IsNumeric
+		{
+			get { return _group != Groups.Character && _group != Groups.Unknown; }
+		}
+
+		/// <summary>True when the class has that name (a trailing "Variable" is ignored).</summary>
+		public bool ClassIs(string className)
+		{
+			string name = className;
+			if (name.EndsWith("Variable"))
+				name = name.Substring(0, name.Length - "Variable".Length);
+			return string.Compare(_class.ToString(), name, true) == 0;
+		}
+
+		public string Label
+		{
+			get { return _taskLabel.Length > 0 ? _taskLabel : _label; }
+			set { _label = value == null ? string.Empty : value; }
+		}
+
+		public string Format
+		{
+			get { return _taskFormat.Length > 0 ? _taskFormat : _format; }
+			set { _format = value == null ? string.Empty : value; }
+		}
+
+		/// <summary>The label the task gives the column in its code (a LABEL statement).</summary>
+		public string TaskLabel
+		{
+			get { return _taskLabel; }
+			set { _taskLabel = value == null ? string.Empty : value; }
+		}
+
+		/// <summary>The format the task gives the column in its code (a FORMAT statement).</summary>
+		public string TaskFormat
+		{
+			get { return _taskFormat; }
+			set { _taskFormat = value == null ? string.Empty : value; }
+		}
+
+		public string AlternateName
+		{
+			get { return _alternateName; }
+			set { _alternateName = value == null ? string.Empty : value; }
+		}
+
+		/// <summary>For a BY variable: sort in descending order.</summary>
+		public bool Descending
+		{
+			get { return _descending; }
+			set { _descending = value; }
+		}
+
+		public string DisplayString
+		{
+			get { return Name; }
+		}
+
+		public string DisplayStringQuoted
+		{
+			get { return "\"" + Name + "\""; }
+		}
+
+		/// <summary>The name as written in a statement: a name literal when it is not a plain name.</summary>
+		public string CodeStringForStatement
+		{
+			get { return NameLiteral(Name); }
+		}
+
+		public string CodeStringForLiteral
+		{
+			get { return Name.Replace("\"", "\"\""); }
+		}
+
+		public string CodeStringForLiteralQuoted
+		{
+			get { return "\"" + CodeStringForLiteral + "\""; }
+		}
+
+		/// <summary>A plain name as it is; any other as 'name'n.</summary>
+		public static string NameLiteral(string name)
+		{
+			bool plain = name.Length > 0 && (char.IsLetter(name[0]) || name[0] == '_');
+			foreach (char c in name)
+				if (!(char.IsLetterOrDigit(c) || c == '_') || c > 127)
+					plain = false;
+			return plain ? name : "'" + name.Replace("'", "''") + "'n";
+		}
+
+		public override string ValueAsString
+		{
+			get { return Name; }
+		}
+
+		public override string ToString()
+		{
+			return Name;
+		}
+	}
+
+
+	/// <summary>The variables of a role or of the task.</summary>
+	public class VariableCollection : TaskStateObjectCollection
+	{
+		private Role _role;
+
+		public VariableCollection() {}
+
+		public VariableCollection(Role role) : base(role != null ? role.Model : null)
+		{
+			_role = role;
+		}
+
+		public new Variable this[int index]
+		{
+			get { return (Variable)base[index]; }
+		}
+
+		public new Variable this[string name]
+		{
+			get { return (Variable)Find(name); }
+		}
+
+		public bool ContainsKey(string name)
+		{
+			return Contains(name);
+		}
+
+		/// <summary>The names of the variables as written in a statement, separated by spaces.</summary>
+		public string GetVars()
+		{
+			StringBuilder s = new StringBuilder();
+			foreach (Variable v in this)
+				s.Append(s.Length > 0 ? " " : "").Append(v.CodeStringForStatement);
+			return s.ToString();
+		}
+
+		public override void Insert(int index, TaskStateObject item)
+		{
+			if (item == null)
+				throw new ArgumentNullException("item", "No such variable in the data.");
+			base.Insert(index, item);
+			if (Model != null)
+				Model.State.Variables.Track((Variable)item);
+			if (_role != null)
+				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.VariableAdded));
+		}
+
+		public override void Remove(TaskStateObject item)
+		{
+			if (!Contains(item))
+				return;
+			base.Remove(item);
+			if (_role != null)
+				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.VariableRemoved));
+		}
+	}
+
+
+	/// <summary>
+	/// A job that columns are given in the task (analysis variables, BY groups, a frequency
+	/// count...); its code is a statement that names its variables, e.g. <c>VAR a b;</c>.
+	/// </summary>
+	public class Role : TaskStateObject
+	{
+		/// <summary>The columns a role accepts. Spellings of one kind share a value.</summary>
+		public enum RoleTypes
+		{
+			Any = 0,
+			BOTH = Any,
+			NumericCategoric = Any,
+			Numeric,
+			NUMERIC = Numeric,
+			NumericData = Numeric,
+			Continuous = Numeric,
+			CONTINUOUS_NUMERIC = Numeric,
+			ScalarOrNumeric = Numeric,
+			ReverseContinuous,
+			DISCRETE_NUMERIC,
+			Character,
+			Char = Character,
+			CharacterData = Character,
+			Categorical,
+			CATEGORICAL = Categorical,
+			Nominal = Categorical,
+			DateTime,
+			Datetime = DateTime,
+			Response,
+			DEPENDENT_ONLY,
+			Sameries,
+			Asssociationstatistics
+		}
+
+		private VariableCollection	_variables;
+		private RoleTypes			_type = RoleTypes.Any;
+		private string				_option;
+		private string				_label;
+		private int					_minNumVars = 0;
+		private int					_maxNumVars = int.MaxValue;
+		private int					_tabCount = 1;
+		private bool				_appendSemicolon = true;
+		private bool				_appendCRLF = true;
+		private bool				_showEquals = false;
+		private bool				_appendSlash = false;
+		private bool				_oneStatementPerVariable = false;
+		private bool				_useAlternateVarName = false;
+		private bool				_includePropertiesCode = false;
+		private bool				_unique = true;
+		private bool				_allowCustomCode = false;
+		private bool				_codeForSQL = false;
+		private bool				_useSortHow = false;
+		private bool				_clearWhenDisabled = false;
+		private bool				_suppressWithoutProperties = false;
+		private ArrayList			_excludeRoles = new ArrayList();
+		private ArrayList			_prohibitedVariables = new ArrayList();
+		private ArrayList			_acceptableClasses = new ArrayList();
+		private Type				_variablePropertiesType;
+		private Hashtable			_variableProperties = new Hashtable();
+
+		public Role(string name, TaskModel model) : base(name, model)
+		{
+			_variables = new VariableCollection(this);
+		}
+
+		public Role(string name, string option, TaskModel model) : this(name, model)
+		{
+			_option = option;
+		}
+
+		public VariableCollection Variables
+		{
+			get { return _variables; }
+		}
+
+		public RoleTypes Type
+		{
+			get { return _type; }
+			set { _type = value; }
+		}
+
+		/// <summary>The statement keyword; by default the name without its "Role" prefix.</summary>
+		public string GARRETRAOption
+		{
+			get
+			{
+				if (_option != null)
+					return _option;
+				return Name.StartsWith("Role") ? Name.Substring(4) : Name;
+			}
+			set { _option = value; }
+		}
+
+		/// <summary>The role's text in the views: the task's string "Name.Label" when it has one.</summary>
+		public string Label
+		{
+			get
+			{
+				if (_label != null)
+					return _label;
+				if (Model != null && Model.Translatable != null && Model.Translatable.Contains(Name + ".Label"))
+					return Model.Translatable.GetString(Name + ".Label");
+				return Description.IsEmpty ? GARRETRAOption : Description.Value;
+			}
+			set { _label = value; }
+		}
+
+		public int MinNumVars
+		{
+			get { return _minNumVars; }
+			set { _minNumVars = value; }
+		}
+
+		public int MaxNumVars
+		{
+			get { return _maxNumVars; }
+			set { _maxNumVars = value; }
+		}
+
+		public int TabCount
+		{
+			get { return _tabCount; }
+			set { _tabCount = value; }
+		}
+
+		public bool AppendSemicolon
+		{
+			get { return _appendSemicolon; }
+			set { _appendSemicolon = value; }
+		}
+
+		public bool AppendCRLF
+		{
+			get { return _appendCRLF; }
+			set { _appendCRLF = value; }
+		}
+
+		public bool ShowEquals
+		{
+			get { return _showEquals; }
+			set { _showEquals = value; }
+		}
+
+		/// <summary>Ends the statement with " /" (options follow).</summary>
+		public bool AppendSlash
+		{
+			get { return _appendSlash; }
+			set { _appendSlash = value; }
+		}
+
+		public bool OneStatementPerVariable
+		{
+			get { return _oneStatementPerVariable; }
+			set { _oneStatementPerVariable = value; }
+		}
+
+		/// <summary>Names the variables by their alternate names where they have them.</summary>
+		public bool UseAlternateVarName
+		{
+			get { return _useAlternateVarName; }
+			set { _useAlternateVarName = value; }
+		}
+
+		public bool IncludePropertiesCode
+		{
+			get { return _includePropertiesCode; }
+			set { _includePropertiesCode = value; }
+		}
+
+		public bool SuppressVariablesWithNoPropertiesCode
+		{
+			get { return _suppressWithoutProperties; }
+			set { _suppressWithoutProperties = value; }
+		}
+
+		/// <summary>A variable may be given once only.</summary>
+		public bool Unique
+		{
+			get { return _unique; }
+			set { _unique = value; }
+		}
+
+		public bool AllowCustomCode
+		{
+			get { return _allowCustomCode; }
+			set { _allowCustomCode = value; }
+		}
+
+		/// <summary>Separates the names by commas, as SQL wants them.</summary>
+		public bool CodeForSQL
+		{
+			get { return _codeForSQL; }
+			set { _codeForSQL = value; }
+		}
+
+		/// <summary>Writes DESCENDING before BY variables sorted that way.</summary>
+		public bool UseSortHow
+		{
+			get { return _useSortHow; }
+			set { _useSortHow = value; }
+		}
+
+		public bool ClearAssignmentsWhenDisabled
+		{
+			get { return _clearWhenDisabled; }
+			set { _clearWhenDisabled = value; }
+		}
+
+		/// <summary>Roles whose variables this role does not accept.</summary>
+		public ArrayList ExcludeRoles
+		{
+			get { return _excludeRoles; }
+		}
+
+		public ArrayList ProhibitedVariables
+		{
+			get { return _prohibitedVariables; }
+		}
+
+		public ArrayList AcceptableVariableClasses
+		{
+			get { return _acceptableClasses; }
+			set { _acceptableClasses = value; }
+		}
+
+		/// <summary>The class of the properties each variable of the role gets.</summary>
+		public Type VariablePropertiesType
+		{
+			get { return _variablePropertiesType; }
+			set { _variablePropertiesType = value; }
+		}
+
+		/// <summary>The properties of one variable of the role (created on first use), or null.</summary>
+		public PropertyGroup VariableProperties(Variable variable)
+		{
+			if (_variablePropertiesType == null || variable == null)
+				return null;
+			PropertyGroup group = (PropertyGroup)_variableProperties[variable.Name];
+			if (group == null)
+			{
+				group = (PropertyGroup)Activator.CreateInstance(_variablePropertiesType, new object[] { variable.Name, Name, Model });
+				_variableProperties[variable.Name] = group;
+			}
+			return group;
+		}
+
+		/// <summary>True when the column fits the role's type.</summary>
+		public bool Accepts(Variable variable)
+		{
+			if (_prohibitedVariables.Contains(variable.Name))
+				return false;
+			switch (_type)
+			{
+				case RoleTypes.Numeric:
+				case RoleTypes.ReverseContinuous:
+				case RoleTypes.DISCRETE_NUMERIC:
+					return variable.IsNumeric;
+				case RoleTypes.Character:
+					return !variable.IsNumeric;
+				case RoleTypes.DateTime:
+					return variable.Class == Variable.VariableClasses.DateTime || variable.Class == Variable.VariableClasses.Time;
+			}
+			return true;
+		}
+
+		private string VariableCode(Variable v)
+		{
+			string name = _useAlternateVarName && v.AlternateName.Length > 0 ? Variable.NameLiteral(v.AlternateName) : v.CodeStringForStatement;
+			if (_useSortHow && v.Descending)
+				name = "DESCENDING " + name;
+			if (_includePropertiesCode)
+			{
+				PropertyGroup group = VariableProperties(v);
+				if (group != null)
+					name += group.GARRETRACode();
+			}
+			return name;
+		}
+
+		/// <summary>The names of the variables, separated by spaces (commas for SQL).</summary>
+		public string VariableString
+		{
+			get
+			{
+				StringBuilder s = new StringBuilder();
+				foreach (Variable v in _variables)
+					s.Append(s.Length > 0 ? (_codeForSQL ? ", " : " ") : "").Append(VariableCode(v));
+				return s.ToString();
+			}
+		}
+
+		/// <summary>The names with DESCENDING before those sorted that way, as PROC SORT wants them.</summary>
+		public string SortVariableString
+		{
+			get
+			{
+				StringBuilder s = new StringBuilder();
+				foreach (Variable v in _variables)
+					s.Append(s.Length > 0 ? " " : "").Append(v.Descending ? "DESCENDING " : "").Append(v.CodeStringForStatement);
+				return s.ToString();
+			}
+		}
+
+		private string Statement(string names)
+		{
+			StringBuilder code = new StringBuilder();
+			code.Append('\t', Math.Max(0, _tabCount));
+			code.Append(GARRETRAOption);
+			code.Append(_showEquals ? "=" : " ");
+			code.Append(names);
+			if (_appendSlash)
+				code.Append(" /");
+			if (_appendSemicolon)
+				code.Append(";");
+			if (_appendCRLF)
+				code.Append("\r\n");
+			return code.ToString();
+		}
+
+		/// <summary>The role's statement, or nothing when it has no variables or its condition fails.</summary>
+		public string GARRETRACode()
+		{
+			if (_variables.Count == 0 || !Enabled)
+				return string.Empty;
+			if (!_oneStatementPerVariable)
+				return Statement(VariableString);
+			StringBuilder code = new StringBuilder();
+			foreach (Variable v in _variables)
+				code.Append(Statement(VariableCode(v)));
+			return code.ToString();
+		}
+
+		public string GARRETRACode(TaskModel model)
+		{
+			return GARRETRACode();
+		}
+
+		public string GARRETRACode(TaskModel model, bool appendSemicolon)
+		{
+			bool keep = _appendSemicolon;
+			_appendSemicolon = appendSemicolon;
+			try
+			{
+				return GARRETRACode();
+			}
+			finally
+			{
+				_appendSemicolon = keep;
+			}
+		}
+
+		public override string ValueAsString
+		{
+			get { return VariableString; }
+		}
+	}
+
+
+	/// <summary>The roles of a task.</summary>
+	public class RoleCollection : TaskStateObjectCollection
+	{
+		private string _dataItemName;
+
+		public RoleCollection(TaskModel model) : base(model) {}
+
+		public new Role this[int index]
+		{
+			get { return (Role)base[index]; }
+		}
+
+		public new Role this[string name]
+		{
+			get { return (Role)Find(name); }
+		}
+
+		/// <summary>What the views call a column ("variable" by default).</summary>
+		public string DataItemName
+		{
+			get { return _dataItemName; }
+			set { _dataItemName = value; }
+		}
+
+		public string DataItemTerm
+		{
+			get { return _dataItemName != null ? _dataItemName : "variable"; }
+		}
+
+		/// <summary>
+		/// The FORMAT and LABEL statements for the task labels and formats given to variables used
+		/// in the roles.
+		/// </summary>
+		public string FormatLabelCode()
+		{
+			return FormatLabelCodeWithPseudos(false);
+		}
+
+		public string FormatLabelCodeWithPseudos(bool includePseudos)
+		{
+			StringBuilder formats = new StringBuilder();
+			StringBuilder labels = new StringBuilder();
+			ArrayList done = new ArrayList();
+			foreach (Role r in this)
+			{
+				if (!r.Enabled)
+					continue;
+				foreach (Variable v in r.Variables)
+				{
+					if (done.Contains(v.Name) || (!includePseudos && v.Class == Variable.VariableClasses.Pseudo))
+						continue;
+					done.Add(v.Name);
+					if (v.TaskFormat.Length > 0)
+						formats.Append("\tFORMAT ").Append(v.CodeStringForStatement).Append(" ").Append(v.TaskFormat).Append(";\r\n");
+					if (v.TaskLabel.Length > 0)
+						labels.Append("\tLABEL ").Append(v.CodeStringForStatement).Append("=\"").Append(v.TaskLabel.Replace("\"", "\"\"")).Append("\";\r\n");
+				}
+			}
+			return formats.ToString() + labels.ToString();
+		}
+	}
+}

@@ -1,0 +1,425 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+
+using GARRETRA.Shared.AddIns;
+
+namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
+{
+	/// <summary>A check box bound to a PropertyBool.</summary>
+	public class GARRETRACheckBox : SmartUserControl
+	{
+		private CheckBox _box = new CheckBox();
+
+		public GARRETRACheckBox()
+		{
+			_box.Dock = DockStyle.Fill;
+			_box.CheckedChanged += new EventHandler(Box_CheckedChanged);
+			Controls.Add(_box);
+			Size = new Size(200, 24);
+		}
+
+		[Browsable(true)]
+		public override string Text
+		{
+			get { return _box.Text; }
+			set { _box.Text = value; }
+		}
+
+		public ContentAlignment TextAlign
+		{
+			get { return _box.TextAlign; }
+			set { _box.TextAlign = value; }
+		}
+
+		public bool Checked
+		{
+			get { return _box.Checked; }
+		}
+
+		protected override void ShowProperty()
+		{
+			PropertyBool p = Property as PropertyBool;
+			if (p != null)
+				_box.Checked = p.Value;
+		}
+
+		protected override void ShowText(string text)
+		{
+			_box.Text = text;
+		}
+
+		private void Box_CheckedChanged(object sender, EventArgs e)
+		{
+			PropertyBool p = Property as PropertyBool;
+			if (p != null)
+				Update(delegate { p.Value = _box.Checked; }, !_box.Checked);
+		}
+	}
+
+
+	/// <summary>A text box for a number, bound to a PropertyDouble or PropertyInt.</summary>
+	public class GARRETRANumericEdit : SmartUserControl
+	{
+		private TextBox _text = new TextBox();
+
+		public GARRETRANumericEdit()
+		{
+			_text.Dock = DockStyle.Fill;
+			_text.Validating += new CancelEventHandler(Text_Validating);
+			Controls.Add(_text);
+			Size = new Size(100, 22);
+		}
+
+		protected override void ShowProperty()
+		{
+			if (Property is PropertyDouble)
+				_text.Text = ((PropertyDouble)Property).ValueAsString;
+			else if (Property is PropertyInt)
+				_text.Text = ((PropertyInt)Property).ValueAsString;
+		}
+
+		/// <summary>Writes the number typed; one that is not a number or fails the check is undone.</summary>
+		private void Text_Validating(object sender, CancelEventArgs e)
+		{
+			double value;
+			if (!double.TryParse(_text.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out value))
+			{
+				ShowProperty();
+				return;
+			}
+			try
+			{
+				if (Property is PropertyDouble)
+				{
+					PropertyDouble p = (PropertyDouble)Property;
+					double prior = p.Value;
+					Update(delegate { p.Value = value; }, prior);
+				}
+				else if (Property is PropertyInt)
+				{
+					PropertyInt p = (PropertyInt)Property;
+					int prior = p.Value;
+					Update(delegate { p.Value = (int)value; }, prior);
+				}
+			}
+			catch (ArgumentOutOfRangeException)
+			{
+				ShowProperty();
+			}
+		}
+	}
+
+
+	/// <summary>
+	/// A frame with a heading around other controls; with AutoEnableDisable it follows the
+	/// condition of its bound object.
+	/// </summary>
+	public class GARRETRAPlainGroupBox : SmartUserControl
+	{
+		private bool	_autoEnableDisable = true;
+		private bool	_checked = true;
+		private string	_subLabel = string.Empty;
+		private bool	_showTopBorderOnly = false;
+		private bool	_showLabel = true;
+
+		public GARRETRAPlainGroupBox()
+		{
+			SetStyle(ControlStyles.ResizeRedraw, true);
+			Size = new Size(300, 150);
+		}
+
+		public bool AutoEnableDisable
+		{
+			get { return _autoEnableDisable; }
+			set { _autoEnableDisable = value; }
+		}
+
+		public bool Checked
+		{
+			get { return _checked; }
+			set { _checked = value; }
+		}
+
+		public string SubLabel
+		{
+			get { return _subLabel; }
+			set { _subLabel = value == null ? string.Empty : value; }
+		}
+
+		public bool ShowTopBorderOnly
+		{
+			get { return _showTopBorderOnly; }
+			set { _showTopBorderOnly = value; Invalidate(); }
+		}
+
+		public bool ShowLabel
+		{
+			get { return _showLabel; }
+			set { _showLabel = value; Invalidate(); }
+		}
+
+		[Browsable(true)]
+		public override string Text
+		{
+			get { return base.Text; }
+			set { base.Text = value; Invalidate(); }
+		}
+
+		protected override void ShowText(string text)
+		{
+			Text = text;
+		}
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			string label = _showLabel ? Text : string.Empty;
+			SizeF size = e.Graphics.MeasureString(label.Length > 0 ? label : " ", Font);
+			int y = (int)(size.Height / 2);
+			using (Pen pen = new Pen(SystemColors.ControlDark))
+			{
+				if (_showTopBorderOnly)
+					e.Graphics.DrawLine(pen, 0, y, Width - 1, y);
+				else
+					e.Graphics.DrawRectangle(pen, 0, y, Width - 1, Height - y - 1);
+			}
+			if (label.Length > 0)
+			{
+				using (Brush back = new SolidBrush(BackColor))
+					e.Graphics.FillRectangle(back, 6, 0, size.Width, size.Height);
+				using (Brush fore = new SolidBrush(ForeColor))
+					e.Graphics.DrawString(label, Font, fore, 6, 0);
+			}
+		}
+	}
+
+
+	/// <summary>
+	/// Radio buttons for a choice: the two texts of a PropertyBool (TrueDescription,
+	/// FalseDescription), or the options of a PropertyOptionList.
+	/// </summary>
+	public class GARRETRARadioButtonGroup : SmartUserControl
+	{
+		private bool	_autoEnableDisable = true;
+		private bool	_checked = true;
+		private string	_subLabel = string.Empty;
+		private bool	_showImages = false;
+		private bool	_showBorder = true;
+		private bool	_showCheckbox = false;
+		private PictureBoxSizeMode _imageSizeMode = PictureBoxSizeMode.Normal;
+		private TaskStateObject _checkBoxProperty;
+		private Label	_label = new Label();
+		private FlowLayoutPanel _buttons = new FlowLayoutPanel();
+
+		public GARRETRARadioButtonGroup()
+		{
+			_label.Dock = DockStyle.Top;
+			_label.Height = 20;
+			_buttons.Dock = DockStyle.Fill;
+			_buttons.FlowDirection = FlowDirection.TopDown;
+			_buttons.WrapContents = false;
+			Controls.Add(_buttons);
+			Controls.Add(_label);
+			Size = new Size(300, 100);
+		}
+
+		public bool AutoEnableDisable
+		{
+			get { return _autoEnableDisable; }
+			set { _autoEnableDisable = value; }
+		}
+
+		public bool Checked
+		{
+			get { return _checked; }
+			set { _checked = value; }
+		}
+
+		public string SubLabel
+		{
+			get { return _subLabel; }
+			set { _subLabel = value == null ? string.Empty : value; }
+		}
+
+		public bool ShowImages
+		{
+			get { return _showImages; }
+			set { _showImages = value; }
+		}
+
+		public bool ShowBorder
+		{
+			get { return _showBorder; }
+			set { _showBorder = value; BorderStyle = value ? BorderStyle.FixedSingle : BorderStyle.None; }
+		}
+
+		public PictureBoxSizeMode ImageSizeMode
+		{
+			get { return _imageSizeMode; }
+			set { _imageSizeMode = value; }
+		}
+
+		public bool ShowCheckbox
+		{
+			get { return _showCheckbox; }
+			set { _showCheckbox = value; }
+		}
+
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public TaskStateObject CheckBoxProperty
+		{
+			get { return _checkBoxProperty; }
+			set { _checkBoxProperty = value; }
+		}
+
+		[Browsable(true)]
+		public override string Text
+		{
+			get { return _label.Text; }
+			set { _label.Text = value; }
+		}
+
+		protected override void ShowText(string text)
+		{
+			_label.Text = text;
+		}
+
+		private RadioButton AddButton(string text, bool selected, object tag)
+		{
+			RadioButton b = new RadioButton();
+			b.Text = text;
+			b.Tag = tag;
+			b.Checked = selected;
+			b.AutoSize = true;
+			b.CheckedChanged += new EventHandler(Button_CheckedChanged);
+			_buttons.Controls.Add(b);
+			return b;
+		}
+
+		protected override void ShowProperty()
+		{
+			_buttons.Controls.Clear();
+			if (Property is PropertyBool)
+			{
+				PropertyBool p = (PropertyBool)Property;
+				AddButton(p.TrueDescription.Value, p.Value, true);
+				AddButton(p.FalseDescription.Value, !p.Value, false);
+			}
+			else if (Property is PropertyOptionList)
+			{
+				foreach (Option o in ((PropertyOptionList)Property).Options)
+					AddButton(o.Description.IsEmpty ? o.Name : o.Description.Value, o.Selected, o).Enabled = o.Enabled;
+			}
+		}
+
+		private void Button_CheckedChanged(object sender, EventArgs e)
+		{
+			RadioButton b = (RadioButton)sender;
+			if (!b.Checked)
+				return;
+			if (Property is PropertyBool)
+			{
+				PropertyBool p = (PropertyBool)Property;
+				bool prior = p.Value;
+				Update(delegate { p.Value = (bool)b.Tag; }, prior);
+			}
+			else if (Property is PropertyOptionList)
+			{
+				PropertyOptionList p = (PropertyOptionList)Property;
+				Option prior = p.Value;
+				Update(delegate { p.Value = (Option)b.Tag; }, prior);
+			}
+		}
+	}
+
+
+	/// <summary>
+	/// The name of an output table: its description, its LIBREF.MEMBER to edit, and a button
+	/// that asks the host for a place.
+	/// </summary>
+	public class GARRETRADatasetSelector : UserControl
+	{
+		private TaskDataset	_dataset;
+		private Label		_label = new Label();
+		private TextBox		_name = new TextBox();
+		private Button		_browse = new Button();
+
+		public GARRETRADatasetSelector()
+		{
+			_label.SetBounds(0, 0, 300, 18);
+			_label.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
+			_name.SetBounds(0, 22, 210, 22);
+			_name.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
+			_name.Validated += new EventHandler(Name_Validated);
+			_browse.SetBounds(216, 21, 84, 24);
+			_browse.Anchor = AnchorStyles.Right | AnchorStyles.Top;
+			_browse.Text = TaskModel.TranslateSDK.GetString("DatasetSelector.Browse");
+			_browse.Click += new EventHandler(Browse_Click);
+			Controls.AddRange(new Control[] { _label, _name, _browse });
+			Size = new Size(300, 48);
+		}
+
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public TaskDataset Dataset
+		{
+			get { return _dataset; }
+			set
+			{
+				_dataset = value;
+				ShowDataset();
+			}
+		}
+
+		public string BrowseButtonText
+		{
+			get { return _browse.Text; }
+			set { if (value != null && value.Length > 0) _browse.Text = value; }
+		}
+
+		private void ShowDataset()
+		{
+			if (_dataset == null)
+				return;
+			_label.Text = _dataset.Description.Value;
+			_name.Text = _dataset.ShortName;
+			Enabled = _dataset.Enabled;
+		}
+
+		/// <summary>LIBREF.MEMBER typed by the user names the table (a bare name keeps the libref).</summary>
+		private void Name_Validated(object sender, EventArgs e)
+		{
+			if (_dataset == null || _name.Text.Trim().Length == 0)
+				return;
+			string[] split = _name.Text.Trim().Split(new char[] { '.' }, 2);
+			if (split.Length == 2)
+			{
+				_dataset.Libref = split[0];
+				_dataset.Member = split[1];
+			}
+			else
+				_dataset.Member = split[0];
+			_dataset.RaiseStateChanged(new StateChangedEventArgs(_dataset, EventTypes.PropertyValueChanged));
+			ShowDataset();
+		}
+
+		private void Browse_Click(object sender, EventArgs e)
+		{
+			if (_dataset == null || _dataset.Model == null)
+				return;
+			ISASTaskConsumer consumer = _dataset.Model.Consumer;
+			if (consumer == null || !consumer.Supported(OptionalName.DataName))
+				return;
+			ISASTaskDataName name = consumer.DataName(this, _dataset.Name, _dataset.Member, true);
+			if (name == null)
+				return;
+			_dataset.Server = name.Server;
+			_dataset.Libref = name.Library;
+			_dataset.Member = name.Member;
+			_dataset.RaiseStateChanged(new StateChangedEventArgs(_dataset, EventTypes.PropertyValueChanged));
+			ShowDataset();
+		}
+	}
+}

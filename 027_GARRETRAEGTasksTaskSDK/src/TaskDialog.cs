@@ -1,0 +1,115 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace GARRETRA.EG.Tasks.TaskSDK
+{
+	/// <summary>
+	/// The dialog of a task: the list of its view's panels on the left, the chosen panel on the
+	/// right, with Run and Cancel.
+	/// </summary>
+	public class TaskDialog : Form
+	{
+		private TaskModel	_model;
+		private TaskView	_view;
+		private ListBox		_list = new ListBox();
+		private Panel		_host = new Panel();
+		private Label		_description = new Label();
+		private Button		_run = new Button();
+		private Button		_cancel = new Button();
+
+		public TaskDialog(TaskModel model, TaskView view)
+		{
+			_model = model;
+			_view = view;
+
+			Text = model.FriendlyName;
+			ClientSize = new Size(760, 500);
+			MinimumSize = new Size(600, 400);
+			StartPosition = FormStartPosition.CenterScreen;
+
+			_list.Dock = DockStyle.Left;
+			_list.Width = 180;
+			_list.IntegralHeight = false;
+			_list.SelectedIndexChanged += new EventHandler(List_SelectedIndexChanged);
+
+			_description.Dock = DockStyle.Top;
+			_description.Height = 36;
+			_description.Padding = new Padding(6);
+
+			_host.Dock = DockStyle.Fill;
+			_host.AutoScroll = true;
+
+			Panel buttons = new Panel();
+			buttons.Dock = DockStyle.Bottom;
+			buttons.Height = 40;
+			_run.Text = TaskModel.TranslateSDK.GetString("Dialog.Run");
+			_run.DialogResult = DialogResult.OK;
+			_run.Anchor = AnchorStyles.Right | AnchorStyles.Bottom;
+			_run.SetBounds(ClientSize.Width - 180, 8, 80, 24);
+			_cancel.Text = TaskModel.TranslateSDK.GetString("Dialog.Cancel");
+			_cancel.DialogResult = DialogResult.Cancel;
+			_cancel.Anchor = AnchorStyles.Right | AnchorStyles.Bottom;
+			_cancel.SetBounds(ClientSize.Width - 92, 8, 80, 24);
+			buttons.Controls.Add(_run);
+			buttons.Controls.Add(_cancel);
+			AcceptButton = _run;
+			CancelButton = _cancel;
+
+			Controls.Add(_host);
+			Controls.Add(_description);
+			Controls.Add(_list);
+			Controls.Add(buttons);
+
+			foreach (TaskPanel panel in view.Panels)
+			{
+				if (panel.Hidden)
+					continue;
+				panel.Model = model;
+				TaskPanel parent = view.ParentOf(panel);
+				_list.Items.Add(new Entry(panel, parent != null ? "    " + panel.Title : panel.Title));
+			}
+			if (_list.Items.Count > 0)
+				_list.SelectedIndex = 0;
+		}
+
+		/// <summary>Shows the panel at that place in the list.</summary>
+		public void SelectPanel(int index)
+		{
+			_list.SelectedIndex = index;
+		}
+
+		public int PanelCount
+		{
+			get { return _list.Items.Count; }
+		}
+
+		private void List_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			Entry entry = _list.SelectedItem as Entry;
+			if (entry == null)
+				return;
+			_host.Controls.Clear();
+			entry.Panel.Location = new Point(0, 0);
+			_host.Controls.Add(entry.Panel);
+			_description.Text = entry.Panel.PageDescription.Length > 0 ? entry.Panel.PageDescription : entry.Panel.Title;
+		}
+
+		private class Entry
+		{
+			public TaskPanel Panel;
+			private string _text;
+
+			public Entry(TaskPanel panel, string text)
+			{
+				Panel = panel;
+				_text = text;
+			}
+
+			public override string ToString()
+			{
+				return _text;
+			}
+		}
+	}
+}
