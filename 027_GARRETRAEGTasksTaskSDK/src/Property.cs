@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Globalization;
 using System.Text;
 using System.Xml;
@@ -475,15 +476,15 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			}
 		}
 
-		public int Min
+		public long Min
 		{
-			get { return (int)Math.Max(int.MinValue, MinBound); }
+			get { return (long)Math.Max(long.MinValue, MinBound); }
 			set { MinBound = value; }
 		}
 
-		public int Max
+		public long Max
 		{
-			get { return (int)Math.Min(int.MaxValue, MaxBound); }
+			get { return (long)Math.Min(long.MaxValue, MaxBound); }
 			set { MaxBound = value; }
 		}
 
@@ -601,15 +602,52 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	}
 
 
+	/// <summary>Checks a text before it becomes a string property's value; Cancel rejects it.</summary>
+	public delegate void PropertyStringValidationHandler(object sender, string text, CancelEventArgs e);
+
+	/// <summary>The check of a string property: the handlers that judge a text, and the message shown when one rejects it.</summary>
+	public class StringValidation
+	{
+		public PropertyStringValidationHandler Method;
+		private string _errorMessage = string.Empty;
+
+		public string ErrorMessage
+		{
+			get { return _errorMessage; }
+			set { _errorMessage = value == null ? string.Empty : value; }
+		}
+
+		public bool IsValid(object sender, string text)
+		{
+			if (Method == null)
+				return true;
+			CancelEventArgs e = new CancelEventArgs();
+			Method(sender, text, e);
+			return !e.Cancel;
+		}
+	}
+
+
 	public class PropertyString : Property
 	{
-		private string			_value = string.Empty;
-		private bool			_suppressCode = false;
-		private ValidationType	_validation = ValidationType.None;
+		/// <summary>How the value is quoted in code.</summary>
+		public enum Quote
+		{
+			None = 0,
+			Single,
+			Double
+		}
+
+		private string				_value = string.Empty;
+		private bool				_suppressCode = false;
+		private StringValidation	_validation = new StringValidation();
+		private Quote				_quoting = Quote.None;
+		private bool				_useNSuffix = false;
 
 		public PropertyString(string name, TaskModel model) : base(name, model) {}
 		public PropertyString(string name, PropertyGroup group) : base(name, group) {}
 
+		/// <summary>The text; one the validation rejects is refused with its error message.</summary>
 		public virtual string Value
 		{
 			get { return _value; }
@@ -618,6 +656,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				string v = value == null ? string.Empty : value;
 				if (_value == v)
 					return;
+				if (!_validation.IsValid(this, v))
+					throw new ArgumentException(_validation.ErrorMessage, Name);
 				string prior = _value;
 				_value = v;
 				OnValueChanged(prior);
@@ -631,10 +671,22 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			set { _suppressCode = value; }
 		}
 
-		public ValidationType Validation
+		public StringValidation Validation
 		{
 			get { return _validation; }
-			set { _validation = value; }
+		}
+
+		public Quote Quoting
+		{
+			get { return _quoting; }
+			set { _quoting = value; }
+		}
+
+		/// <summary>Writes the quoted value as a name literal ('...'n).</summary>
+		public bool UseNSuffix
+		{
+			get { return _useNSuffix; }
+			set { _useNSuffix = value; }
 		}
 
 		public override string ValueAsString
@@ -649,7 +701,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		protected override string ValueCode()
 		{
-			return _suppressCode ? null : Value;
+			if (_suppressCode || Value.Length == 0)
+				return null;
+			switch (_quoting)
+			{
+				case Quote.Single:	return "'" + Value.Replace("'", "''") + "'" + (_useNSuffix ? "n" : "");
+				case Quote.Double:	return "\"" + Value.Replace("\"", "\"\"") + "\"" + (_useNSuffix ? "n" : "");
+			}
+			return Value;
 		}
 
 		public override string ToString()

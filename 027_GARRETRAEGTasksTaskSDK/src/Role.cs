@@ -55,7 +55,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private string			_alternateName = string.Empty;
 		private string			_taskLabel = string.Empty;
 		private string			_taskFormat = string.Empty;
-		private bool			_descending = false;
 
 		public Variable(string name, TaskModel model) : base(name, model) {}
 
@@ -151,13 +150,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			get { return _alternateName; }
 			set { _alternateName = value == null ? string.Empty : value; }
-		}
-
-		/// <summary>For a BY variable: sort in descending order.</summary>
-		public bool Descending
-		{
-			get { return _descending; }
-			set { _descending = value; }
 		}
 
 		public string DisplayString
@@ -325,6 +317,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private ArrayList			_acceptableClasses = new ArrayList();
 		private Type				_variablePropertiesType;
 		private Hashtable			_variableProperties = new Hashtable();
+		private ArrayList			_conditions = new ArrayList();
 
 		public Role(string name, TaskModel model) : base(name, model)
 		{
@@ -498,18 +491,43 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			set { _variablePropertiesType = value; }
 		}
 
-		/// <summary>The properties of one variable of the role (created on first use), or null.</summary>
-		public PropertyGroup VariableProperties(Variable variable)
+		/// <summary>The properties of each variable of the role, by index or name (made on first use).</summary>
+		public VariablePropertiesList VariableProperties
+		{
+			get { return new VariablePropertiesList(this); }
+		}
+
+		internal VariableProperties PropertiesOf(Variable variable)
 		{
 			if (_variablePropertiesType == null || variable == null)
 				return null;
-			PropertyGroup group = (PropertyGroup)_variableProperties[variable.Name];
+			VariableProperties group = (VariableProperties)_variableProperties[variable.Name];
 			if (group == null)
 			{
-				group = (PropertyGroup)Activator.CreateInstance(_variablePropertiesType, new object[] { variable.Name, Name, Model });
+				group = (VariableProperties)Activator.CreateInstance(_variablePropertiesType, new object[] { Name, variable.Name, Model });
 				_variableProperties[variable.Name] = group;
 			}
 			return group;
+		}
+
+		/// <summary>
+		/// The conditions under which the role's statement is written at each of its places in
+		/// the code; the first is the role's own condition.
+		/// </summary>
+		public ConditionList Conditions
+		{
+			get { return new ConditionList(this, _conditions); }
+		}
+
+		/// <summary>Ascending or descending, for a variable whose properties hold SortHow.</summary>
+		private string SortHowCode(Variable v)
+		{
+			VariableProperties vp = PropertiesOf(v);
+			PropertyOptionList sortHow = vp != null ? vp.GetPropertyOptionList("SortHow") : null;
+			if (sortHow == null || sortHow.Value == null)
+				return string.Empty;
+			string code = sortHow.Value.GARRETRACode();
+			return code.Length > 0 ? code + " " : string.Empty;
 		}
 
 		/// <summary>True when the column fits the role's type.</summary>
@@ -534,11 +552,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private string VariableCode(Variable v)
 		{
 			string name = _useAlternateVarName && v.AlternateName.Length > 0 ? Variable.NameLiteral(v.AlternateName) : v.CodeStringForStatement;
-			if (_useSortHow && v.Descending)
-				name = "DESCENDING " + name;
+			if (_useSortHow)
+				name = SortHowCode(v) + name;
 			if (_includePropertiesCode)
 			{
-				PropertyGroup group = VariableProperties(v);
+				PropertyGroup group = PropertiesOf(v);
 				if (group != null)
 					name += group.GARRETRACode();
 			}
@@ -564,7 +582,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			{
 				StringBuilder s = new StringBuilder();
 				foreach (Variable v in _variables)
-					s.Append(s.Length > 0 ? " " : "").Append(v.Descending ? "DESCENDING " : "").Append(v.CodeStringForStatement);
+					s.Append(s.Length > 0 ? " " : "").Append(SortHowCode(v)).Append(v.CodeStringForStatement);
 				return s.ToString();
 			}
 		}
@@ -603,23 +621,122 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return GARRETRACode();
 		}
 
-		public string GARRETRACode(TaskModel model, bool appendSemicolon)
+		/// <summary>The statement at the place whose condition has that index.</summary>
+		public string GARRETRACode(TaskModel model, int conditionIndex)
 		{
-			bool keep = _appendSemicolon;
-			_appendSemicolon = appendSemicolon;
-			try
-			{
-				return GARRETRACode();
-			}
-			finally
-			{
-				_appendSemicolon = keep;
-			}
+			if (!Conditions[conditionIndex].Value)
+				return string.Empty;
+			return GARRETRACode();
 		}
 
 		public override string ValueAsString
 		{
 			get { return VariableString; }
+		}
+	}
+
+
+	public struct ConditionList
+	{
+		private Role		_role;
+		private ArrayList	_list;
+
+		internal ConditionList(Role role, ArrayList list)
+		{
+			_role = role;
+			_list = list;
+		}
+
+		public Condition this[int index]
+		{
+			get
+			{
+				if (index == 0)
+					return _role.Condition;
+				while (_list.Count < index)
+					_list.Add(new Condition(_role));
+				return (Condition)_list[index - 1];
+			}
+		}
+	}
+
+
+	public struct VariablePropertiesList
+	{
+		private Role _role;
+
+		internal VariablePropertiesList(Role role)
+		{
+			_role = role;
+		}
+
+		public VariableProperties this[int index]
+		{
+			get { return _role.PropertiesOf(_role.Variables[index]); }
+		}
+
+		public VariableProperties this[string name]
+		{
+			get { return _role.PropertiesOf(_role.Variables[name]); }
+		}
+	}
+
+
+	/// <summary>
+	/// The properties that each variable of a role gets (its class is the role's
+	/// VariablePropertiesType); their code follows the variable's name.
+	/// </summary>
+	public class VariableProperties : PropertyGroup
+	{
+		private string	_varName;
+		private bool	_showParenthesis = false;
+
+		public VariableProperties(string name, string varName, TaskModel model) : base(name, model)
+		{
+			_varName = varName;
+		}
+
+		public string VarName
+		{
+			get { return _varName; }
+		}
+
+		/// <summary>Writes the code in parentheses.</summary>
+		public bool ShowParenthesis
+		{
+			get { return _showParenthesis; }
+			set { _showParenthesis = value; }
+		}
+
+		public override string GARRETRACode()
+		{
+			string code = base.GARRETRACode().Trim();
+			if (code.Length == 0)
+				return string.Empty;
+			return _showParenthesis ? "(" + code + ")" : " " + code;
+		}
+	}
+
+
+	/// <summary>
+	/// The properties of a BY variable: its sort order (SortHow), written before its name.
+	/// </summary>
+	public class ByVariableProperties : VariableProperties
+	{
+		public ByVariableProperties(string name, string varName, TaskModel model) : base(name, varName, model)
+		{
+			PropertyOptionList sortHow = new PropertyOptionList("SortHow", this);
+			sortHow.Description.ID = new ResourceID("ByProperties.SortHow", TaskModel.TranslateSDK);
+			sortHow.Options.Add("Ascending", "", new ResourceID("ByProperties.Ascending", TaskModel.TranslateSDK));
+			sortHow.Options.Add("Descending", "DESCENDING", new ResourceID("ByProperties.Descending", TaskModel.TranslateSDK));
+			sortHow.Value = sortHow.Options["Ascending"];
+			Properties.Add(sortHow);
+		}
+
+		/// <summary>None here: the role writes the sort order before the name.</summary>
+		public override string GARRETRACode()
+		{
+			return string.Empty;
 		}
 	}
 

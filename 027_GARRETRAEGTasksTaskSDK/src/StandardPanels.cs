@@ -223,25 +223,24 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 
 	/// <summary>
-	/// The control shown for the BY role's variables: whether the chosen variable is sorted in
-	/// descending order.
+	/// The control shown for the BY role's variables: the sort order (SortHow) of the chosen
+	/// variable.
 	/// </summary>
 	public class ByPropertiesPanel : TaskPanel
 	{
 		private ListBox		_variables = new ListBox();
-		private CheckBox	_descending = new CheckBox();
+		private SmartControls.GARRETRARadioButtonGroup _sortHow = new SmartControls.GARRETRARadioButtonGroup();
 
 		public ByPropertiesPanel(TaskModel model)
 		{
 			Title = TaskModel.TranslateSDK.GetString("Panel.ByProperties.Title");
 			Size = new Size(300, 160);
-			_variables.SetBounds(0, 0, 180, 150);
+			_variables.SetBounds(0, 0, 150, 150);
 			_variables.IntegralHeight = false;
 			_variables.SelectedIndexChanged += new EventHandler(Variables_SelectedIndexChanged);
-			_descending.Text = TaskModel.TranslateSDK.GetString("Panel.ByProperties.Descending");
-			_descending.SetBounds(188, 0, 110, 36);
-			_descending.CheckedChanged += new EventHandler(Descending_CheckedChanged);
-			Controls.AddRange(new Control[] { _variables, _descending });
+			_sortHow.SetBounds(156, 0, 144, 90);
+			_sortHow.ShowBorder = false;
+			Controls.AddRange(new Control[] { _variables, _sortHow });
 			Model = model;
 		}
 
@@ -252,22 +251,16 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			if (by != null)
 				foreach (Variable v in by.Variables)
 					_variables.Items.Add(v);
+			if (_variables.Items.Count > 0)
+				_variables.SelectedIndex = 0;
 		}
 
 		private void Variables_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			Variable v = _variables.SelectedItem as Variable;
-			_descending.Checked = v != null && v.Descending;
-		}
-
-		private void Descending_CheckedChanged(object sender, EventArgs e)
-		{
-			Variable v = _variables.SelectedItem as Variable;
-			if (v != null && v.Descending != _descending.Checked)
-			{
-				v.Descending = _descending.Checked;
-				Model.ForceCodeWindowRefresh();
-			}
+			Role by = Model.State.Roles["RoleBY"];
+			VariableProperties vp = v != null && by != null ? by.VariableProperties[v.Name] : null;
+			_sortHow.Property = vp != null ? vp.GetPropertyOptionList("SortHow") : null;
 		}
 	}
 }

@@ -41,8 +41,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			_host.AutoScroll = true;
 
 			Panel buttons = new Panel();
+			buttons.SetBounds(0, ClientSize.Height - 40, ClientSize.Width, 40);
 			buttons.Dock = DockStyle.Bottom;
-			buttons.Height = 40;
 			_run.Text = TaskModel.TranslateSDK.GetString("Dialog.Run");
 			_run.DialogResult = DialogResult.OK;
 			_run.Anchor = AnchorStyles.Right | AnchorStyles.Bottom;

@@ -71,11 +71,36 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			foreach (string[] item in ListItems(node))
 			{
 				Variable v = ActiveData.Columns[item[0]];
-				if (v == null || role.Variables.Contains(v))
-					continue;
-				if (withSortOrder && item.Length > 1)
-					v.Descending = FlagValue(item[1]);
-				role.Variables.Add(v);
+				if (v != null && !role.Variables.Contains(v))
+					role.Variables.Add(v);
+			}
+			if (withSortOrder)
+				SortOrdersToRole(node, role);
+		}
+
+		/// <summary>
+		/// The old sort order of each variable of a list (m_fSortHow after its m_strVarname:
+		/// 2 ascending, 4 descending) into the role's SortHow.
+		/// </summary>
+		private void SortOrdersToRole(XmlNode node, Role role)
+		{
+			foreach (XmlNode wrapper in node.ChildNodes)
+			{
+				VariableProperties vp = null;
+				foreach (XmlNode child in wrapper.ChildNodes)
+				{
+					string value = NodeValue(child);
+					if (child.Name == "m_strVarname" && value != null && role.Variables.Contains(value))
+						vp = role.VariableProperties[value];
+					else if (child.Name == "m_fSortHow" && vp != null && vp.GetPropertyOptionList("SortHow") != null)
+					{
+						PropertyOptionList sortHow = vp.GetPropertyOptionList("SortHow");
+						if (value == "2")
+							sortHow.Value = sortHow.Options["Ascending"];
+						else if (value == "4")
+							sortHow.Value = sortHow.Options["Descending"];
+					}
+				}
 			}
 		}
 
@@ -141,19 +166,39 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			}
 		}
 
-		/// <summary>Old title lines into a title section (which then no longer uses its default).</summary>
-		public void XmlNodeToTitles(XmlNode node, string titleName)
+		/// <summary>
+		/// Old title sections into the title sections that the map names: each row of the map
+		/// pairs an old section's resource ID with a title section. A section holds its ID
+		/// (m_lResID), whether it used its default (m_bUseDefault) and its lines (the Values of
+		/// the wrappers of its line list).
+		/// </summary>
+		public void XmlNodeToTitles(XmlNode node, string[,] map)
 		{
-			TitleSection title = State.Titles[titleName];
-			if (title == null)
-				return;
-			ArrayList lines = new ArrayList();
-			foreach (string[] item in ListItems(node))
-				lines.Add(item[0]);
-			if (lines.Count == 0)
-				return;
-			title.UserLines = string.Join("\r\n", (string[])lines.ToArray(typeof(string)));
-			title.UseDefault = false;
+			foreach (XmlNode section in node.ChildNodes)
+			{
+				string resID = null;
+				string useDefault = null;
+				ArrayList lines = new ArrayList();
+				foreach (XmlNode child in section.ChildNodes)
+				{
+					if (child.Name.EndsWith("ResID"))
+						resID = NodeValue(child);
+					else if (child.Name.IndexOf("Default") >= 0)
+						useDefault = NodeValue(child);
+					else
+						foreach (string[] item in ListItems(child))
+							lines.Add(item[0]);
+				}
+				for (int i = 0; i < map.GetLength(0); i++)
+				{
+					TitleSection title = map[i, 0] == resID ? State.Titles[map[i, 1]] : null;
+					if (title == null)
+						continue;
+					title.UseDefault = useDefault != null ? FlagValue(useDefault) : lines.Count == 0;
+					if (lines.Count > 0)
+						title.UserLines = string.Join("\r\n", (string[])lines.ToArray(typeof(string)));
+				}
+			}
 		}
 
 		public void XmlNodeValueToPropertyBool(string name, XmlNode node)

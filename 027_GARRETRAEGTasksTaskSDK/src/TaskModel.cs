@@ -366,8 +366,19 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public virtual void DefineRoles() {}
 
-		/// <summary>The framework's own properties (none yet); tasks call it first.</summary>
-		public virtual void DefineProperties() {}
+		/// <summary>
+		/// The framework's own properties: the BY role's variables get their sort order
+		/// (SortHow). Tasks call it first.
+		/// </summary>
+		public virtual void DefineProperties()
+		{
+			Role by = State.Roles["RoleBY"];
+			if (by != null && by.VariablePropertiesType == null)
+			{
+				by.VariablePropertiesType = typeof(ByVariableProperties);
+				by.UseSortHow = true;
+			}
+		}
 
 		public virtual void DefineTitles() {}
 

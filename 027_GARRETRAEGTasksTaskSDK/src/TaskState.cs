@@ -369,7 +369,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				xml.WriteAttributeString("AlternateName", v.AlternateName);
 				xml.WriteAttributeString("Label", v.TaskLabel);
 				xml.WriteAttributeString("Format", v.TaskFormat);
-				xml.WriteAttributeString("Descending", v.Descending ? "true" : "false");
 				xml.WriteEndElement();
 			}
 			xml.WriteEndElement();
@@ -383,7 +382,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				{
 					xml.WriteStartElement("Variable");
 					xml.WriteAttributeString("Name", v.Name);
-					PropertyGroup vp = r.VariableProperties(v);
+					PropertyGroup vp = r.PropertiesOf(v);
 					if (vp != null)
 						vp.WriteXmlState(xml);
 					xml.WriteEndElement();
@@ -451,7 +450,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 					v.AlternateName = child.Attributes["AlternateName"].Value;
 					v.TaskLabel = child.Attributes["Label"].Value;
 					v.TaskFormat = child.Attributes["Format"].Value;
-					v.Descending = child.Attributes["Descending"].Value == "true";
 				}
 			}
 
@@ -470,7 +468,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 						if (v == null)
 							continue;
 						r.Variables.Add(v);
-						PropertyGroup vp = r.VariableProperties(v);
+						PropertyGroup vp = r.PropertiesOf(v);
 						if (vp != null)
 							vp.ReadXmlState(vnode);
 					}
