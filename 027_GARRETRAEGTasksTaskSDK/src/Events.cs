@@ -100,6 +100,60 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public const EventTypes TaskStateObject_EnableChanged = EventTypes.EnabledChanged;
 	}
 
+	/// <summary>
+	/// The kinds of change a state object reports; all by default. SuspendAll holds every
+	/// report back until ResumeAll.
+	/// </summary>
+	public class AllowedEventList
+	{
+		private System.Collections.ArrayList _values = new System.Collections.ArrayList();
+		private bool	_all = true;
+		private int		_suspended = 0;
+
+		public void SetAll()
+		{
+			_all = true;
+			_values.Clear();
+		}
+
+		public void SetValues(EventTypes[] values)
+		{
+			_all = false;
+			_values.Clear();
+			_values.AddRange(values);
+		}
+
+		public void Add(EventTypes value)
+		{
+			if (!_values.Contains(value))
+				_values.Add(value);
+		}
+
+		/// <summary>Allows no kind of change.</summary>
+		public void Clear()
+		{
+			_all = false;
+			_values.Clear();
+		}
+
+		public void SuspendAll()
+		{
+			_suspended++;
+		}
+
+		/// <summary>Ends a SuspendAll; the bool is kept for callers that ask for a refresh (the next change brings it).</summary>
+		public void ResumeAll(bool raise)
+		{
+			if (_suspended > 0)
+				_suspended--;
+		}
+
+		public bool Allows(EventTypes type)
+		{
+			return _suspended == 0 && (_all || _values.Contains(type));
+		}
+	}
+
 	public delegate void StateChangedEventHandler(object sender, StateChangedEventArgs e);
 
 	public class StateChangedEventArgs : EventArgs

@@ -61,7 +61,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private TaskText	_storedProcessCategory = new TaskText();
 		private TaskText	_storedProcessDescription = new TaskText();
 		private PropertyGroup _group;
-		private EventTypes[] _allowedEvents;
 		protected object	priorValue;
 
 		public Property()
@@ -182,15 +181,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return _storedProcessDescription; }
 		}
 
-		public EventTypes[] AllowedEvents
-		{
-			get { return _allowedEvents; }
-			set { _allowedEvents = value; }
-		}
-
+		/// <summary>Sets the kinds of change the property reports (all of them).</summary>
 		protected virtual void SetDefaultAllowedEvents()
 		{
-			_allowedEvents = new EventTypes[] { EventTypes.PropertyValueChanged };
+			AllowedEvents.SetAll();
 		}
 
 		/// <summary>

@@ -404,6 +404,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public virtual void DefineViews() {}
 
+		/// <summary>Whether the task needs the host's data to be read when it starts.</summary>
+		public virtual bool InitializeData
+		{
+			get { return RequiresDataValue; }
+		}
+
 		/// <summary>Called when the host's active data changes.</summary>
 		public virtual void ActiveDataHasChanged() {}
 

@@ -15,6 +15,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private Condition	_condition;
 		private object		_relatedObject;
 		private bool		_hideWhenConditionFalse = false;
+		private AllowedEventList _allowedEvents = new AllowedEventList();
 
 		public event StateChangedEventHandler StateChanged;
 
@@ -76,11 +77,20 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return string.Empty; }
 		}
 
+		/// <summary>The kinds of change this object reports.</summary>
+		public AllowedEventList AllowedEvents
+		{
+			get { return _allowedEvents; }
+		}
+
 		/// <summary>
-		/// Raises StateChanged on this object and tells the model, so that views refresh.
+		/// Raises StateChanged on this object, if it reports that kind of change, and tells the
+		/// model, so that views refresh.
 		/// </summary>
 		public virtual void RaiseStateChanged(StateChangedEventArgs e)
 		{
+			if (!_allowedEvents.Allows(e.EventType))
+				return;
 			if (StateChanged != null)
 				StateChanged(this, e);
 			if (_model != null)
