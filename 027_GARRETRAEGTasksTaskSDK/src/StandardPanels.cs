@@ -235,10 +235,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			Title = TaskModel.TranslateSDK.GetString("Panel.ByProperties.Title");
 			Size = new Size(300, 160);
-			_variables.SetBounds(0, 0, 150, 150);
+			_variables.SetBounds(0, 0, 120, 150);
 			_variables.IntegralHeight = false;
 			_variables.SelectedIndexChanged += new EventHandler(Variables_SelectedIndexChanged);
-			_sortHow.SetBounds(156, 0, 144, 90);
+			_sortHow.SetBounds(126, 0, 174, 90);
 			_sortHow.ShowBorder = false;
 			Controls.AddRange(new Control[] { _variables, _sortHow });
 			Model = model;

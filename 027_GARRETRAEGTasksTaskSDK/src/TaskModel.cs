@@ -443,13 +443,17 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		//================================================================
 
 		/// <summary>
-		/// Connects to the host (null when an old state is converted with no host) and, the first
-		/// time, builds the state through the Define* steps.
+		/// Connects to the host and, the first time, builds the state through the Define* steps.
+		/// Null (an old state being converted) builds the state with no host, or keeps the host
+		/// already connected.
 		/// </summary>
 		public new bool Connect(ISASTaskConsumer consumer)
 		{
-			base.Connect(consumer);
-			_activeData.Data = consumer != null ? consumer.ActiveData : null;
+			if (consumer != null || Consumer == null)
+			{
+				base.Connect(consumer);
+				_activeData.Data = consumer != null ? consumer.ActiveData : null;
+			}
 			if (!_connected)
 			{
 				_connected = true;

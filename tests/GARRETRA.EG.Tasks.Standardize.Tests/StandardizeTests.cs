@@ -76,10 +76,14 @@ namespace GARRETRA.EG.Tasks.Standardize.Tests
 				+ "</StandardizeTask>";
 			string guid = "285708A2-09B9-4D6C-933F-0D605B41000D";
 			string xml3;
-			new StandardizeModel().ProcessPre3TaskStateXML(pre3, ref guid, out xml3);
+			// As the host does for an old project: the connected task converts the old state.
+			StandardizeModel task = new StandardizeModel();
+			((ISASTaskAddIn)task).Connect(ClassData());
+			task.ProcessPre3TaskStateXML(pre3, ref guid, out xml3);
+			((ISASTask)task).XmlState = xml3;
 
-			string migrated = Program(xml3);
-			Assert.Equal(Program(State("true", "true", "true")).Replace("BY Age;", "BY DESCENDING Age;"), migrated);
+			Assert.Equal(Program(State("true", "true", "true")).Replace("BY Age;", "BY DESCENDING Age;"), ((ISASTask)task).GarretraCode);
+			Assert.Equal(((ISASTask)task).GarretraCode, Program(xml3));
 		}
 	}
 }
