@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Specialized;
 using System.Globalization;
 using System.Xml;
 
@@ -101,6 +102,26 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 							sortHow.Value = sortHow.Options["Descending"];
 					}
 				}
+			}
+		}
+
+		/// <summary>
+		/// One wrapper of an old variable list: the variable's name (m_strVarname) and the
+		/// other members' Values by member name; no name gives null.
+		/// </summary>
+		public void XmlNodeToVariablesListItem(XmlNode node, out string varName, out StringDictionary options)
+		{
+			varName = null;
+			options = new StringDictionary();
+			foreach (XmlNode child in node.ChildNodes)
+			{
+				string value = NodeValue(child);
+				if (value == null)
+					continue;
+				if (child.Name == "m_strVarname")
+					varName = value;
+				else
+					options[child.Name] = value;
 			}
 		}
 
