@@ -78,7 +78,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private bool			_generateMacroCode = false;
 		private int				_conditionsSuspended = 0;
 		private string			_pendingXmlState;
-		private TaskResourceManager _taskInfoResourceMgr;
+		private System.Resources.ResourceManager _taskInfoResourceMgr;
+		private ViewType[]		_viewTypes = new ViewType[] { ViewType.Task };
 
 		private string			_addInDescriptionKey;
 		private string			_friendlyNameKey;
@@ -126,7 +127,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		}
 
 		/// <summary>The table the TaskInfo keys are looked up in (the task's Translatable by default).</summary>
-		public TaskResourceManager TaskInfoResourceMgr
+		public System.Resources.ResourceManager TaskInfoResourceMgr
 		{
 			get { return _taskInfoResourceMgr != null ? _taskInfoResourceMgr : Translatable; }
 			set { _taskInfoResourceMgr = value; }
@@ -142,8 +143,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			if (key == null)
 				return string.Empty;
-			TaskResourceManager rm = TaskInfoResourceMgr;
-			return rm != null ? rm.GetString(key) : key;
+			System.Resources.ResourceManager rm = TaskInfoResourceMgr;
+			string value = rm != null ? rm.GetString(key) : null;
+			return value != null ? value : key;
 		}
 
 		//================================================================
@@ -261,10 +263,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			set { NumericColsRequiredValue = value; }
 		}
 
-		protected ShowType _ViewTypes
+		/// <summary>The kinds of view the task offers.</summary>
+		protected ViewType[] _ViewTypes
 		{
-			get { return TaskTypeValue; }
-			set { TaskTypeValue = value; }
+			get { return _viewTypes; }
+			set { _viewTypes = value; }
 		}
 
 		/// <summary>Keeps the types of the output tables when a saved state is restored.</summary>

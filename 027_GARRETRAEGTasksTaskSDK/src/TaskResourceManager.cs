@@ -8,18 +8,16 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 {
 	/// <summary>
 	/// The string table of a task (its Translate or DoNotTranslate resources), shared by every
-	/// instance of the task.
+	/// instance of the task. A key the table lacks reads as the key itself.
 	/// </summary>
-	public class TaskResourceManager
+	public class TaskResourceManager : ResourceManager
 	{
 		private static Hashtable	_managers = new Hashtable();
-		private ResourceManager		_rm;
 		private string				_name;
 
-		public TaskResourceManager(string name, Assembly assembly)
+		public TaskResourceManager(string name, Assembly assembly) : base(name, assembly)
 		{
 			_name = name;
-			_rm = new ResourceManager(name, assembly);
 		}
 
 		/// <summary>
@@ -45,20 +43,27 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return _name; }
 		}
 
-		/// <summary>
-		/// The string of the key; a key the table lacks comes back as the key itself.
-		/// </summary>
-		public string GetString(string key)
+		public override string GetString(string key)
 		{
-			string value = null;
+			return GetString(key, CultureInfo.CurrentUICulture);
+		}
+
+		public override string GetString(string key, CultureInfo culture)
+		{
+			string value = Lookup(key, culture);
+			return value != null ? value : key;
+		}
+
+		private string Lookup(string key, CultureInfo culture)
+		{
 			try
 			{
-				value = _rm.GetString(key, CultureInfo.CurrentUICulture);
+				return base.GetString(key, culture);
 			}
 			catch (MissingManifestResourceException)
 			{
+				return null;
 			}
-			return value != null ? value : key;
 		}
 
 		/// <summary>
@@ -66,14 +71,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		/// </summary>
 		public bool Contains(string key)
 		{
-			try
-			{
-				return _rm.GetString(key, CultureInfo.CurrentUICulture) != null;
-			}
-			catch (MissingManifestResourceException)
-			{
-				return false;
-			}
+			return Lookup(key, CultureInfo.CurrentUICulture) != null;
 		}
 	}
 
