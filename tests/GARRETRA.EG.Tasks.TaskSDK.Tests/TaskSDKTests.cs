@@ -161,6 +161,29 @@ namespace GARRETRA.EG.Tasks.TaskSDK.Tests
 			Assert.Equal("h2", restored.State.Roles["RoleVAR"].Variables[0].AlternateName);
 		}
 
+		[Theory]
+		[InlineData(Property.ValidationType.Strict, -1, false)]
+		[InlineData(Property.ValidationType.Strict, 10, true)]
+		[InlineData(Property.ValidationType.Min | Property.ValidationType.Max, 11, false)]
+		[InlineData(Property.ValidationType.Max, -5, true)]
+		[InlineData(Property.ValidationType.Greater, 0, false)]
+		[InlineData(Property.ValidationType.Max | Property.ValidationType.Integer, 2.5, false)]
+		[InlineData(Property.ValidationType.NonZeroNatural, 0, false)]
+		public void NumericValidationRefusesValuesOutOfBounds(Property.ValidationType validation, double value, bool accepted)
+		{
+			PropertyDouble p = new PropertyDouble("P", Connected());
+			p.Min = 0;
+			p.Max = 10;
+			p.Validation = validation;
+			if (accepted)
+			{
+				p.Value = value;
+				Assert.Equal(value, p.Value);
+			}
+			else
+				Assert.Throws<ArgumentOutOfRangeException>(() => p.Value = value);
+		}
+
 		[Fact]
 		public void OutputDataInfoReportsTheTablesThatAreMade()
 		{
