@@ -1,6 +1,7 @@
 using System;
+using System.IO;
+using EGHost;
 using GARRETRA.EG.Tasks.Standardize;
-using GARRETRA.EG.Tasks.Tests;
 using GARRETRA.Shared.AddIns;
 using Xunit;
 
@@ -8,13 +9,9 @@ namespace GARRETRA.EG.Tasks.Standardize.Tests
 {
 	public class StandardizeTests
 	{
-		static TableConsumer ClassData()
+		static CsvConsumer ClassData()
 		{
-			return new TableConsumer("CLASS",
-				new[] { "Name", "Height", "Weight", "Age" },
-				new[] { "Ann", "60.5", "90", "12" },
-				new[] { "Bob", "70", "150", "14" },
-				new[] { "Cid", "65", "120", "12" });
+			return new CsvConsumer(new CsvData("CLASS.csv", new StringReader("Name,Height,Weight,Age\nAnn,60.5,90,12\nBob,70,150,14\nCid,65,120,12\n")));
 		}
 
 		/// <summary>Connects a new task to the data and restores the state, as the host does.</summary>

@@ -1,6 +1,7 @@
 using System;
+using System.IO;
+using EGHost;
 using GARRETRA.EG.Tasks.TaskSDK;
-using GARRETRA.EG.Tasks.Tests;
 using GARRETRA.Shared.AddIns;
 using Xunit;
 
@@ -77,10 +78,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK.Tests
 		static SampleModel Connected()
 		{
 			SampleModel model = new SampleModel();
-			((ISASTaskAddIn)model).Connect(new TableConsumer("CLASS",
-				new[] { "Name", "Height", "Weight" },
-				new[] { "Ann", "60", "90" },
-				new[] { "Bob", "70", "150" }));
+			((ISASTaskAddIn)model).Connect(new CsvConsumer(new CsvData("CLASS.csv", new StringReader("Name,Height,Weight\nAnn,60,90\nBob,70,150\n"))));
 			model.State.Roles["RoleVAR"].Variables.Add(model.ActiveData.Columns["Height"]);
 			model.State.Roles["RoleVAR"].Variables.Add(model.ActiveData.Columns["Weight"]);
 			return model;
@@ -151,7 +149,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK.Tests
 
 			SampleModel restored = new SampleModel();
 			((ISASTask)restored).XmlState = xml;
-			((ISASTaskAddIn)restored).Connect(new TableConsumer("CLASS", new[] { "Name", "Height", "Weight" }, new[] { "Ann", "60", "90" }));
+			((ISASTaskAddIn)restored).Connect(new CsvConsumer(new CsvData("CLASS.csv", new StringReader("Name,Height,Weight\nAnn,60,90\n"))));
 
 			Assert.Equal(xml, restored.XmlState);
 			Assert.Equal(((ISASTask)model).GarretraCode, ((ISASTask)restored).GarretraCode);
