@@ -401,6 +401,79 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	}
 
 
+	/// <summary>
+	/// The divisor of variances and standard deviations: <c>VARDEF=DF</c> (the default), N, WDF or
+	/// WEIGHT.
+	/// </summary>
+	public class PropertyVardef : Property
+	{
+		/// <summary>The divisors; the other spellings callers use are aliases.</summary>
+		public enum Vardef
+		{
+			DF,
+			N,
+			WDF,
+			Wdf = WDF,
+			Weight,
+			Wgt = Weight,
+			WGT = Weight
+		}
+
+		private Vardef _value = Vardef.DF;
+
+		public PropertyVardef(string name, TaskModel model) : base(name, model)
+		{
+			GARRETRAOption = "VARDEF";
+			Description.ID = new ResourceID("Vardef.Description", TaskModel.TranslateSDK);
+		}
+
+		public Vardef Value
+		{
+			get { return _value; }
+			set
+			{
+				if (_value == value)
+					return;
+				Vardef prior = _value;
+				_value = value;
+				OnValueChanged(prior);
+			}
+		}
+
+		/// <summary>The keyword of a divisor, as written after VARDEF=.</summary>
+		public static string Keyword(Vardef value)
+		{
+			switch (value)
+			{
+				case Vardef.N:		return "N";
+				case Vardef.WDF:	return "WDF";
+				case Vardef.Weight:	return "WEIGHT";
+			}
+			return "DF";
+		}
+
+		public override string ValueAsString
+		{
+			get { return Keyword(_value); }
+		}
+
+		public override void SetValueFromString(string value)
+		{
+			Value = (Vardef)Enum.Parse(typeof(Vardef), value, true);
+		}
+
+		protected override string ValueCode()
+		{
+			return ValueAsString;
+		}
+
+		public override string ToString()
+		{
+			return ValueAsString;
+		}
+	}
+
+
 	/// <summary>The common part of the numeric properties: bounds and their check.</summary>
 	public abstract class PropertyNumericBase : Property
 	{

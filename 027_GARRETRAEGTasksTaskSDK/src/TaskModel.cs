@@ -339,6 +339,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public PropertyOptionList GetPropertyOptionList(string name)		{ return State.Properties.GetPropertyOptionList(name); }
 		public PropertyGroup GetPropertyGroup(string name)					{ return State.Properties.GetPropertyGroup(name); }
 		public PropertyCodeFragment GetPropertyCodeFragment(string name)	{ return State.Properties.GetPropertyCodeFragment(name); }
+		public PropertyVardef GetPropertyVardef(string name)				{ return (PropertyVardef)State.Properties[name]; }
 
 		public bool GetPropertyBoolValue(string name)
 		{

@@ -72,6 +72,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		/// <summary>Adds a standard panel (with its help ID); panels the framework lacks are left out.</summary>
 		public void AddPanel(StandardPanels panel, int helpID)
 		{
+			if (panel == StandardPanels.TitleAndCode)
+			{
+				AddPanel(StandardPanels.Titles, helpID);
+				AddPanel(StandardPanels.Code, helpID);
+				return;
+			}
 			TaskPanel p = StandardPanel(panel);
 			if (p == null)
 				return;

@@ -198,6 +198,83 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 
 
 	/// <summary>
+	/// A frame whose heading is a check box bound to a PropertyBool: the controls inside are
+	/// enabled while it is checked. Without ShowCheckbox it is a plain frame.
+	/// </summary>
+	public class GARRETRACheckedGroupBox : GARRETRAPlainGroupBox
+	{
+		private CheckBox	_box = new CheckBox();
+		private bool		_showCheckbox = true;
+
+		public GARRETRACheckedGroupBox()
+		{
+			_box.AutoSize = true;
+			_box.Location = new Point(6, 0);
+			_box.CheckedChanged += new EventHandler(Box_CheckedChanged);
+			Controls.Add(_box);
+		}
+
+		public bool ShowCheckbox
+		{
+			get { return _showCheckbox; }
+			set
+			{
+				_showCheckbox = value;
+				_box.Visible = value;
+				ShowLabel = !value;
+				EnableInside();
+			}
+		}
+
+		/// <summary>The check box's state (the bound PropertyBool's value once bound).</summary>
+		public new bool Checked
+		{
+			get { return _box.Checked; }
+			set { _box.Checked = value; }
+		}
+
+		[Browsable(true)]
+		public override string Text
+		{
+			get { return base.Text; }
+			set { base.Text = value; _box.Text = value; }
+		}
+
+		protected override void ShowProperty()
+		{
+			PropertyBool p = Property as PropertyBool;
+			if (p != null)
+				_box.Checked = p.Value;
+			EnableInside();
+		}
+
+		protected override void OnControlAdded(ControlEventArgs e)
+		{
+			base.OnControlAdded(e);
+			if (e.Control != _box)
+				e.Control.Enabled = !_showCheckbox || _box.Checked;
+		}
+
+		private void EnableInside()
+		{
+			foreach (Control c in Controls)
+			{
+				if (c != _box)
+					c.Enabled = !_showCheckbox || _box.Checked;
+			}
+		}
+
+		private void Box_CheckedChanged(object sender, EventArgs e)
+		{
+			EnableInside();
+			PropertyBool p = Property as PropertyBool;
+			if (p != null)
+				Update(delegate { p.Value = _box.Checked; }, !_box.Checked);
+		}
+	}
+
+
+	/// <summary>
 	/// Radio buttons for a choice: the two texts of a PropertyBool (TrueDescription,
 	/// FalseDescription), or the options of a PropertyOptionList.
 	/// </summary>
@@ -336,6 +413,65 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 	}
 
 
+	/// <summary>Radio buttons for the divisor of variances, bound to a PropertyVardef.</summary>
+	public class GARRETRAVardef : SmartUserControl
+	{
+		private static readonly PropertyVardef.Vardef[] Choices = new PropertyVardef.Vardef[] {
+			PropertyVardef.Vardef.DF, PropertyVardef.Vardef.N, PropertyVardef.Vardef.WDF, PropertyVardef.Vardef.Weight };
+		private bool		_useStandardContextHelp = true;
+		private GroupBox	_frame = new GroupBox();
+		private RadioButton[] _buttons = new RadioButton[Choices.Length];
+
+		public GARRETRAVardef()
+		{
+			_frame.Dock = DockStyle.Fill;
+			_frame.Text = TaskModel.TranslateSDK.GetString("Vardef.Description");
+			for (int i = 0; i < Choices.Length; i++)
+			{
+				RadioButton b = new RadioButton();
+				b.Text = TaskModel.TranslateSDK.GetString("Vardef." + PropertyVardef.Keyword(Choices[i]));
+				b.Tag = Choices[i];
+				b.SetBounds(10, 18 + i * 22, 260, 20);
+				b.CheckedChanged += new EventHandler(Button_CheckedChanged);
+				_buttons[i] = b;
+				_frame.Controls.Add(b);
+			}
+			Controls.Add(_frame);
+			Size = new Size(280, 112);
+		}
+
+		public bool UseStandardContextHelp
+		{
+			get { return _useStandardContextHelp; }
+			set { _useStandardContextHelp = value; }
+		}
+
+		protected override void ShowText(string text)
+		{
+			_frame.Text = text;
+		}
+
+		protected override void ShowProperty()
+		{
+			PropertyVardef p = Property as PropertyVardef;
+			if (p == null)
+				return;
+			foreach (RadioButton b in _buttons)
+				b.Checked = (PropertyVardef.Vardef)b.Tag == p.Value;
+		}
+
+		private void Button_CheckedChanged(object sender, EventArgs e)
+		{
+			RadioButton b = (RadioButton)sender;
+			PropertyVardef p = Property as PropertyVardef;
+			if (!b.Checked || p == null)
+				return;
+			PropertyVardef.Vardef prior = p.Value;
+			Update(delegate { p.Value = (PropertyVardef.Vardef)b.Tag; }, prior);
+		}
+	}
+
+
 	/// <summary>
 	/// The name of an output table: its description, its LIBREF.MEMBER to edit, and a button
 	/// that asks the host for a place.
@@ -368,9 +504,20 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			get { return _dataset; }
 			set
 			{
+				if (_dataset != null && _dataset.Model != null)
+					_dataset.Model.StateChanged -= new StateChangedEventHandler(Model_StateChanged);
 				_dataset = value;
+				if (_dataset != null && _dataset.Model != null)
+					_dataset.Model.StateChanged += new StateChangedEventHandler(Model_StateChanged);
 				ShowDataset();
 			}
+		}
+
+		/// <summary>The table's condition may follow other options: it is shown again on each change.</summary>
+		private void Model_StateChanged(object sender, StateChangedEventArgs e)
+		{
+			if (!_name.Focused)
+				ShowDataset();
 		}
 
 		public string BrowseButtonText
