@@ -624,7 +624,7 @@ RUN;
 					// gives Max=4 and Value=4. With BEST=2, removing down to 1 variable gives
 					// Max=1 and Value=1.
 					if (bEqualsCount || prop.Value > prop.Max)
-						prop.Value = prop.Max;
+						prop.Value = (int)prop.Max;
 
 					// Ensure new max is valid (higher than old max or lower than old value)
 					prop.Validation |= Property.ValidationType.Max;

@@ -92,6 +92,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			_host.Controls.Clear();
 			entry.Panel.Location = new Point(0, 0);
 			_host.Controls.Add(entry.Panel);
+			// A panel first shown after the dialog opened lays out its docked controls only when asked (Mono).
+			entry.Panel.PerformLayout();
 			_description.Text = entry.Panel.PageDescription.Length > 0 ? entry.Panel.PageDescription : entry.Panel.Title;
 		}
 

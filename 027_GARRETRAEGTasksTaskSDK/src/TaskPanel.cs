@@ -71,9 +71,16 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			set { _view = value; }
 		}
 
+		/// <summary>
+		/// A string of the task; a panel made before it has a model (in DefineViews) reads the
+		/// Translate resources of its own assembly.
+		/// </summary>
 		public string TaskString(string key)
 		{
-			return _model != null ? _model.TaskString(key) : key;
+			if (_model != null)
+				return _model.TaskString(key);
+			System.Reflection.Assembly assembly = GetType().Assembly;
+			return TaskResourceManager.GetResourceManager(assembly.GetName().Name + ".Translate", assembly).GetString(key);
 		}
 
 		/// <summary>Binds the panel's controls to the model's state.</summary>

@@ -212,6 +212,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			_box.Location = new Point(6, 0);
 			_box.CheckedChanged += new EventHandler(Box_CheckedChanged);
 			Controls.Add(_box);
+			ShowLabel = false;
 		}
 
 		public bool ShowCheckbox
@@ -237,7 +238,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		public override string Text
 		{
 			get { return base.Text; }
-			set { base.Text = value; _box.Text = value; }
+			set
+			{
+				base.Text = value;
+				_box.Text = value;
+				_box.Size = _box.PreferredSize;
+			}
 		}
 
 		protected override void ShowProperty()
