@@ -405,6 +405,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public virtual void DefineViews() {}
 
+		/// <summary>Whether the task needs the host's data to be read when it starts.</summary>
+		public virtual bool InitializeData
+		{
+			get { return RequiresDataValue; }
+		}
+
 		/// <summary>Called when the host's active data changes.</summary>
 		public virtual void ActiveDataHasChanged() {}
 
@@ -438,13 +444,17 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		//================================================================
 
 		/// <summary>
-		/// Connects to the host (null when an old state is converted with no host) and, the first
-		/// time, builds the state through the Define* steps.
+		/// Connects to the host and, the first time, builds the state through the Define* steps.
+		/// Null (an old state being converted) builds the state with no host, or keeps the host
+		/// already connected.
 		/// </summary>
 		public new bool Connect(ISASTaskConsumer consumer)
 		{
-			base.Connect(consumer);
-			_activeData.Data = consumer != null ? consumer.ActiveData : null;
+			if (consumer != null || Consumer == null)
+			{
+				base.Connect(consumer);
+				_activeData.Data = consumer != null ? consumer.ActiveData : null;
+			}
 			if (!_connected)
 			{
 				_connected = true;
