@@ -1534,11 +1534,10 @@ namespace GARRETRA.EG.Tasks.LogisticRegression
 				// The handler removes itself so each GenerateDiscreteValues call is handled once.
 				vce.Variable.StateChanged -= new StateChangedEventHandler(VariableStateChanged);
 
-				if (null != _dependentRolePropertiesPanel)
 				{
 					// The event can arrive off the UI thread. In that case the count and the panel
 					// refresh are posted to the panel's thread with BeginInvoke.
-					if ( _dependentRolePropertiesPanel.InvokeRequired )
+					if ( null != _dependentRolePropertiesPanel && _dependentRolePropertiesPanel.InvokeRequired )
 						_dependentRolePropertiesPanel.BeginInvoke(new SetDiscreteCountDelegate(SetDiscreteCount), ((vce.Variable.DiscreteValues != null) ? vce.Variable.DiscreteValues.Count : 0));
 					else
 						base.GetPropertyInt("DiscreteValuesCount").Value = ((vce.Variable.DiscreteValues != null) ? vce.Variable.DiscreteValues.Count : 0);

@@ -532,7 +532,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				for (int i = Math.Min(_state, _slots.Count - 1); i >= 0; i--)
 				{
 					TaskDataset ds = (TaskDataset)_slots[i];
-					if (ds != null && !ds.Skipped)
+					if (ds != null && !ds.Skipped && ds.Exists)
 						return ds;
 				}
 				return null;

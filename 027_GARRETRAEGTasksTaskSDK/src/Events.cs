@@ -136,6 +136,23 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		}
 	}
 
+	/// <summary>Something of a variable changed (e.g. its distinct values came).</summary>
+	public class VariableChangedEventArgs : StateChangedEventArgs
+	{
+		private Variable _variable;
+
+		public VariableChangedEventArgs(Variable variable, EventTypes eventType)
+			: base(variable, eventType)
+		{
+			_variable = variable;
+		}
+
+		public Variable Variable
+		{
+			get { return _variable; }
+		}
+	}
+
 	/// <summary>
 	/// A variable was added to or removed from a role.
 	/// </summary>

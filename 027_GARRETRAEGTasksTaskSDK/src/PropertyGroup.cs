@@ -53,6 +53,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public PropertyGroup GetPropertyGroup(string name)					{ return (PropertyGroup)this[name]; }
 		public PropertyNull GetPropertyNull(string name)					{ return (PropertyNull)this[name]; }
 		public PropertyCodeFragment GetPropertyCodeFragment(string name)	{ return (PropertyCodeFragment)this[name]; }
+		public PropertyUserItemList GetPropertyUserItemList(string name)	{ return (PropertyUserItemList)this[name]; }
+		public PropertyConfidenceLevel GetPropertyConfidenceLevel(string name) { return (PropertyConfidenceLevel)this[name]; }
+		public PropertyGLMEffects GetPropertyGLMEffects(string name)		{ return (PropertyGLMEffects)this[name]; }
 
 		/// <summary>
 		/// Writes each serializable property as a Property element holding its state.
@@ -117,11 +120,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public PropertyGroup(string name, TaskModel model) : base(name, model)
 		{
 			_properties = new PropertyCollection(model);
+			ShowEquals = false;
 		}
 
 		public PropertyGroup(string name, PropertyGroup group) : base(name, group)
 		{
 			_properties = new PropertyCollection(Model);
+			ShowEquals = false;
 		}
 
 		public PropertyCollection Properties
@@ -142,6 +147,24 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public PropertyGroup GetPropertyGroup(string name)					{ return _properties.GetPropertyGroup(name); }
 		public PropertyNull GetPropertyNull(string name)					{ return _properties.GetPropertyNull(name); }
 		public PropertyCodeFragment GetPropertyCodeFragment(string name)	{ return _properties.GetPropertyCodeFragment(name); }
+		public PropertyUserItemList GetPropertyUserItemList(string name)	{ return _properties.GetPropertyUserItemList(name); }
+		public PropertyConfidenceLevel GetPropertyConfidenceLevel(string name) { return _properties.GetPropertyConfidenceLevel(name); }
+		public PropertyGLMEffects GetPropertyGLMEffects(string name)		{ return _properties.GetPropertyGLMEffects(name); }
+
+		private bool _memberDescriptionsIncludeParent = false;
+
+		/// <summary>True names each member for a stored process with the group's description before its own.</summary>
+		public bool MemberStoredProcessDescriptionsIncludeParent
+		{
+			get { return _memberDescriptionsIncludeParent; }
+			set { _memberDescriptionsIncludeParent = value; }
+		}
+
+		/// <summary>Gives every member the category of this text.</summary>
+		public void SetStoredProcessCategoryOnMembers(TaskText category)
+		{
+			SetStoredProcessCategoryOnMembers(category.ID);
+		}
 
 		/// <summary>Gives every member this stored-process category.</summary>
 		public void SetStoredProcessCategoryOnMembers(ResourceID category)

@@ -90,6 +90,41 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return Name; }
 		}
 
+		private ArrayList _discreteValues;
+
+		/// <summary>The distinct values of the column, once GenerateDiscreteValues has completed; else null.</summary>
+		public ArrayList DiscreteValues
+		{
+			get { return _discreteValues; }
+		}
+
+		/// <summary>
+		/// Asks the host for the distinct values of the column; when they come, DiscreteValues
+		/// holds them and StateChanged is raised with TaskVariableDiscreteValuesChanged.
+		/// </summary>
+		public void GenerateDiscreteValues(bool missingAreDiscrete)
+		{
+			ISASTaskDataAccessor accessor = Model != null ? Model.ActiveData.Accessor : null;
+			if (accessor == null || !accessor.Open())
+				return;
+			try
+			{
+				accessor.GenerateDiscrete(Name, missingAreDiscrete);
+			}
+			finally
+			{
+				accessor.Close();
+			}
+		}
+
+		/// <summary>Takes the distinct values the host has made for the column.</summary>
+		internal void DiscreteComplete(ISASTaskDataColumn column)
+		{
+			object[] values;
+			_discreteValues = column != null && column.Discrete(out values) && values != null ? new ArrayList(values) : null;
+			RaiseStateChanged(new VariableChangedEventArgs(this, EventTypes.TaskVariableDiscreteValuesChanged));
+		}
+
 		public string CodeName
 		{
 			get { return CodeStringForStatement; }
@@ -252,6 +287,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			if (Model != null)
 				Model.State.Variables.Track((Variable)item);
 			if (_role != null)
+				_role.CreateVariableProperties((Variable)item);
+			if (_role != null)
 				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.VariableAdded));
 		}
 
@@ -261,8 +298,21 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				return;
 			base.Remove(item);
 			if (_role != null)
+				_role.VariableProperties.Remove(((Variable)item).Name);
+			if (_role != null)
 				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.VariableRemoved));
 		}
+	}
+
+
+	/// <summary>A role as a holder of variables (the name older parts use).</summary>
+	public abstract class VariablesRole : TaskStateObject
+	{
+		protected VariablesRole(string name, TaskModel model) : base(name, model) {}
+
+		public abstract VariableCollection Variables { get; }
+
+		public abstract VariablePropertiesCollection VariableProperties { get; }
 	}
 
 
@@ -270,7 +320,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	/// A job that columns are given in the task (analysis variables, BY groups, a frequency
 	/// count...); its code is a statement that names its variables, e.g. <c>VAR a b;</c>.
 	/// </summary>
-	public class Role : TaskStateObject
+	public class Role : VariablesRole
 	{
 		/// <summary>The columns a role accepts. Spellings of one kind share a value.</summary>
 		public enum RoleTypes
@@ -324,7 +374,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private ArrayList			_prohibitedVariables = new ArrayList();
 		private ArrayList			_acceptableClasses = new ArrayList();
 		private Type				_variablePropertiesType;
-		private Hashtable			_variableProperties = new Hashtable();
+		private VariablePropertiesCollection _variableProperties = new VariablePropertiesCollection();
 
 		public Role(string name, TaskModel model) : base(name, model)
 		{
@@ -336,7 +386,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			_option = option;
 		}
 
-		public VariableCollection Variables
+		public override VariableCollection Variables
 		{
 			get { return _variables; }
 		}
@@ -498,18 +548,18 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			set { _variablePropertiesType = value; }
 		}
 
-		/// <summary>The properties of one variable of the role (created on first use), or null.</summary>
-		public PropertyGroup VariableProperties(Variable variable)
+		/// <summary>The properties of the role's variables (made when a variable is given to the role), by variable name.</summary>
+		public override VariablePropertiesCollection VariableProperties
 		{
-			if (_variablePropertiesType == null || variable == null)
-				return null;
-			PropertyGroup group = (PropertyGroup)_variableProperties[variable.Name];
-			if (group == null)
-			{
-				group = (PropertyGroup)Activator.CreateInstance(_variablePropertiesType, new object[] { variable.Name, Name, Model });
-				_variableProperties[variable.Name] = group;
-			}
-			return group;
+			get { return _variableProperties; }
+		}
+
+		/// <summary>Makes the properties of a variable given to the role (when the role has a VariablePropertiesType).</summary>
+		internal void CreateVariableProperties(Variable variable)
+		{
+			if (_variablePropertiesType == null || _variableProperties[variable.Name] != null)
+				return;
+			_variableProperties.Add((VariableProperties)Activator.CreateInstance(_variablePropertiesType, new object[] { variable.Name, variable.Name, Model }));
 		}
 
 		/// <summary>True when the column fits the role's type.</summary>
@@ -538,7 +588,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				name = "DESCENDING " + name;
 			if (_includePropertiesCode)
 			{
-				PropertyGroup group = VariableProperties(v);
+				PropertyGroup group = _variableProperties[v.Name];
 				if (group != null)
 					name += group.GARRETRACode();
 			}
@@ -552,7 +602,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			{
 				StringBuilder s = new StringBuilder();
 				foreach (Variable v in _variables)
+				{
+					if (_suppressWithoutProperties && (_variableProperties[v.Name] == null || _variableProperties[v.Name].GARRETRACode().Length == 0))
+						continue;
 					s.Append(s.Length > 0 ? (_codeForSQL ? ", " : " ") : "").Append(VariableCode(v));
+				}
 				return s.ToString();
 			}
 		}
@@ -591,7 +645,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			if (_variables.Count == 0 || !Enabled)
 				return string.Empty;
 			if (!_oneStatementPerVariable)
-				return Statement(VariableString);
+				return VariableString.Length > 0 ? Statement(VariableString) : string.Empty;
 			StringBuilder code = new StringBuilder();
 			foreach (Variable v in _variables)
 				code.Append(Statement(VariableCode(v)));

@@ -156,6 +156,27 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			title.UseDefault = false;
 		}
 
+		/// <summary>
+		/// Old title sections into titles: each section of the node holds its resource ID first,
+		/// then its lines; the map pairs an ID with a title's name ({ID, name} rows).
+		/// </summary>
+		public void XmlNodeToTitles(XmlNode node, string[,] map)
+		{
+			foreach (string[] item in ListItems(node))
+			{
+				for (int i = 0; i < map.GetLength(0); i++)
+				{
+					TitleSection title = State.Titles[map[i, 1]];
+					if (map[i, 0] != item[0] || title == null || item.Length < 2)
+						continue;
+					string[] lines = new string[item.Length - 1];
+					Array.Copy(item, 1, lines, 0, lines.Length);
+					title.UserLines = string.Join("\r\n", lines);
+					title.UseDefault = false;
+				}
+			}
+		}
+
 		public void XmlNodeValueToPropertyBool(string name, XmlNode node)
 		{
 			XmlNodeValueToPropertyBool(null, name, node);

@@ -339,6 +339,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public PropertyOptionList GetPropertyOptionList(string name)		{ return State.Properties.GetPropertyOptionList(name); }
 		public PropertyGroup GetPropertyGroup(string name)					{ return State.Properties.GetPropertyGroup(name); }
 		public PropertyCodeFragment GetPropertyCodeFragment(string name)	{ return State.Properties.GetPropertyCodeFragment(name); }
+		public PropertyUserItemList GetPropertyUserItemList(string name)	{ return State.Properties.GetPropertyUserItemList(name); }
+		public PropertyConfidenceLevel GetPropertyConfidenceLevel(string name) { return State.Properties.GetPropertyConfidenceLevel(name); }
+		public PropertyGLMEffects GetPropertyGLMEffects(string name)		{ return State.Properties.GetPropertyGLMEffects(name); }
 
 		public bool GetPropertyBoolValue(string name)
 		{
@@ -451,6 +454,17 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			_activeData.Data = Consumer != null ? Consumer.ActiveData : null;
 			ActiveDataHasChanged();
+		}
+
+		/// <summary>The host has made the distinct values of a column (see Variable.GenerateDiscreteValues).</summary>
+		public override void DiscreteComplete(string ColumnName)
+		{
+			Variable v = State.Variables[ColumnName];
+			if (v == null)
+				v = ActiveData.Columns[ColumnName];
+			ISASTaskDataAccessor accessor = ActiveData.Accessor;
+			if (v != null && accessor != null)
+				v.DiscreteComplete(accessor.ColumnInfoByName(ColumnName));
 		}
 
 		public override string GarretraCode

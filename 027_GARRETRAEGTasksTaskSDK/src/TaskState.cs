@@ -383,7 +383,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				{
 					xml.WriteStartElement("Variable");
 					xml.WriteAttributeString("Name", v.Name);
-					PropertyGroup vp = r.VariableProperties(v);
+					PropertyGroup vp = r.VariableProperties[v.Name];
 					if (vp != null)
 						vp.WriteXmlState(xml);
 					xml.WriteEndElement();
@@ -470,7 +470,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 						if (v == null)
 							continue;
 						r.Variables.Add(v);
-						PropertyGroup vp = r.VariableProperties(v);
+						PropertyGroup vp = r.VariableProperties[v.Name];
 						if (vp != null)
 							vp.ReadXmlState(vnode);
 					}

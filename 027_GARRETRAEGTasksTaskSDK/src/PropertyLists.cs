@@ -1,0 +1,613 @@
+using System;
+using System.Collections;
+using System.Globalization;
+using System.Text;
+using System.Xml;
+
+namespace GARRETRA.EG.Tasks.TaskSDK
+{
+	/// <summary>
+	/// A list of values the user types (cut points, units...): its code is
+	/// <c>OPTION=(v1 v2 ...)</c>, each item between ItemPrefix and ItemSuffix, separated by the
+	/// Delimiter. An item that the ListType does not take is refused.
+	/// </summary>
+	public class PropertyUserItemList : Property
+	{
+		/// <summary>What the items are. Spellings of one kind share a value.</summary>
+		public enum ListTypes
+		{
+			ItemList = 0,
+			TextValues = ItemList,
+			Other = ItemList,
+			Double,
+			Numeric = Double,
+			NumberValues = Double,
+			Currency = Double,
+			CurrencyValues = Double,
+			Date,
+			DateValues = Date,
+			DateTime,
+			Time,
+			TimeValues = Time,
+			LimitedRangeList,
+			GroupedLimitedRangeList
+		}
+
+		/// <summary>The items, in order.</summary>
+		public class ItemCollection : IEnumerable
+		{
+			private PropertyUserItemList	_owner;
+			private ArrayList				_items = new ArrayList();
+
+			internal ItemCollection(PropertyUserItemList owner)
+			{
+				_owner = owner;
+			}
+
+			public int Count
+			{
+				get { return _items.Count; }
+			}
+
+			public string this[int index]
+			{
+				get { return (string)_items[index]; }
+			}
+
+			/// <summary>Adds an item; one the list does not take throws (FormatException, ArgumentOutOfRangeException).</summary>
+			public void Add(string item)
+			{
+				string value = item == null ? string.Empty : item.Trim();
+				if (value.Length == 0)
+					return;
+				_owner.Check(value);
+				_items.Add(value);
+				_owner.Changed();
+			}
+
+			public void Clear()
+			{
+				if (_items.Count == 0)
+					return;
+				_items.Clear();
+				_owner.Changed();
+			}
+
+			/// <summary>Replaces the items by those of the text, separated by the delimiter (or blanks).</summary>
+			public void FromString(string text)
+			{
+				ArrayList items = new ArrayList();
+				foreach (string part in (text == null ? string.Empty : text).Split(new char[] { _owner.Delimiter, ' ', '\t' }))
+				{
+					if (part.Trim().Length == 0)
+						continue;
+					_owner.Check(part.Trim());
+					items.Add(part.Trim());
+				}
+				_items = items;
+				_owner.Changed();
+			}
+
+			/// <summary>The items separated by the delimiter.</summary>
+			public override string ToString()
+			{
+				return string.Join(_owner.Delimiter.ToString(), (string[])_items.ToArray(typeof(string)));
+			}
+
+			public IEnumerator GetEnumerator()
+			{
+				return _items.GetEnumerator();
+			}
+		}
+
+		private ItemCollection	_items;
+		private ListTypes		_listType = ListTypes.ItemList;
+		private char			_delimiter = ' ';
+		private string			_itemPrefix = string.Empty;
+		private string			_itemSuffix = string.Empty;
+		private bool			_showParenthesis = false;
+		private double			_min = double.MinValue;
+		private double			_max = double.MaxValue;
+
+		public PropertyUserItemList(string name, TaskModel model) : base(name, model)
+		{
+			_items = new ItemCollection(this);
+		}
+
+		public PropertyUserItemList(string name, PropertyGroup group) : base(name, group)
+		{
+			_items = new ItemCollection(this);
+		}
+
+		public ItemCollection Items
+		{
+			get { return _items; }
+		}
+
+		public ListTypes ListType
+		{
+			get { return _listType; }
+			set { _listType = value; }
+		}
+
+		public char Delimiter
+		{
+			get { return _delimiter; }
+			set { _delimiter = value; }
+		}
+
+		public string ItemPrefix
+		{
+			get { return _itemPrefix; }
+			set { _itemPrefix = value == null ? string.Empty : value; }
+		}
+
+		public string ItemSuffix
+		{
+			get { return _itemSuffix; }
+			set { _itemSuffix = value == null ? string.Empty : value; }
+		}
+
+		/// <summary>Writes the items in parentheses.</summary>
+		public bool ShowParenthesis
+		{
+			get { return _showParenthesis; }
+			set { _showParenthesis = value; }
+		}
+
+		/// <summary>The least number a Double list takes.</summary>
+		public double MinimumValue
+		{
+			get { return _min; }
+			set { _min = value; }
+		}
+
+		public double MaximumValue
+		{
+			get { return _max; }
+			set { _max = value; }
+		}
+
+		internal void Check(string item)
+		{
+			if (_listType != ListTypes.Double)
+				return;
+			double value = double.Parse(item, NumberStyles.Float, CultureInfo.InvariantCulture);
+			if (value < _min || value > _max)
+				throw new ArgumentOutOfRangeException(Name, value, "The value is outside " + _min + " to " + _max + ".");
+		}
+
+		internal void Changed()
+		{
+			RaiseStateChanged(new StateChangedEventArgs(this, EventTypes.PropertyValueChanged));
+		}
+
+		public override string ValueAsString
+		{
+			get { return _items.ToString(); }
+		}
+
+		public override void SetValueFromString(string value)
+		{
+			_items.FromString(value);
+		}
+
+		protected override string ValueCode()
+		{
+			if (_items.Count == 0)
+				return null;
+			StringBuilder code = new StringBuilder();
+			foreach (string item in _items)
+			{
+				if (code.Length > 0)
+					code.Append(_delimiter);
+				code.Append(_itemPrefix).Append(item).Append(_itemSuffix);
+			}
+			return _showParenthesis ? "(" + code + ")" : code.ToString();
+		}
+	}
+
+
+	/// <summary>
+	/// A confidence level, chosen in percent from Values (or typed in); its code is the
+	/// significance level, <c>ALPHA=0.05</c> for 95 percent.
+	/// </summary>
+	public class PropertyConfidenceLevel : Property
+	{
+		private ArrayList	_values = new ArrayList();
+		private double		_percent = 95;
+		private bool		_onlyInList = true;
+
+		public PropertyConfidenceLevel(string name, TaskModel model) : base(name, model)
+		{
+			GARRETRAOption = "ALPHA";
+		}
+
+		public PropertyConfidenceLevel(string name, PropertyGroup group) : base(name, group)
+		{
+			GARRETRAOption = "ALPHA";
+		}
+
+		/// <summary>The levels offered, in percent.</summary>
+		public ArrayList Values
+		{
+			get { return _values; }
+		}
+
+		/// <summary>False lets the user type a level that Values lacks.</summary>
+		public bool OnlyAllowValuesInList
+		{
+			get { return _onlyInList; }
+			set { _onlyInList = value; }
+		}
+
+		/// <summary>The level in percent, as text ("95").</summary>
+		public string Percent
+		{
+			get { return _percent.ToString(CultureInfo.InvariantCulture); }
+			set { SetPercentValue(double.Parse(value, NumberStyles.Float, CultureInfo.InvariantCulture)); }
+		}
+
+		/// <summary>Sets the level in percent; it must lie between 0 and 100 (and in Values when only those are allowed).</summary>
+		public void SetPercentValue(double percent)
+		{
+			if (percent <= 0 || percent >= 100 || (_onlyInList && _values.Count > 0 && !_values.Contains(percent)))
+				throw new ArgumentOutOfRangeException(Name, percent, "Not a confidence level this property takes.");
+			if (percent == _percent)
+				return;
+			double prior = _percent;
+			_percent = percent;
+			OnValueChanged(prior);
+		}
+
+		/// <summary>The significance level: 1 - percent / 100.</summary>
+		public double Alpha
+		{
+			get { return Math.Round((100 - _percent) / 100, 10); }
+		}
+
+		public override string ValueAsString
+		{
+			get { return Percent; }
+		}
+
+		public override void SetValueFromString(string value)
+		{
+			Percent = value;
+		}
+
+		protected override string ValueCode()
+		{
+			return Alpha.ToString(CultureInfo.InvariantCulture);
+		}
+	}
+
+
+	/// <summary>
+	/// The effects of a linear model: main effects (a variable), crossings (a*b) and nestings,
+	/// written in the MODEL statement. An option list whose Options.StateObjectsToPopulateFrom
+	/// holds this property offers its effects as options.
+	/// </summary>
+	public class PropertyGLMEffects : Property
+	{
+		/// <summary>One effect: its variables joined by '*'.</summary>
+		public class Effect
+		{
+			private string	_text;
+			private bool	_isClassEffect;
+
+			public Effect(string text, bool isClassEffect)
+			{
+				_text = text.Trim();
+				_isClassEffect = isClassEffect;
+			}
+
+			/// <summary>The effect as the user wrote it (a*b).</summary>
+			public string Text
+			{
+				get { return _text; }
+			}
+
+			/// <summary>True when it holds only classification variables.</summary>
+			public bool IsClassEffect
+			{
+				get { return _isClassEffect; }
+			}
+
+			public string[] Variables
+			{
+				get
+				{
+					string[] parts = _text.Split('*');
+					for (int i = 0; i < parts.Length; i++)
+						parts[i] = parts[i].Trim();
+					return parts;
+				}
+			}
+
+			public bool ContainsVariable(string name)
+			{
+				foreach (string v in Variables)
+					if (string.Compare(v, name, true) == 0)
+						return true;
+				return false;
+			}
+
+			/// <summary>The effect as code: each variable as a name of the language.</summary>
+			public string ToCodeString()
+			{
+				string[] vars = Variables;
+				for (int i = 0; i < vars.Length; i++)
+					vars[i] = Variable.NameLiteral(vars[i]);
+				return string.Join("*", vars);
+			}
+
+			public override string ToString()
+			{
+				return _text;
+			}
+		}
+
+		/// <summary>The effects, in order; an effect is held once.</summary>
+		public class EffectCollection : IEnumerable
+		{
+			private PropertyGLMEffects	_owner;
+			private ArrayList			_effects = new ArrayList();
+
+			internal EffectCollection(PropertyGLMEffects owner)
+			{
+				_owner = owner;
+			}
+
+			public int Count
+			{
+				get { return _effects.Count; }
+			}
+
+			public Effect this[int index]
+			{
+				get { return (Effect)_effects[index]; }
+			}
+
+			public int IndexOf(string text)
+			{
+				for (int i = 0; i < _effects.Count; i++)
+					if (string.Compare(this[i].Text, text.Trim(), true) == 0)
+						return i;
+				return -1;
+			}
+
+			public Effect Add(string text, bool isClassEffect)
+			{
+				int i = IndexOf(text);
+				if (i >= 0)
+					return this[i];
+				Effect effect = new Effect(text, isClassEffect);
+				_effects.Add(effect);
+				_owner.Changed();
+				return effect;
+			}
+
+			public void RemoveAt(int index)
+			{
+				_effects.RemoveAt(index);
+				_owner.Changed();
+			}
+
+			public void Clear()
+			{
+				_effects.Clear();
+				_owner.Changed();
+			}
+
+			public IEnumerator GetEnumerator()
+			{
+				return _effects.GetEnumerator();
+			}
+		}
+
+		private EffectCollection _effects;
+
+		public PropertyGLMEffects(string name, TaskModel model) : base(name, model)
+		{
+			_effects = new EffectCollection(this);
+			ShowGARRETRAOption = false;
+		}
+
+		public PropertyGLMEffects(string name, PropertyGroup group) : base(name, group)
+		{
+			_effects = new EffectCollection(this);
+			ShowGARRETRAOption = false;
+		}
+
+		public EffectCollection Effects
+		{
+			get { return _effects; }
+		}
+
+		/// <summary>Makes the option lists fed by these effects offer them, keeping their selections.</summary>
+		internal void Changed()
+		{
+			if (Model != null)
+				SyncLists(Model.State.Properties);
+			RaiseStateChanged(new StateChangedEventArgs(this, EventTypes.CollectionChanged));
+		}
+
+		private void SyncLists(PropertyCollection props)
+		{
+			foreach (Property p in props)
+			{
+				if (p is PropertyGroup)
+					SyncLists(((PropertyGroup)p).Properties);
+				PropertyOptionList list = p as PropertyOptionList;
+				if (list == null || !list.Options.StateObjectsToPopulateFrom.Contains(this))
+					continue;
+				for (int i = list.Options.Count - 1; i >= 0; i--)
+					if (_effects.IndexOf(list.Options[i].Name) < 0)
+						list.Options.RemoveAt(i);
+				foreach (Effect e in _effects)
+				{
+					Option o = list.Options[e.Text];
+					if (o == null)
+						o = list.Options.Add(e.Text, e.Text);
+					o.RelatedObject = e;
+				}
+			}
+		}
+
+		/// <summary>The effects' code, separated by blanks.</summary>
+		protected override string ValueCode()
+		{
+			if (_effects.Count == 0)
+				return null;
+			StringBuilder code = new StringBuilder();
+			foreach (Effect e in _effects)
+				code.Append(code.Length > 0 ? " " : "").Append(e.ToCodeString());
+			return code.ToString();
+		}
+
+		public override string ValueAsString
+		{
+			get
+			{
+				StringBuilder s = new StringBuilder();
+				foreach (Effect e in _effects)
+					s.Append(s.Length > 0 ? "\n" : "").Append(e.Text);
+				return s.ToString();
+			}
+		}
+
+		public override void WriteXmlState(XmlTextWriter xml)
+		{
+			foreach (Effect e in _effects)
+			{
+				xml.WriteStartElement("Effect");
+				xml.WriteAttributeString("Text", e.Text);
+				xml.WriteAttributeString("Class", e.IsClassEffect ? "true" : "false");
+				xml.WriteEndElement();
+			}
+		}
+
+		public override void ReadXmlState(XmlNode node)
+		{
+			_effects.Clear();
+			foreach (XmlNode child in node.ChildNodes)
+				if (child.Name == "Effect")
+					_effects.Add(child.Attributes["Text"].Value, child.Attributes["Class"].Value == "true");
+		}
+	}
+
+
+	/// <summary>
+	/// The properties that one variable of a role has (its coding, units, sort order...). A role
+	/// with a VariablePropertiesType makes one for each variable it is given; their code follows
+	/// the variable's name in the role's statement: <c>name (options)</c>, <c>name=values</c> or
+	/// <c>name options</c>.
+	/// </summary>
+	public class VariableProperties : PropertyGroup
+	{
+		private string	_varName;
+		private bool	_showParenthesis = false;
+
+		public VariableProperties(string name, string varName, TaskModel model) : base(name, model)
+		{
+			_varName = varName;
+		}
+
+		/// <summary>The variable these properties belong to.</summary>
+		public string VarName
+		{
+			get { return _varName; }
+		}
+
+		/// <summary>Writes the code in parentheses after the name.</summary>
+		public bool ShowParenthesis
+		{
+			get { return _showParenthesis; }
+			set { _showParenthesis = value; }
+		}
+
+		private static string Join(PropertyCollection props)
+		{
+			StringBuilder code = new StringBuilder();
+			foreach (Property p in props)
+			{
+				string c;
+				PropertyGroup group = p as PropertyGroup;
+				if (group != null)
+				{
+					c = group.Enabled ? Join(group.Properties) : string.Empty;
+					if (c.Length > 0 && group.ShowEquals)
+						c = "=" + c;
+				}
+				else
+					c = p.GARRETRACode().Trim();
+				if (c.Length == 0)
+					continue;
+				if (code.Length > 0 && c[0] != '=')
+					code.Append(' ');
+				code.Append(c);
+			}
+			return code.ToString();
+		}
+
+		/// <summary>The code that follows the variable's name: empty, " (code)", "=values" or " code".</summary>
+		public override string GARRETRACode()
+		{
+			if (!Enabled)
+				return string.Empty;
+			string code = Join(Properties);
+			if (code.Length == 0)
+				return string.Empty;
+			if (_showParenthesis)
+				return " (" + code + ")";
+			return code[0] == '=' ? code : " " + code;
+		}
+	}
+
+
+	/// <summary>The variable properties of a role's variables, by variable name or place.</summary>
+	public class VariablePropertiesCollection : IEnumerable
+	{
+		private ArrayList _items = new ArrayList();
+
+		public int Count
+		{
+			get { return _items.Count; }
+		}
+
+		public VariableProperties this[int index]
+		{
+			get { return (VariableProperties)_items[index]; }
+		}
+
+		/// <summary>The properties of the variable of that name, or null.</summary>
+		public VariableProperties this[string varName]
+		{
+			get
+			{
+				foreach (VariableProperties vp in _items)
+					if (string.Compare(vp.VarName, varName, true) == 0)
+						return vp;
+				return null;
+			}
+		}
+
+		internal void Add(VariableProperties vp)
+		{
+			_items.Add(vp);
+		}
+
+		internal void Remove(string varName)
+		{
+			VariableProperties vp = this[varName];
+			if (vp != null)
+				_items.Remove(vp);
+		}
+
+		public IEnumerator GetEnumerator()
+		{
+			return _items.GetEnumerator();
+		}
+	}
+}

@@ -1,0 +1,215 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+
+namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
+{
+	/// <summary>
+	/// A frame of check boxes, one for each PropertyBool of the PropertyGroup it is bound to (the
+	/// group's description is its heading); each box follows its property's condition.
+	/// </summary>
+	public class GARRETRACheckBoxGroup : SmartUserControl
+	{
+		private bool	_autoEnableDisable = true;
+		private bool	_checked = true;
+		private string	_subLabel = string.Empty;
+		private bool	_showImages = false;
+		private GroupBox _frame = new GroupBox();
+		private FlowLayoutPanel _boxes = new FlowLayoutPanel();
+
+		public GARRETRACheckBoxGroup()
+		{
+			_boxes.Dock = DockStyle.Fill;
+			_boxes.FlowDirection = FlowDirection.TopDown;
+			_boxes.WrapContents = false;
+			_boxes.AutoScroll = true;
+			_frame.Dock = DockStyle.Fill;
+			_frame.Controls.Add(_boxes);
+			Controls.Add(_frame);
+			Size = new Size(300, 120);
+		}
+
+		public bool AutoEnableDisable
+		{
+			get { return _autoEnableDisable; }
+			set { _autoEnableDisable = value; }
+		}
+
+		public bool Checked
+		{
+			get { return _checked; }
+			set { _checked = value; }
+		}
+
+		public string SubLabel
+		{
+			get { return _subLabel; }
+			set { _subLabel = value == null ? string.Empty : value; }
+		}
+
+		public bool ShowImages
+		{
+			get { return _showImages; }
+			set { _showImages = value; }
+		}
+
+		[Browsable(true)]
+		public override string Text
+		{
+			get { return _frame.Text; }
+			set { _frame.Text = value; }
+		}
+
+		protected override void ShowText(string text)
+		{
+			_frame.Text = text;
+		}
+
+		/// <summary>Makes a box per member the first time, then lets each box show its own value.</summary>
+		protected override void ShowProperty()
+		{
+			PropertyGroup group = Property as PropertyGroup;
+			if (group == null || _boxes.Controls.Count > 0)
+				return;
+			foreach (Property p in group.Properties)
+			{
+				if (!(p is PropertyBool))
+					continue;
+				GARRETRACheckBox box = new GARRETRACheckBox();
+				box.Width = Math.Max(200, Width - 24);
+				box.Property = p;
+				_boxes.Controls.Add(box);
+			}
+		}
+	}
+
+
+	/// <summary>A label showing the description of the state object it is bound to (or its own text).</summary>
+	public class GARRETRALabel : SmartUserControl
+	{
+		private Label _label = new Label();
+
+		public GARRETRALabel()
+		{
+			_label.Dock = DockStyle.Fill;
+			Controls.Add(_label);
+			Size = new Size(200, 20);
+		}
+
+		[Browsable(true)]
+		public override string Text
+		{
+			get { return _label.Text; }
+			set { _label.Text = value; }
+		}
+
+		protected override void ShowText(string text)
+		{
+			_label.Text = text;
+		}
+	}
+
+
+	/// <summary>
+	/// A text box for a PropertyString, or for the items of a PropertyUserItemList (separated by
+	/// its delimiter); an item the list does not take undoes the edit.
+	/// </summary>
+	public class GARRETRAStringEdit : SmartUserControl
+	{
+		private TextBox _text = new TextBox();
+
+		public GARRETRAStringEdit()
+		{
+			_text.Dock = DockStyle.Fill;
+			_text.Validated += new EventHandler(Text_Validated);
+			Controls.Add(_text);
+			Size = new Size(200, 22);
+		}
+
+		protected override void ShowProperty()
+		{
+			if (Property is PropertyString)
+				_text.Text = ((PropertyString)Property).Value;
+			else if (Property is PropertyUserItemList)
+				_text.Text = ((PropertyUserItemList)Property).Items.ToString();
+		}
+
+		private void Text_Validated(object sender, EventArgs e)
+		{
+			if (Property is PropertyString)
+			{
+				PropertyString p = (PropertyString)Property;
+				string prior = p.Value;
+				Update(delegate { p.Value = _text.Text; }, prior);
+			}
+			else if (Property is PropertyUserItemList)
+			{
+				PropertyUserItemList p = (PropertyUserItemList)Property;
+				string prior = p.Items.ToString();
+				try
+				{
+					Update(delegate { p.Items.FromString(_text.Text); }, prior);
+				}
+				catch (FormatException)
+				{
+					p.Items.FromString(prior);
+					ShowProperty();
+				}
+			}
+		}
+	}
+
+
+	/// <summary>
+	/// The confidence level of a PropertyConfidenceLevel: a box that offers its values in
+	/// percent and, unless only those are allowed, takes another typed in.
+	/// </summary>
+	public class GARRETRAConfidenceLevel : SmartUserControl
+	{
+		private Label		_label = new Label();
+		private ComboBox	_combo = new ComboBox();
+
+		public GARRETRAConfidenceLevel()
+		{
+			_label.SetBounds(0, 3, 130, 20);
+			_combo.SetBounds(134, 0, 80, 22);
+			_combo.Validated += new EventHandler(Combo_Changed);
+			_combo.SelectionChangeCommitted += new EventHandler(Combo_Changed);
+			Controls.Add(_label);
+			Controls.Add(_combo);
+			Size = new Size(220, 24);
+		}
+
+		protected override void ShowText(string text)
+		{
+			_label.Text = text;
+		}
+
+		protected override void ShowProperty()
+		{
+			PropertyConfidenceLevel p = Property as PropertyConfidenceLevel;
+			if (p == null)
+				return;
+			_combo.DropDownStyle = p.OnlyAllowValuesInList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
+			_combo.Items.Clear();
+			foreach (double v in p.Values)
+				_combo.Items.Add(v.ToString(CultureInfo.CurrentCulture));
+			_combo.Text = p.Percent;
+		}
+
+		private void Combo_Changed(object sender, EventArgs e)
+		{
+			PropertyConfidenceLevel p = Property as PropertyConfidenceLevel;
+			double percent;
+			if (p == null || !double.TryParse(_combo.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out percent) || percent <= 0 || percent >= 100)
+			{
+				ShowProperty();
+				return;
+			}
+			string prior = p.Percent;
+			Update(delegate { p.SetPercentValue(percent); }, prior);
+		}
+	}
+}

@@ -1,0 +1,230 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+using GARRETRA.EG.Tasks.TaskSDK;
+using GARRETRA.EG.Tasks.TaskSDK.SmartControls;
+
+namespace GARRETRA.EG.Tasks.CommonTaskClasses
+{
+	/// <summary>
+	/// A panel for a group of options (a plot group): each sub-group of the bound group is a frame
+	/// of check boxes, each check box of the group a box, each number an edit box. A derived
+	/// panel with controls of its own binds them in its own UpdateControlProperties.
+	/// </summary>
+	public class PlotsPanel : TaskPanel
+	{
+		private PropertyGroup	_property;
+		private Image			_image;
+		protected ImageList		_summaryImageList;
+		private FlowLayoutPanel	_layout;
+
+		public PlotsPanel()
+		{
+			Size = new Size(480, 400);
+		}
+
+		/// <summary>The group the panel shows.</summary>
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public PropertyGroup Property
+		{
+			get { return _property; }
+			set { _property = value; }
+		}
+
+		/// <summary>The picture shown for the panel in the plots' summary.</summary>
+		public Image Image
+		{
+			get { return _image; }
+			set { _image = value; }
+		}
+
+		/// <summary>Lays out the controls of the group's members (once).</summary>
+		protected override void UpdateControlProperties()
+		{
+			if (_property == null || _layout != null)
+				return;
+			_layout = new FlowLayoutPanel();
+			_layout.Dock = DockStyle.Fill;
+			_layout.FlowDirection = FlowDirection.TopDown;
+			_layout.WrapContents = false;
+			_layout.AutoScroll = true;
+			_layout.Padding = new Padding(8);
+			Controls.Add(_layout);
+			AddMemberControls(_property, _layout);
+		}
+
+		/// <summary>Adds the controls of the group's members to the container.</summary>
+		protected void AddMemberControls(PropertyGroup group, Control container)
+		{
+			int width = Math.Max(300, Width - 40);
+			foreach (Property p in group.Properties)
+			{
+				if (!p.Parameterizable && !(p is PropertyBool || p is PropertyGroup))
+					continue;
+				if (p is PropertyGroup)
+				{
+					GARRETRACheckBoxGroup frame = new GARRETRACheckBoxGroup();
+					int count = 0;
+					foreach (Property member in ((PropertyGroup)p).Properties)
+						if (member is PropertyBool)
+							count++;
+					if (count == 0)
+						continue;
+					frame.Size = new Size(width, 30 + 26 * count);
+					frame.Property = p;
+					container.Controls.Add(frame);
+				}
+				else if (p is PropertyBool && !p.Description.IsEmpty)
+				{
+					GARRETRACheckBox box = new GARRETRACheckBox();
+					box.Width = width;
+					box.Property = p;
+					container.Controls.Add(box);
+				}
+				else if (p is PropertyDouble || p is PropertyInt)
+				{
+					GARRETRALabel label = new GARRETRALabel();
+					label.Width = width;
+					label.Property = p;
+					GARRETRANumericEdit edit = new GARRETRANumericEdit();
+					edit.Property = p;
+					container.Controls.Add(label);
+					container.Controls.Add(edit);
+				}
+			}
+		}
+	}
+
+
+	/// <summary>Residual plots of a binary response model.</summary>
+	public class ResidualPlotsPanel2 : PlotsPanel
+	{
+		public ResidualPlotsPanel2()
+		{
+			Title = PlotsPropertyGroup.Translate.GetString("Panel.ResidualPlots.Title");
+			PageDescription = PlotsPropertyGroup.Translate.GetString("Panel.ResidualPlots.Description");
+		}
+	}
+
+
+	/// <summary>Influence plots of a binary response model.</summary>
+	public class InfluencePlotsPanel2 : PlotsPanel
+	{
+		public InfluencePlotsPanel2()
+		{
+			Title = PlotsPropertyGroup.Translate.GetString("Panel.InfluencePlots.Title");
+			PageDescription = PlotsPropertyGroup.Translate.GetString("Panel.InfluencePlots.Description");
+		}
+	}
+
+
+	/// <summary>The ROC curve.</summary>
+	public class RocPlotsPanel : PlotsPanel
+	{
+		public RocPlotsPanel()
+		{
+			Title = PlotsPropertyGroup.Translate.GetString("Panel.RocPlots.Title");
+			PageDescription = PlotsPropertyGroup.Translate.GetString("Panel.RocPlots.Description");
+		}
+	}
+
+
+	/// <summary>
+	/// Predictions: where to predict, what to save and show, the additional data to score and the
+	/// table the predictions are saved to.
+	/// </summary>
+	public class PredictionsPanel : PlotsPanel
+	{
+		public PredictionsPanel()
+		{
+			Title = PlotsPropertyGroup.Translate.GetString("Panel.Predictions.Title");
+			PageDescription = PlotsPropertyGroup.Translate.GetString("Panel.Predictions.Description");
+		}
+
+		protected override void UpdateControlProperties()
+		{
+			bool first = Controls.Count == 0;
+			base.UpdateControlProperties();
+			if (!first || Controls.Count == 0 || Model == null)
+				return;
+			Control layout = Controls[0];
+			foreach (string name in new string[] { "AdditionalDataToPredict" })
+			{
+				if (Model.State.InputData[name] == null)
+					continue;
+				GARRETRADatasetSelector selector = new GARRETRADatasetSelector();
+				selector.Width = Math.Max(300, Width - 40);
+				selector.Dataset = Model.State.InputData[name];
+				layout.Controls.Add(selector);
+			}
+			if (Model.State.OutputData["OutDatasets_PredOut"] != null)
+			{
+				GARRETRADatasetSelector selector = new GARRETRADatasetSelector();
+				selector.Width = Math.Max(300, Width - 40);
+				selector.Dataset = Model.State.OutputData["OutDatasets_PredOut"];
+				layout.Controls.Add(selector);
+			}
+		}
+	}
+
+
+	/// <summary>
+	/// The heading of the plot panels listed under it: for each, its title and how many of its
+	/// plots are on.
+	/// </summary>
+	public class PlotsParentPanel : TaskPanel
+	{
+		private ArrayList	_panels = new ArrayList();
+		private ListBox		_summary = new ListBox();
+
+		public PlotsParentPanel()
+		{
+			Title = PlotsPropertyGroup.Translate.GetString("Panel.Plots.Title");
+			PageDescription = PlotsPropertyGroup.Translate.GetString("Panel.Plots.Description");
+			Size = new Size(480, 400);
+			_summary.Dock = DockStyle.Fill;
+			_summary.IntegralHeight = false;
+			Controls.Add(_summary);
+		}
+
+		/// <summary>The plot panels listed under this one.</summary>
+		public ArrayList Panels
+		{
+			get { return _panels; }
+		}
+
+		protected override void UpdateControlProperties()
+		{
+			_summary.Items.Clear();
+			foreach (TaskPanel panel in _panels)
+			{
+				PlotsPanel plots = panel as PlotsPanel;
+				int on = plots != null && plots.Property != null ? CountOn(plots.Property) : 0;
+				_summary.Items.Add(string.Format(PlotsPropertyGroup.Translate.GetString("Panel.Plots.Summary"), panel.Title, on));
+			}
+		}
+
+		private static int CountOn(PropertyGroup group)
+		{
+			int count = 0;
+			foreach (Property p in group.Properties)
+			{
+				if (p is PropertyBool && ((PropertyBool)p).Value)
+					count++;
+				else if (p is PropertyGroup)
+					count += CountOn((PropertyGroup)p);
+			}
+			return count;
+		}
+
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			base.OnVisibleChanged(e);
+			if (Visible && Model != null)
+				UpdateControlProperties();
+		}
+	}
+}

@@ -1,0 +1,1 @@
+namespace GARRETRA.EG.Tasks.CommonTaskClasses {}
