@@ -55,7 +55,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private string			_alternateName = string.Empty;
 		private string			_taskLabel = string.Empty;
 		private string			_taskFormat = string.Empty;
-		private bool			_descending = false;
 
 		public Variable(string name, TaskModel model) : base(name, model) {}
 
@@ -188,13 +187,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			set { _alternateName = value == null ? string.Empty : value; }
 		}
 
-		/// <summary>For a BY variable: sort in descending order.</summary>
-		public bool Descending
-		{
-			get { return _descending; }
-			set { _descending = value; }
-		}
-
 		public string DisplayString
 		{
 			get { return Name; }
@@ -287,8 +279,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			if (Model != null)
 				Model.State.Variables.Track((Variable)item);
 			if (_role != null)
-				_role.CreateVariableProperties((Variable)item);
-			if (_role != null)
 				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.VariableAdded));
 		}
 
@@ -297,8 +287,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			if (!Contains(item))
 				return;
 			base.Remove(item);
-			if (_role != null)
-				_role.VariableProperties.Remove(((Variable)item).Name);
 			if (_role != null)
 				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.VariableRemoved));
 		}
@@ -312,7 +300,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public abstract VariableCollection Variables { get; }
 
-		public abstract VariablePropertiesCollection VariableProperties { get; }
+		public abstract VariablePropertiesList VariableProperties { get; }
 	}
 
 
@@ -374,7 +362,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private ArrayList			_prohibitedVariables = new ArrayList();
 		private ArrayList			_acceptableClasses = new ArrayList();
 		private Type				_variablePropertiesType;
-		private VariablePropertiesCollection _variableProperties = new VariablePropertiesCollection();
+		private Hashtable			_variableProperties = new Hashtable();
+		private ArrayList			_conditions = new ArrayList();
 
 		public Role(string name, TaskModel model) : base(name, model)
 		{
@@ -548,18 +537,43 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			set { _variablePropertiesType = value; }
 		}
 
-		/// <summary>The properties of the role's variables (made when a variable is given to the role), by variable name.</summary>
-		public override VariablePropertiesCollection VariableProperties
+		/// <summary>The properties of each variable of the role, by index or name (made on first use).</summary>
+		public override VariablePropertiesList VariableProperties
 		{
-			get { return _variableProperties; }
+			get { return new VariablePropertiesList(this); }
 		}
 
-		/// <summary>Makes the properties of a variable given to the role (when the role has a VariablePropertiesType).</summary>
-		internal void CreateVariableProperties(Variable variable)
+		internal VariableProperties PropertiesOf(Variable variable)
 		{
-			if (_variablePropertiesType == null || _variableProperties[variable.Name] != null)
-				return;
-			_variableProperties.Add((VariableProperties)Activator.CreateInstance(_variablePropertiesType, new object[] { variable.Name, variable.Name, Model }));
+			if (_variablePropertiesType == null || variable == null)
+				return null;
+			VariableProperties group = (VariableProperties)_variableProperties[variable.Name];
+			if (group == null)
+			{
+				group = (VariableProperties)Activator.CreateInstance(_variablePropertiesType, new object[] { Name, variable.Name, Model });
+				_variableProperties[variable.Name] = group;
+			}
+			return group;
+		}
+
+		/// <summary>
+		/// The conditions under which the role's statement is written at each of its places in
+		/// the code; the first is the role's own condition.
+		/// </summary>
+		public ConditionList Conditions
+		{
+			get { return new ConditionList(this, _conditions); }
+		}
+
+		/// <summary>Ascending or descending, for a variable whose properties hold SortHow.</summary>
+		private string SortHowCode(Variable v)
+		{
+			VariableProperties vp = PropertiesOf(v);
+			PropertyOptionList sortHow = vp != null ? vp.GetPropertyOptionList("SortHow") : null;
+			if (sortHow == null || sortHow.Value == null)
+				return string.Empty;
+			string code = sortHow.Value.GARRETRACode();
+			return code.Length > 0 ? code + " " : string.Empty;
 		}
 
 		/// <summary>True when the column fits the role's type.</summary>
@@ -584,11 +598,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private string VariableCode(Variable v)
 		{
 			string name = _useAlternateVarName && v.AlternateName.Length > 0 ? Variable.NameLiteral(v.AlternateName) : v.CodeStringForStatement;
-			if (_useSortHow && v.Descending)
-				name = "DESCENDING " + name;
+			if (_useSortHow)
+				name = SortHowCode(v) + name;
 			if (_includePropertiesCode)
 			{
-				PropertyGroup group = _variableProperties[v.Name];
+				PropertyGroup group = PropertiesOf(v);
 				if (group != null)
 					name += group.GARRETRACode();
 			}
@@ -603,7 +617,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				StringBuilder s = new StringBuilder();
 				foreach (Variable v in _variables)
 				{
-					if (_suppressWithoutProperties && (_variableProperties[v.Name] == null || _variableProperties[v.Name].GARRETRACode().Length == 0))
+					if (_suppressWithoutProperties && (PropertiesOf(v) == null || PropertiesOf(v).GARRETRACode().Length == 0))
 						continue;
 					s.Append(s.Length > 0 ? (_codeForSQL ? ", " : " ") : "").Append(VariableCode(v));
 				}
@@ -618,7 +632,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			{
 				StringBuilder s = new StringBuilder();
 				foreach (Variable v in _variables)
-					s.Append(s.Length > 0 ? " " : "").Append(v.Descending ? "DESCENDING " : "").Append(v.CodeStringForStatement);
+					s.Append(s.Length > 0 ? " " : "").Append(SortHowCode(v)).Append(v.CodeStringForStatement);
 				return s.ToString();
 			}
 		}
@@ -657,23 +671,149 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return GARRETRACode();
 		}
 
-		public string GARRETRACode(TaskModel model, bool appendSemicolon)
+		/// <summary>The statement at the place whose condition has that index.</summary>
+		public string GARRETRACode(TaskModel model, int conditionIndex)
 		{
-			bool keep = _appendSemicolon;
-			_appendSemicolon = appendSemicolon;
-			try
-			{
-				return GARRETRACode();
-			}
-			finally
-			{
-				_appendSemicolon = keep;
-			}
+			if (!Conditions[conditionIndex].Value)
+				return string.Empty;
+			return GARRETRACode();
 		}
 
 		public override string ValueAsString
 		{
 			get { return VariableString; }
+		}
+	}
+
+
+	public struct ConditionList
+	{
+		private Role		_role;
+		private ArrayList	_list;
+
+		internal ConditionList(Role role, ArrayList list)
+		{
+			_role = role;
+			_list = list;
+		}
+
+		public Condition this[int index]
+		{
+			get
+			{
+				if (index == 0)
+					return _role.Condition;
+				while (_list.Count < index)
+					_list.Add(new Condition(_role));
+				return (Condition)_list[index - 1];
+			}
+		}
+	}
+
+
+	public struct VariablePropertiesList
+	{
+		private Role _role;
+
+		internal VariablePropertiesList(Role role)
+		{
+			_role = role;
+		}
+
+		public VariableProperties this[int index]
+		{
+			get { return _role.PropertiesOf(_role.Variables[index]); }
+		}
+
+		public VariableProperties this[string name]
+		{
+			get { return _role.PropertiesOf(_role.Variables[name]); }
+		}
+
+		/// <summary>One per variable of the role.</summary>
+		public int Count
+		{
+			get { return _role.Variables.Count; }
+		}
+	}
+
+
+	/// <summary>
+	/// The properties that each variable of a role gets (its class is the role's
+	/// VariablePropertiesType); their code follows the variable's name.
+	/// </summary>
+	public class VariableProperties : PropertyGroup
+	{
+		private string	_varName;
+		private bool	_showParenthesis = false;
+
+		public VariableProperties(string name, string varName, TaskModel model) : base(name, model)
+		{
+			_varName = varName;
+		}
+
+		public string VarName
+		{
+			get { return _varName; }
+		}
+
+		/// <summary>Writes the code in parentheses.</summary>
+		public bool ShowParenthesis
+		{
+			get { return _showParenthesis; }
+			set { _showParenthesis = value; }
+		}
+
+		/// <summary>The members' code separated by blanks; a group's after "=" when it shows equals (name=values).</summary>
+		private static string Join(PropertyCollection props)
+		{
+			StringBuilder code = new StringBuilder();
+			foreach (Property p in props)
+			{
+				PropertyGroup group = p as PropertyGroup;
+				string c = group != null ? (group.Enabled ? Join(group.Properties) : string.Empty) : p.GARRETRACode().Trim();
+				if (c.Length > 0 && group != null && group.ShowEquals)
+					c = "=" + c;
+				if (c.Length == 0)
+					continue;
+				if (code.Length > 0 && c[0] != '=')
+					code.Append(' ');
+				code.Append(c);
+			}
+			return code.ToString();
+		}
+
+		public override string GARRETRACode()
+		{
+			string code = Enabled ? Join(Properties) : string.Empty;
+			if (code.Length == 0)
+				return string.Empty;
+			if (_showParenthesis)
+				return "(" + code + ")";
+			return code[0] == '=' ? code : " " + code;
+		}
+	}
+
+
+	/// <summary>
+	/// The properties of a BY variable: its sort order (SortHow), written before its name.
+	/// </summary>
+	public class ByVariableProperties : VariableProperties
+	{
+		public ByVariableProperties(string name, string varName, TaskModel model) : base(name, varName, model)
+		{
+			PropertyOptionList sortHow = new PropertyOptionList("SortHow", this);
+			sortHow.Description.ID = new ResourceID("ByProperties.SortHow", TaskModel.TranslateSDK);
+			sortHow.Options.Add("Ascending", "", new ResourceID("ByProperties.Ascending", TaskModel.TranslateSDK));
+			sortHow.Options.Add("Descending", "DESCENDING", new ResourceID("ByProperties.Descending", TaskModel.TranslateSDK));
+			sortHow.Value = sortHow.Options["Ascending"];
+			Properties.Add(sortHow);
+		}
+
+		/// <summary>None here: the role writes the sort order before the name.</summary>
+		public override string GARRETRACode()
+		{
+			return string.Empty;
 		}
 	}
 
