@@ -73,7 +73,7 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 							count++;
 					if (count == 0)
 						continue;
-					frame.Size = new Size(width, 30 + 26 * count);
+					frame.Size = new Size(width, 40 + 30 * count);
 					frame.Property = p;
 					container.Controls.Add(frame);
 				}

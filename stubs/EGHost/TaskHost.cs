@@ -69,7 +69,9 @@ namespace EGHost
 			ISASTaskDescription description = task as ISASTaskDescription;
 			string guid = description != null ? description.Clsid : string.Empty;
 			object[] args = new object[] { xmlPre3, guid, null };
-			method.Invoke(task, args);
+			// As the main program does, the old state is converted by an instance of its own, which
+			// connects with no host; the connected task then takes the result.
+			method.Invoke(Activator.CreateInstance(task.GetType()), args);
 			string xml3 = (string)args[2];
 			string guid3 = (string)args[1];
 			// The task answers with an error message and no GUID, or with no state and the GUID of
