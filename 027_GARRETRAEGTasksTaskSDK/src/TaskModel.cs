@@ -382,6 +382,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				by.VariablePropertiesType = typeof(ByVariableProperties);
 				by.UseSortHow = true;
 			}
+			// False when the data is already in BY order: no sort is made (old states' "not sorted").
+			if (by != null && State.Properties["ByRoleSort_PerformSort"] == null)
+			{
+				PropertyBool performSort = new PropertyBool("ByRoleSort_PerformSort", this);
+				performSort.Value = true;
+				State.Properties.Add(performSort);
+			}
 		}
 
 		public virtual void DefineTitles() {}
@@ -694,8 +701,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		/// <summary>
 		/// A PROC SORT of the current input into the output table by the BY role (and then the
-		/// extra role's variables), or nothing when there is no BY variable; then the sorted
-		/// table does not exist and the input passes on.
+		/// extra role's variables), or nothing when there is no BY variable or ByRoleSort_PerformSort
+		/// is off; then the sorted table does not exist and the input passes on.
 		/// </summary>
 		public string SortByVariables(InputData input, TaskDataset output, Role extra)
 		{
@@ -703,6 +710,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			string names = by != null && by.Enabled ? by.SortVariableString : string.Empty;
 			if (extra != null && extra.Variables.Count > 0)
 				names = (names + " " + extra.SortVariableString).Trim();
+			PropertyBool performSort = State.Properties["ByRoleSort_PerformSort"] as PropertyBool;
+			if (performSort != null && !performSort.Value)
+				names = string.Empty;
 			if (names.Length == 0 || output == null)
 			{
 				if (output != null)
