@@ -43,8 +43,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		ItemSelectedChanged = OptionChanged,
 		ETYPE_PROPERTYLIST_SELECTION_CHANGED = OptionChanged,
 
-		/// <summary>The whole state was restored from XML.</summary>
-		ETYPE_XMLSTATECHANGED = 4,
+		/// <summary>
+		/// The whole state was restored from XML. Its own bit: added to VariableAdded or
+		/// VariableRemoved, it follows a role's change for views to refresh.
+		/// </summary>
+		ETYPE_XMLSTATECHANGED = 0x100,
 		Refresh = ETYPE_XMLSTATECHANGED,
 
 		/// <summary>The condition of a state object turned it on or off.</summary>
@@ -150,6 +153,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public bool Allows(EventTypes type)
 		{
+			// A change that carries the Refresh bit is allowed as the change itself.
+			if (type != EventTypes.Refresh)
+				type &= ~EventTypes.Refresh;
 			return _suspended == 0 && (_all || _values.Contains(type));
 		}
 	}

@@ -15,35 +15,38 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	public class Property : TaskStateObject
 	{
 		/// <summary>
-		/// How a value is checked when it is set. Several spellings name one check.
+		/// How a value is checked when it is set: checks combine as flags (e.g. Integer | Max).
+		/// Several spellings name one check.
 		/// </summary>
+		[Flags]
 		public enum ValidationType
 		{
 			None = 0,
 			Optional = None,
 			Numeric = None,
+			/// <summary>The value must not be below Min.</summary>
+			Min = 1,
+			/// <summary>The value must not be above Max.</summary>
+			Max = 2,
 			/// <summary>The value must lie within Min and Max.</summary>
-			Strict,
+			Strict = Min | Max,
 			Range = Strict,
 			RangeInclusive = Strict,
-			/// <summary>The value must not be below Min.</summary>
-			Min,
-			/// <summary>The value must not be above Max.</summary>
-			Max,
 			/// <summary>The value must be above Min.</summary>
-			Greater,
+			Greater = 4,
 			GreaterThanMinimum = Greater,
 			/// <summary>The value must be below Max.</summary>
-			LessThanMaximum,
+			LessThanMaximum = 8,
 			/// <summary>The value must be a whole number.</summary>
-			Integer,
+			Integer = 16,
 			INT = Integer,
 			IntLongValue = Integer,
-			NonNegativeFloat,
-			NonNegativeInteger,
-			NonZeroNatural,
+			NonNegativeFloat = 32,
+			NonNegativeInteger = NonNegativeFloat | Integer,
+			/// <summary>The value must be a whole number of at least 1.</summary>
+			NonZeroNatural = 64,
 			/// <summary>The value is rounded to six decimal places.</summary>
-			SixDecimalPlaces
+			SixDecimalPlaces = 128
 		}
 
 		private string		_option;
@@ -499,18 +502,20 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		/// <summary>True when the value passes the property's check.</summary>
 		public bool IsValid(double value)
 		{
-			switch (_validation)
-			{
-				case ValidationType.Strict:				return value >= _min && value <= _max;
-				case ValidationType.Min:				return value >= _min;
-				case ValidationType.Max:				return value <= _max;
-				case ValidationType.Greater:			return value > _min;
-				case ValidationType.LessThanMaximum:	return value < _max;
-				case ValidationType.Integer:			return value == Math.Floor(value);
-				case ValidationType.NonNegativeFloat:	return value >= 0;
-				case ValidationType.NonNegativeInteger:	return value >= 0 && value == Math.Floor(value);
-				case ValidationType.NonZeroNatural:		return value >= 1 && value == Math.Floor(value);
-			}
+			if ((_validation & ValidationType.Min) != 0 && value < _min)
+				return false;
+			if ((_validation & ValidationType.Max) != 0 && value > _max)
+				return false;
+			if ((_validation & ValidationType.Greater) != 0 && value <= _min)
+				return false;
+			if ((_validation & ValidationType.LessThanMaximum) != 0 && value >= _max)
+				return false;
+			if ((_validation & ValidationType.Integer) != 0 && value != Math.Floor(value))
+				return false;
+			if ((_validation & ValidationType.NonNegativeFloat) != 0 && value < 0)
+				return false;
+			if ((_validation & ValidationType.NonZeroNatural) != 0 && (value < 1 || value != Math.Floor(value)))
+				return false;
 			return true;
 		}
 
@@ -661,7 +666,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public override string ToString()
 		{
-			double v = Validation == ValidationType.SixDecimalPlaces ? Math.Round(_value, 6) : _value;
+			double v = (Validation & ValidationType.SixDecimalPlaces) != 0 ? Math.Round(_value, 6) : _value;
 			if (_decimalPlaces >= 0)
 				return v.ToString("F" + _decimalPlaces, CultureInfo.InvariantCulture);
 			return v.ToString(CultureInfo.InvariantCulture);

@@ -279,7 +279,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			if (Model != null)
 				Model.State.Variables.Track((Variable)item);
 			if (_role != null)
+			{
 				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.VariableAdded));
+				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.VariableAdded | EventTypes.Refresh));
+			}
 		}
 
 		public override void Remove(TaskStateObject item)
@@ -288,7 +291,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				return;
 			base.Remove(item);
 			if (_role != null)
+			{
 				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.VariableRemoved));
+				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.VariableRemoved | EventTypes.Refresh));
+			}
 		}
 	}
 
