@@ -11,8 +11,25 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	/// </summary>
 	public class PropertyCollection : TaskStateObjectCollection
 	{
+		private PropertyGroup _owner;
+
 		public PropertyCollection() {}
 		public PropertyCollection(TaskModel model) : base(model) {}
+
+		/// <summary>The members of a group.</summary>
+		internal PropertyCollection(PropertyGroup owner) : base(owner.Model)
+		{
+			_owner = owner;
+		}
+
+		/// <summary>A member added to a group follows the group's condition.</summary>
+		public override void Insert(int index, TaskStateObject item)
+		{
+			Property p = item as Property;
+			if (_owner != null && p != null && p.Group == null)
+				p.Group = _owner;
+			base.Insert(index, item);
+		}
 
 		public new Property this[int index]
 		{
@@ -119,13 +136,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public PropertyGroup(string name, TaskModel model) : base(name, model)
 		{
-			_properties = new PropertyCollection(model);
+			_properties = new PropertyCollection(this);
 			ShowEquals = false;
 		}
 
 		public PropertyGroup(string name, PropertyGroup group) : base(name, group)
 		{
-			_properties = new PropertyCollection(Model);
+			_properties = new PropertyCollection(this);
 			ShowEquals = false;
 		}
 
