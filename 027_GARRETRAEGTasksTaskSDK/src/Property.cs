@@ -15,7 +15,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	public class Property : TaskStateObject
 	{
 		/// <summary>
-		/// How a value is checked when it is set: checks combine as flags (e.g. Integer | Max).
+		/// How a value is checked when it is set: flags that combine (Min | Max is Strict).
 		/// Several spellings name one check.
 		/// </summary>
 		[Flags]
@@ -42,11 +42,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			INT = Integer,
 			IntLongValue = Integer,
 			NonNegativeFloat = 32,
-			NonNegativeInteger = NonNegativeFloat | Integer,
-			/// <summary>The value must be a whole number of at least 1.</summary>
-			NonZeroNatural = 64,
+			NonNegativeInteger = 64,
+			NonZeroNatural = 128,
 			/// <summary>The value is rounded to six decimal places.</summary>
-			SixDecimalPlaces = 128
+			SixDecimalPlaces = 256
 		}
 
 		private string		_option;
@@ -499,22 +498,26 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			set { _max = value; }
 		}
 
-		/// <summary>True when the value passes the property's check.</summary>
+		/// <summary>True when the value passes every check of the property's validation.</summary>
 		public bool IsValid(double value)
 		{
-			if ((_validation & ValidationType.Min) != 0 && value < _min)
+			ValidationType v = _validation;
+			if ((v & ValidationType.Min) != 0 && value < _min)
 				return false;
-			if ((_validation & ValidationType.Max) != 0 && value > _max)
+			if ((v & ValidationType.Max) != 0 && value > _max)
 				return false;
-			if ((_validation & ValidationType.Greater) != 0 && value <= _min)
+			if ((v & ValidationType.Greater) != 0 && value <= _min)
 				return false;
-			if ((_validation & ValidationType.LessThanMaximum) != 0 && value >= _max)
+			if ((v & ValidationType.LessThanMaximum) != 0 && value >= _max)
 				return false;
-			if ((_validation & ValidationType.Integer) != 0 && value != Math.Floor(value))
+			bool whole = value == Math.Floor(value);
+			if ((v & ValidationType.Integer) != 0 && !whole)
 				return false;
-			if ((_validation & ValidationType.NonNegativeFloat) != 0 && value < 0)
+			if ((v & ValidationType.NonNegativeFloat) != 0 && value < 0)
 				return false;
-			if ((_validation & ValidationType.NonZeroNatural) != 0 && (value < 1 || value != Math.Floor(value)))
+			if ((v & ValidationType.NonNegativeInteger) != 0 && (value < 0 || !whole))
+				return false;
+			if ((v & ValidationType.NonZeroNatural) != 0 && (value < 1 || !whole))
 				return false;
 			return true;
 		}
