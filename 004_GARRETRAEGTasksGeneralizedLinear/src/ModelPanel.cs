@@ -13,7 +13,6 @@ using GARRETRA.EG.Tasks.TaskSDK.SmartControls;
 using GARRETRA.EG.Tasks.TaskSDK.Utils;
 using GARRETRA.EG.Tasks.TaskSDK.Resources;
 
-using GARRETRA.EG.Tasks.CommonTaskClasses.Controls.ModelBuilder;
 
 #endregion
 

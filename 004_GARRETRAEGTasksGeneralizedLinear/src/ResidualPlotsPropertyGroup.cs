@@ -6,7 +6,6 @@ using GARRETRA.EG.Tasks.CommonTaskClasses;
 using GARRETRA.EG.Tasks.GeneralizedLinearModels.Rules;
 using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.EG.Tasks.TaskSDK.PropertyEditors;
-using GARRETRA.EG.Tasks.CommonTaskClasses.PropertyEditors;
 namespace GARRETRA.EG.Tasks.GeneralizedLinearModels
 {
 	/// <summary>

@@ -208,13 +208,37 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	}
 
 
+	/// <summary>The confidence levels offered by a PropertyConfidenceLevel, in percent.</summary>
+	public class ConfLevelCollection : ArrayList
+	{
+		/// <summary>Standard sets of levels.</summary>
+		public enum Levels
+		{
+			/// <summary>90, 95 and 99 percent.</summary>
+			twoSided,
+			/// <summary>80, 90, 95, 98 and 99 percent.</summary>
+			all
+		}
+
+		/// <summary>Replaces the levels by a standard set.</summary>
+		public void Populate(Levels levels)
+		{
+			Clear();
+			if (levels == Levels.all)
+				AddRange(new double[] { 80d, 90d, 95d, 98d, 99d });
+			else
+				AddRange(new double[] { 90d, 95d, 99d });
+		}
+	}
+
+
 	/// <summary>
 	/// A confidence level, chosen in percent from Values (or typed in); its code is the
 	/// significance level, <c>ALPHA=0.05</c> for 95 percent.
 	/// </summary>
 	public class PropertyConfidenceLevel : Property
 	{
-		private ArrayList	_values = new ArrayList();
+		private ConfLevelCollection _values = new ConfLevelCollection();
 		private double		_percent = 95;
 		private bool		_onlyInList = true;
 
@@ -229,7 +253,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		}
 
 		/// <summary>The levels offered, in percent.</summary>
-		public ArrayList Values
+		public ConfLevelCollection Values
 		{
 			get { return _values; }
 		}
@@ -266,14 +290,15 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return Math.Round((100 - _percent) / 100, 10); }
 		}
 
+		/// <summary>The level as a fraction ("0.95").</summary>
 		public override string ValueAsString
 		{
-			get { return Percent; }
+			get { return Math.Round(_percent / 100, 10).ToString(CultureInfo.InvariantCulture); }
 		}
 
 		public override void SetValueFromString(string value)
 		{
-			Percent = value;
+			SetPercentValue(Math.Round(double.Parse(value, NumberStyles.Float, CultureInfo.InvariantCulture) * 100, 8));
 		}
 
 		protected override string ValueCode()
@@ -494,6 +519,47 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			foreach (XmlNode child in node.ChildNodes)
 				if (child.Name == "Effect")
 					_effects.Add(child.Attributes["Text"].Value, child.Attributes["Class"].Value == "true");
+		}
+	}
+
+
+	/// <summary>
+	/// The options of the classification variables of an old saved state: a flag word per
+	/// variable name, in the order they were read.
+	/// </summary>
+	public class ClassRoleOptionList
+	{
+		private ArrayList _keys = new ArrayList();
+		private ArrayList _flags = new ArrayList();
+
+		public int Count
+		{
+			get { return _keys.Count; }
+		}
+
+		/// <summary>Sets the flags of a variable (added at the end the first time).</summary>
+		public void Set(string key, int flags)
+		{
+			int i = _keys.IndexOf(key);
+			if (i < 0)
+			{
+				_keys.Add(key);
+				_flags.Add(flags);
+			}
+			else
+				_flags[i] = flags;
+		}
+
+		/// <summary>The flags at that place.</summary>
+		public int Get(int index)
+		{
+			return (int)_flags[index];
+		}
+
+		/// <summary>The variable name at that place.</summary>
+		public string GetKey(int index)
+		{
+			return (string)_keys[index];
 		}
 	}
 }

@@ -262,6 +262,27 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return Contains(name);
 		}
 
+		/// <summary>Output column names, one per variable: the prefix, "_" and the variable's name (at most 32 characters).</summary>
+		public string BuildOutVarnamesFromNames(string prefix)
+		{
+			StringBuilder s = new StringBuilder();
+			foreach (Variable v in this)
+			{
+				string name = prefix + "_" + v.Name;
+				s.Append(s.Length > 0 ? " " : "").Append(Variable.NameLiteral(name.Length > 32 ? name.Substring(0, 32) : name));
+			}
+			return s.ToString();
+		}
+
+		/// <summary>Output column names, one per variable: "_", the prefix in lower case and the variable's place (1, 2...).</summary>
+		public string BuildOutVarnamesFromCount(string prefix)
+		{
+			StringBuilder s = new StringBuilder();
+			for (int i = 1; i <= Count; i++)
+				s.Append(s.Length > 0 ? " " : "").Append("_").Append(prefix.ToLower()).Append(i);
+			return s.ToString();
+		}
+
 		/// <summary>The names of the variables as written in a statement, separated by spaces.</summary>
 		public string GetVars()
 		{

@@ -147,6 +147,16 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			AddListToRole(node, roleName, sortOrder);
 		}
 
+		/// <summary>An old list of classification variables into a role; each one's option flags (its second value) go into the list.</summary>
+		public void XmlNodeToClassRole(XmlNode node, string roleName, ClassRoleOptionList options)
+		{
+			AddListToRole(node, roleName, false);
+			int flags;
+			foreach (string[] item in ListItems(node))
+				if (item.Length > 1 && int.TryParse(item[1], out flags))
+					options.Set(item[0], flags);
+		}
+
 		/// <summary>An old single-value or list node into a role.</summary>
 		public void XmlNodeValueToMultipleRoleVars(string roleName, XmlNode node)
 		{

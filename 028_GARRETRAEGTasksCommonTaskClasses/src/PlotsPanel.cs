@@ -44,6 +44,8 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 		/// <summary>Lays out the controls of the group's members (once).</summary>
 		protected override void UpdateControlProperties()
 		{
+			if (_property == null && Model != null)
+				_property = Model.State.Properties["Plots"] as PropertyGroup;
 			if (_property == null || _layout != null)
 				return;
 			_layout = new FlowLayoutPanel();
@@ -59,42 +61,144 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 		/// <summary>Adds the controls of the group's members to the container.</summary>
 		protected void AddMemberControls(PropertyGroup group, Control container)
 		{
-			int width = Math.Max(300, Width - 40);
 			foreach (Property p in group.Properties)
+				AddControl(p, container);
+		}
+
+		/// <summary>
+		/// Adds the control of one property: a frame of check boxes for a group, a check box, radio
+		/// buttons for a single choice, a checked list for several, an edit box for a number or a
+		/// text, the level box for a confidence level. Internal ones (not parameterizable, no text)
+		/// get none.
+		/// </summary>
+		protected void AddControl(Property p, Control container)
+		{
+			int width = Math.Max(300, Width - 40);
+			if (p == null || (!p.Parameterizable && !(p is PropertyBool || p is PropertyGroup)))
+				return;
+			if (p is PropertyGroup)
 			{
-				if (!p.Parameterizable && !(p is PropertyBool || p is PropertyGroup))
-					continue;
-				if (p is PropertyGroup)
-				{
-					GARRETRACheckBoxGroup frame = new GARRETRACheckBoxGroup();
-					int count = 0;
-					foreach (Property member in ((PropertyGroup)p).Properties)
-						if (member is PropertyBool)
-							count++;
-					if (count == 0)
-						continue;
-					frame.Size = new Size(width, 40 + 30 * count);
-					frame.Property = p;
-					container.Controls.Add(frame);
-				}
-				else if (p is PropertyBool && !p.Description.IsEmpty)
-				{
-					GARRETRACheckBox box = new GARRETRACheckBox();
-					box.Width = width;
-					box.Property = p;
-					container.Controls.Add(box);
-				}
-				else if (p is PropertyDouble || p is PropertyInt)
-				{
-					GARRETRALabel label = new GARRETRALabel();
-					label.Width = width;
-					label.Property = p;
-					GARRETRANumericEdit edit = new GARRETRANumericEdit();
-					edit.Property = p;
-					container.Controls.Add(label);
-					container.Controls.Add(edit);
-				}
+				int count = 0;
+				foreach (Property member in ((PropertyGroup)p).Properties)
+					if (member is PropertyBool)
+						count++;
+				if (count == 0)
+					return;
+				GARRETRACheckBoxGroup frame = new GARRETRACheckBoxGroup();
+				frame.Size = new Size(width, 40 + 30 * count);
+				frame.Property = p;
+				container.Controls.Add(frame);
+				return;
 			}
+			if (p is PropertyBool)
+			{
+				if (p.Description.IsEmpty)
+					return;
+				GARRETRACheckBox box = new GARRETRACheckBox();
+				box.Width = width;
+				box.Property = p;
+				container.Controls.Add(box);
+				return;
+			}
+			if (p is PropertyOptionList && ((PropertyOptionList)p).MutuallyExclusive)
+			{
+				GARRETRARadioButtonGroup radio = new GARRETRARadioButtonGroup();
+				radio.Size = new Size(width, 26 + 24 * ((PropertyOptionList)p).Options.Count);
+				radio.Property = p;
+				container.Controls.Add(radio);
+				return;
+			}
+			GARRETRALabel label = new GARRETRALabel();
+			label.Width = width;
+			label.Property = p;
+			container.Controls.Add(label);
+			if (p is PropertyOptionList)
+				container.Controls.Add(new OptionsList((PropertyOptionList)p, width));
+			else if (p is PropertyConfidenceLevel)
+			{
+				GARRETRAConfidenceLevel level = new GARRETRAConfidenceLevel();
+				level.Property = p;
+				container.Controls.Add(level);
+			}
+			else if (p is PropertyDouble || p is PropertyInt)
+			{
+				GARRETRANumericEdit edit = new GARRETRANumericEdit();
+				edit.Property = p;
+				container.Controls.Add(edit);
+			}
+			else if (p is PropertyString || p is PropertyUserItemList)
+			{
+				GARRETRAStringEdit edit = new GARRETRAStringEdit();
+				edit.Width = width;
+				edit.Property = p;
+				container.Controls.Add(edit);
+			}
+		}
+
+		/// <summary>The options of a list of which several may be chosen, each with its box.</summary>
+		private class OptionsList : CheckedListBox
+		{
+			private PropertyOptionList _list;
+
+			public OptionsList(PropertyOptionList list, int width)
+			{
+				_list = list;
+				Size = new Size(width, Math.Min(200, 20 + 18 * list.Options.Count));
+				CheckOnClick = true;
+				foreach (Option o in list.Options)
+					Items.Add(o, o.Selected);
+				Enabled = list.Enabled;
+				ItemCheck += new ItemCheckEventHandler(List_ItemCheck);
+			}
+
+			private void List_ItemCheck(object sender, ItemCheckEventArgs e)
+			{
+				((Option)Items[e.Index]).Selected = e.NewValue == CheckState.Checked;
+			}
+		}
+	}
+
+
+	/// <summary>
+	/// A panel that shows the named properties of the task's state, each with its control; names
+	/// the state lacks are left out.
+	/// </summary>
+	public class StatePropertiesPanel : PlotsPanel
+	{
+		private string[]		_names;
+		private FlowLayoutPanel	_layout;
+
+		public StatePropertiesPanel(string titleKey, params string[] names)
+		{
+			_names = names;
+			Title = Translate(titleKey + ".Title");
+			PageDescription = Translate(titleKey + ".Description");
+		}
+
+		protected static string Translate(string key)
+		{
+			return PlotsPropertyGroup.Translate.GetString(key);
+		}
+
+		protected override void UpdateControlProperties()
+		{
+			if (_layout != null)
+				return;
+			_layout = new FlowLayoutPanel();
+			_layout.Dock = DockStyle.Fill;
+			_layout.FlowDirection = FlowDirection.TopDown;
+			_layout.WrapContents = false;
+			_layout.AutoScroll = true;
+			_layout.Padding = new Padding(8);
+			Controls.Add(_layout);
+			foreach (string name in _names)
+				AddControl(Model.State.Properties[name], _layout);
+		}
+
+		/// <summary>The container of the controls (after the model is set).</summary>
+		protected Control Layout
+		{
+			get { return _layout; }
 		}
 	}
 
