@@ -85,7 +85,7 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 				if (count == 0)
 					return;
 				GARRETRACheckBoxGroup frame = new GARRETRACheckBoxGroup();
-				frame.Size = new Size(width, 40 + 30 * count);
+				frame.Size = new Size(width, 36 + 22 * count);
 				frame.Property = p;
 				container.Controls.Add(frame);
 				return;

@@ -78,7 +78,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 				if (!(p is PropertyBool))
 					continue;
 				GARRETRACheckBox box = new GARRETRACheckBox();
-				box.Width = Math.Max(200, Width - 24);
+				box.Size = new Size(Math.Max(200, Width - 24), 20);
+				box.Margin = new Padding(0);
 				box.Property = p;
 				_boxes.Controls.Add(box);
 			}
