@@ -18,7 +18,7 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 	{
 		private PropertyGroup	_property;
 		private Image			_image;
-		protected ImageList		_summaryImageList;
+		protected ImageList		_summaryImageList = new ImageList();
 		private FlowLayoutPanel	_layout;
 
 		public PlotsPanel()
