@@ -500,8 +500,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			_browse.Anchor = AnchorStyles.Right | AnchorStyles.Top;
 			_browse.Text = TaskModel.TranslateSDK.GetString("DatasetSelector.Browse");
 			_browse.Click += new EventHandler(Browse_Click);
-			Controls.AddRange(new Control[] { _label, _name, _browse });
+			// The size comes first: the anchored controls keep their distances to these edges.
 			Size = new Size(300, 48);
+			Controls.AddRange(new Control[] { _label, _name, _browse });
 		}
 
 		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
