@@ -89,6 +89,41 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return Name; }
 		}
 
+		private ArrayList _discreteValues;
+
+		/// <summary>The distinct values of the column, once GenerateDiscreteValues has completed; else null.</summary>
+		public ArrayList DiscreteValues
+		{
+			get { return _discreteValues; }
+		}
+
+		/// <summary>
+		/// Asks the host for the distinct values of the column; when they come, DiscreteValues
+		/// holds them and StateChanged is raised with TaskVariableDiscreteValuesChanged.
+		/// </summary>
+		public void GenerateDiscreteValues(bool missingAreDiscrete)
+		{
+			ISASTaskDataAccessor accessor = Model != null ? Model.ActiveData.Accessor : null;
+			if (accessor == null || !accessor.Open())
+				return;
+			try
+			{
+				accessor.GenerateDiscrete(Name, missingAreDiscrete);
+			}
+			finally
+			{
+				accessor.Close();
+			}
+		}
+
+		/// <summary>Takes the distinct values the host has made for the column.</summary>
+		internal void DiscreteComplete(ISASTaskDataColumn column)
+		{
+			object[] values;
+			_discreteValues = column != null && column.Discrete(out values) && values != null ? new ArrayList(values) : null;
+			RaiseStateChanged(new VariableChangedEventArgs(this, EventTypes.TaskVariableDiscreteValuesChanged));
+		}
+
 		public string CodeName
 		{
 			get { return CodeStringForStatement; }
@@ -227,6 +262,27 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return Contains(name);
 		}
 
+		/// <summary>Output column names, one per variable: the prefix, "_" and the variable's name (at most 32 characters).</summary>
+		public string BuildOutVarnamesFromNames(string prefix)
+		{
+			StringBuilder s = new StringBuilder();
+			foreach (Variable v in this)
+			{
+				string name = prefix + "_" + v.Name;
+				s.Append(s.Length > 0 ? " " : "").Append(Variable.NameLiteral(name.Length > 32 ? name.Substring(0, 32) : name));
+			}
+			return s.ToString();
+		}
+
+		/// <summary>Output column names, one per variable: "_", the prefix in lower case and the variable's place (1, 2...).</summary>
+		public string BuildOutVarnamesFromCount(string prefix)
+		{
+			StringBuilder s = new StringBuilder();
+			for (int i = 1; i <= Count; i++)
+				s.Append(s.Length > 0 ? " " : "").Append("_").Append(prefix.ToLower()).Append(i);
+			return s.ToString();
+		}
+
 		/// <summary>The names of the variables as written in a statement, separated by spaces.</summary>
 		public string GetVars()
 		{
@@ -244,7 +300,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			if (Model != null)
 				Model.State.Variables.Track((Variable)item);
 			if (_role != null)
+			{
 				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.VariableAdded));
+				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.VariableAdded | EventTypes.Refresh));
+			}
 		}
 
 		public override void Remove(TaskStateObject item)
@@ -253,8 +312,22 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				return;
 			base.Remove(item);
 			if (_role != null)
+			{
 				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.VariableRemoved));
+				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.VariableRemoved | EventTypes.Refresh));
+			}
 		}
+	}
+
+
+	/// <summary>A role as a holder of variables (the name older parts use).</summary>
+	public abstract class VariablesRole : TaskStateObject
+	{
+		protected VariablesRole(string name, TaskModel model) : base(name, model) {}
+
+		public abstract VariableCollection Variables { get; }
+
+		public abstract VariablePropertiesList VariableProperties { get; }
 	}
 
 
@@ -262,7 +335,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	/// A job that columns are given in the task (analysis variables, BY groups, a frequency
 	/// count...); its code is a statement that names its variables, e.g. <c>VAR a b;</c>.
 	/// </summary>
-	public class Role : TaskStateObject
+	public class Role : VariablesRole
 	{
 		/// <summary>The columns a role accepts. Spellings of one kind share a value.</summary>
 		public enum RoleTypes
@@ -329,7 +402,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			_option = option;
 		}
 
-		public VariableCollection Variables
+		public override VariableCollection Variables
 		{
 			get { return _variables; }
 		}
@@ -492,7 +565,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		}
 
 		/// <summary>The properties of each variable of the role, by index or name (made on first use).</summary>
-		public VariablePropertiesList VariableProperties
+		public override VariablePropertiesList VariableProperties
 		{
 			get { return new VariablePropertiesList(this); }
 		}
@@ -570,7 +643,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			{
 				StringBuilder s = new StringBuilder();
 				foreach (Variable v in _variables)
+				{
+					if (_suppressWithoutProperties && (PropertiesOf(v) == null || PropertiesOf(v).GARRETRACode().Length == 0))
+						continue;
 					s.Append(s.Length > 0 ? (_codeForSQL ? ", " : " ") : "").Append(VariableCode(v));
+				}
 				return s.ToString();
 			}
 		}
@@ -609,7 +686,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			if (_variables.Count == 0 || !Enabled)
 				return string.Empty;
 			if (!_oneStatementPerVariable)
-				return Statement(VariableString);
+				return VariableString.Length > 0 ? Statement(VariableString) : string.Empty;
 			StringBuilder code = new StringBuilder();
 			foreach (Variable v in _variables)
 				code.Append(Statement(VariableCode(v)));
@@ -679,6 +756,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			get { return _role.PropertiesOf(_role.Variables[name]); }
 		}
+
+		/// <summary>One per variable of the role.</summary>
+		public int Count
+		{
+			get { return _role.Variables.Count; }
+		}
 	}
 
 
@@ -708,12 +791,33 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			set { _showParenthesis = value; }
 		}
 
+		/// <summary>The members' code separated by blanks; a group's after "=" when it shows equals (name=values).</summary>
+		private static string Join(PropertyCollection props)
+		{
+			StringBuilder code = new StringBuilder();
+			foreach (Property p in props)
+			{
+				PropertyGroup group = p as PropertyGroup;
+				string c = group != null ? (group.Enabled ? Join(group.Properties) : string.Empty) : p.GARRETRACode().Trim();
+				if (c.Length > 0 && group != null && group.ShowEquals)
+					c = "=" + c;
+				if (c.Length == 0)
+					continue;
+				if (code.Length > 0 && c[0] != '=')
+					code.Append(' ');
+				code.Append(c);
+			}
+			return code.ToString();
+		}
+
 		public override string GARRETRACode()
 		{
-			string code = base.GARRETRACode().Trim();
+			string code = Enabled ? Join(Properties) : string.Empty;
 			if (code.Length == 0)
 				return string.Empty;
-			return _showParenthesis ? "(" + code + ")" : " " + code;
+			if (_showParenthesis)
+				return "(" + code + ")";
+			return code[0] == '=' ? code : " " + code;
 		}
 	}
 
