@@ -28,6 +28,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private bool		_parameterizable = true;
 		private string		_typeOfData = string.Empty;
 		internal bool		Skipped = false;
+		/// <summary>While Skipped, the table that passes on in its place.</summary>
+		internal TaskDataset	PassedOn;
 		protected ColumnCollection _columns;
 
 		public TaskDataset(string name, TaskModel model) : base(name, model)
@@ -157,6 +159,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			get
 			{
+				if (Skipped && PassedOn != null)
+					return PassedOn.ShortName;
 				string member = Variable.NameLiteral(Member);
 				return Libref.Length > 0 ? Libref + "." + member : member;
 			}

@@ -395,6 +395,79 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	}
 
 
+	/// <summary>
+	/// The divisor of variances and standard deviations: <c>VARDEF=DF</c> (the default), N, WDF or
+	/// WEIGHT.
+	/// </summary>
+	public class PropertyVardef : Property
+	{
+		/// <summary>The divisors; the other spellings callers use are aliases.</summary>
+		public enum Vardef
+		{
+			DF,
+			N,
+			WDF,
+			Wdf = WDF,
+			Weight,
+			Wgt = Weight,
+			WGT = Weight
+		}
+
+		private Vardef _value = Vardef.DF;
+
+		public PropertyVardef(string name, TaskModel model) : base(name, model)
+		{
+			GARRETRAOption = "VARDEF";
+			Description.ID = new ResourceID("Vardef.Description", TaskModel.TranslateSDK);
+		}
+
+		public Vardef Value
+		{
+			get { return _value; }
+			set
+			{
+				if (_value == value)
+					return;
+				Vardef prior = _value;
+				_value = value;
+				OnValueChanged(prior);
+			}
+		}
+
+		/// <summary>The keyword of a divisor, as written after VARDEF=.</summary>
+		public static string Keyword(Vardef value)
+		{
+			switch (value)
+			{
+				case Vardef.N:		return "N";
+				case Vardef.WDF:	return "WDF";
+				case Vardef.Weight:	return "WEIGHT";
+			}
+			return "DF";
+		}
+
+		public override string ValueAsString
+		{
+			get { return Keyword(_value); }
+		}
+
+		public override void SetValueFromString(string value)
+		{
+			Value = (Vardef)Enum.Parse(typeof(Vardef), value, true);
+		}
+
+		protected override string ValueCode()
+		{
+			return ValueAsString;
+		}
+
+		public override string ToString()
+		{
+			return ValueAsString;
+		}
+	}
+
+
 	/// <summary>The common part of the numeric properties: bounds and their check.</summary>
 	public abstract class PropertyNumericBase : Property
 	{
@@ -451,12 +524,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 	public class PropertyInt : PropertyNumericBase
 	{
-		private int _value;
+		private long _value;
 
 		public PropertyInt(string name, TaskModel model) : base(name, model) {}
 		public PropertyInt(string name, PropertyGroup group) : base(name, group) {}
 
-		public int Value
+		public long Value
 		{
 			get { return _value; }
 			set
@@ -464,7 +537,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				Check(value);
 				if (_value == value)
 					return;
-				int prior = _value;
+				long prior = _value;
 				_value = value;
 				OnValueChanged(prior);
 			}
@@ -472,13 +545,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public long Min
 		{
-			get { return (long)Math.Max(long.MinValue, MinBound); }
+			get { return MinBound <= long.MinValue ? long.MinValue : (long)MinBound; }
 			set { MinBound = value; }
 		}
 
 		public long Max
 		{
-			get { return (long)Math.Min(long.MaxValue, MaxBound); }
+			get { return MaxBound >= long.MaxValue ? long.MaxValue : (long)MaxBound; }
 			set { MaxBound = value; }
 		}
 
@@ -489,7 +562,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public override void SetValueFromString(string value)
 		{
-			Value = int.Parse(value, CultureInfo.InvariantCulture);
+			Value = long.Parse(value, CultureInfo.InvariantCulture);
 		}
 
 		protected override string ValueCode()

@@ -150,6 +150,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public int FindIndexOfName(string name)
 		{
+			Populate();
 			for (int i = 0; i < Count; i++)
 				if (this[i].Name == name)
 					return i;
@@ -172,6 +173,45 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			get { return _effectsFilter; }
 			set { _effectsFilter = value; }
+		}
+
+		/// <summary>
+		/// Makes the options the variables of StateObjectsToPopulateFrom (the columns of a table,
+		/// the members of a list of variables) that pass VariableFilter; a selected option that
+		/// is still there stays selected.
+		/// </summary>
+		public void Populate()
+		{
+			if (_populateFrom.Count == 0)
+				return;
+			ArrayList names = new ArrayList();
+			foreach (object source in _populateFrom)
+			{
+				IEnumerable members = source is TaskDataset ? ((TaskDataset)source).Columns : source as IEnumerable;
+				if (members == null)
+					continue;
+				foreach (object member in members)
+				{
+					Variable v = member as Variable;
+					if (v != null && !names.Contains(v.Name) && PassesFilter(v))
+						names.Add(v.Name);
+				}
+			}
+			for (int i = Count - 1; i >= 0; i--)
+				if (!names.Contains(this[i].Name))
+					RemoveAt(i);
+			foreach (string name in names)
+				if (this[name] == null)
+					Add(name, name);
+		}
+
+		private bool PassesFilter(Variable v)
+		{
+			if (!(_variableFilter is Variable.Groups) || (Variable.Groups)_variableFilter == Variable.Groups.AllScalar)
+				return true;
+			if ((Variable.Groups)_variableFilter == Variable.Groups.Numeric)
+				return v.IsNumeric;
+			return v.Group == (Variable.Groups)_variableFilter;
 		}
 	}
 
@@ -322,6 +362,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public override void SetValueFromString(string value)
 		{
+			_options.Populate();
 			ArrayList names = new ArrayList(value.Split('\n'));
 			foreach (Option o in _options)
 				o.SetSelected(names.Contains(o.Name));

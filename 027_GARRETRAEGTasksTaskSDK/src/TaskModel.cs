@@ -339,6 +339,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public PropertyOptionList GetPropertyOptionList(string name)		{ return State.Properties.GetPropertyOptionList(name); }
 		public PropertyGroup GetPropertyGroup(string name)					{ return State.Properties.GetPropertyGroup(name); }
 		public PropertyCodeFragment GetPropertyCodeFragment(string name)	{ return State.Properties.GetPropertyCodeFragment(name); }
+		public PropertyVardef GetPropertyVardef(string name)				{ return (PropertyVardef)State.Properties[name]; }
 
 		public bool GetPropertyBoolValue(string name)
 		{
@@ -347,7 +348,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public int GetPropertyIntValue(string name)
 		{
-			return GetPropertyInt(name).Value;
+			return (int)GetPropertyInt(name).Value;
 		}
 
 		public Option GetPropertyOptionListValue(string name)
@@ -444,10 +445,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		/// <summary>
 		/// Connects to the host (null when an old state is converted with no host) and, the first
-		/// time, builds the state through the Define* steps.
+		/// time, builds the state through the Define* steps. A task already connected that
+		/// converts an old state keeps its host and data.
 		/// </summary>
 		public new bool Connect(ISASTaskConsumer consumer)
 		{
+			if (consumer == null && Consumer != null)
+				consumer = Consumer;
 			base.Connect(consumer);
 			_activeData.Data = consumer != null ? consumer.ActiveData : null;
 			if (!_connected)
@@ -455,6 +459,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				_connected = true;
 				BuildState();
 			}
+			if (_activeData.Exists)
+				ActiveDataHasChanged();
 			if (_pendingXmlState != null)
 			{
 				string xml = _pendingXmlState;
@@ -676,7 +682,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		/// <summary>
 		/// A PROC SORT of the current input into the output table by the BY role (and then the
 		/// extra role's variables), or nothing when there is no BY variable; then the sorted
-		/// table does not exist and the input passes on.
+		/// table does not exist and the input passes on under its name.
 		/// </summary>
 		public string SortByVariables(InputData input, TaskDataset output, Role extra)
 		{
@@ -687,7 +693,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			if (names.Length == 0 || output == null)
 			{
 				if (output != null)
+				{
 					output.Skipped = true;
+					output.PassedOn = input.Current;
+				}
 				return string.Empty;
 			}
 			output.Skipped = false;

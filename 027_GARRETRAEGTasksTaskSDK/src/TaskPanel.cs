@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace GARRETRA.EG.Tasks.TaskSDK
@@ -71,9 +72,16 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			set { _view = value; }
 		}
 
+		/// <summary>
+		/// A string of the task's Translate resources: the model's, or, while the panel has no
+		/// model yet (in its constructor), those of the panel's assembly.
+		/// </summary>
 		public string TaskString(string key)
 		{
-			return _model != null ? _model.TaskString(key) : key;
+			if (_model != null)
+				return _model.TaskString(key);
+			Assembly assembly = GetType().Assembly;
+			return TaskResourceManager.GetResourceManager(assembly.GetName().Name + ".Translate", assembly).GetString(key);
 		}
 
 		/// <summary>Binds the panel's controls to the model's state.</summary>

@@ -101,8 +101,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 				else if (Property is PropertyInt)
 				{
 					PropertyInt p = (PropertyInt)Property;
-					int prior = p.Value;
-					Update(delegate { p.Value = (int)value; }, prior);
+					long prior = p.Value;
+					Update(delegate { p.Value = (long)value; }, prior);
 				}
 			}
 			catch (ArgumentOutOfRangeException)
@@ -212,6 +212,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		private PictureBoxSizeMode _imageSizeMode = PictureBoxSizeMode.Normal;
 		private TaskStateObject _checkBoxProperty;
 		private Label	_label = new Label();
+		private CheckBox _check = new CheckBox();
 		private FlowLayoutPanel _buttons = new FlowLayoutPanel();
 
 		public GARRETRARadioButtonGroup()
@@ -221,8 +222,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			_buttons.Dock = DockStyle.Fill;
 			_buttons.FlowDirection = FlowDirection.TopDown;
 			_buttons.WrapContents = false;
+			_check.Dock = DockStyle.Top;
+			_check.Height = 20;
+			_check.Visible = false;
+			_check.CheckedChanged += new EventHandler(Check_CheckedChanged);
 			Controls.Add(_buttons);
 			Controls.Add(_label);
+			Controls.Add(_check);
 			Size = new Size(300, 100);
 		}
 
@@ -262,29 +268,63 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			set { _imageSizeMode = value; }
 		}
 
+		/// <summary>True heads the buttons with a check box bound to CheckBoxProperty; the buttons are enabled while it is checked.</summary>
 		public bool ShowCheckbox
 		{
 			get { return _showCheckbox; }
-			set { _showCheckbox = value; }
+			set
+			{
+				_showCheckbox = value;
+				_check.Visible = value;
+				_label.Visible = !value;
+			}
 		}
 
 		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public TaskStateObject CheckBoxProperty
 		{
 			get { return _checkBoxProperty; }
-			set { _checkBoxProperty = value; }
+			set
+			{
+				_checkBoxProperty = value;
+				if (value != null && !value.Description.IsEmpty)
+					_check.Text = value.Description.Value;
+				ShowEnabled(Property == null || Property.Enabled);
+			}
 		}
 
 		[Browsable(true)]
 		public override string Text
 		{
 			get { return _label.Text; }
-			set { _label.Text = value; }
+			set { _label.Text = value; _check.Text = value; }
 		}
 
 		protected override void ShowText(string text)
 		{
 			_label.Text = text;
+		}
+
+		protected override void ShowEnabled(bool enabled)
+		{
+			PropertyBool check = _checkBoxProperty as PropertyBool;
+			if (!_showCheckbox || check == null)
+			{
+				base.ShowEnabled(enabled);
+				return;
+			}
+			_check.Enabled = check.Enabled;
+			_check.Checked = check.Value;
+			_buttons.Enabled = enabled && check.Enabled && check.Value;
+		}
+
+		private void Check_CheckedChanged(object sender, EventArgs e)
+		{
+			PropertyBool check = _checkBoxProperty as PropertyBool;
+			if (check == null || check.Value == _check.Checked)
+				return;
+			check.Value = _check.Checked;
+			ShowEnabled(Property == null || Property.Enabled);
 		}
 
 		private RadioButton AddButton(string text, bool selected, object tag)

@@ -91,7 +91,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			bool enabled = _property.Enabled;
 			if (_property.HideWhenConditionFalse)
 				Visible = enabled;
-			Enabled = enabled;
+			ShowEnabled(enabled);
 			if (values)
 			{
 				_updating = true;
@@ -106,6 +106,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 					_updating = false;
 				}
 			}
+		}
+
+		/// <summary>Follows the bound object's condition: the control is enabled while it holds.</summary>
+		protected virtual void ShowEnabled(bool enabled)
+		{
+			Enabled = enabled;
 		}
 
 		/// <summary>Shows the bound object's value in the control.</summary>
