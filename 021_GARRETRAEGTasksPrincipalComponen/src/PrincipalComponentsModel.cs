@@ -1079,7 +1079,7 @@ namespace GARRETRA.EG.Tasks.PrincipalComponents
 						// variables it is forced to 2, so the plot uses both components.
 						if (maxPropertyInt.Value > maxPropertyInt.Max)
 						{
-							maxPropertyInt.Value = maxPropertyInt.Max;
+							maxPropertyInt.Value = (int)maxPropertyInt.Max;
 						}
 						else if (nVars == 2)
 						{
@@ -1091,7 +1091,7 @@ namespace GARRETRA.EG.Tasks.PrincipalComponents
 
 						if (minPropertyInt.Value > minPropertyInt.Max)
 						{
-							minPropertyInt.Value = minPropertyInt.Max;
+							minPropertyInt.Value = (int)minPropertyInt.Max;
 						}
 					}
 

@@ -532,12 +532,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 	public class PropertyInt : PropertyNumericBase
 	{
-		private long _value;
+		private int _value;
 
 		public PropertyInt(string name, TaskModel model) : base(name, model) {}
 		public PropertyInt(string name, PropertyGroup group) : base(name, group) {}
 
-		public long Value
+		public int Value
 		{
 			get { return _value; }
 			set
@@ -545,7 +545,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				Check(value);
 				if (_value == value)
 					return;
-				long prior = _value;
+				int prior = _value;
 				_value = value;
 				OnValueChanged(prior);
 			}
@@ -570,7 +570,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public override void SetValueFromString(string value)
 		{
-			Value = long.Parse(value, CultureInfo.InvariantCulture);
+			Value = int.Parse(value, CultureInfo.InvariantCulture);
 		}
 
 		protected override string ValueCode()

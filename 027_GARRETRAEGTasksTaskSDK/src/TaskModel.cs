@@ -351,7 +351,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public int GetPropertyIntValue(string name)
 		{
-			return (int)GetPropertyInt(name).Value;
+			return GetPropertyInt(name).Value;
 		}
 
 		public Option GetPropertyOptionListValue(string name)

@@ -101,8 +101,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 				else if (Property is PropertyInt)
 				{
 					PropertyInt p = (PropertyInt)Property;
-					long prior = p.Value;
-					Update(delegate { p.Value = (long)value; }, prior);
+					int prior = p.Value;
+					Update(delegate { p.Value = (int)value; }, prior);
 				}
 			}
 			catch (ArgumentOutOfRangeException)

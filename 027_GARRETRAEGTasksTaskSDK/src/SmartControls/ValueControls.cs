@@ -36,10 +36,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			PropertyInt p = Property as PropertyInt;
 			if (p != null)
 			{
-				long prior = p.Value;
+				int prior = p.Value;
 				try
 				{
-					Update(delegate { p.Value = (long)_box.Value; }, prior);
+					Update(delegate { p.Value = (int)_box.Value; }, prior);
 				}
 				catch (ArgumentOutOfRangeException)
 				{
