@@ -43,8 +43,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		ItemSelectedChanged = OptionChanged,
 		ETYPE_PROPERTYLIST_SELECTION_CHANGED = OptionChanged,
 
-		/// <summary>The whole state was restored from XML.</summary>
-		ETYPE_XMLSTATECHANGED = 4,
+		/// <summary>
+		/// The whole state was restored from XML. Its own bit: added to VariableAdded or
+		/// VariableRemoved, it follows a role's change for views to refresh.
+		/// </summary>
+		ETYPE_XMLSTATECHANGED = 0x100,
 		Refresh = ETYPE_XMLSTATECHANGED,
 
 		/// <summary>The condition of a state object turned it on or off.</summary>
@@ -150,6 +153,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public bool Allows(EventTypes type)
 		{
+			// A change that carries the Refresh bit is allowed as the change itself.
+			if (type != EventTypes.Refresh)
+				type &= ~EventTypes.Refresh;
 			return _suspended == 0 && (_all || _values.Contains(type));
 		}
 	}
@@ -187,6 +193,23 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public object PriorValue
 		{
 			get { return _priorValue; }
+		}
+	}
+
+	/// <summary>Something of a variable changed (e.g. its distinct values came).</summary>
+	public class VariableChangedEventArgs : StateChangedEventArgs
+	{
+		private Variable _variable;
+
+		public VariableChangedEventArgs(Variable variable, EventTypes eventType)
+			: base(variable, eventType)
+		{
+			_variable = variable;
+		}
+
+		public Variable Variable
+		{
+			get { return _variable; }
 		}
 	}
 

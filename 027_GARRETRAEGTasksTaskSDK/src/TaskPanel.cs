@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Reflection;
 using System.Windows.Forms;
 
 namespace GARRETRA.EG.Tasks.TaskSDK
@@ -73,14 +72,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		}
 
 		/// <summary>
-		/// A string of the task's Translate resources: the model's, or, while the panel has no
-		/// model yet (in its constructor), those of the panel's assembly.
+		/// A string of the task; a panel made before it has a model (in DefineViews) reads the
+		/// Translate resources of its own assembly.
 		/// </summary>
 		public string TaskString(string key)
 		{
 			if (_model != null)
 				return _model.TaskString(key);
-			Assembly assembly = GetType().Assembly;
+			System.Reflection.Assembly assembly = GetType().Assembly;
 			return TaskResourceManager.GetResourceManager(assembly.GetName().Name + ".Translate", assembly).GetString(key);
 		}
 
