@@ -473,6 +473,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				_connected = true;
 				BuildState();
 			}
+			if (_activeData.Exists)
+				ActiveDataHasChanged();
 			if (_pendingXmlState != null)
 			{
 				string xml = _pendingXmlState;
@@ -705,7 +707,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		/// <summary>
 		/// A PROC SORT of the current input into the output table by the BY role (and then the
 		/// extra role's variables), or nothing when there is no BY variable or ByRoleSort_PerformSort
-		/// is off; then the sorted table does not exist and the input passes on.
+		/// is off; then the sorted table does not exist and the input passes on under its name.
 		/// </summary>
 		public string SortByVariables(InputData input, TaskDataset output, Role extra)
 		{
@@ -719,7 +721,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			if (names.Length == 0 || output == null)
 			{
 				if (output != null)
+				{
 					output.Skipped = true;
+					output.PassedOn = input.Current;
+				}
 				return string.Empty;
 			}
 			output.Skipped = false;

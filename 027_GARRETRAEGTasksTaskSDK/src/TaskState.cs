@@ -299,6 +299,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			_model = model;
 			_roles = new RoleCollection(model);
 			_properties = new PropertyCollection(model);
+			// A property a task adds only while converting an old state comes back from the saved
+			// state by its type.
+			_properties.AddNewObjectsFoundInXml = true;
 			_titles = new TitleCollection(model);
 			_customCode = new CustomCodeCollection(model);
 			_outputData = new OutputDataCollection(model);

@@ -87,16 +87,26 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 	}
 
 
-	/// <summary>A label showing the description of the state object it is bound to (or its own text).</summary>
+	/// <summary>
+	/// A label showing the description of the state object it is bound to (or its own text), or,
+	/// when AutoTextMember names one of the object's members, that member's value.
+	/// </summary>
 	public class GARRETRALabel : SmartUserControl
 	{
 		private Label _label = new Label();
+		private string _autoTextMember = string.Empty;
 
 		public GARRETRALabel()
 		{
 			_label.Dock = DockStyle.Fill;
 			Controls.Add(_label);
 			Size = new Size(200, 20);
+		}
+
+		public string AutoTextMember
+		{
+			get { return _autoTextMember; }
+			set { _autoTextMember = value == null ? string.Empty : value; }
 		}
 
 		[Browsable(true)]
@@ -106,16 +116,28 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			set { _label.Text = value; }
 		}
 
+		protected override void ShowProperty()
+		{
+			System.Reflection.PropertyInfo member = _autoTextMember.Length > 0 ? Property.GetType().GetProperty(_autoTextMember) : null;
+			if (member != null)
+			{
+				object value = member.GetValue(Property, null);
+				_label.Text = value == null ? string.Empty : value.ToString();
+			}
+		}
+
 		protected override void ShowText(string text)
 		{
-			_label.Text = text;
+			if (_autoTextMember.Length == 0)
+				_label.Text = text;
 		}
 	}
 
 
 	/// <summary>
 	/// A text box for a PropertyString, or for the items of a PropertyUserItemList (separated by
-	/// its delimiter); an item the list does not take undoes the edit.
+	/// its delimiter); a text the property refuses, or an item the list does not take, undoes the
+	/// edit.
 	/// </summary>
 	public class GARRETRAStringEdit : SmartUserControl
 	{
@@ -143,7 +165,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			{
 				PropertyString p = (PropertyString)Property;
 				string prior = p.Value;
-				Update(delegate { p.Value = _text.Text; }, prior);
+				try
+				{
+					Update(delegate { p.Value = _text.Text; }, prior);
+				}
+				catch (ArgumentException)
+				{
+					ShowProperty();
+				}
 			}
 			else if (Property is PropertyUserItemList)
 			{
