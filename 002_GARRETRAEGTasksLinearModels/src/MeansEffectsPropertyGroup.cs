@@ -7,7 +7,6 @@ using System.Globalization;
 
 using GARRETRA.Shared.AddIns;
 using GARRETRA.EG.Tasks.TaskSDK;
-using GARRETRA.EG.Tasks.TaskSDK.RolePriorities;
 using GARRETRA.EG.Tasks.CommonTaskClasses;
 using GARRETRA.EG.Utilities;
 

@@ -159,6 +159,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public CustomCodePiece(string name, TaskModel model) : base(name, model) {}
 
+		/// <summary>A piece that a property group adds to its task's custom code.</summary>
+		public CustomCodePiece(string name, PropertyGroup group) : base(name, group.Model) {}
+
 		public string UserCode
 		{
 			get { return _userCode; }
