@@ -382,6 +382,9 @@ namespace GARRETRA.EG.Tasks.LinearModels
 
 			PropertyGroup MeansEffectsSettings = new PropertyGroup("MeansEffectsSettings", (TaskModel)this);
 			MeansEffectsSettings.TabCount = 1;
+			// Means groups are created by the user too, so loading XML replaces the set completely.
+			MeansEffectsSettings.Properties.RemoveExistingObjectsNotInXml = true;
+			MeansEffectsSettings.Properties.AddNewObjectsFoundInXml = true;
 			State.Properties.Add(MeansEffectsSettings);
 
 			PlotsPropertyGroups ProcGPlot = new PlotsPropertyGroups("ProcGPlot", (TaskModel)this);
@@ -900,10 +903,10 @@ namespace GARRETRA.EG.Tasks.LinearModels
 												switch(xmlNodeCPG.Name)
 												{
 													case "m_aryCodePieces_0":
-														State.CustomCode["PredictionsPropertyGroup_BeforeProcPrint"].UserCode = codeText;
+														State.CustomCode["Predictions_Before_ProcPrint"].UserCode = codeText;
 														break;
 													case "m_aryCodePieces_1":
-														State.CustomCode["PredictionsPropertyGroup_InProcPrint"].UserCode = codeText;
+														State.CustomCode["Predictions_ProcPrint_BeforeSemicolon"].UserCode = codeText;
 														break;
 												}
 

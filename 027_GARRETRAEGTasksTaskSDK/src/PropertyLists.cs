@@ -220,6 +220,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			all
 		}
 
+		/// <summary>Adds a level, held as a double whatever number type the caller gives (90 or 90.0).</summary>
+		public override int Add(object value)
+		{
+			return base.Add(Convert.ToDouble(value, CultureInfo.InvariantCulture));
+		}
+
 		/// <summary>Replaces the levels by a standard set.</summary>
 		public void Populate(Levels levels)
 		{

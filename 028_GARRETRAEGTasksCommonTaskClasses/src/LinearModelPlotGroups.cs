@@ -117,10 +117,10 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 
 			PropertyOptionList limits = new PropertyOptionList("Properties_ShowLimits", this);
 			limits.Description.ID = new ResourceID("Properties_ShowLimits", Translate);
-			limits.Options.Add("NONE", string.Empty, new ResourceID("ShowLimits.NONE", Translate));
-			limits.Options.Add("CLM", "RLCLM", new ResourceID("ShowLimits.CLM", Translate));
-			limits.Options.Add("CLI", "RLCLI", new ResourceID("ShowLimits.CLI", Translate));
-			limits.Value = limits.Options["NONE"];
+			limits.Options.Add("ShowLimits_None", string.Empty, new ResourceID("ShowLimits.NONE", Translate));
+			limits.Options.Add("ShowLimits_Confidence", "RLCLM", new ResourceID("ShowLimits.CLM", Translate));
+			limits.Options.Add("ShowLimits_Prediction", "RLCLI", new ResourceID("ShowLimits.CLI", Translate));
+			limits.Value = limits.Options["ShowLimits_None"];
 			limits.Condition.SetExpression(string.Format("pGroup:{0}.pBool:EnableShowLimits", name), model);
 			Properties.Add(limits);
 			AddCustomCode("PredictedObsVsPred");
@@ -241,7 +241,8 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 	/// <summary>
 	/// Means plots of a linear model: for each classification main effect (and two-way
 	/// interaction) the dependent variable's means with their standard error bars, of the
-	/// observed data (INTERPOL=STD1MJT) or the least-squares means (LSMEANS ... OUT=).
+	/// observed data (INTERPOL=STD1MJT) or the least-squares means (LSMEANS ... OUT=), the bars
+	/// 1, 2 or 3 standard errors high (StandardErrorBarHeight).
 	/// </summary>
 	public class MeansPlotsPropertyGroup : LinearModelPlotsPropertyGroup
 	{
@@ -253,13 +254,21 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 			PropertyOptionList what = new PropertyOptionList("WhatToPlot", this);
 			what.Description.ID = new ResourceID("WhatToPlot", Translate);
 			what.Options.Add("ObservedMeans", "ObservedMeans", new ResourceID("WhatToPlot.ObservedMeans", Translate));
-			what.Options.Add("LSMeans", "LSMeans", new ResourceID("WhatToPlot.LSMeans", Translate));
+			what.Options.Add("PredictedMeans", "PredictedMeans", new ResourceID("WhatToPlot.LSMeans", Translate));
 			what.Value = what.Options["ObservedMeans"];
 			Properties.Add(what);
 
 			AddBool("DependentMeansForMainEffects", string.Format("pGroup:{0}.pInt:OneWayClassificationEffectsCount > 0", name));
 			AddBool("DependentMeansForTwoWayEffects", string.Format("pGroup:{0}.pInt:TwoWayClassificationEffectsCount > 0", name));
 			AddBool("DisplayInformationalNote", null).Serializable = false;
+
+			PropertyOptionList height = new PropertyOptionList("StandardErrorBarHeight", this);
+			height.Description.ID = new ResourceID("StandardErrorBarHeight", Translate);
+			height.Parameterizable = false;
+			foreach (string n in new string[] { "1", "2", "3" })
+				height.Options.Add(n, n).Description.ForceToLiteral = n;
+			height.Value = height.Options["1"];
+			Properties.Add(height);
 
 			foreach (string count in new string[] { "OneWayClassificationEffectsCount", "TwoWayClassificationEffectsCount" })
 			{
@@ -268,7 +277,25 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 				p.Serializable = false;
 				Properties.Add(p);
 			}
-			AddCustomCode("MeansPlot");
+			AddCustomCode("MeansDepVsClass");
+			AddCustomCode("MeansDepVsClassTwoWay");
+			if (Model.State.CustomCode["BeforeLSMeansPredictedEffectsStmt"] == null)
+			{
+				Model.State.CustomCode.Add(new CustomCodePiece("BeforeLSMeansPredictedEffectsStmt", Model));
+				Model.State.CustomCode.Add(new CustomCodePiece("InLSMeansPredictedEffectsStmtBeforeSemicolon", Model));
+				Model.State.CustomCode.Add(new CustomCodePiece("Plots_Before_PredictedProcGPLOT", Model));
+				Model.State.CustomCode.Add(new CustomCodePiece("Plots_PredictedProcGPLOT_BeforeSemicolon", Model));
+			}
+		}
+
+		/// <summary>The height of the error bars in standard errors.</summary>
+		private string BarHeight
+		{
+			get
+			{
+				Option o = GetPropertyOptionList("StandardErrorBarHeight").Value;
+				return o != null ? o.Name : "1";
+			}
 		}
 
 		private PropertyBool AddBool(string name, string condition)
@@ -357,18 +384,57 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 		public string LSMeansForPredictedMeansPlots()
 		{
 			string[] effects = PlottedEffects();
-			if (!Plots("LSMeans") || effects.Length == 0 || _tempMeansOutput == null)
+			if (!Plots("PredictedMeans") || effects.Length == 0 || _tempMeansOutput == null)
 				return string.Empty;
-			return "\tLSMEANS " + string.Join(" ", effects) + " / STDERR OUT=" + _tempMeansOutput.ShortName + ";\r\n";
+			CustomCodeCollection custom = Model.State.CustomCode;
+			return custom["BeforeLSMeansPredictedEffectsStmt"].Code + "\tLSMEANS " + string.Join(" ", effects) + " / STDERR OUT=" + _tempMeansOutput.ShortName
+				+ custom["InLSMeansPredictedEffectsStmtBeforeSemicolon"].Code + ";\r\n";
 		}
 
-		/// <summary>The DATA step that gives each least-squares mean its rows one standard error below and above.</summary>
+		/// <summary>
+		/// The DATA step that gives each least-squares mean its rows BarHeight standard errors below
+		/// and above, then the plot of each effect's means with their bars (its rows: its own
+		/// variables set, the other plotted ones missing).
+		/// </summary>
 		public string LSMeansDataStepGARRETRACode()
 		{
 			if (LSMeansForPredictedMeansPlots().Length == 0)
 				return string.Empty;
 			string table = _tempMeansOutput.ShortName;
-			return "DATA " + table + ";\r\n\tSET " + table + ";\r\n\t_mean_ = LSMEAN; OUTPUT;\r\n\t_mean_ = LSMEAN - STDERR; OUTPUT;\r\n\t_mean_ = LSMEAN + STDERR; OUTPUT;\r\nRUN;\r\n\r\n";
+			StringBuilder code = new StringBuilder("DATA " + table + ";\r\n\tSET " + table + ";\r\n\t_mean_ = LSMEAN; OUTPUT;\r\n\t_mean_ = LSMEAN - "
+				+ BarHeight + "*STDERR; OUTPUT;\r\n\t_mean_ = LSMEAN + " + BarHeight + "*STDERR; OUTPUT;\r\nRUN;\r\n\r\n");
+			CustomCodeCollection custom = Model.State.CustomCode;
+			code.Append(custom["Plots_Before_PredictedProcGPLOT"].Code);
+			code.Append("PROC GPLOT DATA=").Append(table).Append("\r\n");
+			code.Append(custom["Plots_PredictedProcGPLOT_BeforeSemicolon"].Code);
+			code.Append("\t;\r\n");
+			System.Collections.ArrayList all = new System.Collections.ArrayList();
+			foreach (string effect in PlottedEffects())
+				foreach (string v in effect.Split('*'))
+					if (!all.Contains(v))
+						all.Add(v);
+			SymbolInterpol = "HILOCTJ";
+			SymbolValue = "NONE";
+			foreach (string effect in PlottedEffects())
+			{
+				string[] vars = effect.Split('*');
+				System.Collections.ArrayList where = new System.Collections.ArrayList();
+				foreach (string v in all)
+					where.Add((Array.IndexOf(vars, v) >= 0 ? "NOT MISSING(" : "MISSING(") + v + ")");
+				VarXForCodeStatement = "_mean_";
+				VarXCodeLabel = TaskString("WhatToPlot.LSMeans");
+				VarYForCodeStatement = vars[0];
+				VarYCodeLabel = string.Empty;
+				VarZForCodeStatement = vars.Length > 1 ? vars[1] : string.Empty;
+				PlotDescription = string.Format(TaskString("MeansPlot.Description"), TaskString("WhatToPlot.LSMeans"), effect);
+				_plotsDescriptions.Add(PlotDescription);
+				code.Append("\tWHERE ").Append(string.Join(" AND ", (string[])where.ToArray(typeof(string)))).Append(";\r\n");
+				AppendPlot(code, vars.Length > 1 ? "MeansDepVsClassTwoWay" : "MeansDepVsClass");
+			}
+			SymbolInterpol = string.Empty;
+			SymbolValue = "DOT";
+			code.Append("QUIT;\r\nTITLE2;\r\n\r\n");
+			return code.ToString();
 		}
 
 		public override string AnyPlotsGeneratedConditionalSyntax
@@ -382,7 +448,7 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 			StringBuilder code = new StringBuilder();
 			if (!Plots("ObservedMeans") || Model == null)
 				return string.Empty;
-			SymbolInterpol = "STD1MJT";
+			SymbolInterpol = "STD" + BarHeight + "MJT";
 			foreach (Variable dep in Model.State.Roles["RoleDEP"].Variables)
 			{
 				foreach (string effect in PlottedEffects())
@@ -395,7 +461,7 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 					VarZForCodeStatement = vars.Length > 1 ? vars[1] : string.Empty;
 					PlotDescription = string.Format(TaskString("MeansPlot.Description"), dep.CodeStringForLiteralQuoted, effect);
 					_plotsDescriptions.Add(PlotDescription);
-					AppendPlot(code, "MeansPlot");
+					AppendPlot(code, vars.Length > 1 ? "MeansDepVsClassTwoWay" : "MeansDepVsClass");
 				}
 			}
 			SymbolInterpol = string.Empty;
