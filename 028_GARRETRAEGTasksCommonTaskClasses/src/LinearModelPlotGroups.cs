@@ -264,7 +264,6 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 
 			PropertyOptionList height = new PropertyOptionList("StandardErrorBarHeight", this);
 			height.Description.ID = new ResourceID("StandardErrorBarHeight", Translate);
-			height.Parameterizable = false;
 			foreach (string n in new string[] { "1", "2", "3" })
 				height.Options.Add(n, n).Description.ForceToLiteral = n;
 			height.Value = height.Options["1"];

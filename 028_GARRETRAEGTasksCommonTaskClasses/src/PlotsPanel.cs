@@ -68,13 +68,13 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 		/// <summary>
 		/// Adds the control of one property: a frame of check boxes for a group, a check box, radio
 		/// buttons for a single choice, a checked list for several, an edit box for a number or a
-		/// text, the level box for a confidence level. Internal ones (not parameterizable, no text)
-		/// get none.
+		/// text, the level box for a confidence level, a title and its members' controls for a group
+		/// of other choices. Internal ones (code pieces, not parameterizable, no text) get none.
 		/// </summary>
 		protected void AddControl(Property p, Control container)
 		{
 			int width = Math.Max(300, Width - 40);
-			if (p == null || (!p.Parameterizable && !(p is PropertyBool || p is PropertyGroup)))
+			if (p == null || p is PropertyCodeFragment || (!p.Parameterizable && !(p is PropertyBool || p is PropertyGroup)))
 				return;
 			if (p is PropertyGroup)
 			{
@@ -82,6 +82,19 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 				foreach (Property member in ((PropertyGroup)p).Properties)
 					if (member is PropertyBool)
 						count++;
+				if (count < ((PropertyGroup)p).Properties.Count)
+				{
+					// A group of other choices (lists, numbers): its title, then its members' controls.
+					if (!p.Description.IsEmpty)
+					{
+						GARRETRALabel title = new GARRETRALabel();
+						title.Width = width;
+						title.Property = p;
+						container.Controls.Add(title);
+					}
+					AddMemberControls((PropertyGroup)p, container);
+					return;
+				}
 				if (count == 0)
 					return;
 				GARRETRACheckBoxGroup frame = new GARRETRACheckBoxGroup();
