@@ -412,6 +412,7 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 				foreach (string v in effect.Split('*'))
 					if (!all.Contains(v))
 						all.Add(v);
+			VariableCollection deps = Model.State.Roles["RoleDEP"].Variables;
 			SymbolInterpol = "HILOCTJ";
 			SymbolValue = "NONE";
 			foreach (string effect in PlottedEffects())
@@ -425,7 +426,7 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 				VarYForCodeStatement = vars[0];
 				VarYCodeLabel = string.Empty;
 				VarZForCodeStatement = vars.Length > 1 ? vars[1] : string.Empty;
-				PlotDescription = string.Format(TaskString("MeansPlot.Description"), TaskString("WhatToPlot.LSMeans"), effect);
+				PlotDescription = string.Format(TaskString("MeansPlot.Description"), deps.Count > 0 ? deps[0].CodeStringForLiteralQuoted : string.Empty, effect);
 				_plotsDescriptions.Add(PlotDescription);
 				code.Append("\tWHERE ").Append(string.Join(" AND ", (string[])where.ToArray(typeof(string)))).Append(";\r\n");
 				AppendPlot(code, vars.Length > 1 ? "MeansDepVsClassTwoWay" : "MeansDepVsClass");
