@@ -56,13 +56,22 @@ namespace GARRETRA.EG.Tasks.LogisticRegression
 			_sls.Property = props["Properties_SLS"];
 			_forcedLabel.Property = props["Properties_EffectsToInclude"];
 			_intercept.Property = props["PropIncludeIntercept"];
+			Model.StateChanged -= new StateChangedEventHandler(Model_StateChanged);
+			Model.StateChanged += new StateChangedEventHandler(Model_StateChanged);
 			ShowForced();
 		}
 
-		protected override void OnVisibleChanged(EventArgs e)
+		/// <summary>The forced effects are offered only while a selection method is chosen.</summary>
+		private void Model_StateChanged(object sender, StateChangedEventArgs e)
 		{
-			base.OnVisibleChanged(e);
-			if (Visible && Model != null)
+			_forced.Enabled = Model.GetPropertyOptionList("Properties_EffectsToInclude").Enabled;
+		}
+
+		/// <summary>Shows the state again each time the dialog puts the panel up.</summary>
+		protected override void OnParentChanged(EventArgs e)
+		{
+			base.OnParentChanged(e);
+			if (Parent != null && Model != null)
 				ShowForced();
 		}
 

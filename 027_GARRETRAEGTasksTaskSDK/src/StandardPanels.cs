@@ -95,7 +95,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			Role role = SelectedRole;
 			Variable v = _columns.SelectedItem as Variable;
-			if (role == null || v == null || role.Variables.Count >= role.MaxNumVars || !role.Accepts(v))
+			if (role == null || v == null || (role.MaxNumVars > 0 && role.Variables.Count >= role.MaxNumVars) || !role.Accepts(v))
 				return;
 			if (role.Unique && role.Variables.Contains(v))
 				return;

@@ -62,10 +62,11 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 			ShowEffects();
 		}
 
-		protected override void OnVisibleChanged(EventArgs e)
+		/// <summary>Shows the state again each time the dialog puts the panel up.</summary>
+		protected override void OnParentChanged(EventArgs e)
 		{
-			base.OnVisibleChanged(e);
-			if (Visible && Model != null)
+			base.OnParentChanged(e);
+			if (Parent != null && Model != null)
 				UpdateControlProperties();
 		}
 

@@ -125,10 +125,11 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 			_interval.Property = interval;
 		}
 
-		protected override void OnVisibleChanged(EventArgs e)
+		/// <summary>Binds the interval again each time the dialog puts the panel up.</summary>
+		protected override void OnParentChanged(EventArgs e)
 		{
-			base.OnVisibleChanged(e);
-			if (Visible)
+			base.OnParentChanged(e);
+			if (Parent != null)
 				UpdateTimeIntervalProperty();
 		}
 	}

@@ -52,10 +52,11 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 				_properties.Controls.Clear();
 		}
 
-		protected override void OnVisibleChanged(EventArgs e)
+		/// <summary>Shows the state again each time the dialog puts the panel up.</summary>
+		protected override void OnParentChanged(EventArgs e)
 		{
-			base.OnVisibleChanged(e);
-			if (Visible && Model != null)
+			base.OnParentChanged(e);
+			if (Parent != null && Model != null)
 				UpdateControlProperties();
 		}
 
