@@ -342,6 +342,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public PropertyOptionList GetPropertyOptionList(string name)		{ return State.Properties.GetPropertyOptionList(name); }
 		public PropertyGroup GetPropertyGroup(string name)					{ return State.Properties.GetPropertyGroup(name); }
 		public PropertyCodeFragment GetPropertyCodeFragment(string name)	{ return State.Properties.GetPropertyCodeFragment(name); }
+		public PropertyVardef GetPropertyVardef(string name)				{ return (PropertyVardef)State.Properties[name]; }
 		public PropertyUserItemList GetPropertyUserItemList(string name)	{ return State.Properties.GetPropertyUserItemList(name); }
 		public PropertyConfidenceLevel GetPropertyConfidenceLevel(string name) { return State.Properties.GetPropertyConfidenceLevel(name); }
 		public PropertyGLMEffects GetPropertyGLMEffects(string name)		{ return State.Properties.GetPropertyGLMEffects(name); }
@@ -383,6 +384,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			{
 				by.VariablePropertiesType = typeof(ByVariableProperties);
 				by.UseSortHow = true;
+			}
+			// False when the data is already in BY order: no sort is made (old states' "not sorted").
+			if (by != null && State.Properties["ByRoleSort_PerformSort"] == null)
+			{
+				PropertyBool performSort = new PropertyBool("ByRoleSort_PerformSort", this);
+				performSort.Value = true;
+				State.Properties.Add(performSort);
 			}
 		}
 
@@ -465,6 +473,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				_connected = true;
 				BuildState();
 			}
+			if (_activeData.Exists)
+				ActiveDataHasChanged();
 			if (_pendingXmlState != null)
 			{
 				string xml = _pendingXmlState;
@@ -696,8 +706,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		/// <summary>
 		/// A PROC SORT of the current input into the output table by the BY role (and then the
-		/// extra role's variables), or nothing when there is no BY variable; then the sorted
-		/// table does not exist and the input passes on.
+		/// extra role's variables), or nothing when there is no BY variable or ByRoleSort_PerformSort
+		/// is off; then the sorted table does not exist and the input passes on under its name.
 		/// </summary>
 		public string SortByVariables(InputData input, TaskDataset output, Role extra)
 		{
@@ -705,10 +715,16 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			string names = by != null && by.Enabled ? by.SortVariableString : string.Empty;
 			if (extra != null && extra.Variables.Count > 0)
 				names = (names + " " + extra.SortVariableString).Trim();
+			PropertyBool performSort = State.Properties["ByRoleSort_PerformSort"] as PropertyBool;
+			if (performSort != null && !performSort.Value)
+				names = string.Empty;
 			if (names.Length == 0 || output == null)
 			{
 				if (output != null)
+				{
 					output.Skipped = true;
+					output.PassedOn = input.Current;
+				}
 				return string.Empty;
 			}
 			output.Skipped = false;
