@@ -541,7 +541,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			ArrayList list = new ArrayList();
 			foreach (Dataset ds in State.OutputData)
-				if (ds.DatasetType == Dataset.DatasetTypes.Output && ds.Exists)
+				if (ds.DatasetType == Dataset.DatasetTypes.Output && ds.Exists && !ds.Skipped)
 					list.Add(ds);
 			return list;
 		}
