@@ -703,17 +703,17 @@ namespace GARRETRA.EG.Tasks.ClusterAnalysis
       GetPropertyCodeFragment("ProcFastclus").Fragments[0].Parameters[0] = new Parameter(State.CustomCode["BeforeProcFastclus"], "Code");
       GetPropertyCodeFragment("ProcFastclus").Fragments[1].Parameters[0] = new Parameter(State.CustomCode["InProcFastclusBeforeSemicolon"], "Code");
 
-      GetPropertyCodeFragment("ProcGPlot").Fragments[7].Parameters[1] = new Parameter(GetPropertyIntValue("Properties_PrintGen"), "ToString");
+      GetPropertyCodeFragment("ProcGPlot").Fragments[7].Parameters[1] = new Parameter(this, "GetPropertyIntValue", "Properties_PrintGen");
       GetPropertyCodeFragment("ProcGPlot").Fragments[7].Parameters[2] = new Parameter(State.CustomCode["BeforePseudoFPlot"], "Code");
       GetPropertyCodeFragment("ProcGPlot").Fragments[7].Parameters[3] = new Parameter(State.CustomCode["InPseudoFPlotBeforeSemicolon"], "Code");
       GetPropertyCodeFragment("ProcGPlot").Fragments[7].Parameters[4] = new Parameter(State.CustomCode["InPseudoFPlotAfterSemicolon"], "Code");
 
-      GetPropertyCodeFragment("ProcGPlot").Fragments[8].Parameters[1] = new Parameter(GetPropertyIntValue("Properties_PrintGen"), "ToString");
+      GetPropertyCodeFragment("ProcGPlot").Fragments[8].Parameters[1] = new Parameter(this, "GetPropertyIntValue", "Properties_PrintGen");
       GetPropertyCodeFragment("ProcGPlot").Fragments[8].Parameters[2] = new Parameter(State.CustomCode["BeforePseudoTSQPlot"], "Code");
       GetPropertyCodeFragment("ProcGPlot").Fragments[8].Parameters[3] = new Parameter(State.CustomCode["InPseudoTSQPlotBeforeSemicolon"], "Code");
       GetPropertyCodeFragment("ProcGPlot").Fragments[8].Parameters[4] = new Parameter(State.CustomCode["InPseudoTSQPlotAfterSemicolon"], "Code");
 
-      GetPropertyCodeFragment("ProcGPlot").Fragments[9].Parameters[1] = new Parameter(GetPropertyIntValue("Properties_PrintGen"), "ToString");
+      GetPropertyCodeFragment("ProcGPlot").Fragments[9].Parameters[1] = new Parameter(this, "GetPropertyIntValue", "Properties_PrintGen");
       GetPropertyCodeFragment("ProcGPlot").Fragments[9].Parameters[2] = new Parameter(State.CustomCode["BeforeCCCStatsPlot"], "Code");
       GetPropertyCodeFragment("ProcGPlot").Fragments[9].Parameters[3] = new Parameter(State.CustomCode["InCCCStatsPlotBeforeSemicolon"], "Code");
       GetPropertyCodeFragment("ProcGPlot").Fragments[9].Parameters[4] = new Parameter(State.CustomCode["InCCCStatsPlotAfterSemicolon"], "Code");

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using GARRETRA.Shared.AddIns;
 using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.EG.Tasks.TaskSDK.SmartControls;
-using GARRETRA.EG.Tasks.TaskSDK.ObjectModel;
 
 namespace GARRETRA.EG.Tasks.ClusterAnalysis
 {

@@ -8,7 +8,6 @@ using GARRETRA.Shared.AddIns;
 
 using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.EG.Tasks.TaskSDK.SmartControls;
-using GARRETRA.EG.Tasks.TaskSDK.SmartForms;
 
 namespace GARRETRA.EG.Tasks.ClusterAnalysis
 {

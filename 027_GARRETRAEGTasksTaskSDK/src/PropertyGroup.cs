@@ -270,11 +270,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public PropertyCodeFragment(string name, TaskModel model) : base(name, model)
 		{
 			Serializable = false;
+			TabCount = 0;
 		}
 
 		public PropertyCodeFragment(string name, PropertyGroup group) : base(name, group)
 		{
 			Serializable = false;
+			TabCount = 0;
 		}
 
 		public FragmentList Fragments
@@ -294,12 +296,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return (CodeFragment)_fragments[index];
 		}
 
-		/// <summary>The code of one fragment.</summary>
+		/// <summary>The code of one fragment, indented by TabCount (none unless a task sets it).</summary>
 		public override string GARRETRACode(int index)
 		{
 			if (!Enabled || index >= _fragments.Count)
 				return string.Empty;
-			return Fragment(index).GARRETRACode();
+			string code = Fragment(index).GARRETRACode();
+			return code.Length > 0 ? new string('\t', Math.Max(0, TabCount)) + code : code;
 		}
 
 		/// <summary>The code of every fragment, in order.</summary>
@@ -309,7 +312,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				return string.Empty;
 			StringBuilder code = new StringBuilder();
 			for (int i = 0; i < _fragments.Count; i++)
-				code.Append(Fragment(i).GARRETRACode());
+				code.Append(GARRETRACode(i));
 			return code.ToString();
 		}
 

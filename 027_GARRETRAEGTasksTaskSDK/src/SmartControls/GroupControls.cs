@@ -8,7 +8,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 {
 	/// <summary>
 	/// A frame of check boxes, one for each PropertyBool of the PropertyGroup it is bound to (the
-	/// group's description is its heading); each box follows its property's condition.
+	/// group's description is its heading); each box follows its property's condition. With
+	/// ShowCheckbox the heading is a check box bound to CheckBoxProperty, and the boxes and the
+	/// controls placed in the group are enabled while it is checked.
 	/// </summary>
 	public class GARRETRACheckBoxGroup : SmartUserControl
 	{
@@ -16,8 +18,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		private bool	_checked = true;
 		private string	_subLabel = string.Empty;
 		private bool	_showImages = false;
+		private bool	_showCheckbox = false;
+		private TaskStateObject _checkBoxProperty;
 		private GroupBox _frame = new GroupBox();
 		private FlowLayoutPanel _boxes = new FlowLayoutPanel();
+		private CheckBox _check = new CheckBox();
 
 		public GARRETRACheckBoxGroup()
 		{
@@ -27,6 +32,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			_boxes.AutoScroll = true;
 			_frame.Dock = DockStyle.Fill;
 			_frame.Controls.Add(_boxes);
+			_check.AutoSize = true;
+			_check.Location = new Point(6, 0);
+			_check.Visible = false;
+			_check.CheckedChanged += new EventHandler(Check_CheckedChanged);
+			Controls.Add(_check);
 			Controls.Add(_frame);
 			Size = new Size(300, 120);
 		}
@@ -55,16 +65,79 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			set { _showImages = value; }
 		}
 
+		public bool ShowCheckbox
+		{
+			get { return _showCheckbox; }
+			set { _showCheckbox = value; _check.Visible = value; ShowText(Text); ShowEnabled(Property == null || Property.Enabled); }
+		}
+
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public TaskStateObject CheckBoxProperty
+		{
+			get { return _checkBoxProperty; }
+			set
+			{
+				_checkBoxProperty = value;
+				if (value != null && !value.Description.IsEmpty)
+					_check.Text = value.Description.Value;
+				ShowEnabled(Property == null || Property.Enabled);
+			}
+		}
+
 		[Browsable(true)]
 		public override string Text
 		{
-			get { return _frame.Text; }
-			set { _frame.Text = value; }
+			get { return _showCheckbox ? _check.Text : _frame.Text; }
+			set { ShowText(value); }
 		}
 
 		protected override void ShowText(string text)
 		{
-			_frame.Text = text;
+			if (_showCheckbox)
+			{
+				// The heading names the check box's own property once that has a description.
+				if (_checkBoxProperty == null || _checkBoxProperty.Description.IsEmpty)
+					_check.Text = text;
+				_frame.Text = string.Empty;
+			}
+			else
+				_frame.Text = text;
+		}
+
+		/// <summary>Controls placed in the group show over its frame.</summary>
+		protected override void OnControlAdded(ControlEventArgs e)
+		{
+			base.OnControlAdded(e);
+			if (e.Control != _frame && e.Control != _check)
+				e.Control.BringToFront();
+		}
+
+		protected override void ShowEnabled(bool enabled)
+		{
+			PropertyBool check = _checkBoxProperty as PropertyBool;
+			if (!_showCheckbox || check == null)
+			{
+				base.ShowEnabled(enabled);
+				return;
+			}
+			_check.Enabled = enabled && check.Enabled;
+			_check.Checked = check.Value;
+			foreach (Control c in Controls)
+			{
+				// A control bound to its own state object also keeps following that object's condition.
+				SmartUserControl bound = c as SmartUserControl;
+				if (c != _check)
+					c.Enabled = enabled && check.Enabled && check.Value && (bound == null || bound.Property == null || bound.Property.Enabled);
+			}
+		}
+
+		private void Check_CheckedChanged(object sender, EventArgs e)
+		{
+			PropertyBool check = _checkBoxProperty as PropertyBool;
+			if (check == null || check.Value == _check.Checked)
+				return;
+			check.Value = _check.Checked;
+			ShowEnabled(Property == null || Property.Enabled);
 		}
 
 		/// <summary>Makes a box per member the first time, then lets each box show its own value.</summary>
