@@ -683,7 +683,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		/// <summary>The role's statement, or nothing when it has no variables or its condition fails.</summary>
 		public string GARRETRACode()
 		{
-			if (_variables.Count == 0 || !Enabled)
+			if (!Enabled)
+				return string.Empty;
+			return StatementCode();
+		}
+
+		private string StatementCode()
+		{
+			if (_variables.Count == 0)
 				return string.Empty;
 			if (!_oneStatementPerVariable)
 				return VariableString.Length > 0 ? Statement(VariableString) : string.Empty;
@@ -698,12 +705,15 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return GARRETRACode();
 		}
 
-		/// <summary>The statement at the place whose condition has that index.</summary>
+		/// <summary>
+		/// The statement at the place whose condition has that index: that condition alone decides
+		/// (a later step can use the role while the first does not run).
+		/// </summary>
 		public string GARRETRACode(TaskModel model, int conditionIndex)
 		{
 			if (!Conditions[conditionIndex].Value)
 				return string.Empty;
-			return GARRETRACode();
+			return StatementCode();
 		}
 
 		public override string ValueAsString
