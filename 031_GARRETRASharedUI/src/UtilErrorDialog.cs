@@ -31,12 +31,16 @@ namespace GARRETRA.SharedUI
 		/// <summary>The button that closed the dialog.</summary>
 		public enum EDialogResult
 		{
-			ok,
-			Yes,
-			No,
-			Cancel,
+			// Numbered as the stored process API's Notification.EDialogResult, which 017 casts
+			// this result to.
+			ok = 5,
+			Cancel = 6,
+			Custom1 = 8,
+			Custom2 = 9,
+			Yes = 11,
+			No = 12,
 			/// <summary>Cancel everything that is under way, not only this step.</summary>
-			CancelAll
+			CancelAll = 14
 		}
 
 		private const int CollapsedHeight = 150;
@@ -48,6 +52,8 @@ namespace GARRETRA.SharedUI
 		private TextBox m_Details;
 		private Button m_DetailsBtn;
 		private FlowLayoutPanel m_Buttons;
+		private string m_Custom1Caption = string.Empty;
+		private string m_Custom2Caption = string.Empty;
 
 		/// <param name="title">the dialog's caption</param>
 		/// <param name="message">what went wrong, in a sentence</param>
@@ -138,6 +144,31 @@ namespace GARRETRA.SharedUI
 		public new EDialogResult DialogResult
 		{
 			get { return m_Result; }
+		}
+
+		/// <summary>The details shown under Details; setting them replaces what the dialog shows.</summary>
+		public string Details
+		{
+			get { return m_Details.Text; }
+			set
+			{
+				m_Details.Text = (value == null ? string.Empty : value).Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
+				m_DetailsBtn.Enabled = m_Details.Text.Length > 0;
+			}
+		}
+
+		/// <summary>Setting a caption adds a button that closes the dialog with Custom1.</summary>
+		public string Custom1ButtonCaption
+		{
+			get { return m_Custom1Caption; }
+			set { m_Custom1Caption = value; AddButton(value, EDialogResult.Custom1); }
+		}
+
+		/// <summary>Setting a caption adds a button that closes the dialog with Custom2.</summary>
+		public string Custom2ButtonCaption
+		{
+			get { return m_Custom2Caption; }
+			set { m_Custom2Caption = value; AddButton(value, EDialogResult.Custom2); }
 		}
 
 		private Button AddButton(string text, EDialogResult result)
