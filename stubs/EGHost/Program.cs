@@ -12,7 +12,7 @@ namespace EGHost
 {
 	public static class Program
 	{
-		private const string Usage = "Usage: EGHost <task assembly path or name> [-data:file.csv] [-state:saved.xml | -migrate:old.xml] [-show] [-save:out.xml] [-storedprocess]\n       EGHost -openstoredprocess:<open name>";
+		private const string Usage = "Usage: EGHost <task assembly path or name> [-data:file.csv] [-state:saved.xml | -migrate:old.xml] [-show] [-save:out.xml] [-newstoredprocess]\n       EGHost -openstoredprocess:<open name>";
 
 		[STAThread]
 		public static int Main(string[] args)
@@ -23,7 +23,7 @@ namespace EGHost
 				new Argument("migrate", 1, ArgumentTypes.String),
 				new Argument("show", 2, ArgumentTypes.Boolean),
 				new Argument("save", 2, ArgumentTypes.String),
-				new Argument("storedprocess", 3, ArgumentTypes.Boolean),
+				new Argument("newstoredprocess", 1, ArgumentTypes.Boolean),
 				new Argument("openstoredprocess", 1, ArgumentTypes.String));
 			Parser parser = new Parser(valid, 1, false);
 			Arguments found;
@@ -63,7 +63,7 @@ namespace EGHost
 						task.XmlState = before;
 				}
 				Console.Write(TaskHost.Print(task));
-				if (found["storedprocess"].BooleanValue)
+				if (found["newstoredprocess"].BooleanValue)
 					Console.Write(StoredProcessHost.CreateFromTask(task));
 				if (found.Contains("save"))
 					File.WriteAllText(found["save"].StringValue, task.XmlState);
