@@ -299,6 +299,9 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
             // 
             resources.ApplyResources(this.cbxBoolean, "cbxBoolean");
             this.cbxBoolean.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbxBoolean.Items.AddRange(new object[] {
+            resources.GetString("cbxBoolean.Items"),
+            resources.GetString("cbxBoolean.Items1")});
             this.cbxBoolean.Name = "cbxBoolean";
             this.cbxBoolean.SelectedIndexChanged += new System.EventHandler(this.cbxBoolean_SelectedIndexChanged);
             // 

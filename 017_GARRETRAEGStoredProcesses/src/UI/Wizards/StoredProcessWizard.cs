@@ -681,7 +681,7 @@ namespace GARRETRA.EG.StoredProcesses.UI.Wizards {
 				if(m_currentMessages != null && m_currentMessages.Count > 0){
 					StringBuilder sbldr = new StringBuilder();
 					// Hashtable order is not defined, so messages can come out in any order.
-					foreach(string key in m_currentMessages.Keys){
+					foreach(object key in m_currentMessages.Keys){ // the API keys its messages by validation flag
 						sbldr.Append(m_currentMessages[key]);
 						sbldr.Append("\r\n");
 					}
