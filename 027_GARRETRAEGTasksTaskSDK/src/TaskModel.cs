@@ -342,6 +342,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public PropertyUserItemList GetPropertyUserItemList(string name)	{ return State.Properties.GetPropertyUserItemList(name); }
 		public PropertyConfidenceLevel GetPropertyConfidenceLevel(string name) { return State.Properties.GetPropertyConfidenceLevel(name); }
 		public PropertyGLMEffects GetPropertyGLMEffects(string name)		{ return State.Properties.GetPropertyGLMEffects(name); }
+		public PropertyVardef GetPropertyVardef(string name)				{ return (PropertyVardef)State.Properties[name]; }
 
 		public bool GetPropertyBoolValue(string name)
 		{
