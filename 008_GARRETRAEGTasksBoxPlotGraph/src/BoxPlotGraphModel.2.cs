@@ -6,7 +6,6 @@ using System.Resources;
 using GARRETRA.Shared.AddIns;
 using GARRETRA.EG.Tasks.TaskSDK;
 
-using GARRETRA.EG.Tasks.BaseGraph.Roles;
 
 #endregion
 

@@ -289,6 +289,18 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public TaskData(TaskModel model) : base("ActiveData", model) {}
 
+		/// <summary>The active data as a table a task names in its code (the same server, library and member).</summary>
+		public static implicit operator Dataset(TaskData data)
+		{
+			if (data == null)
+				return null;
+			Dataset table = new Dataset(data.Name, data.Model);
+			table.Server = data.Server;
+			table.Libref = data.Libref;
+			table.Member = data.Member;
+			return table;
+		}
+
 		internal ISASTaskData Data
 		{
 			get { return _data; }

@@ -54,6 +54,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public PropertyNull GetPropertyNull(string name)					{ return (PropertyNull)this[name]; }
 		public PropertyCodeFragment GetPropertyCodeFragment(string name)	{ return (PropertyCodeFragment)this[name]; }
 		public PropertyUserItemList GetPropertyUserItemList(string name)	{ return (PropertyUserItemList)this[name]; }
+		public PropertyColor GetPropertyColor(string name)					{ return (PropertyColor)this[name]; }
+		public PropertyRichLabel GetPropertyRichLabel(string name)			{ return (PropertyRichLabel)this[name]; }
 		public PropertyConfidenceLevel GetPropertyConfidenceLevel(string name) { return (PropertyConfidenceLevel)this[name]; }
 		public PropertyGLMEffects GetPropertyGLMEffects(string name)		{ return (PropertyGLMEffects)this[name]; }
 
@@ -148,6 +150,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public PropertyNull GetPropertyNull(string name)					{ return _properties.GetPropertyNull(name); }
 		public PropertyCodeFragment GetPropertyCodeFragment(string name)	{ return _properties.GetPropertyCodeFragment(name); }
 		public PropertyUserItemList GetPropertyUserItemList(string name)	{ return _properties.GetPropertyUserItemList(name); }
+		public PropertyColor GetPropertyColor(string name)					{ return _properties.GetPropertyColor(name); }
+		public PropertyRichLabel GetPropertyRichLabel(string name)			{ return _properties.GetPropertyRichLabel(name); }
 		public PropertyConfidenceLevel GetPropertyConfidenceLevel(string name) { return _properties.GetPropertyConfidenceLevel(name); }
 		public PropertyGLMEffects GetPropertyGLMEffects(string name)		{ return _properties.GetPropertyGLMEffects(name); }
 

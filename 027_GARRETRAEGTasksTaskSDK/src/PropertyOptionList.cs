@@ -14,6 +14,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private bool				_selected = false;
 		private string				_relatedMethod = "GARRETRACode";
 		private PropertyOptionList	_list;
+		private System.Drawing.Image	_image;
 
 		public Option(string name, TaskModel model) : base(name, model) {}
 
@@ -27,6 +28,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			get { return _list; }
 			set { _list = value; }
+		}
+
+		/// <summary>The picture a control shows for the option, or null.</summary>
+		public System.Drawing.Image Image
+		{
+			get { return _image; }
+			set { _image = value; }
 		}
 
 		/// <summary>The code of the option.</summary>
@@ -121,6 +129,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public Option Add(string name, string code, ResourceID description)
 		{
 			return Add(name, code, description, false);
+		}
+
+		/// <summary>Adds an option shown with a picture.</summary>
+		public Option Add(string name, string code, ResourceID description, System.Drawing.Image image)
+		{
+			Option option = Add(name, code, description, false);
+			option.Image = image;
+			return option;
 		}
 
 		public Option Add(string name, string code, ResourceID description, bool selected)

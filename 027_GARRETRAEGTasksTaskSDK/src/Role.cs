@@ -821,7 +821,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	/// <summary>The roles of a task.</summary>
 	public class RoleCollection : TaskStateObjectCollection
 	{
-		private string _dataItemName;
+		private DataItemTerm _dataItemName = DataItemTerm.Variable;
 
 		public RoleCollection(TaskModel model) : base(model) {}
 
@@ -835,16 +835,21 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return (Role)Find(name); }
 		}
 
-		/// <summary>What the views call a column ("variable" by default).</summary>
-		public string DataItemName
+		/// <summary>What the views call a column. Spellings of one term share a value.</summary>
+		public enum DataItemTerm
+		{
+			Variable = 0,
+			Column,
+			DataItem,
+			DataitemMember = DataItem,
+			Data
+		}
+
+		/// <summary>What the views call a column (a variable by default).</summary>
+		public DataItemTerm DataItemName
 		{
 			get { return _dataItemName; }
 			set { _dataItemName = value; }
-		}
-
-		public string DataItemTerm
-		{
-			get { return _dataItemName != null ? _dataItemName : "variable"; }
 		}
 
 		/// <summary>

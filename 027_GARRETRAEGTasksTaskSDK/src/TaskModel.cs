@@ -11,6 +11,23 @@ using GARRETRA.Shared.AddIns;
 
 namespace GARRETRA.EG.Tasks.TaskSDK
 {
+	/// <summary>Names the member of a task model that a script reads when it reads the task itself.</summary>
+	[AttributeUsage(AttributeTargets.Class)]
+	public class GARRETRADefaultPropertyAttribute : Attribute
+	{
+		private string _name;
+
+		public GARRETRADefaultPropertyAttribute(string name)
+		{
+			_name = name;
+		}
+
+		public string Name
+		{
+			get { return _name; }
+		}
+	}
+
 	/// <summary>
 	/// The base of every task: it implements the add-in contract that the host talks to, builds
 	/// the task's state through the Define* overrides when the host connects, saves and restores
@@ -78,7 +95,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private bool			_generateMacroCode = false;
 		private int				_conditionsSuspended = 0;
 		private string			_pendingXmlState;
-		private TaskResourceManager _taskInfoResourceMgr;
+		private System.Resources.ResourceManager _taskInfoResourceMgr;
 
 		private string			_addInDescriptionKey;
 		private string			_friendlyNameKey;
@@ -126,9 +143,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		}
 
 		/// <summary>The table the TaskInfo keys are looked up in (the task's Translatable by default).</summary>
-		public TaskResourceManager TaskInfoResourceMgr
+		public System.Resources.ResourceManager TaskInfoResourceMgr
 		{
-			get { return _taskInfoResourceMgr != null ? _taskInfoResourceMgr : Translatable; }
+			get { return _taskInfoResourceMgr != null ? _taskInfoResourceMgr : (System.Resources.ResourceManager)Translatable; }
 			set { _taskInfoResourceMgr = value; }
 		}
 
@@ -142,8 +159,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			if (key == null)
 				return string.Empty;
-			TaskResourceManager rm = TaskInfoResourceMgr;
-			return rm != null ? rm.GetString(key) : key;
+			return TaskResourceManager.GetString(TaskInfoResourceMgr, key);
 		}
 
 		//================================================================
@@ -340,6 +356,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public PropertyGroup GetPropertyGroup(string name)					{ return State.Properties.GetPropertyGroup(name); }
 		public PropertyCodeFragment GetPropertyCodeFragment(string name)	{ return State.Properties.GetPropertyCodeFragment(name); }
 		public PropertyUserItemList GetPropertyUserItemList(string name)	{ return State.Properties.GetPropertyUserItemList(name); }
+		public PropertyColor GetPropertyColor(string name)					{ return State.Properties.GetPropertyColor(name); }
+		public PropertyRichLabel GetPropertyRichLabel(string name)			{ return State.Properties.GetPropertyRichLabel(name); }
 		public PropertyConfidenceLevel GetPropertyConfidenceLevel(string name) { return State.Properties.GetPropertyConfidenceLevel(name); }
 		public PropertyGLMEffects GetPropertyGLMEffects(string name)		{ return State.Properties.GetPropertyGLMEffects(name); }
 		public PropertyVardef GetPropertyVardef(string name)				{ return (PropertyVardef)State.Properties[name]; }

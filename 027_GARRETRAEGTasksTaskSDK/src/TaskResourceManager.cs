@@ -61,6 +61,27 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return value != null ? value : key;
 		}
 
+		/// <summary>The table as a plain resource manager (the task info keys are read through one).</summary>
+		public static implicit operator ResourceManager(TaskResourceManager rm)
+		{
+			return rm != null ? rm._rm : null;
+		}
+
+		/// <summary>The string of the key in a plain resource manager; a missing key comes back as the key.</summary>
+		public static string GetString(ResourceManager rm, string key)
+		{
+			string value = null;
+			try
+			{
+				if (rm != null)
+					value = rm.GetString(key, CultureInfo.CurrentUICulture);
+			}
+			catch (MissingManifestResourceException)
+			{
+			}
+			return value != null ? value : key;
+		}
+
 		/// <summary>
 		/// True when the table holds the key.
 		/// </summary>

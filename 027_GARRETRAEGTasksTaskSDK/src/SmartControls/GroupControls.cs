@@ -109,6 +109,15 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		{
 			_label.Text = text;
 		}
+
+		private string _autoTextMember = string.Empty;
+
+		/// <summary>The member of the bound object whose text the label shows; empty for its description.</summary>
+		public string AutoTextMember
+		{
+			get { return _autoTextMember; }
+			set { _autoTextMember = value == null ? string.Empty : value; }
+		}
 	}
 
 

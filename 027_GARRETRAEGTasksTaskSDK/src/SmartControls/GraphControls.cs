@@ -1,0 +1,284 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
+{
+	/// <summary>
+	/// A drop-down list of the options of a PropertyOptionList whose conditions hold; choosing
+	/// one selects it in the state.
+	/// </summary>
+	public class GARRETRAComboBox : SmartUserControl
+	{
+		private ComboBox _combo = new ComboBox();
+
+		public GARRETRAComboBox()
+		{
+			_combo.DropDownStyle = ComboBoxStyle.DropDownList;
+			_combo.Dock = DockStyle.Fill;
+			_combo.SelectedIndexChanged += new EventHandler(Combo_SelectedIndexChanged);
+			Controls.Add(_combo);
+			Size = new Size(200, 21);
+		}
+
+		protected override void ShowProperty()
+		{
+			PropertyOptionList list = Property as PropertyOptionList;
+			if (list == null)
+				return;
+			_combo.Items.Clear();
+			foreach (Option o in list.Options)
+			{
+				if (o.Enabled)
+					_combo.Items.Add(new Entry(o));
+			}
+			Option selected = list.Value;
+			for (int i = 0; i < _combo.Items.Count; i++)
+			{
+				if (((Entry)_combo.Items[i]).Option == selected)
+					_combo.SelectedIndex = i;
+			}
+		}
+
+		private void Combo_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			PropertyOptionList list = Property as PropertyOptionList;
+			Entry entry = _combo.SelectedItem as Entry;
+			if (list == null || entry == null || list.Value == entry.Option)
+				return;
+			Option prior = list.Value;
+			Update(delegate { list.Value = entry.Option; }, prior);
+		}
+
+		private class Entry
+		{
+			public Option Option;
+
+			public Entry(Option option)
+			{
+				Option = option;
+			}
+
+			public override string ToString()
+			{
+				return Option.Description.IsEmpty ? Option.Name : Option.Description.Value;
+			}
+		}
+	}
+
+
+	/// <summary>A colour button for a PropertyColor: it shows the colour and opens a colour dialog.</summary>
+	public class GARRETRAColorPicker : SmartUserControl
+	{
+		private Button _button = new Button();
+
+		public GARRETRAColorPicker()
+		{
+			_button.Dock = DockStyle.Fill;
+			_button.FlatStyle = FlatStyle.Flat;
+			_button.Click += new EventHandler(Button_Click);
+			Controls.Add(_button);
+			Size = new Size(60, 22);
+		}
+
+		protected override void ShowProperty()
+		{
+			PropertyColor color = Property as PropertyColor;
+			if (color != null)
+				_button.BackColor = color.Value.IsEmpty ? SystemColors.Control : color.Value;
+		}
+
+		private void Button_Click(object sender, EventArgs e)
+		{
+			PropertyColor color = Property as PropertyColor;
+			if (color == null)
+				return;
+			using (ColorDialog dlg = new ColorDialog())
+			{
+				if (!color.Value.IsEmpty)
+					dlg.Color = color.Value;
+				if (dlg.ShowDialog(this) != DialogResult.OK)
+					return;
+				Color prior = color.Value;
+				Update(delegate { color.Value = dlg.Color; }, prior);
+				ShowProperty();
+			}
+		}
+	}
+
+
+	/// <summary>
+	/// The text and graphical attributes of a PropertyRichLabel, edited in a label-with-attributes
+	/// control.
+	/// </summary>
+	public class GARRETRARichLabel : SmartUserControl
+	{
+		private GARRETRA.EG.Controls.GARRETRALabelWithAttributesControl _label = new GARRETRA.EG.Controls.GARRETRALabelWithAttributesControl();
+		private bool _hideRichTextBox = false;
+		private bool _fontEffectsVisible = true;
+
+		public GARRETRARichLabel()
+		{
+			_label.Dock = DockStyle.Fill;
+			_label.LabelChanged += new EventHandler(Label_LabelChanged);
+			Controls.Add(_label);
+			Size = new Size(230, 22);
+		}
+
+		public GARRETRA.EG.Controls.GARRETRALabelWithAttributesControl.ControlsWithDefaultValues AllowDefaultValuesOnControls
+		{
+			get { return _label.AllowDefaultValuesOnControls; }
+			set { _label.AllowDefaultValuesOnControls = value; }
+		}
+
+		public GARRETRA.EG.Controls.GARRETRALabelWithAttributesControl.ControlsWithDefaultValues DefaultValuesFlags
+		{
+			get { return _label.DefaultValuesFlags; }
+			set { _label.DefaultValuesFlags = value; }
+		}
+
+		public GARRETRA.EG.Controls.GARRETRALabelWithAttributesControl.LayoutEnum Layouts
+		{
+			get { return _label.Layouts; }
+			set { _label.Layouts = value; }
+		}
+
+		/// <summary>True edits the attributes only, without the text.</summary>
+		public bool HideRichTextBox
+		{
+			get { return _hideRichTextBox; }
+			set { _hideRichTextBox = value; }
+		}
+
+		public bool FontEffectsVisible
+		{
+			get { return _fontEffectsVisible; }
+			set { _fontEffectsVisible = value; }
+		}
+
+		protected override void ShowProperty()
+		{
+			PropertyRichLabel p = Property as PropertyRichLabel;
+			if (p == null)
+				return;
+			_label.AllowDefaultValuesOnControls = p.DefaultValueFlags;
+			_label.LabelText = p.Text;
+			_label.LabelColor = p.Color;
+			_label.LabelFont = p.FontName.Length > 0 ? new Font(p.FontName, p.Height > 0 ? p.Height : Font.Size) : null;
+		}
+
+		private void Label_LabelChanged(object sender, EventArgs e)
+		{
+			PropertyRichLabel p = Property as PropertyRichLabel;
+			if (p == null)
+				return;
+			string prior = p.Text;
+			Update(delegate
+			{
+				p.Text = _label.LabelText;
+				p.Color = _label.LabelColor;
+				if (_label.LabelFont != null)
+				{
+					p.FontName = _label.LabelFont.Name;
+					p.Height = (int)Math.Round(_label.LabelFont.SizeInPoints);
+				}
+			}, prior);
+		}
+	}
+
+
+	/// <summary>An up-down box for a PropertyInt, bounded by its Min and Max.</summary>
+	public class GARRETRANumericUpDown : SmartUserControl
+	{
+		private NumericUpDown _updown = new NumericUpDown();
+
+		public GARRETRANumericUpDown()
+		{
+			_updown.Dock = DockStyle.Fill;
+			_updown.ValueChanged += new EventHandler(UpDown_ValueChanged);
+			Controls.Add(_updown);
+			Size = new Size(60, 20);
+		}
+
+		protected override void ShowProperty()
+		{
+			PropertyInt p = Property as PropertyInt;
+			if (p == null)
+				return;
+			_updown.Minimum = Math.Max(p.Min, (long)int.MinValue);
+			_updown.Maximum = Math.Min(p.Max, (long)int.MaxValue);
+			_updown.Value = Math.Min(Math.Max(p.Value, _updown.Minimum), _updown.Maximum);
+		}
+
+		private void UpDown_ValueChanged(object sender, EventArgs e)
+		{
+			PropertyInt p = Property as PropertyInt;
+			if (p == null || p.Value == (int)_updown.Value)
+				return;
+			int prior = p.Value;
+			Update(delegate { p.Value = (int)_updown.Value; }, prior);
+		}
+	}
+
+
+	/// <summary>
+	/// A sample picture that follows the state: of the pictures added, it shows the first whose
+	/// state object's condition holds.
+	/// </summary>
+	public class GARRETRAPictureBox : UserControl
+	{
+		private PictureBox	_picture = new PictureBox();
+		private ArrayList	_images = new ArrayList();
+		private ArrayList	_objects = new ArrayList();
+		private TaskModel	_model;
+
+		public GARRETRAPictureBox()
+		{
+			_picture.Dock = DockStyle.Fill;
+			_picture.SizeMode = PictureBoxSizeMode.CenterImage;
+			Controls.Add(_picture);
+			Size = new Size(100, 80);
+		}
+
+		/// <summary>Adds a picture shown while the state object's condition holds.</summary>
+		public void AddPicture(Image image, TaskStateObject stateObject)
+		{
+			_images.Add(image);
+			_objects.Add(stateObject);
+			if (_model == null && stateObject != null && stateObject.Model != null)
+			{
+				_model = stateObject.Model;
+				_model.StateChanged += new StateChangedEventHandler(Model_StateChanged);
+			}
+			ShowPicture();
+		}
+
+		private void Model_StateChanged(object sender, StateChangedEventArgs e)
+		{
+			ShowPicture();
+		}
+
+		private void ShowPicture()
+		{
+			for (int i = 0; i < _objects.Count; i++)
+			{
+				TaskStateObject o = (TaskStateObject)_objects[i];
+				if (o != null && o.Enabled)
+				{
+					_picture.Image = (Image)_images[i];
+					return;
+				}
+			}
+			_picture.Image = null;
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && _model != null)
+				_model.StateChanged -= new StateChangedEventHandler(Model_StateChanged);
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -1,0 +1,387 @@
+using System;
+using System.Drawing;
+using System.Reflection;
+using GARRETRA.EG.Tasks.TaskSDK;
+
+namespace GARRETRA.EG.Tasks.BaseGraph
+{
+	/// <summary>
+	/// The task model that the graph tasks derive from: the properties every graph shares (chart
+	/// size and background, titles, chart tips), and the axis, tick, reference line, grid, legend
+	/// and scheme properties a graph task defines by calling the Define* methods it needs. Each
+	/// property writes its own option of the graph statements; the task puts them in order.
+	/// </summary>
+	public partial class BaseGraphModel : TaskModel
+	{
+		/// <summary>The base graph's own texts (descriptions of the shared properties).</summary>
+		[NonSerialized]
+		public static TaskResourceManager BaseGraphTaskTranslate;
+
+		static BaseGraphModel()
+		{
+			Assembly assembly = typeof(BaseGraphModel).Assembly;
+			BaseGraphTaskTranslate = TaskResourceManager.GetResourceManager(assembly.GetName().Name + ".Translate", assembly);
+		}
+
+		public BaseGraphModel()
+			: base()
+		{
+		}
+
+		/// <summary>A shared property's description, from the base graph's texts.</summary>
+		protected static ResourceID BaseText(string key)
+		{
+			return new ResourceID(key, BaseGraphTaskTranslate);
+		}
+
+		/// <summary>Prepares an option written on its own line inside a statement.</summary>
+		private static T Option<T>(T p, string option, string description) where T : Property
+		{
+			p.GARRETRAOption = option;
+			p.ShowGARRETRAOption = option != null && option.Length > 0;
+			p.ShowEquals = true;
+			p.TabCount = 1;
+			p.AppendCRLF = true;
+			p.Description.ID = BaseText(description);
+			return p;
+		}
+
+		private PropertyBool Flag(string name, PropertyGroup group, bool value, string trueCode, string falseCode, string description)
+		{
+			PropertyBool p = group != null ? new PropertyBool(name, group) : new PropertyBool(name, this);
+			Option(p, string.Empty, description);
+			p.Value = value;
+			p.TrueCode = trueCode;
+			p.FalseCode = falseCode;
+			return p;
+		}
+
+		private void Add(Property p, PropertyGroup group)
+		{
+			if (group != null)
+				group.Properties.Add(p);
+			else
+				State.Properties.Add(p);
+		}
+
+		#region Properties every graph has
+
+		/// <summary>
+		/// ModelType (the kind of graph, set by the task), the 2D flag, the chart size and
+		/// background (GOPTIONS) and the chart tips.
+		/// </summary>
+		public override void DefineProperties()
+		{
+			base.DefineProperties();
+
+			PropertyString modelType = new PropertyString("ModelType", this);
+			modelType.SuppressCode = true;
+			modelType.Parameterizable = false;
+			State.Properties.Add(modelType);
+
+			PropertyBool prop2D = Flag("Prop2D", null, true, null, null, "Prop2D.Description");
+			State.Properties.Add(prop2D);
+
+			PropertyBool customChart = Flag("PropCustomChart", null, false, "GOPTIONS", null, "PropCustomChart.Description");
+			customChart.TabCount = 0;
+			State.Properties.Add(customChart);
+
+			PropertyInt width = Option(new PropertyInt("PropCustomWidth", this), "XPIXELS", "PropCustomWidth.Description");
+			width.Min = 1;
+			width.Max = 4000;
+			width.Value = 640;
+			width.Condition.SetExpression("pBool:PropCustomChart", this);
+			State.Properties.Add(width);
+
+			PropertyInt height = Option(new PropertyInt("PropCustomHeight", this), "YPIXELS", "PropCustomHeight.Description");
+			height.Min = 1;
+			height.Max = 4000;
+			height.Value = 480;
+			height.AppendSemicolon = true;
+			height.Condition.SetExpression("pBool:PropCustomChart", this);
+			State.Properties.Add(height);
+
+			PropertyColor background = Option(new PropertyColor("PropBackgroundColor", this), "GOPTIONS CBACK", "PropBackgroundColor.Description");
+			background.TabCount = 0;
+			background.AppendSemicolon = true;
+			State.Properties.Add(background);
+
+			PropertyBool chartTips = Flag("PropChartTips", null, false, null, null, "PropChartTips.Description");
+			State.Properties.Add(chartTips);
+
+			PropertyString chartTipString = Option(new PropertyString("PropChartTipString", this), "HTML", "PropChartTipString.Description");
+			chartTipString.Condition.SetExpression("pBool:PropChartTips", this);
+			State.Properties.Add(chartTipString);
+		}
+
+		/// <summary>The graph's title (TITLE) and footnote (FOOTNOTE, the host's default).</summary>
+		public override void DefineTitles()
+		{
+			base.DefineTitles();
+
+			TitleSection title = new TitleSection("TitleGraph", this);
+			title.GARRETRAOption = "TITLE";
+			title.Description.ID = BaseText("TitleGraph.Description");
+			title.TaskDefault.ID = BaseText("TitleGraph.Default");
+			State.Titles.Add(title);
+
+			TitleSection footnote = new TitleSection("Footnote", this);
+			footnote.GARRETRAOption = "FOOTNOTE";
+			footnote.Description.ID = BaseText("Footnote.Description");
+			footnote.GlobalDefaultType = TitleSection.GlobalDefaultTypes.Footnote;
+			State.Titles.Add(footnote);
+		}
+
+		/// <summary>
+		/// A graph task keeps its option pages in step with its state (a change of plot type
+		/// shows one page and hides another), so its views are made with the state, once its
+		/// dependencies are set.
+		/// </summary>
+		public override void DefineStateObjectDependencies()
+		{
+			base.DefineStateObjectDependencies();
+			EnsureViews();
+		}
+
+		#endregion
+
+		#region Axes
+
+		/// <summary>
+		/// Ticks off (NOAXIS), the frame (FRAME/NOFRAME) and its colour (CFRAME).
+		/// </summary>
+		public void DefineGeneralAxisProperties()
+		{
+			State.Properties.Add(Flag("PropTicksOff", null, false, "NOAXIS", null, "PropTicksOff.Description"));
+			State.Properties.Add(Flag("PropDrawFrame", null, true, "FRAME", "NOFRAME", "PropDrawFrame.Description"));
+			PropertyColor frameColor = Option(new PropertyColor("PropFrameColor", this), "CFRAME", "PropFrameColor.Description");
+			frameColor.Condition.SetExpression("pBool:PropDrawFrame", this);
+			State.Properties.Add(frameColor);
+		}
+
+		/// <summary>
+		/// The options of one AXIS statement, in the group Prop{axis}AxisGroup: its label (LABEL=),
+		/// the label of its values (VALUE=), reversal (a PLOT option), colour, line style and
+		/// width; and the Prop{axis}SpecifyAxisGroup switch with the log scale it turns on.
+		/// </summary>
+		private void DefineAxis(string axis, string reverseCode)
+		{
+			PropertyGroup group = new PropertyGroup("Prop" + axis + "AxisGroup", this);
+			group.Description.ID = BaseText("AxisGroup.Description");
+
+			PropertyRichLabel label = Option(new PropertyRichLabel("Prop" + axis + "Axis", group), "LABEL", "AxisLabel.Description");
+			label.AppendCRLF = false;
+			group.Properties.Add(label);
+			group.Properties.Add(Option(new PropertyRichLabel("Prop" + axis + "ValuesAxis", group), "VALUE", "AxisValues.Description"));
+			group.Properties.Add(Flag("Prop" + axis + "ReverseAxis", group, false, reverseCode, null, "AxisReverse.Description"));
+			group.Properties.Add(Option(new PropertyColor("Prop" + axis + "AxisColor", group), "COLOR", "AxisColor.Description"));
+
+			PropertyOptionList style = Option(new PropertyOptionList("Prop" + axis + "AxisStyle", group), "STYLE", "AxisStyle.Description");
+			style.Options.Add("DEFAULT", "", BaseText("LineStyle.Default"));
+			style.Options.Add("SOLID", "1", BaseText("LineStyle.Solid"));
+			style.Options.Add("DASHED", "2", BaseText("LineStyle.Dashed"));
+			style.Options.Add("DOTTED", "3", BaseText("LineStyle.Dotted"));
+			style.Value = style.Options["DEFAULT"];
+			group.Properties.Add(style);
+
+			PropertyInt width = Option(new PropertyInt("Prop" + axis + "AxisWidth", group), "WIDTH", "AxisWidth.Description");
+			width.Min = 1;
+			width.Max = 20;
+			width.Value = 1;
+			group.Properties.Add(width);
+			State.Properties.Add(group);
+
+			State.Properties.Add(Flag("Prop" + axis + "SpecifyAxisGroup", null, false, null, null, "AxisSpecify.Description"));
+
+			PropertyGroup values = new PropertyGroup("Prop" + axis + "SpecifyValueAxisGroup", this);
+			values.Description.ID = BaseText("AxisScale.Description");
+			PropertyOptionList logBase = Option(new PropertyOptionList("Prop" + axis + "LogBase", values), "LOGBASE", "AxisLogBase.Description");
+			logBase.Options.Add("NONE", "", BaseText("LogBase.None"));
+			logBase.Options.Add("10", "10", BaseText("LogBase.10"));
+			logBase.Options.Add("2", "2", BaseText("LogBase.2"));
+			logBase.Options.Add("E", "E", BaseText("LogBase.E"));
+			logBase.Value = logBase.Options["NONE"];
+			values.Properties.Add(logBase);
+			PropertyOptionList logStyle = Option(new PropertyOptionList("Prop" + axis + "LogStyle", values), "LOGSTYLE", "AxisLogStyle.Description");
+			logStyle.Options.Add("EXPAND", "EXPAND", BaseText("LogStyle.Expand"));
+			logStyle.Options.Add("POWER", "POWER", BaseText("LogStyle.Power"));
+			logStyle.Value = logStyle.Options["EXPAND"];
+			logStyle.Condition.SetExpression("!pGroup:Prop" + axis + "SpecifyValueAxisGroup.pOpList:Prop" + axis + "LogBase.NONE", this);
+			values.Properties.Add(logStyle);
+			values.Condition.SetExpression("pBool:Prop" + axis + "SpecifyAxisGroup", this);
+			State.Properties.Add(values);
+		}
+
+		public void DefineHorizontalAxisProperties()		{ DefineAxis("Horizontal", "HREVERSE"); }
+		public void DefineVerticalAxisProperties()			{ DefineAxis("Vertical", "VREVERSE"); }
+		public void DefineVerticalRightAxisProperties()		{ DefineAxis("VerticalRight", "VREVERSE"); }
+		public void DefineDepthAxisProperties()				{ DefineAxis("Depth", null); }
+		public void DefineGroupAxisProperties()				{ DefineAxis("Group", null); }
+
+		/// <summary>
+		/// The ticks of one axis: major ticks on or off (MAJOR=NONE) with the values they stand
+		/// at (ORDER=), minor ticks on or off (MINOR=NONE) with their number, and whether the
+		/// axis starts at zero.
+		/// </summary>
+		private void DefineTicks(string axis, string zeroCode)
+		{
+			State.Properties.Add(Flag("Prop" + axis + "MajorTicks", null, true, null, "MAJOR=NONE", "MajorTicks.Description"));
+			PropertyGroup major = new PropertyGroup("Prop" + axis + "MajorTicksGroup", this);
+			major.Description.ID = BaseText("MajorTicksGroup.Description");
+			PropertyUserItemList values = Option(new PropertyUserItemList("Prop" + axis + "SpecifyValue", major), "ORDER", "TickValues.Description");
+			values.ShowParenthesis = true;
+			major.Properties.Add(values);
+			major.Condition.SetExpression("pBool:Prop" + axis + "MajorTicks", this);
+			State.Properties.Add(major);
+
+			State.Properties.Add(Flag("Prop" + axis + "MinorTicks", null, true, null, "MINOR=NONE", "MinorTicks.Description"));
+			MinorTicksPropertyGroup minor = new MinorTicksPropertyGroup("Prop" + axis + "MinorTicksGroup", this);
+			minor.Description.ID = BaseText("MinorTicksGroup.Description");
+			PropertyInt number = Option(new PropertyInt("Prop" + axis + "MinorTicksNumber", minor), "NUMBER", "MinorTicksNumber.Description");
+			number.Min = 0;
+			number.Max = 99;
+			number.Value = 1;
+			minor.Properties.Add(number);
+			minor.Condition.SetExpression("pBool:Prop" + axis + "MinorTicks", this);
+			State.Properties.Add(minor);
+
+			if (zeroCode != null)
+				State.Properties.Add(Flag("Prop" + axis + "TickZero", null, false, zeroCode, null, "TickZero.Description"));
+		}
+
+		public void DefineHorizontalTicksProperties()		{ DefineTicks("Horizontal", "HZERO"); }
+		public void DefineVerticalTicksProperties()			{ DefineTicks("Vertical", "VZERO"); }
+		public void DefineVerticalRightTicksProperties()	{ DefineTicks("VerticalRight", "VZERO"); }
+		public void DefineDepthTicksProperties()			{ DefineTicks("Depth", null); }
+
+		/// <summary>Grid lines at every major tick (AUTOHREF AUTOVREF).</summary>
+		public void DefineGridProperties()
+		{
+			State.Properties.Add(Flag("PropDisplayGridLines", null, false, "AUTOHREF AUTOVREF", null, "PropDisplayGridLines.Description"));
+		}
+
+		/// <summary>
+		/// Reference lines drawn across one axis: Prop{axis}SpecifyLineRef turns them on;
+		/// the group holds whether they stand at given values or at every tick (AUTO{ref}), their
+		/// colour (C{ref}) and line style (L{ref}); Prop{axis}RefValue holds the values ({ref}=).
+		/// Vertical lines stand at values of the horizontal axis (HREF), horizontal lines at values
+		/// of a vertical axis (VREF).
+		/// </summary>
+		private void DefineRefLines(string axis, string refOption)
+		{
+			State.Properties.Add(Flag("Prop" + axis + "SpecifyLineRef", null, false, null, null, "SpecifyLineRef.Description"));
+
+			PropertyGroup group = new PropertyGroup("Prop" + axis + "RefLinesGroup", this);
+			group.Description.ID = BaseText("RefLinesGroup.Description");
+			group.Properties.Add(Flag("Prop" + axis + "RefSpecify", group, true, null, "AUTO" + refOption, "RefSpecify.Description"));
+			group.Properties.Add(Option(new PropertyColor("Prop" + axis + "RefColor", group), "C" + refOption, "RefColor.Description"));
+			PropertyOptionList style = Option(new PropertyOptionList("Prop" + axis + "RefStyle", group), "L" + refOption, "RefStyle.Description");
+			style.Options.Add("DEFAULT", "", BaseText("LineStyle.Default"));
+			style.Options.Add("SOLID", "1", BaseText("LineStyle.Solid"));
+			style.Options.Add("DASHED", "2", BaseText("LineStyle.Dashed"));
+			style.Options.Add("DOTTED", "3", BaseText("LineStyle.Dotted"));
+			style.Value = style.Options["DEFAULT"];
+			group.Properties.Add(style);
+			group.Condition.SetExpression("pBool:Prop" + axis + "SpecifyLineRef", this);
+			State.Properties.Add(group);
+
+			PropertyUserItemList values = Option(new PropertyUserItemList("Prop" + axis + "RefValue", this), refOption, "RefValue.Description");
+			values.Condition.SetExpression("pBool:Prop" + axis + "SpecifyLineRef & pGroup:Prop" + axis + "RefLinesGroup.pBool:Prop" + axis + "RefSpecify", this);
+			State.Properties.Add(values);
+		}
+
+		public void DefineHorizontalRefLinesProperties()	{ DefineRefLines("Horizontal", "VREF"); }
+		public void DefineVerticalRefLinesProperties()		{ DefineRefLines("Vertical", "HREF"); }
+		public void DefineVerticalRightRefLinesProperties()	{ DefineRefLines("VerticalRight", "VREF"); }
+
+		/// <summary>
+		/// The axis options follow the tick switch: with ticks off (NOAXIS) the axis groups and
+		/// the tick options of every defined axis are off.
+		/// </summary>
+		public void SetAxisExpressions()
+		{
+			foreach (string axis in new string[] { "Horizontal", "Vertical", "VerticalRight", "Depth", "Group" })
+			{
+				SetExpressionIfDefined("Prop" + axis + "AxisGroup", "pBool:PropTicksOff=false");
+				SetExpressionIfDefined("Prop" + axis + "MajorTicks", "pBool:PropTicksOff=false");
+				SetExpressionIfDefined("Prop" + axis + "MinorTicks", "pBool:PropTicksOff=false");
+				SetExpressionIfDefined("Prop" + axis + "MajorTicksGroup", "(pBool:PropTicksOff=false) & pBool:Prop" + axis + "MajorTicks");
+				SetExpressionIfDefined("Prop" + axis + "MinorTicksGroup", "(pBool:PropTicksOff=false) & pBool:Prop" + axis + "MinorTicks");
+				SetExpressionIfDefined("Prop" + axis + "SpecifyAxisGroup", "pBool:PropTicksOff=false");
+			}
+		}
+
+		/// <summary>SetAxisExpressions for the bar graphs, whose response axis is the vertical one.</summary>
+		public void SetAxisExpressionsForBarGraph()
+		{
+			SetAxisExpressions();
+		}
+
+		private void SetExpressionIfDefined(string name, string expression)
+		{
+			if (State.Properties.Contains(name))
+				State.Properties[name].Condition.SetExpression(expression, this);
+		}
+
+		#endregion
+
+		#region Legend and BY
+
+		/// <summary>The legend (LEGEND) and, in its group, its label, position and frame.</summary>
+		public void DefineLegendProperties()
+		{
+			State.Properties.Add(Flag("PropShowLegend", null, false, "LEGEND", null, "PropShowLegend.Description"));
+
+			PropertyGroup group = new PropertyGroup(sPropertyGroupLegend, this);
+			group.Description.ID = BaseText("PropLegendGroup.Description");
+			group.Properties.Add(Option(new PropertyRichLabel(PropLegendLabel, group), "LABEL", "PropLegendLabel.Description"));
+			PropertyOptionList position = Option(new PropertyOptionList("PropPosition", group), "POSITION", "PropPosition.Description");
+			position.Options.Add("BOTTOM", "BOTTOM", BaseText("Position.Bottom"));
+			position.Options.Add("TOP", "TOP", BaseText("Position.Top"));
+			position.Options.Add("LEFT", "(LEFT MIDDLE)", BaseText("Position.Left"));
+			position.Options.Add("RIGHT", "(RIGHT MIDDLE)", BaseText("Position.Right"));
+			position.Value = position.Options["BOTTOM"];
+			group.Properties.Add(position);
+			group.Properties.Add(Flag("PropLegendFrameStyle", group, false, "FRAME", null, "PropLegendFrameStyle.Description"));
+			group.Condition.SetExpression("pBool:PropShowLegend", this);
+			State.Properties.Add(group);
+		}
+
+		/// <summary>The same axes for every BY group (UNIFORM), while BY variables are assigned.</summary>
+		public void DefineByVarProperties()
+		{
+			PropertyBool uniform = Flag("PropUniformBy", null, false, "UNIFORM", null, "PropUniformBy.Description");
+			uniform.TabCount = 0;
+			uniform.AppendCRLF = false;
+			uniform.AppendSpace = true;
+			uniform.Condition.SetExpression("roleCount:RoleBY > 0", this);
+			State.Properties.Add(uniform);
+		}
+
+		#endregion
+	}
+
+
+	/// <summary>
+	/// The minor tick options of an axis: MINOR=(NUMBER=n), from the group's NUMBER member.
+	/// </summary>
+	public class MinorTicksPropertyGroup : PropertyGroup
+	{
+		public MinorTicksPropertyGroup(string name, TaskModel model) : base(name, model) {}
+
+		public override string GARRETRACode()
+		{
+			if (!Enabled)
+				return string.Empty;
+			string number = string.Empty;
+			foreach (Property p in Properties)
+			{
+				if (p.Enabled && p is PropertyInt)
+					number = p.ValueAsString;
+			}
+			if (number.Length == 0)
+				return string.Empty;
+			return "\tMINOR=(NUMBER=" + number + ")\r\n";
+		}
+	}
+}
