@@ -71,9 +71,16 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			set { _view = value; }
 		}
 
+		/// <summary>
+		/// A string of the task's Translatable table; before the panel has its model (in its
+		/// constructor), of the Translate table of the panel's own assembly.
+		/// </summary>
 		public string TaskString(string key)
 		{
-			return _model != null ? _model.TaskString(key) : key;
+			if (_model != null)
+				return _model.TaskString(key);
+			System.Reflection.Assembly assembly = GetType().Assembly;
+			return TaskResourceManager.GetResourceManager(assembly.GetName().Name + ".Translate", assembly).GetString(key);
 		}
 
 		/// <summary>Binds the panel's controls to the model's state.</summary>
