@@ -162,6 +162,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private EventTypes		_eventType;
 		private object			_priorValue;
 
+		/// <summary>A change of the object's value (as a task raises by hand to apply a loaded value).</summary>
+		public StateChangedEventArgs(TaskStateObject stateObject)
+			: this(stateObject, EventTypes.PropertyValueChanged, null)
+		{
+		}
+
 		public StateChangedEventArgs(TaskStateObject stateObject, EventTypes eventType)
 			: this(stateObject, eventType, null)
 		{

@@ -360,7 +360,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private bool				_suppressWithoutProperties = false;
 		private ArrayList			_excludeRoles = new ArrayList();
 		private ArrayList			_prohibitedVariables = new ArrayList();
-		private ArrayList			_acceptableClasses = new ArrayList();
+		private Variable.VariableClasses _acceptableClasses = Variable.VariableClasses.Measure;
 		private Type				_variablePropertiesType;
 		private Hashtable			_variableProperties = new Hashtable();
 		private ArrayList			_conditions = new ArrayList();
@@ -524,7 +524,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return _prohibitedVariables; }
 		}
 
-		public ArrayList AcceptableVariableClasses
+		/// <summary>The class of column the role takes (the tasks set one).</summary>
+		public Variable.VariableClasses AcceptableVariableClasses
 		{
 			get { return _acceptableClasses; }
 			set { _acceptableClasses = value; }

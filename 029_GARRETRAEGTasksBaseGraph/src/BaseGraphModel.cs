@@ -34,6 +34,11 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			return new ResourceID(key, BaseGraphTaskTranslate);
 		}
 
+		internal static ResourceID Text(string key)
+		{
+			return BaseText(key);
+		}
+
 		/// <summary>Prepares an option written on its own line inside a statement.</summary>
 		private static T Option<T>(T p, string option, string description) where T : Property
 		{

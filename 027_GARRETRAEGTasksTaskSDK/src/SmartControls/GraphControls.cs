@@ -73,6 +73,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 	public class GARRETRAColorPicker : SmartUserControl
 	{
 		private Button _button = new Button();
+		private string _automaticLabel = string.Empty;
+
+		/// <summary>The text shown while the colour is left automatic (Color.Empty).</summary>
+		public string AutomaticLabel
+		{
+			get { return _automaticLabel; }
+			set { _automaticLabel = value == null ? string.Empty : value; }
+		}
 
 		public GARRETRAColorPicker()
 		{
@@ -87,7 +95,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		{
 			PropertyColor color = Property as PropertyColor;
 			if (color != null)
+			{
 				_button.BackColor = color.Value.IsEmpty ? SystemColors.Control : color.Value;
+				_button.Text = color.Value.IsEmpty ? _automaticLabel : string.Empty;
+			}
 		}
 
 		private void Button_Click(object sender, EventArgs e)
@@ -194,6 +205,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 	{
 		private NumericUpDown _updown = new NumericUpDown();
 
+		/// <summary>Raised when the number in the box changes.</summary>
+		public event EventHandler ValueChanged;
+
 		public GARRETRANumericUpDown()
 		{
 			_updown.Dock = DockStyle.Fill;
@@ -214,6 +228,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 
 		private void UpDown_ValueChanged(object sender, EventArgs e)
 		{
+			if (ValueChanged != null)
+				ValueChanged(this, e);
 			PropertyInt p = Property as PropertyInt;
 			if (p == null || p.Value == (int)_updown.Value)
 				return;
