@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using GARRETRA.EG.Tasks.BaseGraph;
 using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.EG.Tasks.TaskSDK.SmartControls;
-using GARRETRA.EG.Tasks.BaseGraph.ChartScheme;
+using static GARRETRA.EG.Tasks.BaseGraph.ChartScheme;
 
 using GARRETRA.Shared.AddIns;
 using GARRETRA.SharedUI;

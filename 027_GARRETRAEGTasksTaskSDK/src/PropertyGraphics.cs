@@ -65,12 +65,20 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	}
 
 
+	/// <summary>A label whose code can be reduced to its text.</summary>
+	public interface RichLabel
+	{
+		/// <summary>True writes the label's text alone, without its graphical attributes.</summary>
+		bool ReturnOnlyText { get; set; }
+	}
+
+
 	/// <summary>
 	/// A label with its graphical attributes (font, height, colour), written in code as
 	/// OPTION=(F='font' H=n C=colour 'text'); attributes left at their default are left out, and
 	/// a label that is all default writes no code.
 	/// </summary>
-	public class PropertyRichLabel : Property
+	public class PropertyRichLabel : Property, RichLabel
 	{
 		private string	_text = string.Empty;
 		private string	_fontName = string.Empty;
@@ -79,8 +87,44 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private GARRETRALabelWithAttributesControl.ControlsWithDefaultValues _defaultValueFlags =
 			GARRETRALabelWithAttributesControl.ControlsWithDefaultValues.None;
 
+		/// <summary>The forms a label's text comes in.</summary>
+		public enum LabelTypes
+		{
+			Text = 0,
+			RTF,
+			LABEL_RTF = RTF
+		}
+
+		private TaskText _defaultText = new TaskText();
+		private bool _returnOnlyText = false;
+
+		public bool ReturnOnlyText
+		{
+			get { return _returnOnlyText; }
+			set { _returnOnlyText = value; }
+		}
+
 		public PropertyRichLabel(string name, TaskModel model) : base(name, model) {}
 		public PropertyRichLabel(string name, PropertyGroup group) : base(name, group) {}
+
+		/// <summary>The text the graph shows while the label is left at its default (a column's label).</summary>
+		public TaskText DefaultText
+		{
+			get { return _defaultText; }
+		}
+
+		/// <summary>The plain text of a rich text label: control words, groups and braces dropped.</summary>
+		public static string RtfToText(string rtf)
+		{
+			if (rtf == null || !rtf.TrimStart().StartsWith("{\\rtf"))
+				return rtf == null ? string.Empty : rtf;
+			string text = System.Text.RegularExpressions.Regex.Replace(rtf, @"\{\\\*[^{}]*\}|\{\\(fonttbl|colortbl|stylesheet)[^{}]*(\{[^{}]*\}[^{}]*)*\}", string.Empty);
+			text = System.Text.RegularExpressions.Regex.Replace(text, @"\\'([0-9a-fA-F]{2})", m => ((char)Convert.ToInt32(m.Groups[1].Value, 16)).ToString());
+			text = System.Text.RegularExpressions.Regex.Replace(text, @"\\(par|line)(?![a-zA-Z]) ?", "\n");
+			text = System.Text.RegularExpressions.Regex.Replace(text, @"\\[a-zA-Z]+-?\d* ?", string.Empty);
+			text = text.Replace("\\{", "\u0001").Replace("\\}", "\u0002").Replace("{", string.Empty).Replace("}", string.Empty);
+			return text.Replace("\u0001", "{").Replace("\u0002", "}").Trim();
+		}
 
 		/// <summary>The parts of the label that its control lets the user leave at their default.</summary>
 		public GARRETRALabelWithAttributesControl.ControlsWithDefaultValues DefaultValueFlags
@@ -152,6 +196,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		protected override string ValueCode()
 		{
 			StringBuilder code = new StringBuilder();
+			if (_returnOnlyText)
+				return _text.Length > 0 ? "('" + _text.Replace("'", "''") + "')" : null;
 			if (_fontName.Length > 0)
 				code.Append("F='" + _fontName.Replace("'", "''") + "' ");
 			if (_height > 0)

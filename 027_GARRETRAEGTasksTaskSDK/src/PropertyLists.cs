@@ -17,7 +17,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public enum ListTypes
 		{
 			ItemList = 0,
+			None = ItemList,
 			TextValues = ItemList,
+			Alpha = ItemList,
 			Other = ItemList,
 			Double,
 			Numeric = Double,

@@ -280,6 +280,30 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				p.Value = double.Parse(value.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture);
 		}
 
+		public void XmlNodeValueToPropertyColor(string name, XmlNode node)
+		{
+			XmlNodeValueToPropertyColor(null, name, node);
+		}
+
+		/// <summary>An old colour: a colour reference number (0x00bbggrr), a CXrrggbb code or a colour name.</summary>
+		public void XmlNodeValueToPropertyColor(PropertyGroup group, string name, XmlNode node)
+		{
+			string value = NodeValue(node).Trim();
+			int colorRef;
+			System.Drawing.Color color;
+			if (int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out colorRef))
+				color = System.Drawing.Color.FromArgb(colorRef & 0xFF, (colorRef >> 8) & 0xFF, (colorRef >> 16) & 0xFF);
+			else
+				color = PropertyColor.ParseColor(value);
+			Props(group).GetPropertyColor(name).Value = color;
+		}
+
+		/// <summary>An old label's text (in rich text, or plain) into a rich label property.</summary>
+		public void XmlNodeValueToPropertyRich(PropertyGroup group, string name, string text, PropertyRichLabel.LabelTypes type)
+		{
+			Props(group).GetPropertyRichLabel(name).Text = type == PropertyRichLabel.LabelTypes.RTF ? PropertyRichLabel.RtfToText(text) : text;
+		}
+
 		/// <summary>An old date into a string property, written as a date literal's text (ddMONyyyy).</summary>
 		public void XmlNodeValueToPropertyDateTime(PropertyGroup group, string name, XmlNode node)
 		{

@@ -75,6 +75,15 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		private Button _button = new Button();
 		private string _automaticLabel = string.Empty;
 
+		private bool _showColorName = false;
+
+		/// <summary>True writes the colour's name on the button.</summary>
+		public bool ShowColorName
+		{
+			get { return _showColorName; }
+			set { _showColorName = value; ShowProperty(); }
+		}
+
 		/// <summary>The text shown while the colour is left automatic (Color.Empty).</summary>
 		public string AutomaticLabel
 		{
@@ -97,7 +106,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			if (color != null)
 			{
 				_button.BackColor = color.Value.IsEmpty ? SystemColors.Control : color.Value;
-				_button.Text = color.Value.IsEmpty ? _automaticLabel : string.Empty;
+				_button.Text = color.Value.IsEmpty ? _automaticLabel : (_showColorName ? (color.Value.IsNamedColor ? color.Value.Name : PropertyColor.ColorCode(color.Value)) : string.Empty);
 			}
 		}
 
