@@ -8,7 +8,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	/// A page of a task's dialog. The dialog gives it the model; the panel then binds its
 	/// controls to the state in UpdateControlProperties.
 	/// </summary>
-	public class TaskPanel : UserControl
+	public class TaskPanel : UserControl, GARRETRA.SharedUI.IPage
 	{
 		private TaskModel	_model;
 		private string		_title = string.Empty;

@@ -64,6 +64,17 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			_parents.Add(parent);
 		}
 
+		/// <summary>Adds a page given as a page of the shared page framework (it is a task panel).</summary>
+		public void AddPanel(GARRETRA.SharedUI.IPage page)
+		{
+			AddPanel((TaskPanel)page, null);
+		}
+
+		public void AddPanel(GARRETRA.SharedUI.IPage page, TaskPanel parent)
+		{
+			AddPanel((TaskPanel)page, parent);
+		}
+
 		public void AddPanel(StandardPanels panel)
 		{
 			AddPanel(panel, 0);

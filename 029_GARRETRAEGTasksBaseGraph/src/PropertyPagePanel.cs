@@ -89,6 +89,8 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			Controls.Add(label);
 			control.UsePropertyText = false;
 			control.SetBounds(LabelWidth + 8, y, p is PropertyInt || p is PropertyColor ? 70 : 250, 22);
+			control.EnabledChanged += delegate { label.Enabled = control.Enabled; };
+			control.VisibleChanged += delegate { label.Visible = control.Visible; };
 			control.Property = p;
 			Controls.Add(control);
 			return y + RowHeight;
