@@ -30,6 +30,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			}
 		}
 
+		/// <summary>True while the colour is left to the graph (Color.Empty): no code is written.</summary>
+		public bool IsAutomatic
+		{
+			get { return _value.IsEmpty; }
+		}
+
 		/// <summary>The colour as the code names it: CXrrggbb.</summary>
 		public static string ColorCode(Color color)
 		{

@@ -162,6 +162,13 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			PropertyColor frameColor = Option(new PropertyColor("PropFrameColor", this), "CFRAME", "PropFrameColor.Description");
 			frameColor.Condition.SetExpression("pBool:PropDrawFrame", this);
 			State.Properties.Add(frameColor);
+
+			// The frame of a chart whose axes a task draws itself: fragment 0 (the default frame)
+			// writes nothing, fragment 1 turns the frame off; the task sets when each applies.
+			PropertyCodeFragment frameCode = new PropertyCodeFragment("DrawFrameCode", this);
+			frameCode.Fragments[0].Code = string.Empty;
+			frameCode.Fragments[1].Code = "\tNOFRAME\r\n";
+			State.Properties.Add(frameCode);
 		}
 
 		/// <summary>
@@ -181,12 +188,12 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			group.Properties.Add(Flag("Prop" + axis + "ReverseAxis", group, false, reverseCode, null, "AxisReverse.Description"));
 			group.Properties.Add(Option(new PropertyColor("Prop" + axis + "AxisColor", group), "COLOR", "AxisColor.Description"));
 
+			// A solid line is the axis's own style, so it writes no code.
 			PropertyOptionList style = Option(new PropertyOptionList("Prop" + axis + "AxisStyle", group), "STYLE", "AxisStyle.Description");
-			style.Options.Add("DEFAULT", "", BaseText("LineStyle.Default"));
-			style.Options.Add("SOLID", "1", BaseText("LineStyle.Solid"));
+			style.Options.Add("SOLID", "", BaseText("LineStyle.Solid"));
 			style.Options.Add("DASHED", "2", BaseText("LineStyle.Dashed"));
 			style.Options.Add("DOTTED", "3", BaseText("LineStyle.Dotted"));
-			style.Value = style.Options["DEFAULT"];
+			style.Value = style.Options["SOLID"];
 			group.Properties.Add(style);
 
 			PropertyInt width = Option(new PropertyInt("Prop" + axis + "AxisWidth", group), "WIDTH", "AxisWidth.Description");
@@ -194,6 +201,18 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			width.Max = 20;
 			width.Value = 1;
 			group.Properties.Add(width);
+
+			// The angle of the axis label: as the graph places it, across the axis (A=90) or
+			// along it (A=0).
+			PropertyNull rotateLabel = new PropertyNull("Prop" + axis + "LabelRotateLabel", group);
+			rotateLabel.Description.ID = BaseText("AxisLabelRotate.Description");
+			group.Properties.Add(rotateLabel);
+			PropertyOptionList rotate = Option(new PropertyOptionList("Prop" + axis + "LabelRotate", group), string.Empty, "AxisLabelRotate.Description");
+			rotate.Options.Add("DEFAULT", "", BaseText("LabelRotate.Default"));
+			rotate.Options.Add("ROTATE90", "LABEL=(A=90)", BaseText("LabelRotate.90"));
+			rotate.Options.Add("ROTATE0", "LABEL=(A=0)", BaseText("LabelRotate.0"));
+			rotate.Value = rotate.Options["DEFAULT"];
+			group.Properties.Add(rotate);
 			State.Properties.Add(group);
 
 			State.Properties.Add(Flag("Prop" + axis + "SpecifyAxisGroup", null, false, null, null, "AxisSpecify.Description"));
