@@ -1,6 +1,8 @@
 using System.IO;
 using EGHost;
+using GARRETRA.EG.Tasks.BaseGraph;
 using GARRETRA.EG.Tasks.BoxPlotGraph;
+using GARRETRA.EG.Tasks.TaskSDK;
 using Xunit;
 
 namespace GARRETRA.EG.Tasks.BoxPlotGraph.Tests
@@ -87,6 +89,23 @@ namespace GARRETRA.EG.Tasks.BoxPlotGraph.Tests
 			}
 			string code = Run(ThreeAxes, props);
 			Assert.Equal(present, code.Contains(piece));
+		}
+
+		// A scheme list's option names the scheme whose colours (and picture) its code sets:
+		// the 9.1 schemes are named "9.1NAME", and an unknown name falls back to the default.
+		[Theory]
+		[InlineData("SPRING", ChartScheme.EChartScheme.SPRING)]
+		[InlineData("9.1BRIGHT", ChartScheme.EChartScheme.GARRETRA_Enterprise_Guide_9_1_Bright)]
+		[InlineData("NOSUCH", ChartScheme.EChartScheme.GarretraDefault)]
+		public void ASchemeOptionSetsItsSchemesCode(string option, ChartScheme.EChartScheme scheme)
+		{
+			BoxPlotGraphModel model = new BoxPlotGraphModel();
+			PropertyOptionList list = new PropertyOptionList("PropScheme", model);
+			list.Options.Add(option, "");
+			list.Value = list.Options[option];
+			model.Scheme_Changed(list, new StateChangedEventArgs(list));
+			Assert.Equal(ChartScheme.GetGARRETRACode(scheme, model, "\r\n"), model.SchemeCode);
+			Assert.StartsWith("GOPTIONS COLORS=(" + string.Join(" ", ChartScheme.GetColorCodes(scheme)) + ");\r\n", model.SchemeCode);
 		}
 	}
 }
