@@ -63,14 +63,45 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 			foreach (TaskPanel panel in view.Panels)
 			{
+				if (!panel.Hidden)
+					panel.Model = model;
+				panel.HiddenChanged += new EventHandler(Panel_HiddenChanged);
+			}
+			FillList(null);
+		}
+
+		/// <summary>Lists the panels that are not hidden and selects the one given (else the first).</summary>
+		private void FillList(TaskPanel select)
+		{
+			_list.Items.Clear();
+			foreach (TaskPanel panel in _view.Panels)
+			{
 				if (panel.Hidden)
 					continue;
-				panel.Model = model;
-				TaskPanel parent = view.ParentOf(panel);
+				TaskPanel parent = _view.ParentOf(panel);
 				_list.Items.Add(new Entry(panel, parent != null ? "    " + panel.Title : panel.Title));
+				if (panel == select)
+					_list.SelectedIndex = _list.Items.Count - 1;
 			}
-			if (_list.Items.Count > 0)
+			if (_list.SelectedIndex < 0 && _list.Items.Count > 0)
 				_list.SelectedIndex = 0;
+		}
+
+		/// <summary>A panel hidden or shown while the dialog is open (a task switches pages with its options).</summary>
+		private void Panel_HiddenChanged(object sender, EventArgs e)
+		{
+			TaskPanel panel = (TaskPanel)sender;
+			if (!panel.Hidden && panel.Model != _model)
+				panel.Model = _model;
+			Entry current = _list.SelectedItem as Entry;
+			FillList(current != null ? current.Panel : null);
+		}
+
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			foreach (TaskPanel panel in _view.Panels)
+				panel.HiddenChanged -= new EventHandler(Panel_HiddenChanged);
+			base.OnFormClosed(e);
 		}
 
 		/// <summary>Shows the panel at that place in the list.</summary>

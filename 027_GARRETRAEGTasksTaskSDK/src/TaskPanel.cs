@@ -51,11 +51,21 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			set { _pageDescription = value == null ? string.Empty : value; }
 		}
 
+		/// <summary>Raised when the panel is hidden or shown again (the dialog's list follows).</summary>
+		public event EventHandler HiddenChanged;
+
 		/// <summary>True keeps the panel out of the dialog's list.</summary>
 		public bool Hidden
 		{
 			get { return _hidden; }
-			set { _hidden = value; }
+			set
+			{
+				if (_hidden == value)
+					return;
+				_hidden = value;
+				if (HiddenChanged != null)
+					HiddenChanged(this, EventArgs.Empty);
+			}
 		}
 
 		public int HelpID
