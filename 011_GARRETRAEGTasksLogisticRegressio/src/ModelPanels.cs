@@ -7,105 +7,9 @@ using GARRETRA.EG.Tasks.TaskSDK.SmartControls;
 
 namespace GARRETRA.EG.Tasks.LogisticRegression
 {
-	/// <summary>
-	/// The model's effects: the independent and classification variables on the left; the chosen
-	/// ones become a main effect each, or one crossed effect; the effects of the model on the
-	/// right, where they can be removed.
-	/// </summary>
-	public class ModelEffectsPanel : TaskPanel
+	/// <summary>The model's effects, built from the independent and classification variables.</summary>
+	public class ModelEffectsPanel : GARRETRA.EG.Tasks.CommonTaskClasses.ModelPanel
 	{
-		private ListBox	_variables = new ListBox();
-		private ListBox	_effects = new ListBox();
-		private Button	_main = new Button();
-		private Button	_cross = new Button();
-		private Button	_remove = new Button();
-
-		public ModelEffectsPanel()
-		{
-			Size = new Size(520, 380);
-			_variables.SetBounds(8, 28, 180, 300);
-			_variables.SelectionMode = SelectionMode.MultiExtended;
-			_variables.IntegralHeight = false;
-			_main.SetBounds(196, 100, 90, 26);
-			_main.Click += new EventHandler(Main_Click);
-			_cross.SetBounds(196, 134, 90, 26);
-			_cross.Click += new EventHandler(Cross_Click);
-			_remove.SetBounds(196, 168, 90, 26);
-			_remove.Click += new EventHandler(Remove_Click);
-			_effects.SetBounds(294, 28, 210, 300);
-			_effects.IntegralHeight = false;
-			Controls.AddRange(new Control[] { _variables, _main, _cross, _remove, _effects });
-		}
-
-		private PropertyGLMEffects Effects
-		{
-			get { return (PropertyGLMEffects)Model.State.Properties["GLMEffects"]; }
-		}
-
-		protected override void UpdateControlProperties()
-		{
-			Title = TaskString("ModelEffectsPanel.Title");
-			PageDescription = TaskString("ModelEffectsPanel.Description");
-			_main.Text = TaskString("ModelEffectsPanel.Main");
-			_cross.Text = TaskString("ModelEffectsPanel.Cross");
-			_remove.Text = TaskString("ModelEffectsPanel.Remove");
-			_variables.Items.Clear();
-			foreach (string role in new string[] { "RoleINDEP", "RoleCLASS" })
-				foreach (Variable v in Model.State.Roles[role].Variables)
-					_variables.Items.Add(v);
-			ShowEffects();
-		}
-
-		protected override void OnVisibleChanged(EventArgs e)
-		{
-			base.OnVisibleChanged(e);
-			if (Visible && Model != null)
-				UpdateControlProperties();
-		}
-
-		private void ShowEffects()
-		{
-			_effects.Items.Clear();
-			foreach (PropertyGLMEffects.Effect effect in Effects.Effects)
-				_effects.Items.Add(effect);
-		}
-
-		/// <summary>True when the variable is a classification variable.</summary>
-		private bool IsClass(Variable v)
-		{
-			return Model.State.Roles["RoleCLASS"].Variables.Contains(v);
-		}
-
-		private void Main_Click(object sender, EventArgs e)
-		{
-			foreach (Variable v in _variables.SelectedItems)
-				Effects.Effects.Add(v.Name, IsClass(v));
-			ShowEffects();
-		}
-
-		private void Cross_Click(object sender, EventArgs e)
-		{
-			if (_variables.SelectedItems.Count < 2)
-				return;
-			string[] names = new string[_variables.SelectedItems.Count];
-			bool allClass = true;
-			for (int i = 0; i < names.Length; i++)
-			{
-				Variable v = (Variable)_variables.SelectedItems[i];
-				names[i] = v.Name;
-				allClass &= IsClass(v);
-			}
-			Effects.Effects.Add(string.Join("*", names), allClass);
-			ShowEffects();
-		}
-
-		private void Remove_Click(object sender, EventArgs e)
-		{
-			if (_effects.SelectedIndex < 0)
-				return;
-			Effects.Effects.RemoveAt(_effects.SelectedIndex);
-			ShowEffects();
-		}
 	}
 
 
@@ -152,13 +56,22 @@ namespace GARRETRA.EG.Tasks.LogisticRegression
 			_sls.Property = props["Properties_SLS"];
 			_forcedLabel.Property = props["Properties_EffectsToInclude"];
 			_intercept.Property = props["PropIncludeIntercept"];
+			Model.StateChanged -= new StateChangedEventHandler(Model_StateChanged);
+			Model.StateChanged += new StateChangedEventHandler(Model_StateChanged);
 			ShowForced();
 		}
 
-		protected override void OnVisibleChanged(EventArgs e)
+		/// <summary>The forced effects are offered only while a selection method is chosen.</summary>
+		private void Model_StateChanged(object sender, StateChangedEventArgs e)
 		{
-			base.OnVisibleChanged(e);
-			if (Visible && Model != null)
+			_forced.Enabled = Model.GetPropertyOptionList("Properties_EffectsToInclude").Enabled;
+		}
+
+		/// <summary>Shows the state again each time the dialog puts the panel up.</summary>
+		protected override void OnParentChanged(EventArgs e)
+		{
+			base.OnParentChanged(e);
+			if (Parent != null && Model != null)
 				ShowForced();
 		}
 

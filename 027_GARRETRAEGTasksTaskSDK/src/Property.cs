@@ -553,13 +553,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public long Min
 		{
-			get { return (long)Math.Max(long.MinValue, MinBound); }
+			get { return MinBound <= long.MinValue ? long.MinValue : (long)MinBound; }
 			set { MinBound = value; }
 		}
 
 		public long Max
 		{
-			get { return (long)Math.Min(long.MaxValue, MaxBound); }
+			get { return MaxBound >= long.MaxValue ? long.MaxValue : (long)MaxBound; }
 			set { MaxBound = value; }
 		}
 

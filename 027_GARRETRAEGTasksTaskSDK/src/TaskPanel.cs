@@ -82,8 +82,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		}
 
 		/// <summary>
-		/// A string of the task's Translatable table; before the panel has its model (in its
-		/// constructor), of the Translate table of the panel's own assembly.
+		/// A string of the task; a panel made before it has a model (in DefineViews) reads the
+		/// Translate resources of its own assembly.
 		/// </summary>
 		public string TaskString(string key)
 		{

@@ -212,6 +212,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			_box.Location = new Point(6, 0);
 			_box.CheckedChanged += new EventHandler(Box_CheckedChanged);
 			Controls.Add(_box);
+			ShowLabel = false;
 		}
 
 		public bool ShowCheckbox
@@ -237,7 +238,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		public override string Text
 		{
 			get { return base.Text; }
-			set { base.Text = value; _box.Text = value; }
+			set
+			{
+				base.Text = value;
+				_box.Text = value;
+				_box.Size = _box.PreferredSize;
+			}
 		}
 
 		protected override void ShowProperty()
@@ -289,6 +295,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		private PictureBoxSizeMode _imageSizeMode = PictureBoxSizeMode.Normal;
 		private TaskStateObject _checkBoxProperty;
 		private Label	_label = new Label();
+		private CheckBox _check = new CheckBox();
 		private FlowLayoutPanel _buttons = new FlowLayoutPanel();
 
 		public GARRETRARadioButtonGroup()
@@ -298,8 +305,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			_buttons.Dock = DockStyle.Fill;
 			_buttons.FlowDirection = FlowDirection.TopDown;
 			_buttons.WrapContents = false;
+			_check.Dock = DockStyle.Top;
+			_check.Height = 20;
+			_check.Visible = false;
+			_check.CheckedChanged += new EventHandler(Check_CheckedChanged);
 			Controls.Add(_buttons);
 			Controls.Add(_label);
+			Controls.Add(_check);
 			Size = new Size(300, 100);
 		}
 
@@ -339,29 +351,63 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			set { _imageSizeMode = value; }
 		}
 
+		/// <summary>True heads the buttons with a check box bound to CheckBoxProperty; the buttons are enabled while it is checked.</summary>
 		public bool ShowCheckbox
 		{
 			get { return _showCheckbox; }
-			set { _showCheckbox = value; }
+			set
+			{
+				_showCheckbox = value;
+				_check.Visible = value;
+				_label.Visible = !value;
+			}
 		}
 
 		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public TaskStateObject CheckBoxProperty
 		{
 			get { return _checkBoxProperty; }
-			set { _checkBoxProperty = value; }
+			set
+			{
+				_checkBoxProperty = value;
+				if (value != null && !value.Description.IsEmpty)
+					_check.Text = value.Description.Value;
+				ShowEnabled(Property == null || Property.Enabled);
+			}
 		}
 
 		[Browsable(true)]
 		public override string Text
 		{
 			get { return _label.Text; }
-			set { _label.Text = value; }
+			set { _label.Text = value; _check.Text = value; }
 		}
 
 		protected override void ShowText(string text)
 		{
 			_label.Text = text;
+		}
+
+		protected override void ShowEnabled(bool enabled)
+		{
+			PropertyBool check = _checkBoxProperty as PropertyBool;
+			if (!_showCheckbox || check == null)
+			{
+				base.ShowEnabled(enabled);
+				return;
+			}
+			_check.Enabled = check.Enabled;
+			_check.Checked = check.Value;
+			_buttons.Enabled = enabled && check.Enabled && check.Value;
+		}
+
+		private void Check_CheckedChanged(object sender, EventArgs e)
+		{
+			PropertyBool check = _checkBoxProperty as PropertyBool;
+			if (check == null || check.Value == _check.Checked)
+				return;
+			check.Value = _check.Checked;
+			ShowEnabled(Property == null || Property.Enabled);
 		}
 
 		private RadioButton AddButton(string text, bool selected, object tag)
@@ -494,8 +540,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			_browse.Anchor = AnchorStyles.Right | AnchorStyles.Top;
 			_browse.Text = TaskModel.TranslateSDK.GetString("DatasetSelector.Browse");
 			_browse.Click += new EventHandler(Browse_Click);
-			Controls.AddRange(new Control[] { _label, _name, _browse });
+			// The size comes first: the anchored controls keep their distances to these edges.
 			Size = new Size(300, 48);
+			Controls.AddRange(new Control[] { _label, _name, _browse });
 		}
 
 		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]

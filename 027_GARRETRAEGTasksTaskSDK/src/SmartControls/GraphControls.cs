@@ -6,69 +6,6 @@ using System.Windows.Forms;
 
 namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 {
-	/// <summary>
-	/// A drop-down list of the options of a PropertyOptionList whose conditions hold; choosing
-	/// one selects it in the state.
-	/// </summary>
-	public class GARRETRAComboBox : SmartUserControl
-	{
-		private ComboBox _combo = new ComboBox();
-
-		public GARRETRAComboBox()
-		{
-			_combo.DropDownStyle = ComboBoxStyle.DropDownList;
-			_combo.Dock = DockStyle.Fill;
-			_combo.SelectedIndexChanged += new EventHandler(Combo_SelectedIndexChanged);
-			Controls.Add(_combo);
-			Size = new Size(200, 21);
-		}
-
-		protected override void ShowProperty()
-		{
-			PropertyOptionList list = Property as PropertyOptionList;
-			if (list == null)
-				return;
-			_combo.Items.Clear();
-			foreach (Option o in list.Options)
-			{
-				if (o.Enabled)
-					_combo.Items.Add(new Entry(o));
-			}
-			Option selected = list.Value;
-			for (int i = 0; i < _combo.Items.Count; i++)
-			{
-				if (((Entry)_combo.Items[i]).Option == selected)
-					_combo.SelectedIndex = i;
-			}
-		}
-
-		private void Combo_SelectedIndexChanged(object sender, EventArgs e)
-		{
-			PropertyOptionList list = Property as PropertyOptionList;
-			Entry entry = _combo.SelectedItem as Entry;
-			if (list == null || entry == null || list.Value == entry.Option)
-				return;
-			Option prior = list.Value;
-			Update(delegate { list.Value = entry.Option; }, prior);
-		}
-
-		private class Entry
-		{
-			public Option Option;
-
-			public Entry(Option option)
-			{
-				Option = option;
-			}
-
-			public override string ToString()
-			{
-				return Option.Description.IsEmpty ? Option.Name : Option.Description.Value;
-			}
-		}
-	}
-
-
 	/// <summary>A colour button for a PropertyColor: it shows the colour and opens a colour dialog.</summary>
 	public class GARRETRAColorPicker : SmartUserControl
 	{
@@ -205,45 +142,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 					p.Height = (int)Math.Round(_label.LabelFont.SizeInPoints);
 				}
 			}, prior);
-		}
-	}
-
-
-	/// <summary>An up-down box for a PropertyInt, bounded by its Min and Max.</summary>
-	public class GARRETRANumericUpDown : SmartUserControl
-	{
-		private NumericUpDown _updown = new NumericUpDown();
-
-		/// <summary>Raised when the number in the box changes.</summary>
-		public event EventHandler ValueChanged;
-
-		public GARRETRANumericUpDown()
-		{
-			_updown.Dock = DockStyle.Fill;
-			_updown.ValueChanged += new EventHandler(UpDown_ValueChanged);
-			Controls.Add(_updown);
-			Size = new Size(60, 20);
-		}
-
-		protected override void ShowProperty()
-		{
-			PropertyInt p = Property as PropertyInt;
-			if (p == null)
-				return;
-			_updown.Minimum = Math.Max(p.Min, (long)int.MinValue);
-			_updown.Maximum = Math.Min(p.Max, (long)int.MaxValue);
-			_updown.Value = Math.Min(Math.Max(p.Value, _updown.Minimum), _updown.Maximum);
-		}
-
-		private void UpDown_ValueChanged(object sender, EventArgs e)
-		{
-			if (ValueChanged != null)
-				ValueChanged(this, e);
-			PropertyInt p = Property as PropertyInt;
-			if (p == null || p.Value == (int)_updown.Value)
-				return;
-			int prior = p.Value;
-			Update(delegate { p.Value = (int)_updown.Value; }, prior);
 		}
 	}
 

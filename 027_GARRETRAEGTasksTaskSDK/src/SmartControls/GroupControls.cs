@@ -78,7 +78,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 				if (!(p is PropertyBool))
 					continue;
 				GARRETRACheckBox box = new GARRETRACheckBox();
-				box.Width = Math.Max(200, Width - 24);
+				box.Size = new Size(Math.Max(200, Width - 24), 20);
+				box.Margin = new Padding(0);
 				box.Property = p;
 				_boxes.Controls.Add(box);
 			}
@@ -86,16 +87,26 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 	}
 
 
-	/// <summary>A label showing the description of the state object it is bound to (or its own text).</summary>
+	/// <summary>
+	/// A label showing the description of the state object it is bound to (or its own text), or,
+	/// when AutoTextMember names one of the object's members, that member's value.
+	/// </summary>
 	public class GARRETRALabel : SmartUserControl
 	{
 		private Label _label = new Label();
+		private string _autoTextMember = string.Empty;
 
 		public GARRETRALabel()
 		{
 			_label.Dock = DockStyle.Fill;
 			Controls.Add(_label);
 			Size = new Size(200, 20);
+		}
+
+		public string AutoTextMember
+		{
+			get { return _autoTextMember; }
+			set { _autoTextMember = value == null ? string.Empty : value; }
 		}
 
 		[Browsable(true)]
@@ -105,25 +116,28 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			set { _label.Text = value; }
 		}
 
-		protected override void ShowText(string text)
+		protected override void ShowProperty()
 		{
-			_label.Text = text;
+			System.Reflection.PropertyInfo member = _autoTextMember.Length > 0 ? Property.GetType().GetProperty(_autoTextMember) : null;
+			if (member != null)
+			{
+				object value = member.GetValue(Property, null);
+				_label.Text = value == null ? string.Empty : value.ToString();
+			}
 		}
 
-		private string _autoTextMember = string.Empty;
-
-		/// <summary>The member of the bound object whose text the label shows; empty for its description.</summary>
-		public string AutoTextMember
+		protected override void ShowText(string text)
 		{
-			get { return _autoTextMember; }
-			set { _autoTextMember = value == null ? string.Empty : value; }
+			if (_autoTextMember.Length == 0)
+				_label.Text = text;
 		}
 	}
 
 
 	/// <summary>
 	/// A text box for a PropertyString, or for the items of a PropertyUserItemList (separated by
-	/// its delimiter); an item the list does not take undoes the edit.
+	/// its delimiter); a text the property refuses, or an item the list does not take, undoes the
+	/// edit.
 	/// </summary>
 	public class GARRETRAStringEdit : SmartUserControl
 	{
@@ -151,7 +165,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			{
 				PropertyString p = (PropertyString)Property;
 				string prior = p.Value;
-				Update(delegate { p.Value = _text.Text; }, prior);
+				try
+				{
+					Update(delegate { p.Value = _text.Text; }, prior);
+				}
+				catch (ArgumentException)
+				{
+					ShowProperty();
+				}
 			}
 			else if (Property is PropertyUserItemList)
 			{
