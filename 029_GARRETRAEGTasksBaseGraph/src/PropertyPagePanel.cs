@@ -29,7 +29,16 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 		protected override void UpdateControlProperties()
 		{
 			SuspendLayout();
-			Controls.Clear();
+			// Controls of an earlier model let go of its state before they go.
+			while (Controls.Count > 0)
+			{
+				Control old = Controls[0];
+				SmartUserControl smart = old as SmartUserControl;
+				if (smart != null)
+					smart.Property = null;
+				Controls.RemoveAt(0);
+				old.Dispose();
+			}
 			int y = 8;
 			foreach (string name in m_Names)
 			{
