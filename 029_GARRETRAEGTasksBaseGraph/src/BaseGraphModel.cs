@@ -213,6 +213,11 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			rotate.Options.Add("ROTATE0", "LABEL=(A=0)", BaseText("LabelRotate.0"));
 			rotate.Value = rotate.Options["DEFAULT"];
 			group.Properties.Add(rotate);
+
+			// The states in which the axis page shows its first or second sample picture (the
+			// task sets when).
+			group.Properties.Add(new PropertyNull("PropNull1_" + axis + "PB", group));
+			group.Properties.Add(new PropertyNull("PropNull2_" + axis + "PB", group));
 			State.Properties.Add(group);
 
 			State.Properties.Add(Flag("Prop" + axis + "SpecifyAxisGroup", null, false, null, null, "AxisSpecify.Description"));
@@ -252,8 +257,15 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			State.Properties.Add(Flag("Prop" + axis + "MajorTicks", null, true, null, "MAJOR=NONE", "MajorTicks.Description"));
 			PropertyGroup major = new PropertyGroup("Prop" + axis + "MajorTicksGroup", this);
 			major.Description.ID = BaseText("MajorTicksGroup.Description");
+			// Whether the ticks stand at the values given (USE) or where the graph puts them.
+			PropertyOptionList tickOption = Option(new PropertyOptionList("Prop" + axis + "TickOption", major), string.Empty, "TickOption.Description");
+			tickOption.Options.Add("AUTO", "", BaseText("TickOption.Auto"));
+			tickOption.Options.Add("USE", "", BaseText("TickOption.Use"));
+			tickOption.Value = tickOption.Options["AUTO"];
+			major.Properties.Add(tickOption);
 			PropertyUserItemList values = Option(new PropertyUserItemList("Prop" + axis + "SpecifyValue", major), "ORDER", "TickValues.Description");
 			values.ShowParenthesis = true;
+			values.Condition.SetExpression("pGroup:Prop" + axis + "MajorTicksGroup.pOpList:Prop" + axis + "TickOption.USE", this);
 			major.Properties.Add(values);
 			major.Condition.SetExpression("pBool:Prop" + axis + "MajorTicks", this);
 			State.Properties.Add(major);
@@ -356,8 +368,12 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 		{
 			State.Properties.Add(Flag("PropShowLegend", null, false, "LEGEND", null, "PropShowLegend.Description"));
 
-			PropertyGroup group = new PropertyGroup(sPropertyGroupLegend, this);
+			LegendPropertyGroup group = new LegendPropertyGroup(sPropertyGroupLegend, this);
 			group.Description.ID = BaseText("PropLegendGroup.Description");
+			PropertyCodeFragment statement = new PropertyCodeFragment("PropCodeLegend", group);
+			statement.Fragments[0].Code = "LEGEND1\r\n";
+			statement.Fragments[1].Code = ";\r\n";
+			group.Properties.Add(statement);
 			group.Properties.Add(Option(new PropertyRichLabel(PropLegendLabel, group), "LABEL", "PropLegendLabel.Description"));
 			PropertyOptionList position = Option(new PropertyOptionList("PropPosition", group), "POSITION", "PropPosition.Description");
 			position.Options.Add("BOTTOM", "BOTTOM", BaseText("Position.Bottom"));
@@ -367,6 +383,28 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			position.Value = position.Options["BOTTOM"];
 			group.Properties.Add(position);
 			group.Properties.Add(Flag("PropLegendFrameStyle", group, false, "FRAME", null, "PropLegendFrameStyle.Description"));
+
+			// The layout of the legend's entries: so many across (ACROSS=) or down (DOWN=).
+			group.Properties.Add(Flag("PropSpecifyLegendLayout", group, false, null, null, "PropSpecifyLegendLayout.Description"));
+			PropertyBool across = Flag("PropLegendLayout", group, true, null, null, "PropLegendLayout.Description");
+			across.TrueDescription.ID = BaseText("PropLegendLayout.Across");
+			across.FalseDescription.ID = BaseText("PropLegendLayout.Down");
+			group.Properties.Add(across);
+			PropertyInt number = new PropertyInt("PropLegendLayoutNumber", group);
+			number.Description.ID = BaseText("PropLegendLayoutNumber.Description");
+			number.Min = 1;
+			number.Max = 99;
+			number.Value = 1;
+			group.Properties.Add(number);
+			PropertyCodeFragment layout = new PropertyCodeFragment("PropLegendLayoutCode", group);
+			layout.Fragments[0].Code = "\tACROSS={0}\r\n";
+			layout.Fragments[0].Parameters[0] = new Parameter(number, "ValueAsString");
+			layout.Fragments[0].Condition.SetExpression("pGroup:" + sPropertyGroupLegend + ".pBool:PropLegendLayout", this);
+			layout.Fragments[1].Code = "\tDOWN={0}\r\n";
+			layout.Fragments[1].Parameters[0] = new Parameter(number, "ValueAsString");
+			layout.Fragments[1].Condition.SetExpression("!pGroup:" + sPropertyGroupLegend + ".pBool:PropLegendLayout", this);
+			layout.Condition.SetExpression("pGroup:" + sPropertyGroupLegend + ".pBool:PropSpecifyLegendLayout", this);
+			group.Properties.Add(layout);
 			group.Condition.SetExpression("pBool:PropShowLegend", this);
 			State.Properties.Add(group);
 		}
@@ -383,6 +421,31 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 		}
 
 		#endregion
+	}
+
+
+	/// <summary>
+	/// The legend options: the statement LEGEND1 ... ; whose start and end are the fragments of
+	/// its PropCodeLegend member (whose condition turns the whole statement on and off).
+	/// </summary>
+	public class LegendPropertyGroup : PropertyGroup
+	{
+		public LegendPropertyGroup(string name, TaskModel model) : base(name, model) {}
+
+		public override string GARRETRACode()
+		{
+			PropertyCodeFragment statement = Properties.GetPropertyCodeFragment("PropCodeLegend");
+			if (!Enabled || !statement.Enabled)
+				return string.Empty;
+			System.Text.StringBuilder code = new System.Text.StringBuilder(statement.GARRETRACode(0));
+			foreach (Property p in Properties)
+			{
+				if (p != statement)
+					code.Append(p.GARRETRACode());
+			}
+			code.Append(statement.GARRETRACode(1));
+			return code.ToString();
+		}
 	}
 
 
