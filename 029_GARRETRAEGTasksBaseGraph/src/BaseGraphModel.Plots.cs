@@ -80,10 +80,11 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			State.Properties.Add(group);
 		}
 
-		/// <summary>The properties every bar chart shares: the number of bars.</summary>
+		/// <summary>The properties every bar chart shares: the number of bars and the scheme.</summary>
 		public void DefineBarSchemeProperties()
 		{
 			DefineNumberParts();
+			DefineScheme();
 		}
 
 		/// <summary>The properties every pie and donut chart shares: the number of slices.</summary>
@@ -93,10 +94,18 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 		}
 
 		/// <summary>
-		/// The scheme of a pie chart (PropScheme, whose change sets SchemeCode), its code
-		/// (PropSchemeCode) and whether the slice texts take the slices' colours (PropSliceColors).
+		/// The scheme of a pie chart (see DefineScheme) and whether the slice texts take the
+		/// slices' colours (PropSliceColors).
 		/// </summary>
 		public void DefinePieSchemeProperties()
+		{
+			DefineScheme();
+			PropertyBool sliceColors = Flag("PropSliceColors", null, false, "MATCHCOLOR", null, "PropSliceColors.Description");
+			State.Properties.Add(sliceColors);
+		}
+
+		/// <summary>The scheme (PropScheme, whose change sets SchemeCode) and its code (PropSchemeCode).</summary>
+		private void DefineScheme()
 		{
 			PropertyOptionList scheme = Option(new PropertyOptionList("PropScheme", this), string.Empty, "PropScheme.Description");
 			string[] names = { "DEFAULT", "SPRING", "FALL", "SOUTHWEST", "BEACH", "MIAMI99", "BRIGHT", "GREYSCALE", "COMMERCE", "FINANCE", "INDUSTRY", "INTERNATIONAL" };
@@ -111,9 +120,6 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			code.Fragments[0].Parameters[0] = new Parameter(this, "SchemeCode");
 			State.Properties.Add(code);
 			SchemeCode = ChartScheme.GetGARRETRACode(ChartScheme.EChartScheme.DEFAULT, this, "\r\n");
-
-			PropertyBool sliceColors = Flag("PropSliceColors", null, false, "MATCHCOLOR", null, "PropSliceColors.Description");
-			State.Properties.Add(sliceColors);
 		}
 
 		/// <summary>
