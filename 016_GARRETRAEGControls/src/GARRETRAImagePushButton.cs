@@ -1,8 +1,8 @@
 namespace GARRETRA.EG.Controls
 {
 	/// <summary>
-	/// The image push button under the name the task panels and the stored process pages use;
-	/// it is the shared one (GARRETRA.SharedUI.Controls).
+	/// The image push button of the task dialogs: the shared image push button under this
+	/// namespace, where the task panels' designer code looks for it.
 	/// </summary>
 	public class GARRETRAImagePushButton : GARRETRA.SharedUI.Controls.GARRETRAImagePushButton
 	{
