@@ -1,0 +1,177 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
+{
+	/// <summary>The columns a page offers to its roles; role controls take the chosen ones from it.</summary>
+	public class AvailableVariablesControl : UserControl
+	{
+		private Label	_label = new Label();
+		private ListBox	_list = new ListBox();
+
+		public AvailableVariablesControl()
+		{
+			_label.Text = TaskModel.TranslateSDK.GetString("Panel.Data.Columns");
+			_label.Dock = DockStyle.Top;
+			_label.Height = 18;
+			_list.Dock = DockStyle.Fill;
+			_list.IntegralHeight = false;
+			_list.SelectionMode = SelectionMode.MultiExtended;
+			Controls.Add(_list);
+			Controls.Add(_label);
+			Size = new Size(180, 240);
+		}
+
+		/// <summary>The variables listed (any collection of Variable), or null for none.</summary>
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public IEnumerable Variables
+		{
+			set
+			{
+				_list.Items.Clear();
+				if (value != null)
+					foreach (Variable v in value)
+						_list.Items.Add(v);
+			}
+		}
+
+		/// <summary>The variables the user has chosen.</summary>
+		public Variable[] SelectedVariables
+		{
+			get
+			{
+				Variable[] selected = new Variable[_list.SelectedItems.Count];
+				_list.SelectedItems.CopyTo(selected, 0);
+				return selected;
+			}
+		}
+	}
+
+
+	/// <summary>
+	/// The variables of one role: its label, the list of its variables, and buttons that give it
+	/// the variables chosen in the page's available variables or take the chosen ones away.
+	/// </summary>
+	public class RoleControl : SmartUserControl
+	{
+		private Label		_label = new Label();
+		private ListBox		_list = new ListBox();
+		private Label		_hint = new Label();
+		private Button		_add = new Button();
+		private Button		_remove = new Button();
+		private AvailableVariablesControl _available;
+		private bool		_showHint = false;
+
+		public RoleControl()
+		{
+			UsePropertyText = false;
+			_label.SetBounds(32, 0, 168, 18);
+			_label.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
+			_add.Text = ">";
+			_add.SetBounds(0, 20, 28, 24);
+			_add.Click += new EventHandler(Add_Click);
+			_remove.Text = "<";
+			_remove.SetBounds(0, 48, 28, 24);
+			_remove.Click += new EventHandler(Remove_Click);
+			_list.SetBounds(32, 20, 168, 60);
+			_list.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top | AnchorStyles.Bottom;
+			_list.IntegralHeight = false;
+			_list.SelectionMode = SelectionMode.MultiExtended;
+			_hint.SetBounds(36, 24, 160, 40);
+			_hint.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
+			_hint.ForeColor = SystemColors.GrayText;
+			_hint.BackColor = SystemColors.Window;
+			_hint.Visible = false;
+			// The size comes first: the anchored controls keep their distances to these edges.
+			Size = new Size(200, 80);
+			Controls.AddRange(new Control[] { _hint, _label, _add, _remove, _list });
+		}
+
+		/// <summary>The role's text above the list; the role's own label when none is given.</summary>
+		public string Label
+		{
+			get { return _label.Text; }
+			set { _label.Text = value; }
+		}
+
+		/// <summary>The text shown in the empty list (when ShowHintTextForEmptyList).</summary>
+		public string HintTextForEmptyList
+		{
+			get { return _hint.Text; }
+			set { _hint.Text = value; }
+		}
+
+		public bool ShowHintTextForEmptyList
+		{
+			get { return _showHint; }
+			set
+			{
+				_showHint = value;
+				ShowHint();
+			}
+		}
+
+		/// <summary>The page's list of variables this role takes its variables from.</summary>
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public AvailableVariablesControl AvailableVariablesCtl
+		{
+			get { return _available; }
+			set { _available = value; }
+		}
+
+		private Role Role
+		{
+			get { return Property as Role; }
+		}
+
+		protected override void ShowProperty()
+		{
+			_list.Items.Clear();
+			Role role = Role;
+			if (role == null)
+				return;
+			if (_label.Text.Length == 0)
+				_label.Text = role.Label;
+			foreach (Variable v in role.Variables)
+				_list.Items.Add(v);
+			ShowHint();
+		}
+
+		private void ShowHint()
+		{
+			_hint.Visible = _showHint && _list.Items.Count == 0 && _hint.Text.Length > 0;
+		}
+
+		/// <summary>Gives the role each chosen variable that it accepts, up to its maximum.</summary>
+		private void Add_Click(object sender, EventArgs e)
+		{
+			Role role = Role;
+			if (role == null || _available == null)
+				return;
+			foreach (Variable v in _available.SelectedVariables)
+			{
+				if ((role.MaxNumVars > 0 && role.Variables.Count >= role.MaxNumVars) || !role.Accepts(v))
+					continue;
+				if (role.Unique && role.Variables.Contains(v))
+					continue;
+				Update(delegate { role.Variables.Add(v); }, null);
+			}
+			ShowProperty();
+		}
+
+		private void Remove_Click(object sender, EventArgs e)
+		{
+			Role role = Role;
+			if (role == null)
+				return;
+			Variable[] selected = new Variable[_list.SelectedItems.Count];
+			_list.SelectedItems.CopyTo(selected, 0);
+			foreach (Variable v in selected)
+				Update(delegate { role.Variables.Remove(v); }, v);
+			ShowProperty();
+		}
+	}
+}
