@@ -60,6 +60,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				string value = item == null ? string.Empty : item.Trim();
 				if (value.Length == 0)
 					return;
+				if (!_owner.AllowDuplicates && _items.Contains(value))
+					return;
 				_owner.Check(value);
 				_items.Add(value);
 				_owner.Changed();
@@ -108,6 +110,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private bool			_showParenthesis = false;
 		private double			_min = double.MinValue;
 		private double			_max = double.MaxValue;
+		private bool			_allowDuplicates = true;
+		private bool			_allowNullItem = true;
+		private bool			_allowReordering = true;
+		private bool			_spaceAfterOption = true;
+		private bool			_expandRanges = false;
+		private string			_expansionDelimiter = " ";
 
 		public PropertyUserItemList(string name, TaskModel model) : base(name, model)
 		{
@@ -168,6 +176,73 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			set { _max = value; }
 		}
 
+		/// <summary>False refuses an item the list already holds.</summary>
+		public bool AllowDuplicates
+		{
+			get { return _allowDuplicates; }
+			set { _allowDuplicates = value; }
+		}
+
+		/// <summary>Whether the editor offers an empty item (an empty item is never kept).</summary>
+		public bool AllowNullItem
+		{
+			get { return _allowNullItem; }
+			set { _allowNullItem = value; }
+		}
+
+		/// <summary>Whether the editor lets the user move items.</summary>
+		public bool AllowReordering
+		{
+			get { return _allowReordering; }
+			set { _allowReordering = value; }
+		}
+
+		/// <summary>A blank after the option keyword when ShowEquals is false (the code always writes one).</summary>
+		public bool ShowSpaceAfterGARRETRAOption
+		{
+			get { return _spaceAfterOption; }
+			set { _spaceAfterOption = value; }
+		}
+
+		/// <summary>True writes a range "m-n" of whole numbers as each number, separated by ExpansionDelimiter.</summary>
+		public bool ExpandRangeValues
+		{
+			get { return _expandRanges; }
+			set { _expandRanges = value; }
+		}
+
+		public string ExpansionDelimiter
+		{
+			get { return _expansionDelimiter; }
+			set { _expansionDelimiter = value == null ? " " : value; }
+		}
+
+		/// <summary>The item as written: a range "m-n" expanded when ExpandRangeValues.</summary>
+		private string ExpandedItem(string item)
+		{
+			if (!_expandRanges)
+				return item;
+			StringBuilder code = new StringBuilder();
+			foreach (string part in item.Split(new char[] { _delimiter, ' ' }))
+			{
+				if (part.Length == 0)
+					continue;
+				if (code.Length > 0)
+					code.Append(_expansionDelimiter);
+				int dash = part.IndexOf('-', 1);
+				int from, to;
+				if (dash > 0 && int.TryParse(part.Substring(0, dash), NumberStyles.Integer, CultureInfo.InvariantCulture, out from)
+					&& int.TryParse(part.Substring(dash + 1), NumberStyles.Integer, CultureInfo.InvariantCulture, out to) && from <= to)
+				{
+					for (int i = from; i <= to; i++)
+						code.Append(i == from ? string.Empty : _expansionDelimiter).Append(i.ToString(CultureInfo.InvariantCulture));
+				}
+				else
+					code.Append(part);
+			}
+			return code.ToString();
+		}
+
 		internal void Check(string item)
 		{
 			if (_listType != ListTypes.Double)
@@ -201,7 +276,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			{
 				if (code.Length > 0)
 					code.Append(_delimiter);
-				code.Append(_itemPrefix).Append(item).Append(_itemSuffix);
+				code.Append(_itemPrefix).Append(ExpandedItem(item)).Append(_itemSuffix);
 			}
 			return _showParenthesis ? "(" + code + ")" : code.ToString();
 		}

@@ -14,6 +14,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private bool				_selected = false;
 		private string				_relatedMethod = "GARRETRACode";
 		private PropertyOptionList	_list;
+		private System.Drawing.Image	_image;
 
 		public Option(string name, TaskModel model) : base(name, model) {}
 
@@ -27,6 +28,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			get { return _list; }
 			set { _list = value; }
+		}
+
+		/// <summary>The picture a control shows for the option, or null.</summary>
+		public System.Drawing.Image Image
+		{
+			get { return _image; }
+			set { _image = value; }
 		}
 
 		/// <summary>The code of the option.</summary>
@@ -123,6 +131,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return Add(name, code, description, false);
 		}
 
+		/// <summary>Adds an option shown with a picture.</summary>
+		public Option Add(string name, string code, ResourceID description, System.Drawing.Image image)
+		{
+			Option option = Add(name, code, description, false);
+			option.Image = image;
+			return option;
+		}
+
 		public Option Add(string name, string code, ResourceID description, bool selected)
 		{
 			return Add(name, code, description, selected, _list.Model);
@@ -134,6 +150,18 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			Add(option);
 			if (selected)
 				option.Selected = true;
+			return option;
+		}
+
+		public Option Add(string name, string code, ResourceID description, TaskModel model)
+		{
+			return Add(name, code, description, false, model);
+		}
+
+		public Option Add(string name, string code, ResourceID description, bool selected, System.Drawing.Image image, TaskModel model)
+		{
+			Option option = Add(name, code, description, selected, model);
+			option.Image = image;
 			return option;
 		}
 
@@ -371,6 +399,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public override string GARRETRACode()
 		{
+			return GARRETRACode(string.Empty, string.Empty);
+		}
+
+		/// <summary>The code with each selected option's code between prefix and suffix (MEAN()= ...).</summary>
+		public string GARRETRACode(string prefix, string suffix)
+		{
 			if (!Enabled)
 				return string.Empty;
 			ArrayList codes = new ArrayList();
@@ -380,7 +414,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 					continue;
 				string code = o.GARRETRACode();
 				if (code.Length > 0)
-					codes.Add(code);
+					codes.Add(prefix + code + suffix);
 			}
 			if (codes.Count == 0)
 				return string.Empty;

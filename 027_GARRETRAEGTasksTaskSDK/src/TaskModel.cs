@@ -566,24 +566,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return OutputData.Libref;
 		}
 
-		/// <summary>
-		/// Opens the task's dialog over the owner: its wizard when the first of its view types is
-		/// the wizard (or it has no other view), else its first view's panels.
-		/// </summary>
+		/// <summary>Opens the task's dialog (its first view's panels) over the owner.</summary>
 		public override ShowResult Show(IWin32Window Owner)
 		{
 			EnsureViews();
-			TaskWizard wizard = _views.TaskWizard;
-			if (wizard != null && (_views.Count == 0 || _viewTypes.Length > 0 && _viewTypes[0] == ViewType.Wizard))
-			{
-				CancelEventArgs opening = new CancelEventArgs();
-				OnViewOpening(opening);
-				if (opening.Cancel)
-					return ShowResult.Canceled;
-				wizard.Model = this;
-				DialogResult shown = Owner != null ? wizard.ShowDialog(Owner) : wizard.ShowDialog();
-				return shown == DialogResult.OK ? ShowResult.RunNow : ShowResult.Canceled;
-			}
 			if (_views.Count == 0)
 				return ShowResult.RunNow;
 			CancelEventArgs e = new CancelEventArgs();

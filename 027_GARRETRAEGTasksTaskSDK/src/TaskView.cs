@@ -153,29 +153,15 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private ArrayList	_views = new ArrayList();
 		private TaskView	_active;
 		private TaskView	_wizard;
-		private TaskWizard	_taskWizard;
 
 		public void Add(TaskView view)
 		{
 			_views.Add(view);
 		}
 
-		/// <summary>Adds the task's wizard of pages.</summary>
-		public void Add(TaskWizard wizard)
-		{
-			_taskWizard = wizard;
-		}
-
-		/// <summary>The wizard of pages the task added, or null.</summary>
-		public TaskWizard TaskWizard
-		{
-			get { return _taskWizard; }
-		}
-
 		public void Clear()
 		{
 			_views.Clear();
-			_taskWizard = null;
 			_active = null;
 			_wizard = null;
 		}

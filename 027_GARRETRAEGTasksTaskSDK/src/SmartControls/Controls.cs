@@ -8,7 +8,7 @@ using GARRETRA.Shared.AddIns;
 
 namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 {
-	/// <summary>A check box bound to a PropertyBool.</summary>
+	/// <summary>A check box bound to a PropertyBool, or to an option of a list (checked while selected).</summary>
 	public class GARRETRACheckBox : SmartUserControl
 	{
 		private CheckBox _box = new CheckBox();
@@ -44,6 +44,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			PropertyBool p = Property as PropertyBool;
 			if (p != null)
 				_box.Checked = p.Value;
+			else if (Property is Option)
+				_box.Checked = ((Option)Property).Selected;
 		}
 
 		protected override void ShowText(string text)
@@ -54,8 +56,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		private void Box_CheckedChanged(object sender, EventArgs e)
 		{
 			PropertyBool p = Property as PropertyBool;
+			Option o = Property as Option;
 			if (p != null)
 				Update(delegate { p.Value = _box.Checked; }, !_box.Checked);
+			else if (o != null)
+				Update(delegate { o.Selected = _box.Checked; }, !_box.Checked);
 		}
 	}
 
@@ -274,8 +279,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		{
 			EnableInside();
 			PropertyBool p = Property as PropertyBool;
+			Option o = Property as Option;
 			if (p != null)
 				Update(delegate { p.Value = _box.Checked; }, !_box.Checked);
+			else if (o != null)
+				Update(delegate { o.Selected = _box.Checked; }, !_box.Checked);
 		}
 	}
 
@@ -615,5 +623,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			_dataset.RaiseStateChanged(new StateChangedEventArgs(_dataset, EventTypes.PropertyValueChanged));
 			ShowDataset();
 		}
+	}
+
+
+	/// <summary>The output table selector of the wizard pages.</summary>
+	public class GARRETRADatasetSelectorWithDetails : GARRETRADatasetSelector
+	{
 	}
 }
