@@ -163,7 +163,7 @@ namespace GARRETRA.EG.Tasks.ForecastStudioOpen {
     	///</summary>
     	private void InitializeComponent()
     	{
-    	  System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(SelectForecastSeriesPage));
+    	  System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SelectForecastSeriesPage));
           this.ckbSelectAll = new GARRETRA.EG.Tasks.TaskSDK.SmartControls.GARRETRACheckBox();
           this.garretraButton2 = new GARRETRA.EG.Tasks.TaskSDK.SmartControls.GARRETRAButton();
           this.garretraButton1 = new GARRETRA.EG.Tasks.TaskSDK.SmartControls.GARRETRAButton();

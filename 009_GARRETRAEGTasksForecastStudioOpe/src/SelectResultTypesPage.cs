@@ -10,9 +10,6 @@ using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.EG.Tasks.TaskSDK.SmartControls;
 using GARRETRA.SharedUI;
 
-using GARRETRA.EG.Tasks.TaskSDK.Utility;
-using GARRETRA.EG.Tasks.TaskSDK.Util;
-using GARRETRA.EG.Tasks.TaskSDK.Resources;
 
 using GARRETRA.Shared.AddIns;
 using GARRETRA.EG.Utilities;

@@ -1,7 +1,6 @@
 using GARRETRA.EG.Tasks.TaskSDK;
 using System.Windows.Forms;
 using GARRETRA.Shared.AddIns;
-using GARRETRA.Shared.UI;
 
 namespace GARRETRA.EG.Tasks.ForecastStudioOpen
 {

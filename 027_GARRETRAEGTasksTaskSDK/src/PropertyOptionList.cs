@@ -369,6 +369,40 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			RaiseStateChanged(new StateChangedEventArgs(this, EventTypes.OptionChanged));
 		}
 
+		/// <summary>
+		/// The selected names, and an Option element for each option made at run time with a text
+		/// of its own (ForceToLiteral), which the task does not define again.
+		/// </summary>
+		public override void WriteXmlState(XmlTextWriter xml)
+		{
+			base.WriteXmlState(xml);
+			foreach (Option o in _options)
+			{
+				if (o.Description.ForceToLiteral == null)
+					continue;
+				xml.WriteStartElement("Option");
+				xml.WriteAttributeString("Name", o.Name);
+				xml.WriteAttributeString("Text", o.Description.ForceToLiteral);
+				if (o.GARRETRAOption != null && o.GARRETRAOption.Length > 0)
+					xml.WriteAttributeString("Code", o.GARRETRAOption);
+				xml.WriteEndElement();
+			}
+		}
+
+		/// <summary>Adds the saved options the list lacks, then selects the saved names.</summary>
+		public override void ReadXmlState(XmlNode node)
+		{
+			foreach (XmlNode child in node.ChildNodes)
+			{
+				if (child.Name != "Option" || _options[child.Attributes["Name"].Value] != null)
+					continue;
+				XmlAttribute code = child.Attributes["Code"];
+				Option o = _options.Add(child.Attributes["Name"].Value, code != null ? code.Value : string.Empty, null);
+				o.Description.ForceToLiteral = child.Attributes["Text"].Value;
+			}
+			base.ReadXmlState(node);
+		}
+
 		public override string GARRETRACode()
 		{
 			if (!Enabled)

@@ -194,6 +194,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			set { _wizardNameKey = value; }
 		}
 
+		/// <summary>The caption of the task's wizard (its friendly name when it has none of its own).</summary>
+		public string WizardName
+		{
+			get { return _wizardNameKey != null ? Info(_wizardNameKey) : FriendlyName; }
+		}
+
 		protected string _CLSID
 		{
 			get { return ClsidValue; }
@@ -319,6 +325,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public string AssignedServer
 		{
 			get { return Consumer != null ? Consumer.AssignedServer : string.Empty; }
+		}
+
+		/// <summary>The host the task is connected to (null before it connects).</summary>
+		public ISASTaskConsumer Application
+		{
+			get { return Consumer; }
 		}
 
 		/// <summary>The host's default footnote, or empty.</summary>
@@ -576,6 +588,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			OnViewOpening(e);
 			if (e.Cancel)
 				return ShowResult.Canceled;
+			TaskWizard wizard = _views.ActiveView.Wizard;
+			if (wizard != null)
+			{
+				wizard.Model = this;
+				DialogResult shown = Owner != null ? wizard.ShowDialog(Owner) : wizard.ShowDialog();
+				return shown == DialogResult.OK ? ShowResult.RunNow : ShowResult.Canceled;
+			}
 			using (TaskDialog dialog = new TaskDialog(this, _views.ActiveView))
 			{
 				DialogResult result = Owner != null ? dialog.ShowDialog(Owner) : dialog.ShowDialog();

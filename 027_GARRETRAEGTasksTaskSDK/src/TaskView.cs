@@ -38,6 +38,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private ArrayList	_parents = new ArrayList();
 		private Hashtable	_roleControls = new Hashtable();
 		private Type		_columnsPanelType;
+		private TaskWizard	_wizard;
 
 		public TaskPanelList Panels
 		{
@@ -112,6 +113,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return (Control)_roleControls[role.Name];
 		}
 
+		/// <summary>The wizard this view stands for, or null for a view of panels.</summary>
+		public TaskWizard Wizard
+		{
+			get { return _wizard; }
+			internal set { _wizard = value; }
+		}
+
 		/// <summary>The task's own columns dialog, if it has one.</summary>
 		public Type TaskColumnsPanelType
 		{
@@ -157,6 +165,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public void Add(TaskView view)
 		{
 			_views.Add(view);
+		}
+
+		/// <summary>Adds a wizard (as its View); the first one added is the wizard view.</summary>
+		public void Add(TaskWizard wizard)
+		{
+			Add(wizard.View);
+			if (_wizard == null)
+				_wizard = wizard.View;
 		}
 
 		public void Clear()
