@@ -395,6 +395,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public Role(string name, TaskModel model) : base(name, model)
 		{
 			_variables = new VariableCollection(this);
+			// Classification variables get their order and missing-value options unless the task says otherwise.
+			if (name == "RoleCLASS")
+				_variablePropertiesType = typeof(ClassVariableProperties);
 		}
 
 		public Role(string name, string option, TaskModel model) : this(name, model)
@@ -664,15 +667,35 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			}
 		}
 
+		/// <summary>The user's code of the custom code piece of that name, after a blank; or nothing.</summary>
+		private string UserCode(string piece)
+		{
+			CustomCodePiece cc = _allowCustomCode && Model != null ? Model.State.CustomCode[piece + Name] : null;
+			return cc != null && cc.UserCode.Trim().Length > 0 ? " " + cc.UserCode.Trim() : string.Empty;
+		}
+
 		private string Statement(string names)
+		{
+			return Statement(names, string.Empty);
+		}
+
+		/// <summary>
+		/// The statement: the names, the user's code (CC_Role_), then after the slash the options
+		/// and the user's options (CC_RoleInOptions_).
+		/// </summary>
+		private string Statement(string names, string options)
 		{
 			StringBuilder code = new StringBuilder();
 			code.Append('\t', Math.Max(0, _tabCount));
 			code.Append(GARRETRAOption);
 			code.Append(_showEquals ? "=" : " ");
 			code.Append(names);
+			code.Append(UserCode("CC_Role_"));
 			if (_appendSlash)
 				code.Append(" /");
+			if (options.Length > 0)
+				code.Append('\t').Append(options);
+			code.Append(UserCode("CC_RoleInOptions_"));
 			if (_appendSemicolon)
 				code.Append(";");
 			if (_appendCRLF)
@@ -685,11 +708,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			if (_variables.Count == 0 || !Enabled)
 				return string.Empty;
-			if (!_oneStatementPerVariable)
+			// Options after the slash belong to each variable: a statement per variable then.
+			bool options = _appendSlash && _variablePropertiesType != null && !_includePropertiesCode;
+			if (!_oneStatementPerVariable && !options)
 				return VariableString.Length > 0 ? Statement(VariableString) : string.Empty;
 			StringBuilder code = new StringBuilder();
 			foreach (Variable v in _variables)
-				code.Append(Statement(VariableCode(v)));
+				code.Append(Statement(VariableCode(v), options ? PropertiesOf(v).GARRETRACode().Trim() : string.Empty));
 			return code.ToString();
 		}
 
@@ -841,6 +866,49 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public override string GARRETRACode()
 		{
 			return string.Empty;
+		}
+	}
+
+
+	/// <summary>
+	/// The options of a classification variable: the order of its levels (SortBy, SortHow),
+	/// whether missing values form a level, and multilabel formats.
+	/// </summary>
+	public class ClassVariableProperties : VariableProperties
+	{
+		public ClassVariableProperties(string name, string varName, TaskModel model) : base(name, varName, model)
+		{
+			PropertyOptionList sortBy = new PropertyOptionList("SortBy", this);
+			sortBy.Description.ID = new ResourceID("ClassProperties.SortBy", TaskModel.TranslateSDK);
+			sortBy.GARRETRAOption = "ORDER";
+			sortBy.ShowGARRETRAOption = true;
+			sortBy.ShowEquals = true;
+			sortBy.Options.Add("Unformatted", "UNFORMATTED", new ResourceID("ClassProperties.Unformatted", TaskModel.TranslateSDK));
+			sortBy.Options.Add("Formatted", "FORMATTED", new ResourceID("ClassProperties.Formatted", TaskModel.TranslateSDK));
+			sortBy.Options.Add("Data", "DATA", new ResourceID("ClassProperties.Data", TaskModel.TranslateSDK));
+			sortBy.Options.Add("Freq", "FREQ", new ResourceID("ClassProperties.Freq", TaskModel.TranslateSDK));
+			sortBy.Value = sortBy.Options["Unformatted"];
+			Properties.Add(sortBy);
+
+			PropertyOptionList sortHow = new PropertyOptionList("SortHow", this);
+			sortHow.Description.ID = new ResourceID("ByProperties.SortHow", TaskModel.TranslateSDK);
+			// Ascending is the default of both the CLASS options and the sort (which has no such keyword).
+			sortHow.Options.Add("Ascending", "", new ResourceID("ByProperties.Ascending", TaskModel.TranslateSDK));
+			sortHow.Options.Add("Descending", "DESCENDING", new ResourceID("ByProperties.Descending", TaskModel.TranslateSDK));
+			sortHow.Value = sortHow.Options["Ascending"];
+			Properties.Add(sortHow);
+
+			PropertyOptionList missing = new PropertyOptionList("MissingValues", this);
+			missing.Description.ID = new ResourceID("ClassProperties.MissingValues", TaskModel.TranslateSDK);
+			missing.Options.Add("Exclude", "", new ResourceID("ClassProperties.Exclude", TaskModel.TranslateSDK));
+			missing.Options.Add("Include", "MISSING", new ResourceID("ClassProperties.Include", TaskModel.TranslateSDK));
+			missing.Value = missing.Options["Exclude"];
+			Properties.Add(missing);
+
+			PropertyBool multiLabel = new PropertyBool("MultiLabelFormats", this);
+			multiLabel.Description.ID = new ResourceID("ClassProperties.MultiLabelFormats", TaskModel.TranslateSDK);
+			multiLabel.TrueCode = "MLF";
+			Properties.Add(multiLabel);
 		}
 	}
 

@@ -408,11 +408,19 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public virtual void DefineTitles() {}
 
-		/// <summary>The framework's custom code places: before the task's code and after it.</summary>
+		/// <summary>The framework's custom code places: before the task's code and after it, and in the roles' statements.</summary>
 		public virtual void DefineCustomCode()
 		{
 			State.CustomCode.Add(new CustomCodePiece("Framework_BeforeTaskHousekeepingCode", this));
 			State.CustomCode.Add(new CustomCodePiece("Framework_AfterTaskCode", this));
+			// A role that allows custom code takes the user's code in its statement and in its options.
+			foreach (Role r in State.Roles)
+			{
+				if (!r.AllowCustomCode)
+					continue;
+				State.CustomCode.Add(new CustomCodePiece("CC_Role_" + r.Name, this));
+				State.CustomCode.Add(new CustomCodePiece("CC_RoleInOptions_" + r.Name, this));
+			}
 		}
 
 		public virtual void DefineInputDatasets() {}
