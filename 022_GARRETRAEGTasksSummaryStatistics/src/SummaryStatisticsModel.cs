@@ -1551,11 +1551,11 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics
             int oldCount = classCount;
             if (e.EventType == EventTypes.VariableRemoved)
             {
-                oldCount -= 1;
+                oldCount += 1;
             }
             else if (e.EventType == EventTypes.VariableAdded)
             {
-                oldCount += 1;
+                oldCount -= 1;
             }
             else
             {

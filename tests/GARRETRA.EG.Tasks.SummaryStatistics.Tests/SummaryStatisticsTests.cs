@@ -1,0 +1,155 @@
+using System;
+using System.IO;
+using EGHost;
+using GARRETRA.EG.Tasks.SummaryStatistics;
+using GARRETRA.EG.Tasks.TaskSDK;
+using GARRETRA.Shared.AddIns;
+using Xunit;
+
+namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
+{
+	public class SummaryStatisticsTests
+	{
+		const string Csv = "Make,Type,Origin,Horsepower,MPG\n"
+			+ "Audi,Sedan,Europe,220,24\nFord,Truck,USA,260,17\nHonda,Sedan,Asia,160,30\nToyota,SUV,Asia,240,20\n";
+
+		const string Vars = "<Role Name=\"RoleVAR\"><Variable Name=\"Horsepower\"/><Variable Name=\"MPG\"/></Role>";
+
+		static CsvConsumer Data()
+		{
+			return new CsvConsumer(new CsvData("CARS.csv", new StringReader(Csv)));
+		}
+
+		static string State(string classVars, string properties)
+		{
+			string roles = Vars;
+			if (classVars.Length > 0)
+			{
+				roles += "<Role Name=\"RoleCLASS\">";
+				foreach (string name in classVars.Split(' '))
+					roles += "<Variable Name=\"" + name + "\"/>";
+				roles += "</Role>";
+			}
+			return "<TaskState Version=\"3.1\"><Roles>" + roles + "</Roles><Properties>" + properties + "</Properties></TaskState>";
+		}
+
+		static string P(string name, string value)
+		{
+			return "<Property Name=\"" + name + "\" Value=\"" + value + "\"/>";
+		}
+
+		static string Run(string state, SummaryStatisticsModel task)
+		{
+			return TaskHost.Run(task, Data(), state).Replace("\r\n", "\n");
+		}
+
+		static string Run(string state)
+		{
+			return Run(state, new SummaryStatisticsModel());
+		}
+
+		/// <summary>Mean, std, n and median of two columns by Type, with histograms.</summary>
+		static readonly string Chosen = State("Type", P("BasicStats", "Mean\nStddev\nN") + P("Percentiles", "P50") + P("Plots", "Histogram"));
+
+		[Fact]
+		public void TwoColumnsByAClassPrintMeansWithTheChosenStatisticsThenTheHistograms()
+		{
+			string code = Run(Chosen);
+
+			Assert.Contains("PROC SORT\n\tDATA=WORK.CARS\n\tOUT=WORK.SORTTempTableSorted\n\t;\n\tBY Type;", code);
+			Assert.Contains("PROC MEANS DATA=WORK.SORTTempTableSorted\n", code);
+			Assert.Contains("\tQMETHOD=OS\n\tNWAY\n\tVARDEF=DF\n\tMEAN\tSTD\tN\tMEDIAN\t;\n\tVAR Horsepower MPG;\n\tCLASS Type /\tORDER=UNFORMATTED;\n", code);
+			Assert.Contains("PROC UNIVARIATE DATA=WORK.SORTTempTableSorted\tNOPRINT\t;\n\tVAR Horsepower MPG;\n\n\tCLASS Type ;\n\t\tHISTOGRAM /", code);
+			Assert.True(code.IndexOf("PROC MEANS") < code.IndexOf("PROC UNIVARIATE"));
+			Assert.DoesNotContain("PROC GPLOT", code);
+		}
+
+		[Fact]
+		public void OldFormatStateMigratesToTheSameProgram()
+		{
+			string pre3 = "<MeansTask><m_strDMServer Value=\"Local\"/><m_listVARVars>"
+				+ "<m_listVARVars_0><m_strVarname Value=\"Horsepower\"/></m_listVARVars_0><m_listVARVars_1><m_strVarname Value=\"MPG\"/></m_listVARVars_1>"
+				+ "</m_listVARVars><m_listMeansClassVars><m_listMeansClassVars_0><m_strVarname Value=\"Type\"/><m_fOptions Value=\"0\"/>"
+				+ "</m_listMeansClassVars_0></m_listMeansClassVars><m_strFreqVar Value=\"\"/><m_fStatistics Value=\"528704\"/>"
+				+ "<m_bHistPlot Value=\"1\"/><m_bBoxPlot Value=\"0\"/><m_bNoPrint Value=\"0\"/><m_iWays Value=\"0\"/><m_iMaxdec Value=\"9\"/>"
+				+ "<m_bQMethodP2 Value=\"0\"/><m_strAlpha Value=\"0.05\"/></MeansTask>";
+			ISASTask task = TaskHost.Connect(new SummaryStatisticsModel(), Data());
+			task.XmlState = TaskHost.Migrate(task, pre3);
+
+			Assert.Equal(Run(Chosen), TaskHost.Print(task).Replace("\r\n", "\n"));
+		}
+
+		[Fact]
+		public void WizardPagesAndPanelsTakeTheirTitlesAndBindToTheState()
+		{
+			SummaryStatisticsModel task = new SummaryStatisticsModel();
+			Run(Chosen, task);
+			task.EnsureViews();
+
+			TaskWizard wizard = task.Views[0].Wizard;
+			wizard.Model = task;
+			string titles = string.Empty;
+			for (int i = 0; i < wizard.PageCount; i++)
+				titles += wizard.GetPage(i).Title + "|";
+			foreach (TaskPanel panel in task.Views[1].Panels)
+			{
+				panel.Model = task;
+				titles += panel.Title + "|";
+			}
+			Assert.Equal("Data|Task roles|Results|Titles|Task Roles|Statistics|Basic|Percentiles|Additional|Plots|Results|", titles);
+		}
+
+		[Theory]
+		[InlineData("2", "CLASS Type /\tORDER=FORMATTED;")]
+		[InlineData("33", "CLASS Type /\tORDER=DATA DESCENDING;")]
+		[InlineData("20", "CLASS Type /\tORDER=FREQ MISSING;")]
+		[InlineData("64", "CLASS Type /\tORDER=UNFORMATTED MLF;")]
+		public void OldClassOptionBitsBecomeTheClassStatementsOptions(string flags, string statement)
+		{
+			string pre3 = "<MeansTask><m_listVARVars><m_listVARVars_0><m_strVarname Value=\"MPG\"/></m_listVARVars_0></m_listVARVars>"
+				+ "<m_listMeansClassVars><m_listMeansClassVars_0><m_strVarname Value=\"Type\"/><m_fOptions Value=\"" + flags + "\"/>"
+				+ "</m_listMeansClassVars_0></m_listMeansClassVars></MeansTask>";
+			ISASTask task = TaskHost.Connect(new SummaryStatisticsModel(), Data());
+			task.XmlState = TaskHost.Migrate(task, pre3);
+
+			Assert.Contains("\t" + statement + "\n", TaskHost.Print(task).Replace("\r\n", "\n"));
+		}
+
+		[Theory]
+		[InlineData("Type Origin", "", "\tWAYS 0,1,2;\n")]
+		[InlineData("Type Origin", "0,2", "\tWAYS 0,2;\n")]
+		[InlineData("Type", "", "\tWAYS 0,1;\n")]
+		public void SpecifiedWaysFollowTheClassCountUntilTheUserGivesThem(string classVars, string ways, string statement)
+		{
+			string code = Run(State(classVars, P("ways", "Specify") + (ways.Length > 0 ? P("specifyWays", ways) : "")));
+			Assert.Contains(";\n" + statement + "\tVAR Horsepower MPG;", code);
+		}
+
+		[Fact]
+		public void HistogramsClassByTheLastTwoClassVariablesAndGroupByTheOthers()
+		{
+			string code = Run(State("Make Type Origin", P("Plots", "Histogram")));
+			Assert.Contains("\tVAR Horsepower MPG;\n\n\tCLASS Type Origin ;\n\tBY  Make;\n\tHISTOGRAM", code);
+		}
+
+		[Theory]
+		[InlineData("", "", "true", "", "one statistic")]
+		[InlineData("Mean", "Box", "false", "", "plots need")]
+		[InlineData("Mean", "", "false", "", "Choose at least one result")]
+		[InlineData("Mean", "", "true", "3", "ways is not valid")]
+		[InlineData("Mean", "", "true", "0,2", null)]
+		public void ValidityNeedsAStatisticAResultAndWaysWithinTheClassCount(string stats, string plots, string show, string ways, string reason)
+		{
+			SummaryStatisticsModel task = new SummaryStatisticsModel();
+			Run(State("Type Origin", P("BasicStats", stats) + P("Plots", plots) + P("show", show)
+				+ (ways.Length > 0 ? P("ways", "Specify") + P("specifyWays", ways) : "")), task);
+			bool isValid;
+			string why;
+			task.GARRETRACodeValidity(out isValid, out why);
+
+			Assert.Equal(reason == null, isValid);
+			if (reason != null)
+				Assert.Contains(reason, why, StringComparison.OrdinalIgnoreCase);
+		}
+	}
+}
