@@ -61,7 +61,7 @@ namespace GARRETRA.EG.Tasks.GeneralizedLinearModels
 		/// </summary>
 		private void InitializeComponent()
 		{
-			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(ModelOptionsPanel));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ModelOptionsPanel));
 			this.garretraPlainGroupBox4 = new GARRETRA.EG.Tasks.TaskSDK.SmartControls.GARRETRAPlainGroupBox();
 			this.confidenceTwoSidedWaldCheckCtl = new GARRETRA.EG.Tasks.TaskSDK.SmartControls.GARRETRACheckBox();
 			this.confidenceTwoSidedCheckCtl = new GARRETRA.EG.Tasks.TaskSDK.SmartControls.GARRETRACheckBox();

@@ -10,8 +10,6 @@ using System.Windows.Forms;
 using GARRETRA.Shared.AddIns;
 using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.EG.Tasks.TaskSDK.SmartControls;
-using GARRETRA.EG.Tasks.TaskSDK.Utils;
-using GARRETRA.EG.Tasks.TaskSDK.Resources;
 
 
 #endregion

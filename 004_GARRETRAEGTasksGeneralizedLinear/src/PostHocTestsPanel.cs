@@ -1,12 +1,10 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Data;
 using System.Resources;
 using System.Text;
 using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.EG.Tasks.TaskSDK.SmartControls;
-using GARRETRA.EG.Tasks.TaskSDK.ShortCodes;
 
 #pragma warning disable 1591
 

@@ -1,10 +1,8 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using System.Data;
 
 using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.EG.Tasks.TaskSDK.SmartControls;
-using GARRETRA.EG.Tasks.TaskSDK.ShortCodes;
 using GARRETRA.EG.Tasks.CommonTaskClasses;
 
 #pragma warning disable 1591

@@ -1,11 +1,8 @@
 using System;
 using System.Text;
 using System.ComponentModel;
-using GARRETRA.EG.Tasks.ComponentModel;
 using GARRETRA.EG.Tasks.CommonTaskClasses;
-using GARRETRA.EG.Tasks.GeneralizedLinearModels.Rules;
 using GARRETRA.EG.Tasks.TaskSDK;
-using GARRETRA.EG.Tasks.TaskSDK.PropertyEditors;
 namespace GARRETRA.EG.Tasks.GeneralizedLinearModels
 {
 	/// <summary>

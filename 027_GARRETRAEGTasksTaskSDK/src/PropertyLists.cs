@@ -467,16 +467,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				PropertyOptionList list = p as PropertyOptionList;
 				if (list == null || !list.Options.StateObjectsToPopulateFrom.Contains(this))
 					continue;
-				for (int i = list.Options.Count - 1; i >= 0; i--)
-					if (_effects.IndexOf(list.Options[i].Name) < 0)
-						list.Options.RemoveAt(i);
-				foreach (Effect e in _effects)
-				{
-					Option o = list.Options[e.Text];
-					if (o == null)
-						o = list.Options.Add(e.Text, e.Text);
-					o.RelatedObject = e;
-				}
+				list.Options.Populate();
 			}
 		}
 

@@ -239,6 +239,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	public class VariableCollection : TaskStateObjectCollection
 	{
 		private Role _role;
+		private AllowedEventList _allowedEvents = new AllowedEventList();
 
 		public VariableCollection() {}
 
@@ -260,6 +261,25 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public bool ContainsKey(string name)
 		{
 			return Contains(name);
+		}
+
+		/// <summary>The kinds of change the collection reports (Clear: none, for a scratch list).</summary>
+		public AllowedEventList AllowedEvents
+		{
+			get { return _allowedEvents; }
+		}
+
+		protected override void OnChanged(TaskStateObject item, EventTypes type)
+		{
+			if (_allowedEvents.Allows(type))
+				base.OnChanged(item, type);
+		}
+
+		/// <summary>Adds the variables of another collection, in their order.</summary>
+		public void Add(VariableCollection variables)
+		{
+			foreach (Variable v in variables)
+				Add(v);
 		}
 
 		/// <summary>Output column names, one per variable: the prefix, "_" and the variable's name (at most 32 characters).</summary>

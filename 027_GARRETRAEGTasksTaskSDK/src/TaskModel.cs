@@ -352,6 +352,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return GetPropertyBool(name).Value;
 		}
 
+		public bool GetPropertyBoolValue(PropertyGroup group, string name)
+		{
+			return GetPropertyBool(group, name).Value;
+		}
+
 		public int GetPropertyIntValue(string name)
 		{
 			return GetPropertyInt(name).Value;
