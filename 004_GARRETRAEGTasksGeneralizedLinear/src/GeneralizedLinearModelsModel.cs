@@ -1422,10 +1422,10 @@ namespace GARRETRA.EG.Tasks.GeneralizedLinearModels
             dtPlotOut = new Dataset("OutDatasets_TempPlotOut", this);
             dtPlotOut.RootName = "TMP1TempTableForPlotsAndPreds";
             dtPlotOut.ShowLabel = false;
-            // Worked example: with additional data off, or with original sample off, the first
-            // part is true and the table is used. With both on, it is used only when save
-            // predictions is off.
-            dtPlotOut.Condition.SetExpression(String.Format( "(!{0} | !{1}) | " + 
+            // Worked example: with neither additional data nor original sample predicted, the
+            // first part is true and the table is used. With either on, it is used only when save
+            // predictions is off; otherwise the output goes to the predictions table.
+            dtPlotOut.Condition.SetExpression(String.Format( "(!{0} & !{1}) | " + 
                                     "( ({0} | {1}) & !{2} )",
                                     "pGroup:PredictionsGroup.pBool:Properties_AdditionalData",
                                     "pGroup:PredictionsGroup.pBool:Properties_OriginalSample",
@@ -1670,7 +1670,7 @@ namespace GARRETRA.EG.Tasks.GeneralizedLinearModels
                 Dataset output3 = this.State.OutputData["OutDatasets_TempPlotOut"];
                 output3.RootName = "TMP1TempTableForPlotsAndPreds";
                 output3.ShowLabel = false;
-                output3.Condition.SetExpression(String.Format( "(!{0} | !{1}) | " + 
+                output3.Condition.SetExpression(String.Format( "(!{0} & !{1}) | " + 
                                                               "( ({0} | {1}) & !{2} )",
                                                               "pGroup:PredictionsGroup.pBool:Properties_AdditionalData",
                                                               "pGroup:PredictionsGroup.pBool:Properties_OriginalSample",

@@ -50,6 +50,12 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 		public PlotsPropertyGroup(string name, TaskModel model) : base(name, model)
 		{
 			Parameterizable = false;
+			// Whether the plots write a vertical axis statement of their own: none of the groups
+			// writes one, so it stays off and is not saved; a task may hide it from parameters.
+			PropertyBool vaxis = new PropertyBool("ShowVaxisStatement", this);
+			vaxis.Value = false;
+			vaxis.Serializable = false;
+			Properties.Add(vaxis);
 		}
 
 		/// <summary>The strings of this library (plot labels and descriptions).</summary>

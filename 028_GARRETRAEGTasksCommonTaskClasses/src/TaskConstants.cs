@@ -44,8 +44,11 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 			public const int codeFinal = 1;
 			/// <summary>The data sorted by the BY variables, when sorted; the procedure reads it.</summary>
 			public const int codeBasic = 2;
-			/// <summary>The data the procedure writes for the plots.</summary>
-			public const int codePlotOutput = 3;
+			/// <summary>
+			/// The data the procedure writes: the predictions table when the predictions are saved
+			/// (slot 4), else the temporary table for the plots (slot 3).
+			/// </summary>
+			public const int codePlotOutput = 4;
 		}
 	}
 }

@@ -578,7 +578,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			if (_dataset == null)
 				return;
 			_label.Text = _dataset.Description.Value;
-			_name.Text = _dataset.ShortName;
+			// A table not chosen yet (no member) shows an empty name.
+			_name.Text = _dataset.Member.Length > 0 ? _dataset.ShortName : string.Empty;
 			Enabled = _dataset.Enabled;
 		}
 
