@@ -17,7 +17,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public enum ListTypes
 		{
 			ItemList = 0,
+			None = ItemList,
 			TextValues = ItemList,
+			Alpha = ItemList,
 			Other = ItemList,
 			Double,
 			Numeric = Double,
@@ -218,6 +220,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			twoSided,
 			/// <summary>80, 90, 95, 98 and 99 percent.</summary>
 			all
+		}
+
+		/// <summary>Adds a level, held as a double whatever number type the caller gives (90 or 90.0).</summary>
+		public override int Add(object value)
+		{
+			return base.Add(Convert.ToDouble(value, CultureInfo.InvariantCulture));
 		}
 
 		/// <summary>Replaces the levels by a standard set.</summary>

@@ -407,7 +407,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private bool				_suppressWithoutProperties = false;
 		private ArrayList			_excludeRoles = new ArrayList();
 		private ArrayList			_prohibitedVariables = new ArrayList();
-		private ArrayList			_acceptableClasses = new ArrayList();
+		private Variable.VariableClasses _acceptableClasses = Variable.VariableClasses.Measure;
 		private Type				_variablePropertiesType;
 		private Hashtable			_variableProperties = new Hashtable();
 		private ArrayList			_conditions = new ArrayList();
@@ -571,7 +571,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return _prohibitedVariables; }
 		}
 
-		public ArrayList AcceptableVariableClasses
+		/// <summary>The class of column the role takes (the tasks set one).</summary>
+		public Variable.VariableClasses AcceptableVariableClasses
 		{
 			get { return _acceptableClasses; }
 			set { _acceptableClasses = value; }
@@ -703,7 +704,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		/// <summary>The role's statement, or nothing when it has no variables or its condition fails.</summary>
 		public string GARRETRACode()
 		{
-			if (_variables.Count == 0 || !Enabled)
+			if (!Enabled)
+				return string.Empty;
+			return StatementCode();
+		}
+
+		private string StatementCode()
+		{
+			if (_variables.Count == 0)
 				return string.Empty;
 			if (!_oneStatementPerVariable)
 				return VariableString.Length > 0 ? Statement(VariableString) : string.Empty;
@@ -718,12 +726,15 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return GARRETRACode();
 		}
 
-		/// <summary>The statement at the place whose condition has that index.</summary>
+		/// <summary>
+		/// The statement at the place whose condition has that index: that condition alone decides
+		/// (a later step can use the role while the first does not run).
+		/// </summary>
 		public string GARRETRACode(TaskModel model, int conditionIndex)
 		{
 			if (!Conditions[conditionIndex].Value)
 				return string.Empty;
-			return GARRETRACode();
+			return StatementCode();
 		}
 
 		public override string ValueAsString
@@ -868,7 +879,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	/// <summary>The roles of a task.</summary>
 	public class RoleCollection : TaskStateObjectCollection
 	{
-		private string _dataItemName;
+		private DataItemTerm _dataItemName = DataItemTerm.Variable;
 
 		public RoleCollection(TaskModel model) : base(model) {}
 
@@ -882,16 +893,21 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return (Role)Find(name); }
 		}
 
-		/// <summary>What the views call a column ("variable" by default).</summary>
-		public string DataItemName
+		/// <summary>What the views call a column. Spellings of one term share a value.</summary>
+		public enum DataItemTerm
+		{
+			Variable = 0,
+			Column,
+			DataItem,
+			DataitemMember = DataItem,
+			Data
+		}
+
+		/// <summary>What the views call a column (a variable by default).</summary>
+		public DataItemTerm DataItemName
 		{
 			get { return _dataItemName; }
 			set { _dataItemName = value; }
-		}
-
-		public string DataItemTerm
-		{
-			get { return _dataItemName != null ? _dataItemName : "variable"; }
 		}
 
 		/// <summary>
