@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
 using System.Runtime.CompilerServices;
-using GARRETRA.EGSDK.Utilities;
+using GARRETRA.Interop.GARRETRA;
 using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.EG.Tasks.TaskSDK.Utilities;
 using GARRETRA.EG.Controls;

@@ -307,11 +307,13 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 		public bool ShowVariableLabels
 		{
 			get { return(_ShowVariableLabels); }
+			set { _ShowVariableLabels = value; }
 		}
 		[Category("Appearance"), DefaultValue(false)]
 		public bool ShowNumbersInBody
 		{
 			get { return(_ShowNumbersInBody); }
+			set { _ShowNumbersInBody = value; }
 		}
 
 		/// <summary>

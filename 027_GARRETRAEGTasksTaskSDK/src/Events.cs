@@ -168,6 +168,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private EventTypes		_eventType;
 		private object			_priorValue;
 
+		/// <summary>A change of no particular object (as a task raises by hand to refresh after a dialog).</summary>
+		public StateChangedEventArgs()
+			: this(null, EventTypes.PropertyValueChanged, null)
+		{
+		}
+
 		/// <summary>A change of the object's value (as a task raises by hand to apply a loaded value).</summary>
 		public StateChangedEventArgs(TaskStateObject stateObject)
 			: this(stateObject, EventTypes.PropertyValueChanged, null)

@@ -64,6 +64,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private TaskText	_storedProcessDescription = new TaskText();
 		private PropertyGroup _group;
 		protected object	priorValue;
+		private System.Reflection.Assembly _instanceCreator;
+
+		/// <summary>The assembly whose code made this property.</summary>
+		public System.Reflection.Assembly InstanceCreator
+		{
+			get { return _instanceCreator; }
+			set { _instanceCreator = value; }
+		}
 
 		public Property()
 		{
@@ -721,6 +729,18 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public PropertyString(string name, TaskModel model) : base(name, model) {}
 		public PropertyString(string name, PropertyGroup group) : base(name, group) {}
+
+		/// <summary>Asks the user for a new value (in a dialog), given the current value, the property's name and its group.</summary>
+		public delegate string GetString(string currentValue, string name, PropertyGroup group);
+
+		private GetString _getStringCallback;
+
+		/// <summary>When set, editors offer a button that asks for the value through it.</summary>
+		public GetString GetStringCallback
+		{
+			get { return _getStringCallback; }
+			set { _getStringCallback = value; }
+		}
 
 		/// <summary>The text; one the validation rejects is refused with its error message.</summary>
 		public virtual string Value

@@ -289,6 +289,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private bool				_allowReordering = false;
 		private int					_minSelections = 0;
 
+		/// <summary>An unnamed list (its Model set afterwards); it is saved and found under the empty name.</summary>
+		public PropertyOptionList() : base()
+		{
+			Name = string.Empty;
+			_options = new OptionsCollection(this);
+		}
+
 		public PropertyOptionList(string name, TaskModel model) : base(name, model)
 		{
 			_options = new OptionsCollection(this);

@@ -263,6 +263,15 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return Contains(name);
 		}
 
+		private bool _invalidDeserialized = false;
+
+		/// <summary>True when the last saved state named variables of this collection that the data lacks.</summary>
+		public bool InvalidVariablesDeserialized
+		{
+			get { return _invalidDeserialized; }
+			set { _invalidDeserialized = value; }
+		}
+
 		/// <summary>The kinds of change the collection reports (Clear: none, for a scratch list).</summary>
 		public AllowedEventList AllowedEvents
 		{
@@ -355,6 +364,16 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	/// A job that columns are given in the task (analysis variables, BY groups, a frequency
 	/// count...); its code is a statement that names its variables, e.g. <c>VAR a b;</c>.
 	/// </summary>
+	/// <summary>Role types as a task names them without the Role prefix; joined kinds take any column.</summary>
+	public sealed class RoleTypes
+	{
+		private RoleTypes() {}
+		public const Role.RoleTypes Numeric = Role.RoleTypes.Numeric;
+		public const Role.RoleTypes Character = Role.RoleTypes.Character;
+		public const Role.RoleTypes Nominal = Role.RoleTypes.Nominal;
+		public const Role.RoleTypes Datetime = Role.RoleTypes.Datetime;
+	}
+
 	public class Role : VariablesRole
 	{
 		/// <summary>The columns a role accepts. Spellings of one kind share a value.</summary>
@@ -603,6 +622,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			{
 				group = (VariableProperties)Activator.CreateInstance(_variablePropertiesType, new object[] { Name, variable.Name, Model });
 				_variableProperties[variable.Name] = group;
+				// Properties that a role control fills get their first set as the variable joins.
+				SmartControls.IRoleControlVariableProperties filled = group as SmartControls.IRoleControlVariableProperties;
+				if (filled != null)
+					filled.OnAdditionalVarAdded();
 			}
 			return group;
 		}
@@ -648,10 +671,15 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		private string VariableCode(Variable v)
 		{
+			return VariableCode(v, _includePropertiesCode);
+		}
+
+		private string VariableCode(Variable v, bool withProperties)
+		{
 			string name = _useAlternateVarName && v.AlternateName.Length > 0 ? Variable.NameLiteral(v.AlternateName) : v.CodeStringForStatement;
 			if (_useSortHow)
 				name = SortHowCode(v) + name;
-			if (_includePropertiesCode)
+			if (withProperties)
 			{
 				PropertyGroup group = PropertiesOf(v);
 				if (group != null)
@@ -736,13 +764,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			if (_variables.Count == 0)
 				return string.Empty;
-			// Options after the slash belong to each variable: a statement per variable then.
-			bool options = _appendSlash && _variablePropertiesType != null && !_includePropertiesCode;
+			// Options after the slash belong to each variable: a statement per variable then (its
+			// properties' code goes there, not after its name).
+			bool options = _appendSlash && _variablePropertiesType != null;
 			if (!_oneStatementPerVariable && !options)
 				return VariableString.Length > 0 ? Statement(VariableString) : string.Empty;
 			StringBuilder code = new StringBuilder();
 			foreach (Variable v in _variables)
-				code.Append(Statement(VariableCode(v), options ? PropertiesOf(v).GARRETRACode().Trim() : string.Empty));
+				code.Append(Statement(VariableCode(v, _includePropertiesCode && !options), options ? PropertiesOf(v).GARRETRACode().Trim() : string.Empty));
 			return code.ToString();
 		}
 

@@ -326,6 +326,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return _views; }
 		}
 
+		private static Utilities.TypeTable _typeTable = new Utilities.TypeTable();
+
+		/// <summary>The template object (defaults) of each state object type, for writing only what differs.</summary>
+		public Utilities.TypeTable TypeTable
+		{
+			get { return _typeTable; }
+		}
+
 		/// <summary>True while an old saved state is being converted.</summary>
 		public bool MigratingTaskMode
 		{
@@ -445,6 +453,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				State.CustomCode.Add(new CustomCodePiece("CC_Role_" + r.Name, this));
 				State.CustomCode.Add(new CustomCodePiece("CC_RoleInOptions_" + r.Name, this));
 			}
+			// So does a property that allows it, after its code.
+			foreach (Property p in State.Properties)
+				if (p.AllowCustomCode && !State.CustomCode.Contains(p.CustomCodeName))
+					State.CustomCode.Add(new CustomCodePiece(p.CustomCodeName, this));
 		}
 
 		public virtual void DefineInputDatasets() {}

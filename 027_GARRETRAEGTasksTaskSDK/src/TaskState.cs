@@ -467,11 +467,15 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 					if (r == null)
 						continue;
 					r.Variables.Clear();
+					r.Variables.InvalidVariablesDeserialized = false;
 					foreach (XmlNode vnode in child.ChildNodes)
 					{
 						Variable v = _variables.Get(vnode.Attributes["Name"].Value);
 						if (v == null)
+						{
+							r.Variables.InvalidVariablesDeserialized = true;
 							continue;
+						}
 						r.Variables.Add(v);
 						PropertyGroup vp = r.PropertiesOf(v);
 						if (vp != null)

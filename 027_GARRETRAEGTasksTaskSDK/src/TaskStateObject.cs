@@ -233,6 +233,22 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return _items.GetEnumerator();
 		}
 
+		private TaskStateObject _stateObject;
+
+		/// <summary>The collection as a state object, whose StateChanged reports the members added and removed.</summary>
+		public static explicit operator TaskStateObject(TaskStateObjectCollection collection)
+		{
+			if (collection == null)
+				return null;
+			if (collection._stateObject == null)
+			{
+				TaskStateObject relay = new TaskStateObject(string.Empty, null);
+				collection.StateChanged += delegate(object sender, StateChangedEventArgs e) { relay.RaiseStateChanged(e); };
+				collection._stateObject = relay;
+			}
+			return collection._stateObject;
+		}
+
 		protected virtual void OnChanged(TaskStateObject item, EventTypes type)
 		{
 			if (StateChanged != null)

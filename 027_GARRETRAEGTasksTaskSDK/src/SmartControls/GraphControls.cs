@@ -165,6 +165,25 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			Size = new Size(100, 80);
 		}
 
+		private TaskStateObject _property;
+
+		/// <summary>The state object the box follows: it is hidden while its condition is false.</summary>
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public TaskStateObject Property
+		{
+			get { return _property; }
+			set
+			{
+				_property = value;
+				if (_model == null && value != null && value.Model != null)
+				{
+					_model = value.Model;
+					_model.StateChanged += new StateChangedEventHandler(Model_StateChanged);
+				}
+				ShowPicture();
+			}
+		}
+
 		/// <summary>Adds a picture shown while the state object's condition holds.</summary>
 		public void AddPicture(Image image, TaskStateObject stateObject)
 		{
@@ -185,6 +204,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 
 		private void ShowPicture()
 		{
+			if (_property != null)
+				Visible = _property.Enabled;
 			for (int i = 0; i < _objects.Count; i++)
 			{
 				TaskStateObject o = (TaskStateObject)_objects[i];

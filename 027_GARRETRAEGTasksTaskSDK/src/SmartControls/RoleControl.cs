@@ -97,6 +97,82 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			set { _label.Text = value; }
 		}
 
+		/// <summary>The text of the button that gives the role the chosen variables.</summary>
+		public string AddButtonText
+		{
+			get { return _add.Text; }
+			set { _add.Text = value; }
+		}
+
+		private Icon		_roleIcon;
+		private bool		_showRoleIcon = false;
+		private bool		_displayVariableProperties = false;
+		private bool		_standAlone = false;
+		private bool		_allowSameVariable = false;
+		private OrderGroup	_order;
+
+		/// <summary>The icon drawn before the role's label (when ShowRoleIcon).</summary>
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Icon RoleIcon
+		{
+			get { return _roleIcon; }
+			set
+			{
+				_roleIcon = value;
+				Invalidate();
+			}
+		}
+
+		public bool ShowRoleIcon
+		{
+			get { return _showRoleIcon; }
+			set
+			{
+				_showRoleIcon = value;
+				Invalidate();
+			}
+		}
+
+		/// <summary>Lists each variable with the values of its option lists (a statistic, for example).</summary>
+		public bool DisplayVariableProperties
+		{
+			get { return _displayVariableProperties; }
+			set { _displayVariableProperties = value; }
+		}
+
+		/// <summary>True when the control has no page list of its own columns to answer to.</summary>
+		public bool StandAloneMode
+		{
+			get { return _standAlone; }
+			set { _standAlone = value; }
+		}
+
+		/// <summary>Adding a variable the role holds again gives it another set of choices.</summary>
+		public bool AllowAddingSameVariableMultipleTimes
+		{
+			get { return _allowSameVariable; }
+			set { _allowSameVariable = value; }
+		}
+
+		/// <summary>The order of the role's variable-and-statistic pairs; the list shows the pairs in it.</summary>
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public OrderGroup Order
+		{
+			get { return _order; }
+			set
+			{
+				_order = value;
+				ShowProperty();
+			}
+		}
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			if (_showRoleIcon && _roleIcon != null)
+				e.Graphics.DrawIcon(_roleIcon, new Rectangle(8, 1, 16, 16));
+		}
+
 		/// <summary>The text shown in the empty list (when ShowHintTextForEmptyList).</summary>
 		public string HintTextForEmptyList
 		{
@@ -135,8 +211,21 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 				return;
 			if (_label.Text.Length == 0)
 				_label.Text = role.Label;
-			foreach (Variable v in role.Variables)
-				_list.Items.Add(v);
+			if (_displayVariableProperties && _order != null)
+			{
+				// The pairs in their order, as "variable (statistic)".
+				for (int i = 0; i < _order.VarStatCount; i++)
+				{
+					string variable, statistic;
+					if (_order.GetVarStatAt(i, out variable, out statistic) && role.Variables.Contains(variable))
+						_list.Items.Add(role.Variables[variable]);
+				}
+			}
+			else
+			{
+				foreach (Variable v in role.Variables)
+					_list.Items.Add(v);
+			}
 			ShowHint();
 		}
 
@@ -156,7 +245,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 				if ((role.MaxNumVars > 0 && role.Variables.Count >= role.MaxNumVars) || !role.Accepts(v))
 					continue;
 				if (role.Unique && role.Variables.Contains(v))
+				{
+					// A variable added again gets another set of choices where the role allows it.
+					SmartControls.IRoleControlVariableProperties again = _allowSameVariable ? role.VariableProperties[v.Name] as SmartControls.IRoleControlVariableProperties : null;
+					if (again != null)
+						Update(delegate { again.OnAdditionalVarAdded(); }, null);
 					continue;
+				}
 				Update(delegate { role.Variables.Add(v); }, null);
 			}
 			ShowProperty();
