@@ -314,9 +314,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
             rowArrangement.Options.Add("CONCAT", "", new ResourceID("CONCAT_ROW", Translatable), _LocationImages.Images[(int)ICON_NAMES.CONCAT_ROW] as Bitmap);
 			rowArrangement.StateChanged					+= this.WizardProp_StateChanged;
 			rowArrangement.Parameterizable              = false;
-			// The option is added under the key "NEST", so this lookup uses a different key from
-			// the one given here.
-			rowArrangement.Value                        = rowArrangement.Options["NEST_ROW"];
+			rowArrangement.Value                        = rowArrangement.Options["NEST"];
 			rowArrangement.Condition.SetExpression("roleCount:RoleRow > 0",this);
 			base.State.Properties.Add(rowArrangement);
 
@@ -335,7 +333,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
             pageArrangement.Options.Add("CONCAT", "", new ResourceID("CONCAT_PAGE", Translatable), _LocationImages.Images[(int)ICON_NAMES.CONCAT_PAGE] as Bitmap);
 			pageArrangement.Parameterizable             = false;
 			pageArrangement.Condition.SetExpression("roleCount:RolePageBY > 0",this);
-			pageArrangement.Value                       = pageArrangement.Options["NEST_PAGE"];
+			pageArrangement.Value                       = pageArrangement.Options["NEST"];
 			pageArrangement.StateChanged				+= this.WizardProp_StateChanged;
 			base.State.Properties.Add(pageArrangement);
 

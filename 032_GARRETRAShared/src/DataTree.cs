@@ -62,12 +62,13 @@ namespace GARRETRA.Shared
 			return node == null ? null : node.Data;
 		}
 
-		/// <summary>The first child of the node, or null.</summary>
+		/// <summary>The first child of the node (the first top-level item for null), or null.</summary>
 		public DataTreeNode GetChildItem(DataTreeNode node)
 		{
-			if (node == null || node.Children.Count == 0)
+			ArrayList children = SiblingsOf(node);
+			if (children.Count == 0)
 				return null;
-			return (DataTreeNode)node.Children[0];
+			return (DataTreeNode)children[0];
 		}
 
 		/// <summary>The sibling after the node, or null.</summary>
