@@ -1,0 +1,120 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using EGHost;
+using GARRETRA.EG.Tasks.SummaryTables;
+using GARRETRA.Shared.AddIns;
+using Xunit;
+
+namespace GARRETRA.EG.Tasks.SummaryTables.Tests
+{
+	public class SummaryTablesTests
+	{
+		const string Csv = "Region,Product,Year,Sales\nEast,Apple,2020,10\nEast,Pear,2021,12\nWest,Apple,2020,7\nWest,Pear,2021,9\n";
+
+		static CsvConsumer Data()
+		{
+			return new CsvConsumer(new CsvData("SALES.csv", new StringReader(Csv)));
+		}
+
+		static string Role(string name, string vars)
+		{
+			string role = "<Role Name=\"" + name + "\">";
+			foreach (string v in vars.Split(' '))
+				role += v.Contains("=") ? "<Variable Name=\"" + v.Split('=')[0] + "\"><Property Name=\"\" Value=\"" + v.Split('=')[1] + "\"/></Variable>" : "<Variable Name=\"" + v + "\"/>";
+			return role + "</Role>";
+		}
+
+		/// <summary>Sales (its statistic Mean) by Region in rows and Product in columns.</summary>
+		static readonly string Layout = "<TaskState Version=\"3.0\"><Roles>" + Role("RoleVAR", "Sales=Mean") + Role("RoleRow", "Region")
+			+ Role("RoleColumn", "Product") + Role("RoleCLASS", "Region Product") + "</Roles></TaskState>";
+
+		/// <summary>Opens the task's dialog as EGHost -show does and presses Finish on it.</summary>
+		static ShowResult ShowAndFinish(ISASTask task)
+		{
+			Timer timer = new Timer();
+			timer.Interval = 200;
+			timer.Tick += delegate
+			{
+				foreach (Form wizard in Application.OpenForms)
+				{
+					Button finish = Find(wizard, "Finish");
+					if (finish == null)
+						continue;
+					timer.Stop();
+					finish.PerformClick();
+					return;
+				}
+			};
+			timer.Start();
+			return task.Show(null);
+		}
+
+		static Button Find(Control parent, string text)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				if (c is Button && c.Text.Replace("&", "") == text)
+					return (Button)c;
+				Button b = Find(c, text);
+				if (b != null)
+					return b;
+			}
+			return null;
+		}
+
+		static string Print(ISASTask task)
+		{
+			return TaskHost.Print(task).Replace("\r\n", "\n");
+		}
+
+		[Fact]
+		public void RowAndColumnClassesWithAnAnalysisVariablePrintTabulateWithTheirTable()
+		{
+			ISASTask task = TaskHost.Connect(new SummaryTablesModel(), Data());
+			task.XmlState = Layout;
+			Assert.Equal(ShowResult.RunNow, ShowAndFinish(task));
+			string code = Print(task);
+
+			Assert.Contains("PROC TABULATE\nDATA=WORK.SALES\n", code);
+			Assert.Contains("\tVAR Sales;\n\tCLASS Region /\tORDER=UNFORMATTED MISSING;\n\tCLASS Product /\tORDER=UNFORMATTED MISSING;\n", code);
+			Assert.Contains("\tTABLE \n\t\t/* ROW Statement */\n\t\tRegion \n\t\tall = 'Total'  ,\n\t\t/* COLUMN Statement */\n\t\tProduct *(Sales * Mean )\n\t\tall = 'Total'  *(Sales * Mean ) \t\t;\n", code);
+			Assert.True(code.IndexOf("CLASS Product") < code.IndexOf("TABLE") && code.IndexOf("TABLE") < code.IndexOf("RUN;"));
+
+			// The saved state keeps the table: printed again without the dialog, it is the same program.
+			Assert.Equal(code, Print(Restore(TaskHost.Connect(new SummaryTablesModel(), Data()), task.XmlState)));
+		}
+
+		static ISASTask Restore(ISASTask task, string state)
+		{
+			task.XmlState = state;
+			return task;
+		}
+
+		[Fact]
+		public void OldFormatStateMigratesToTheSameProgram()
+		{
+			string table = "/* Page Dimension */ Year , /* Row Dimension */ Region , /* Column Dimension */ Product*Sales*Mean";
+			string pre3 = "<TabulateTask><m_strDMServer Value=\"Local\"/>"
+				+ "<m_listVARVars><m_listVARVars_0><m_strVarname Value=\"Sales\"/></m_listVARVars_0></m_listVARVars>"
+				+ "<m_listClassVars><m_listClassVars_0><m_strVarname Value=\"Region\"/><m_fOptions Value=\"81\"/></m_listClassVars_0>"
+				+ "<m_listClassVars_1><m_strVarname Value=\"Product\"/><m_fOptions Value=\"0\"/></m_listClassVars_1>"
+				+ "<m_listClassVars_2><m_strVarname Value=\"Year\"/><m_fOptions Value=\"2\"/></m_listClassVars_2></m_listClassVars>"
+				+ "<m_strTableStatement Value=\"" + table + "\"/><m_strTabulateOptions Value=\"\"/></TabulateTask>";
+			ISASTask task = TaskHost.Connect(new SummaryTablesModel(), Data());
+			task.XmlState = TaskHost.Migrate(task, pre3);
+			string code = Print(task);
+
+			string classLevel = "<Property Name=\"ClassLevel\"><Property Name=\"SortBy\" Value=\"{0}\"/><Property Name=\"Order\" Value=\"{1}\"/>"
+				+ "<Property Name=\"MissingValues\" Value=\"{2}\"/><Property Name=\"Multilabel\" Value=\"{3}\"/></Property>";
+			string state = "<TaskState Version=\"3.0\"><Roles>" + Role("RoleVAR", "Sales") + "<Role Name=\"RoleCLASS\">"
+				+ "<Variable Name=\"Region\">" + string.Format(classLevel, "Data", "true", "true", "false") + "</Variable>"
+				+ "<Variable Name=\"Product\">" + string.Format(classLevel, "Unformatted", "true", "false", "true") + "</Variable>"
+				+ "<Variable Name=\"Year\">" + string.Format(classLevel, "Formatted", "true", "false", "true") + "</Variable></Role>"
+				+ Role("RolePageBY", "Year") + "</Roles><Properties><Property Name=\"TabMo\"><PropTabulate Ver=\"1.0.0\" TST=\"" + table + "\"/></Property></Properties></TaskState>";
+			Assert.Equal(Print(Restore(TaskHost.Connect(new SummaryTablesModel(), Data()), state)), code);
+			Assert.Contains("\tCLASS Region /\tORDER=DATA MISSING MLF;\n\tCLASS Product /\tORDER=UNFORMATTED;\n\tCLASS Year /\tORDER=FORMATTED;\n", code);
+			Assert.Contains("\tTABLE " + table + " \t\t;\n", code);
+		}
+	}
+}
