@@ -1,3 +1,4 @@
+using System.Text;
 using GARRETRA.EG.Tasks.BaseGraph;
 using GARRETRA.EG.Tasks.TaskSDK;
 
@@ -46,6 +47,37 @@ namespace GARRETRA.EG.Tasks.GraphAppearance.QCTasks
 	public class InsetPropertyGroup : PropertyGroup
 	{
 		public InsetPropertyGroup(string name, TaskModel model) : base(name, model) {}
+
+		/// <summary>INSET statistics / appearance; (nothing while no statistic is chosen).</summary>
+		public override string GARRETRACode()
+		{
+			if (!Enabled)
+				return string.Empty;
+			StringBuilder statistics = new StringBuilder();
+			StringBuilder options = new StringBuilder();
+			foreach (Property p in Properties)
+			{
+				PropertyGroup group = p as PropertyGroup;
+				if (group == null || !group.Enabled)
+					continue;
+				foreach (Property member in group.Properties)
+				{
+					string code = member.GARRETRACode().Trim();
+					if (code.Length > 0)
+						(member is PropertyBool ? statistics : options).Append(" ").Append(code);
+				}
+			}
+			if (statistics.Length == 0)
+				return string.Empty;
+			return "\tINSET" + statistics.ToString() + (options.Length > 0 ? " /" + options.ToString() : string.Empty) + ";\r\n";
+		}
+	}
+
+	/// <summary>The plots: histogram, probability, quantile-quantile, box plot and stem-and-leaf, each with its appearance.</summary>
+	public class PlotsPanel : PropertyPagePanel
+	{
+		public PlotsPanel() : base("Plots.Title", "PropHistogram", "HistPlotGroup", "PropProbability", "ProbPlotGroup",
+			"PropQuantilesPlot", "QQPlotGroup", "PropBoxplot", "BoxplotGroup", "PropStemAndLeafPlot") {}
 	}
 
 	/// <summary>The page of the inset options.</summary>
