@@ -7,7 +7,7 @@ using GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs ;
 using GARRETRA.BI.StoredProcess.Metadata;
 using GARRETRA.EG.StoredProcesses.UI.Pages;
 using GARRETRA.EG.StoredProcessIntrNetCommon;
-using GARRETRA.BI.StoredProcess.Validate;
+using static GARRETRA.BI.StoredProcess.Validate;
 using GARRETRA.BI.StoredProcess.BaseClasses;
 using GARRETRA.BI.StoredProcess.SupportClasses;
 using GARRETRA.BI.StoredProcess.Inputs;
@@ -337,7 +337,8 @@ namespace GARRETRA.EG.StoredProcesses.UI.Pages
         {
             GARRETRA.BI.StoredProcess.Results.ArchivePackage resultPackage = m_commonApp.Result as GARRETRA.BI.StoredProcess.Results.ArchivePackage;
             cbxArchivePath.Items.Clear();
-            MDArchiveDirectory[] archiveDirectories = m_commonApp.LogicalServer.ArchiveDirectories;
+            // A new stored process has no execution server until one is chosen, and so no folders.
+            MDArchiveDirectory[] archiveDirectories = m_commonApp.LogicalServer != null ? m_commonApp.LogicalServer.ArchiveDirectories : new MDArchiveDirectory[0];
             for (int i = 0; i < archiveDirectories.Length; i++)
             {
                 int index = cbxArchivePath.Items.Add(archiveDirectories[i]);
