@@ -2030,7 +2030,8 @@ namespace GARRETRA.EG.Tasks.DistributionAnalysis
 	
 			// New code for boxplot.
 			builder.Append(State.CustomCode["BeforeBoxplot"].Code);
-			builder.Append(props["BoxplotCodeGroup"].GARRETRACode());
+			// The group's fragment 0 (RUN and the text options); fragments 1 to 5 follow below.
+			builder.Append(((PropertyGroup)props["BoxplotCodeGroup"]).GetPropertyCodeFragment("PropBoxPlotCode").GARRETRACode(0));
 			PropertyGroup boxplotGrp = State.Properties["BoxplotCodeGroup"] as PropertyGroup;
 			PropertyCodeFragment boxplotFragment = boxplotGrp.Properties["PropBoxPlotCode"] as PropertyCodeFragment;
 			// Parameter 0 of fragments 1 to 4 is the input table the PROC SQL view reads.

@@ -325,6 +325,15 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			set { _trueCode = value; }
 		}
 
+		private Property	_trueProperty;
+
+		/// <summary>A property whose code is written in place of TrueCode when the value is true.</summary>
+		public Property TrueProperty
+		{
+			get { return _trueProperty; }
+			set { _trueProperty = value; }
+		}
+
 		/// <summary>Code written when the value is false.</summary>
 		public string FalseCode
 		{
@@ -388,6 +397,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		protected override string ValueCode()
 		{
 			return Value ? _trueCode : _falseCode;
+		}
+
+		public override string GARRETRACode()
+		{
+			if (_trueProperty != null && Enabled && Value)
+				return _trueProperty.GARRETRACode();
+			return base.GARRETRACode();
 		}
 
 		public override string ToString()

@@ -207,7 +207,15 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			StringBuilder code = new StringBuilder();
 			foreach (Property p in _properties)
 				code.Append(p.GARRETRACode());
-			return code.ToString();
+			return Closed(code.ToString());
+		}
+
+		/// <summary>A group that closes a statement (AppendSemicolon) writes its members as one line ending in ';'.</summary>
+		private string Closed(string code)
+		{
+			if (!AppendSemicolon || code.Trim().Length == 0 || code.TrimEnd().EndsWith(";"))
+				return code;
+			return FormatCode(code.Trim(), false);
 		}
 
 		public override void WriteXmlState(XmlTextWriter xml)

@@ -267,6 +267,7 @@ namespace GARRETRA.EG.Tasks.Capability
 			Dataset sorted = new Dataset("Sorted", this);
 			sorted.RootName = "SORTTempTableSorted";
 			sorted.AutoName = true;
+			sorted.DatasetType = Dataset.DatasetTypes.Temporary;
 			State.OutputData.Add(sorted);
 		}
 

@@ -143,7 +143,7 @@ namespace GARRETRA.EG.Tasks.Capability
 		{
 			if (!Chosen)
 				return string.Empty;
-			return Statement("\t" + statement + "/ " + m_Keyword + "(" + CurveOptions() + ")", plotGroup, insetGroup);
+			return Statement(statement + "/ " + m_Keyword + "(" + CurveOptions() + ")", plotGroup, insetGroup);
 		}
 
 		protected static string Statement(string head, PropertyGroup plotGroup, PropertyGroup insetGroup)
@@ -213,10 +213,10 @@ namespace GARRETRA.EG.Tasks.Capability
 			{
 				PropertyKernelValueGroup variable = p as PropertyKernelValueGroup;
 				if (variable != null)
-					code.Append(Statement("\t" + statement + variable.VariableName + " / KERNEL(" + (variable.KernelOptions() + " " + CurveOptions()).Trim() + ")", plotGroup, insetGroup));
+					code.Append(Statement(statement + variable.VariableName + " / KERNEL(" + (variable.KernelOptions() + " " + CurveOptions()).Trim() + ")", plotGroup, insetGroup));
 			}
 			if (code.Length == 0)
-				code.Append(Statement("\t" + statement + "/ KERNEL(" + CurveOptions() + ")", plotGroup, insetGroup));
+				code.Append(Statement(statement + "/ KERNEL(" + CurveOptions() + ")", plotGroup, insetGroup));
 			return code.ToString();
 		}
 	}
