@@ -69,6 +69,7 @@ namespace GARRETRA.EG.Tasks.Capability
 			p.Description.ID = CapText(name + ".Description");
 			p.Value = value;
 			p.TrueCode = trueCode;
+			p.AppendCRLF = true;
 			if (group != null)
 				group.Properties.Add(p);
 			else
