@@ -83,6 +83,10 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 				control = new GARRETRAComboBox();
 			else if (p is PropertyInt)
 				control = new GARRETRANumericUpDown();
+			else if (p is PropertyDouble)
+				control = new GARRETRANumericEdit();
+			else if (p is PropertyConfidenceLevel)
+				control = new GARRETRAConfidenceLevel();
 			else if (p is PropertyColor)
 				control = new GARRETRAColorPicker();
 			else if (p is PropertyRichLabel)
