@@ -194,7 +194,8 @@ namespace GARRETRA.EG.Tasks.Capability
 			}
 
 			Flag("PropNoPrint", null, false, "NOPRINT");
-			PropertyBool plot = Flag("PropPlot", null, false, "PLOT");
+			// NOPLOT: the distributions are fitted without drawing; a task sets when it applies.
+			Flag("PropPlot", null, true, "NOPLOT");
 
 			PropertyBool save = Flag("PropSaveOutput", null, false, null);
 			save.Parameterizable = false;
