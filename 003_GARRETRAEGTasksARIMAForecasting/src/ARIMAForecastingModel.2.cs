@@ -1,3 +1,4 @@
+using System;
 using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.EG.Tasks.CommonTaskClasses;
 
@@ -19,7 +20,7 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting
 			// Stage 1: Identification
 			// Output Data shared with Stage 2: Estimation 
 			# pragma warning disable 219
-			Property outputData = State.OutputData;
+			OutputDataCollection outputData = State.OutputData;
 			#pragma warning restore 219
 			// Create New Time ID
 			PropertyBool pb = new PropertyBool("Properties_CreateNewTimeID", this);

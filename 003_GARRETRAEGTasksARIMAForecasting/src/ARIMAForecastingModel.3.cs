@@ -1,3 +1,5 @@
+using GARRETRA.EG.Tasks.CommonTaskClasses;
+
 namespace GARRETRA.EG.Tasks.ARIMAForecasting
 {
     public partial class ARIMAForecastingModel : GARRETRA.EG.Tasks.TaskSDK.TaskModel

@@ -60,8 +60,18 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				string value = item == null ? string.Empty : item.Trim();
 				if (value.Length == 0)
 					return;
-				_owner.Check(value);
-				_items.Add(value);
+				_items.Add(_owner.Check(value));
+				_owner.Changed();
+			}
+
+			/// <summary>Replaces the items by these; one the list does not take throws and leaves the items as they were.</summary>
+			public void Set(string[] items)
+			{
+				ArrayList checkedItems = new ArrayList();
+				foreach (string item in items)
+					if (item != null && item.Trim().Length > 0)
+						checkedItems.Add(_owner.Check(item.Trim()));
+				_items = checkedItems;
 				_owner.Changed();
 			}
 
@@ -81,11 +91,15 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				{
 					if (part.Trim().Length == 0)
 						continue;
-					_owner.Check(part.Trim());
-					items.Add(part.Trim());
+					items.Add(_owner.Check(part.Trim()));
 				}
 				_items = items;
 				_owner.Changed();
+			}
+
+			internal string[] ToArray()
+			{
+				return (string[])_items.ToArray(typeof(string));
 			}
 
 			/// <summary>The items separated by the delimiter.</summary>
@@ -108,6 +122,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private bool			_showParenthesis = false;
 		private double			_min = double.MinValue;
 		private double			_max = double.MaxValue;
+		private bool			_expandRangeValues = false;
+		private string			_expansionDelimiter = " ";
+		private bool			_keepItemsGrouped = false;
+		private bool			_showDelimiter = true;
+		private StringValidation _validation = new StringValidation();
 
 		public PropertyUserItemList(string name, TaskModel model) : base(name, model)
 		{
@@ -168,13 +187,86 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			set { _max = value; }
 		}
 
-		internal void Check(string item)
+		/// <summary>
+		/// True takes an item as values separated by blanks or commas, "a to b" standing for each
+		/// whole number from a to b; the item is kept as its values joined by ExpansionDelimiter.
+		/// </summary>
+		public bool ExpandRangeValues
 		{
-			if (_listType != ListTypes.Double)
-				return;
-			double value = double.Parse(item, NumberStyles.Float, CultureInfo.InvariantCulture);
-			if (value < _min || value > _max)
+			get { return _expandRangeValues; }
+			set { _expandRangeValues = value; }
+		}
+
+		public string ExpansionDelimiter
+		{
+			get { return _expansionDelimiter; }
+			set { _expansionDelimiter = value == null ? " " : value; }
+		}
+
+		/// <summary>
+		/// With ExpandRangeValues: true writes each item's values between its own prefix and
+		/// suffix; false writes the values of all items as one list joined by ExpansionDelimiter.
+		/// </summary>
+		public bool KeepItemsGrouped
+		{
+			get { return _keepItemsGrouped; }
+			set { _keepItemsGrouped = value; }
+		}
+
+		/// <summary>False separates the items in code by a blank instead of the Delimiter.</summary>
+		public bool ShowDelimiter
+		{
+			get { return _showDelimiter; }
+			set { _showDelimiter = value; }
+		}
+
+		/// <summary>The check of the text of an item, before it is taken.</summary>
+		public StringValidation Validation
+		{
+			get { return _validation; }
+		}
+
+		/// <summary>Checks an item and gives it as it is kept (its values joined, with ExpandRangeValues).</summary>
+		internal string Check(string item)
+		{
+			if (!_validation.IsValid(this, item))
+				throw new ArgumentException(_validation.ErrorMessage, Name);
+			if (_listType == ListTypes.Double)
+			{
+				double value = double.Parse(item, NumberStyles.Float, CultureInfo.InvariantCulture);
+				if (value < _min || value > _max)
+					throw new ArgumentOutOfRangeException(Name, value, "The value is outside " + _min + " to " + _max + ".");
+			}
+			if (!_expandRangeValues)
+				return item;
+			bool limited = _listType == ListTypes.LimitedRangeList || _listType == ListTypes.GroupedLimitedRangeList;
+			ArrayList values = new ArrayList();
+			string[] parts = item.Split(new char[] { ' ', ',', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+			for (int i = 0; i < parts.Length; i++)
+			{
+				if (i + 2 < parts.Length && string.Compare(parts[i + 1], "to", true, CultureInfo.InvariantCulture) == 0)
+				{
+					int from = int.Parse(parts[i], NumberStyles.Integer, CultureInfo.InvariantCulture);
+					int to = int.Parse(parts[i + 2], NumberStyles.Integer, CultureInfo.InvariantCulture);
+					for (int v = from; v <= to; v++)
+						values.Add(CheckLimit(v, limited));
+					i += 2;
+				}
+				else if (limited)
+					values.Add(CheckLimit(int.Parse(parts[i], NumberStyles.Integer, CultureInfo.InvariantCulture), limited));
+				else
+					values.Add(parts[i]);
+			}
+			if (values.Count == 0)
+				throw new FormatException("No values in " + item + ".");
+			return string.Join(_expansionDelimiter, (string[])values.ToArray(typeof(string)));
+		}
+
+		private string CheckLimit(int value, bool limited)
+		{
+			if (limited && (value < _min || value > _max))
 				throw new ArgumentOutOfRangeException(Name, value, "The value is outside " + _min + " to " + _max + ".");
+			return value.ToString(CultureInfo.InvariantCulture);
 		}
 
 		internal void Changed()
@@ -197,12 +289,15 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			if (_items.Count == 0)
 				return null;
 			StringBuilder code = new StringBuilder();
-			foreach (string item in _items)
-			{
-				if (code.Length > 0)
-					code.Append(_delimiter);
-				code.Append(_itemPrefix).Append(item).Append(_itemSuffix);
-			}
+			if (_expandRangeValues && !_keepItemsGrouped)
+				code.Append(_itemPrefix).Append(string.Join(_expansionDelimiter, _items.ToArray())).Append(_itemSuffix);
+			else
+				foreach (string item in _items)
+				{
+					if (code.Length > 0)
+						code.Append(_showDelimiter ? _delimiter : ' ');
+					code.Append(_itemPrefix).Append(item).Append(_itemSuffix);
+				}
 			return _showParenthesis ? "(" + code + ")" : code.ToString();
 		}
 	}
@@ -218,6 +313,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			twoSided,
 			/// <summary>80, 90, 95, 98 and 99 percent.</summary>
 			all
+		}
+
+		/// <summary>Adds a level in percent (a whole number is kept as a double).</summary>
+		public override int Add(object value)
+		{
+			return base.Add(Convert.ToDouble(value, CultureInfo.InvariantCulture));
 		}
 
 		/// <summary>Replaces the levels by a standard set.</summary>
@@ -241,6 +342,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private ConfLevelCollection _values = new ConfLevelCollection();
 		private double		_percent = 95;
 		private bool		_onlyInList = true;
+		private double		_minPercent = 0;
+		private double		_maxPercent = 100;
+		private bool		_showPercent = true;
+		private ValidationType _validation = ValidationType.None;
 
 		public PropertyConfidenceLevel(string name, TaskModel model) : base(name, model)
 		{
@@ -265,6 +370,33 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			set { _onlyInList = value; }
 		}
 
+		/// <summary>The least level taken, in percent.</summary>
+		public double MinPercent
+		{
+			get { return _minPercent; }
+			set { _minPercent = value; }
+		}
+
+		/// <summary>The greatest level taken, in percent.</summary>
+		public double MaxPercent
+		{
+			get { return _maxPercent; }
+			set { _maxPercent = value; }
+		}
+
+		/// <summary>True shows the level in percent (the control always does).</summary>
+		public bool ShowPercent
+		{
+			get { return _showPercent; }
+			set { _showPercent = value; }
+		}
+
+		public ValidationType Validation
+		{
+			get { return _validation; }
+			set { _validation = value; }
+		}
+
 		/// <summary>The level in percent, as text ("95").</summary>
 		public string Percent
 		{
@@ -275,7 +407,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		/// <summary>Sets the level in percent; it must lie between 0 and 100 (and in Values when only those are allowed).</summary>
 		public void SetPercentValue(double percent)
 		{
-			if (percent <= 0 || percent >= 100 || (_onlyInList && _values.Count > 0 && !_values.Contains(percent)))
+			if (percent <= 0 || percent >= 100 || percent < _minPercent || percent > _maxPercent || (_onlyInList && _values.Count > 0 && !_values.Contains(percent)))
 				throw new ArgumentOutOfRangeException(Name, percent, "Not a confidence level this property takes.");
 			if (percent == _percent)
 				return;

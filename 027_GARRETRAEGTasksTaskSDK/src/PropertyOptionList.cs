@@ -218,7 +218,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 	/// <summary>
 	/// A list of options of which one (MutuallyExclusive) or several are selected; the code is
-	/// the selected options' code.
+	/// the selected options' code. The option name is written before it only when
+	/// ShowGARRETRAOption is set (the options' code often holds it).
 	/// </summary>
 	public class PropertyOptionList : Property
 	{
@@ -233,11 +234,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public PropertyOptionList(string name, TaskModel model) : base(name, model)
 		{
 			_options = new OptionsCollection(this);
+			ShowGARRETRAOption = false;
 		}
 
 		public PropertyOptionList(string name, PropertyGroup group) : base(name, group)
 		{
 			_options = new OptionsCollection(this);
+			ShowGARRETRAOption = false;
 		}
 
 		public override TaskModel Model

@@ -84,6 +84,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return v;
 		}
 
+		/// <summary>A variable that stands for no column of the data, with a label from the resources.</summary>
+		public static Variable NewPseudoVariable(string name, ResourceID label, Groups group, TaskModel model)
+		{
+			return NewPseudoVariable(name, label.ToString(), group, model);
+		}
+
 		public string VariableName
 		{
 			get { return Name; }
@@ -885,6 +891,17 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public string FormatLabelCodeWithPseudos(bool includePseudos)
 		{
+			return FormatLabelCode(includePseudos, null);
+		}
+
+		/// <summary>The FORMAT and LABEL statements, the pseudo variables of the named role included.</summary>
+		public string FormatLabelCodeWithPseudos(string roleName)
+		{
+			return FormatLabelCode(false, roleName);
+		}
+
+		private string FormatLabelCode(bool includePseudos, string pseudoRole)
+		{
 			StringBuilder formats = new StringBuilder();
 			StringBuilder labels = new StringBuilder();
 			ArrayList done = new ArrayList();
@@ -894,7 +911,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 					continue;
 				foreach (Variable v in r.Variables)
 				{
-					if (done.Contains(v.Name) || (!includePseudos && v.Class == Variable.VariableClasses.Pseudo))
+					if (done.Contains(v.Name) || (!includePseudos && r.Name != pseudoRole && v.Class == Variable.VariableClasses.Pseudo))
 						continue;
 					done.Add(v.Name);
 					if (v.TaskFormat.Length > 0)

@@ -107,6 +107,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			SetPropertyControlForRoleVariables(role, control);
 		}
 
+		/// <summary>The control shown for the variables of the role, the pseudo variable the role may hold included.</summary>
+		public void SetPropertyControlForRoleVariables(Role role, Variable pseudoVariable, Control control)
+		{
+			SetPropertyControlForRoleVariables(role, control);
+		}
+
 		public Control PropertyControlForRoleVariables(Role role)
 		{
 			return (Control)_roleControls[role.Name];

@@ -1,5 +1,5 @@
 // Stands in for the suite's main program: one column of the CSV data as the host describes it to a
-// task (ISASTaskDataColumn). A CSV column has no label or format.
+// task (ISASTaskDataColumn). A CSV column has no label; a date column has the format DATE9.
 using System;
 using System.Collections.Generic;
 using GARRETRA.Shared.AddIns;
@@ -12,6 +12,7 @@ namespace EGHost
 		private string m_Name;
 		private string[] m_Cells;
 		private bool m_Numeric;
+		private bool m_Date;
 		private object[] m_Discrete;
 
 		public CsvColumn(int index, string name, string[] cells)
@@ -29,6 +30,12 @@ namespace EGHost
 				if (!m_Numeric)
 					break;
 			}
+			// A date column: every value that is not missing is a date.
+			DateTime date;
+			m_Date = m_Numeric;
+			foreach (string cell in cells)
+				if (!CsvData.IsMissing(cell) && !CsvData.TryDate(cell, out date))
+					m_Date = false;
 		}
 
 		internal string Cell(int row)
@@ -83,11 +90,11 @@ namespace EGHost
 			}
 		}
 
-		public string Format { get { return string.Empty; } }
+		public string Format { get { return m_Date ? "DATE9." : string.Empty; } }
 		public string Informat { get { return string.Empty; } }
 		public int SortPosition { get { return 0; } }
 		public SortDirection Sorted { get { return SortDirection.None; } }
-		public VariableGroup Group { get { return m_Numeric ? VariableGroup.Numeric : VariableGroup.Character; } }
+		public VariableGroup Group { get { return m_Date ? VariableGroup.Date : m_Numeric ? VariableGroup.Numeric : VariableGroup.Character; } }
 
 		public bool Discrete(out object[] Values)
 		{

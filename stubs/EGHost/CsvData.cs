@@ -1,6 +1,7 @@
 // Stands in for the suite's main program: the data that the host hands a task (ISASTaskData and its
 // accessor), read from a CSV file. The header gives the column names; a column whose values all
-// parse as numbers is numeric, any other column is character. Empty cells and "." are missing.
+// parse as numbers is numeric (a column of dates written yyyy-mm-dd is a numeric date column, its
+// values days from 1 January 1960), any other column is character. Empty cells and "." are missing.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -74,7 +75,16 @@ namespace EGHost
 
 		internal static bool TryNumber(string cell, out double value)
 		{
-			return double.TryParse(cell, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
+			DateTime date;
+			if (!TryDate(cell, out date))
+				return double.TryParse(cell, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
+			value = (date - new DateTime(1960, 1, 1)).TotalDays;
+			return true;
+		}
+
+		internal static bool TryDate(string cell, out DateTime date)
+		{
+			return DateTime.TryParseExact(cell.Trim(), "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out date);
 		}
 
 		// Comma separated records; a field in double quotes may hold commas, line breaks and
