@@ -418,6 +418,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				if (_owner is TaskData && !_owner.Exists && _owner.Model != null && _owner.Model.MigratingTaskMode && name != null && name.Length > 0)
 				{
 					Variable column = new Variable(name, _owner.Model);
+					column.Class = Variable.VariableClasses.Unknown;
 					Columns.Add(column);
 					return column;
 				}

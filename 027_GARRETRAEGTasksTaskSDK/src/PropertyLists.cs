@@ -83,11 +83,18 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				_owner.Changed();
 			}
 
-			/// <summary>Replaces the items by those of the text, separated by the delimiter (or blanks).</summary>
+			/// <summary>
+			/// Replaces the items by those of the text, separated by the delimiter (or blanks); a list
+			/// that writes all its values as one expanded list takes the text as one item.
+			/// </summary>
 			public void FromString(string text)
 			{
+				if (!_owner.Validation.IsValid(_owner, text == null ? string.Empty : text))
+					throw new ArgumentException(_owner.Validation.ErrorMessage, _owner.Name);
 				ArrayList items = new ArrayList();
-				foreach (string part in (text == null ? string.Empty : text).Split(new char[] { _owner.Delimiter, ' ', '\t' }))
+				string[] parts = _owner.ExpandRangeValues && !_owner.KeepItemsGrouped ? new string[] { text == null ? string.Empty : text }
+					: (text == null ? string.Empty : text).Split(new char[] { _owner.Delimiter, ' ', '\t' });
+				foreach (string part in parts)
 				{
 					if (part.Trim().Length == 0)
 						continue;

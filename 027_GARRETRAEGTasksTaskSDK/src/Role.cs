@@ -45,7 +45,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			DateTime,
 			Time,
 			/// <summary>Not a column of the data (a place holder such as a computed time ID).</summary>
-			Pseudo
+			Pseudo,
+			/// <summary>Not known: a column named by an old state converted with no data.</summary>
+			Unknown
 		}
 
 		private Groups			_group = Groups.Unknown;

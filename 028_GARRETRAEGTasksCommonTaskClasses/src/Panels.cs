@@ -93,7 +93,7 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 			if (!first)
 				return;
 			_interval = new GARRETRARadioButtonGroup();
-			_interval.Size = new Size(Math.Max(300, Width - 40), 150);
+			_interval.Size = new Size(Math.Max(300, Width - 40), 340);
 			Layout.Controls.Add(_interval);
 			Layout.Controls.SetChildIndex(_interval, 0);
 			UpdateTimeIntervalProperty();

@@ -410,6 +410,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			ShowEnabled(Property == null || Property.Enabled);
 		}
 
+		/// <summary>Controls placed in the group (options of a choice) show above its buttons.</summary>
+		protected override void OnControlAdded(ControlEventArgs e)
+		{
+			base.OnControlAdded(e);
+			if (e.Control != _buttons && e.Control != _label && e.Control != _check)
+				e.Control.BringToFront();
+		}
+
 		private RadioButton AddButton(string text, bool selected, object tag)
 		{
 			RadioButton b = new RadioButton();
@@ -436,6 +444,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 				foreach (Option o in ((PropertyOptionList)Property).Options)
 					AddButton(o.Description.IsEmpty ? o.Name : o.Description.Value, o.Selected, o).Enabled = o.Enabled;
 			}
+			PerformLayout();
 		}
 
 		private void Button_CheckedChanged(object sender, EventArgs e)

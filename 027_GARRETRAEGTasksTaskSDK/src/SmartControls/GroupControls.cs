@@ -182,8 +182,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 				{
 					Update(delegate { p.Items.FromString(_text.Text); }, prior);
 				}
-				catch (FormatException)
+				catch (Exception ex)
 				{
+					if (!(ex is FormatException || ex is ArgumentException))
+						throw;
 					p.Items.FromString(prior);
 					ShowProperty();
 				}

@@ -1,0 +1,161 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using EGHost;
+using GARRETRA.EG.Tasks.ARIMAForecasting;
+using GARRETRA.EG.Tasks.TaskSDK;
+using GARRETRA.Shared.AddIns;
+using Xunit;
+
+namespace GARRETRA.EG.Tasks.ARIMAForecasting.Tests
+{
+	public class ARIMAForecastingTests
+	{
+		const string Csv = "Month,Sales,Region\n2020-01-01,100,East\n2020-02-01,104,West\n2020-03-01,103,East\n"
+			+ "2020-04-01,108,West\n2020-05-01,111,East\n2020-06-01,109,West\n";
+
+		static CsvConsumer Sales()
+		{
+			return new CsvConsumer(new CsvData("sales", new StringReader(Csv)));
+		}
+
+		/// <summary>A saved state: Sales in TIMESERIES, Month in TimeID (Region in BY when asked), properties as name=value.</summary>
+		static string State(bool by, params string[] props)
+		{
+			string xml = "<TaskState Version=\"3.0\"><Roles><Role Name=\"RoleTIMESERIES\"><Variable Name=\"Sales\"/></Role>"
+				+ "<Role Name=\"RoleTimeID\"><Variable Name=\"Month\"/></Role>"
+				+ (by ? "<Role Name=\"RoleBY\"><Variable Name=\"Region\"/></Role>" : "") + "</Roles><Properties>";
+			foreach (string p in props)
+			{
+				string[] nv = p.Split('=');
+				xml += "<Property Name=\"Properties_" + nv[0] + "\" Value=\"" + nv[1] + "\"/>";
+			}
+			return xml + "</Properties></TaskState>";
+		}
+
+		static readonly string[] Model = { "PerformDifference=true", "PerformEstimationStep=true", "ARFactors=1 12", "MAFactors=1",
+			"PerformForecastStep=true", "ShowActualValuesPlot=true", "ShowForecastDataPlot=true", "ShowResidualsPlot=true" };
+
+		static string Run(string xmlState)
+		{
+			return TaskHost.Run(new ARIMAForecastingModel(), Sales(), xmlState).Replace("\r\n", "\n");
+		}
+
+		static int Count(string code, string piece)
+		{
+			return Regex.Matches(code, Regex.Escape(piece)).Count;
+		}
+
+		[Fact]
+		public void PrintsProcArimaWithIdentifyEstimateAndForecastThenThePlots()
+		{
+			string code = Run(State(false, Model));
+
+			Assert.Contains("PROC SORT\n\tDATA=WORK.sales\n\tOUT=WORK.TMP0TempTableInput\n\t;\n\tBY Month;\nRUN;", code);
+			Assert.Contains("PROC ARIMA DATA=WORK.TMP0TempTableInput ;\n\tIDENTIFY \n\t\tVAR=Sales(1)\n\t\t; \n"
+				+ "\tESTIMATE \n\t\tP=(1) (12)\n\t\tQ=(1)\n\t\tMETHOD=CLS\n\t\tMAXITER=50\n\t\t; \n\n"
+				+ "\tFORECAST \n\t\tID=Month\n\t\tINTERVAL=MONTH\n\t\tLEAD=24\n\t\tALPHA=0.05\n"
+				+ "\t\tOUT=WORK.TMP2TempTableForecastData(LABEL=\"Output forecasts: WORK.sales\")\n\t\t; \n", code);
+			Assert.Equal(3, Count(code, "PROC GPLOT"));
+			Assert.Contains("\tDATEVAR = VARNUM(DSID, \"Month\"); ", code);
+			Assert.Contains("\tPLOT (Sales) * Month = 1 / ", code);
+			Assert.Contains("\t\tFORECAST * Month = 1\n\tSales * Month = 2", code);
+			Assert.Contains("\tPLOT (RESIDUAL) * Month = 1 / VREF=0 ", code);
+			Assert.DoesNotContain("PROC GPLOT", Run(State(false, "PerformEstimationStep=true", "ARFactors=1")));
+		}
+
+		[Fact]
+		public void OldFormatStateMigratesToAStateThatPrintsTheSameProgram()
+		{
+			string pre3 = "<ARIMA><m_strDMServer Value=\"Local\"/><base>"
+				+ "<m_listVARVars><item><m_strVarname Value=\"Sales\"/></item></m_listVARVars>"
+				+ "<m_bPlotActuals Value=\"1\"/><m_bPlotForecasts Value=\"1\"/><m_bPlotResiduals Value=\"1\"/>"
+				+ "<m_bCreateNewIDVar Value=\"0\"/><m_lCreateIDMethod Value=\"0\"/><m_lInterval Value=\"3\"/>"
+				+ "<m_tCreateIDDate Value=\"2020-01-01\"/><m_tCreateIDTime Value=\"2020-01-01\"/><m_lCreateIDParts Value=\"13\"/>"
+				+ "<m_bPeriodic Value=\"0\"/><m_strIdYearVar Value=\"\"/><m_strIdMonthVar Value=\"\"/><m_strIdDayVar Value=\"\"/></base>"
+				+ "<m_listIdVars><item><m_strVarname Value=\"Month\"/></item></m_listIdVars>"
+				+ "<m_bVarHasLags Value=\"1\"/><m_strVarLags Value=\"1\"/><m_strPLags Value=\"(1)(12)\"/><m_strQLags Value=\"(1)\"/>"
+				+ "<m_lStages Value=\"2\"/><m_lMethod Value=\"2\"/><m_strAlpha Value=\"0.05\"/></ARIMA>";
+			ISASTask task = TaskHost.Connect(new ARIMAForecastingModel(), Sales());
+			string xml3 = TaskHost.Migrate(task, pre3);
+			task.XmlState = xml3;
+
+			string expected = Run(State(false, Model));
+			Assert.Equal(expected, TaskHost.Print(task).Replace("\r\n", "\n"));
+			Assert.Equal(expected, Run(xml3));
+		}
+
+		[Fact]
+		public void TheDialogShowsEachPanelAndItsFactorListsEditTheModel()
+		{
+			ARIMAForecastingModel model = new ARIMAForecastingModel();
+			TaskHost.Run(model, Sales(), State(false, "PerformEstimationStep=true", "ARFactors=1"));
+			model.EnsureViews();
+			TaskView view = model.Views.ActiveView;
+			using (TaskDialog dialog = new TaskDialog(model, view))
+			{
+				string titles = "";
+				for (int i = 0; i < dialog.PanelCount; i++)
+				{
+					dialog.SelectPanel(i);
+					titles += view.Panels[i].Title + "|";
+				}
+				Assert.Equal("Task Roles|Identification|Differencing|Stationarity tests|Plots and results|Estimation|"
+					+ "Enable estimation steps|Model definition|Model options|Results|Forecasting|Enable forecasting steps|"
+					+ "Forecasting options|Plots and results|", titles);
+				Control ar = Find(view.Panels[7], "garretraListEditControl1");
+				Find(ar, typeof(TextBox)).Text = "1 to 3";
+				((Button)Find(ar, "Add")).PerformClick();
+				Assert.Contains("P=(1) (1,2,3)\n", TaskHost.Print(model).Replace("\r\n", "\n"));
+			}
+		}
+
+		/// <summary>The control of that name or text, or the first of that type, under the control.</summary>
+		static Control Find(Control parent, object key)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				if (key.Equals(c.Name) || key.Equals(c.Text) || key.Equals(c.GetType()))
+					return c;
+				Control found = Find(c, key);
+				if (found != null)
+					return found;
+			}
+			return null;
+		}
+
+		[Theory]
+		[InlineData("DifferencingLags=1 12", "\t\tVAR=Sales(1,12)\n")]
+		[InlineData("DifferencingLags=1 to 3", "\t\tVAR=Sales(1,2,3)\n")]
+		[InlineData("ARFactors=1,2 12", "\t\tP=(1,2) (12)\n")]
+		[InlineData("StationarityTests=_DickeyFuller", "\t\tSTATIONARITY=(ADF=(0,1,2) DLAG=1) \n")]
+		[InlineData("TimeInterval=_QTR", "\t\tINTERVAL=QTR\n")]
+		public void FactorListsAndOptionsWriteTheirStatementOptions(string prop, string piece)
+		{
+			Assert.Contains(piece, Run(State(false, "PerformDifference=true", "PerformEstimationStep=true", "PerformForecastStep=true", prop)));
+		}
+
+		[Fact]
+		public void ALagOutsideItsLimitsNotANumberOrNoOrdersAreRefused()
+		{
+			ARIMAForecastingModel model = new ARIMAForecastingModel();
+			TaskHost.Run(model, Sales(), State(false));
+			PropertyUserItemList lags = model.State.Properties.GetPropertyUserItemList("Properties_DifferencingLags");
+			Assert.Throws<ArgumentOutOfRangeException>(() => lags.Items.Add("1001"));
+			Assert.Throws<FormatException>(() => lags.Items.Add("x"));
+			Assert.Throws<ArgumentException>(() => model.State.Properties.GetPropertyUserItemList("Properties_AutoregressiveOrders").Items.FromString(" "));
+			Assert.Equal("1", lags.Items.ToString());
+		}
+
+		[Fact]
+		public void WithBYGroupsThePlotsRunByGroupWithoutTheCommonStep()
+		{
+			string code = Run(State(true, Model));
+			Assert.Contains("\tBY Region Month;\nRUN;", code);
+			Assert.Contains("PROC ARIMA DATA=WORK.TMP0TempTableInput ;\n\tBY Region;\n\tIDENTIFY", code);
+			Assert.DoesNotContain("DATA _NULL_", code);
+			Assert.Equal(3, Count(code, "BY Region;\nRUN; \nQUIT;"));
+		}
+	}
+}
