@@ -19,6 +19,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	/// <c>activeData</c>;</item>
 	/// <item>members after a reference: <c>.OPTION</c> (is that option of an option list selected),
 	/// <c>.any(true)</c>, <c>.count</c>, <c>.var(n)</c>, <c>.classIs(Class)</c>, <c>.exists</c>,
+	/// <c>role:Name.properties.all(test)</c> and <c>.none(test)</c> (the test, whose references name
+	/// members of each variable's properties, holds for every / for no variable of the role),
 	/// <c>.typeIs(TYPE)</c>, and any property or method of the object (<c>.maxWays</c>,
 	/// <c>.isAutomatic</c>, <c>.anyClassEffectWayIs(2)</c>...);</item>
 	/// <item>operators <c>! &amp; | = != &gt; &gt;= &lt; &lt;=</c> (also <c>&amp;&amp; || ==</c>
@@ -274,7 +276,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			public string Kind;		// "pBool", "role", ... for kind:Name steps, else null
 			public string Name;
 			public string[] Args;	// null when the member was written without parentheses
+			public Node Test;		// the test of .all(...) / .none(...), parsed on first use
 		}
+
+		/// <summary>The variable's properties that an .all(...) / .none(...) test is reading.</summary>
+		[ThreadStatic]
+		private static PropertyGroup _scope;
 
 		private class ReferenceNode : Node
 		{
@@ -319,7 +326,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 					case "inputData":
 						return state.InputData[step.Name];
 					default:
-						return state.Properties.FindDeep(step.Name);
+						return (_scope != null ? _scope.Properties : state.Properties).FindDeep(step.Name);
 				}
 			}
 
@@ -360,12 +367,16 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 					Role role = (Role)current;
 					if (name == "count")
 						return role.Variables.Count;
+					if (name == "properties")
+						return role.VariableProperties;
 					if (name == "var")
 					{
 						int index = int.Parse(arg, CultureInfo.InvariantCulture);
 						return index < role.Variables.Count ? role.Variables[index] : null;
 					}
 				}
+				if (current is VariablePropertiesList && (name == "all" || name == "none") && step.Args != null)
+					return AllOrNone(model, (VariablePropertiesList)current, name == "all", step);
 				if (current is Variable && name == "classIs")
 					return ((Variable)current).ClassIs(arg);
 				if (current is TaskDataset)
@@ -376,6 +387,32 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 						return ((TaskDataset)current).TypeIs(arg);
 				}
 				return Invoke(current, name, step.Args);
+			}
+
+			/// <summary>
+			/// True when the step's test holds for every variable's properties (all) or for none
+			/// of them (none); a role with no variables passes both.
+			/// </summary>
+			private static bool AllOrNone(TaskModel model, VariablePropertiesList groups, bool all, Step step)
+			{
+				if (step.Test == null)
+					step.Test = new Parser(string.Join(",", step.Args)).Parse();
+				PropertyGroup outer = _scope;
+				try
+				{
+					for (int i = 0; i < groups.Count; i++)
+					{
+						_scope = groups[i];
+						bool holds = _scope != null && ToBool(step.Test.Evaluate(model));
+						if (holds != all)
+							return false;
+					}
+				}
+				finally
+				{
+					_scope = outer;
+				}
+				return true;
 			}
 
 			private static MemberInfo GetMember(object target, string name)

@@ -29,7 +29,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			DateTime,
 			Currency,
 			Other,
-			OTHERCONTINUOUS,
+			/// <summary>Continuous values that are not plain numbers: the dates a time ID takes.</summary>
+			OTHERCONTINUOUS = Date,
 			Quantitative,
 			AllScalar,
 			Output,
@@ -309,6 +310,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				Model.State.Variables.Track((Variable)item);
 			if (_role != null)
 			{
+				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.PreVariableAdded));
 				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.VariableAdded));
 				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.VariableAdded | EventTypes.Refresh));
 			}
@@ -667,7 +669,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			{
 				StringBuilder s = new StringBuilder();
 				foreach (Variable v in _variables)
-					s.Append(s.Length > 0 ? " " : "").Append(SortHowCode(v)).Append(v.CodeStringForStatement);
+					if (v.Class != Variable.VariableClasses.Pseudo)	// made by the task after the sort
+						s.Append(s.Length > 0 ? " " : "").Append(SortHowCode(v)).Append(v.CodeStringForStatement);
 				return s.ToString();
 			}
 		}

@@ -71,20 +71,22 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 			periodic.StateChanged += new StateChangedEventHandler(Periodic_StateChanged);
 
 			PropertyCodeFragment startingCode = new MethodCode("PropStartingGroupCode", this, "STARTING_DATE");
-			startingCode.Fragments[0].Code = "DATA {0};\r\n\tSET {0};\r\n\t{1} = INTNX('{2}', {3}, _N_ - 1);\r\n\tFORMAT {1} {4};\r\nRUN;\r\n\r\n";
+			startingCode.Fragments[0].Code = "DATA {5};\r\n\tSET {0};\r\n\t{1} = INTNX('{2}', {3}, _N_ - 1);\r\n\tFORMAT {1} {4};\r\nRUN;\r\n\r\n";
 			startingCode.Fragments[0].Parameters[0] = new Parameter(model.CurrentInputData, "GARRETRACode");
 			startingCode.Fragments[0].Parameters[1] = new Parameter(timeIDName, "Value");
 			startingCode.Fragments[0].Parameters[2] = new Parameter(this, "IntervalCode");
 			startingCode.Fragments[0].Parameters[3] = new Parameter(this, "StartCode");
 			startingCode.Fragments[0].Parameters[4] = new Parameter(this, "FormatCode");
+			startingCode.Fragments[0].Parameters[5] = new Parameter(this, "TableCode");
 			Properties.Add(startingCode);
 
 			PropertyCodeFragment existingCode = new MethodCode("PropExistingGroupCode", this, "EXISTING_DATE");
-			existingCode.Fragments[0].Code = "DATA {0};\r\n\tSET {0};\r\n\t{1} = {2};\r\n\tFORMAT {1} {3};\r\nRUN;\r\n\r\n";
+			existingCode.Fragments[0].Code = "DATA {4};\r\n\tSET {0};\r\n\t{1} = {2};\r\n\tFORMAT {1} {3};\r\nRUN;\r\n\r\n";
 			existingCode.Fragments[0].Parameters[0] = new Parameter(model.CurrentInputData, "GARRETRACode");
 			existingCode.Fragments[0].Parameters[1] = new Parameter(timeIDName, "Value");
 			existingCode.Fragments[0].Parameters[2] = new Parameter(this, "DatePartsCode");
 			existingCode.Fragments[0].Parameters[3] = new Parameter(this, "FormatCode");
+			existingCode.Fragments[0].Parameters[4] = new Parameter(this, "TableCode");
 			Properties.Add(existingCode);
 
 			_methodChanged = new StateChangedEventHandler(Method_StateChanged);
@@ -187,6 +189,13 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 		{
 			string code = IntervalCode();
 			return code == "HOUR" || code == "MINUTE" || code == "SECOND";
+		}
+
+		/// <summary>The table the DATA step writes: the task's NewTimeID table while it makes one, else the table read.</summary>
+		public string TableCode()
+		{
+			TaskDataset made = Model.State.OutputData["NewTimeID"];
+			return made != null && made.Exists ? made.ShortName : Model.CurrentInputData.GARRETRACode();
 		}
 
 		/// <summary>The format of the time ID: DATETIME20. under a day, else DATE9.</summary>
