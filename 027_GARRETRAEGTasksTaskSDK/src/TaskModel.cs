@@ -424,8 +424,16 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return RequiresDataValue; }
 		}
 
-		/// <summary>Called when the host's active data changes.</summary>
-		public virtual void ActiveDataHasChanged() {}
+		/// <summary>
+		/// Called when the host's active data changes: its columns join the state's variables, which
+		/// tasks search when they fill a role by themselves.
+		/// </summary>
+		public virtual void ActiveDataHasChanged()
+		{
+			if (ActiveData.Exists)
+				foreach (Variable v in ActiveData.Columns)
+					State.Variables.Get(v.Name);
+		}
 
 		private void BuildState()
 		{
