@@ -397,7 +397,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private bool				_suppressWithoutProperties = false;
 		private ArrayList			_excludeRoles = new ArrayList();
 		private ArrayList			_prohibitedVariables = new ArrayList();
-		private ArrayList			_acceptableClasses = new ArrayList();
+		private Variable.VariableClasses _acceptableClasses = Variable.VariableClasses.Measure;
 		private Type				_variablePropertiesType;
 		private Hashtable			_variableProperties = new Hashtable();
 		private ArrayList			_conditions = new ArrayList();
@@ -561,7 +561,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return _prohibitedVariables; }
 		}
 
-		public ArrayList AcceptableVariableClasses
+		/// <summary>The class of column the role takes (the tasks set one).</summary>
+		public Variable.VariableClasses AcceptableVariableClasses
 		{
 			get { return _acceptableClasses; }
 			set { _acceptableClasses = value; }
@@ -869,7 +870,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	/// <summary>The roles of a task.</summary>
 	public class RoleCollection : TaskStateObjectCollection
 	{
-		private string _dataItemName;
+		private DataItemTerm _dataItemName = DataItemTerm.Variable;
 
 		public RoleCollection(TaskModel model) : base(model) {}
 
@@ -883,16 +884,21 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return (Role)Find(name); }
 		}
 
-		/// <summary>What the views call a column ("variable" by default).</summary>
-		public string DataItemName
+		/// <summary>What the views call a column. Spellings of one term share a value.</summary>
+		public enum DataItemTerm
+		{
+			Variable = 0,
+			Column,
+			DataItem,
+			DataitemMember = DataItem,
+			Data
+		}
+
+		/// <summary>What the views call a column (a variable by default).</summary>
+		public DataItemTerm DataItemName
 		{
 			get { return _dataItemName; }
 			set { _dataItemName = value; }
-		}
-
-		public string DataItemTerm
-		{
-			get { return _dataItemName != null ? _dataItemName : "variable"; }
 		}
 
 		/// <summary>

@@ -11,6 +11,23 @@ using GARRETRA.Shared.AddIns;
 
 namespace GARRETRA.EG.Tasks.TaskSDK
 {
+	/// <summary>Names the member of a task model that a script reads when it reads the task itself.</summary>
+	[AttributeUsage(AttributeTargets.Class)]
+	public class GARRETRADefaultPropertyAttribute : Attribute
+	{
+		private string _name;
+
+		public GARRETRADefaultPropertyAttribute(string name)
+		{
+			_name = name;
+		}
+
+		public string Name
+		{
+			get { return _name; }
+		}
+	}
+
 	/// <summary>
 	/// The base of every task: it implements the add-in contract that the host talks to, builds
 	/// the task's state through the Define* overrides when the host connects, saves and restores
@@ -344,6 +361,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public PropertyCodeFragment GetPropertyCodeFragment(string name)	{ return State.Properties.GetPropertyCodeFragment(name); }
 		public PropertyVardef GetPropertyVardef(string name)				{ return (PropertyVardef)State.Properties[name]; }
 		public PropertyUserItemList GetPropertyUserItemList(string name)	{ return State.Properties.GetPropertyUserItemList(name); }
+		public PropertyColor GetPropertyColor(string name)					{ return State.Properties.GetPropertyColor(name); }
+		public PropertyRichLabel GetPropertyRichLabel(string name)			{ return State.Properties.GetPropertyRichLabel(name); }
 		public PropertyConfidenceLevel GetPropertyConfidenceLevel(string name) { return State.Properties.GetPropertyConfidenceLevel(name); }
 		public PropertyGLMEffects GetPropertyGLMEffects(string name)		{ return State.Properties.GetPropertyGLMEffects(name); }
 
