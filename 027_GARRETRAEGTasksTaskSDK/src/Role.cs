@@ -310,7 +310,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				Model.State.Variables.Track((Variable)item);
 			if (_role != null)
 			{
-				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.PreVariableAdded));
+				// a variable given to the role (not one a saved state puts back) comes first to the task
+				if (Model == null || !Model.State.RestoringRoles)
+					_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.PreVariableAdded));
 				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.VariableAdded));
 				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.VariableAdded | EventTypes.Refresh));
 			}

@@ -296,6 +296,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private DatasetCollection		_inputData;
 		private TaskVariableCollection	_variables;
 		private XmlVersionInfo			_lastXmlVersionSet;
+		private bool					_restoringRoles;
 
 		public TaskState(TaskModel model)
 		{
@@ -435,6 +436,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			xml.WriteEndElement();
 		}
 
+		/// <summary>True while ReadXml puts the saved variables back into their roles.</summary>
+		internal bool RestoringRoles
+		{
+			get { return _restoringRoles; }
+		}
+
 		/// <summary>
 		/// Restores the state saved by WriteXml. Variables are found in the active data by name;
 		/// a name the data lacks is left out of its role.
@@ -462,6 +469,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			node = root["Roles"];
 			if (node != null)
 			{
+				_restoringRoles = true;
 				foreach (XmlNode child in node.ChildNodes)
 				{
 					Role r = _roles[child.Attributes["Name"].Value];
@@ -479,6 +487,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 							vp.ReadXmlState(vnode);
 					}
 				}
+				_restoringRoles = false;
 			}
 
 			node = root["Properties"];

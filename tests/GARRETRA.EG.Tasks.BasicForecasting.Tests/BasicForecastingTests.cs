@@ -26,7 +26,7 @@ namespace GARRETRA.EG.Tasks.BasicForecasting.Tests
 			foreach (string p in props)
 			{
 				string[] nv = p.Split('=');
-				xml += "<Property Name=\"Properties_" + nv[0] + "\" Value=\"" + nv[1] + "\"/>";
+				xml += "<Property Name=\"" + (nv[0].StartsWith("Prop") ? "" : "Properties_") + nv[0] + "\" Value=\"" + nv[1] + "\"/>";
 			}
 			return xml + "</Properties></TaskState>";
 		}
@@ -98,7 +98,7 @@ namespace GARRETRA.EG.Tasks.BasicForecasting.Tests
 		[InlineData("NUM_UNITS", "'DAY3', '01JAN2020'd", "\tINTERVAL=3\n")]
 		public void ANewTimeIDIsMadeIntoItsOwnTableThatTheForecastReads(string interval, string intnx, string intervalCode)
 		{
-			string code = Run(State(NewTimeID(interval), false, "TimeUnitsPerInterval=3"));
+			string code = Run(State(NewTimeID(interval), false, "TimeUnitsPerInterval=3", "PropPseudoVarTimeId=true"));
 
 			Assert.DoesNotContain("PROC SORT", code);
 			Assert.Contains("DATA WORK.TMP1TempTableNewTimeID;\n\tSET WORK.sales;\n\tPeriod = INTNX(" + intnx + ", _N_ - 1);", code);
@@ -110,6 +110,20 @@ namespace GARRETRA.EG.Tasks.BasicForecasting.Tests
 		static int Count(string code, string piece)
 		{
 			return code.Split(new string[] { piece }, System.StringSplitOptions.None).Length - 1;
+		}
+
+		[Fact]
+		public void GivingTheNewTimeIDToTheRoleTurnsItsTableOnAndTakingItAwayOff()
+		{
+			BasicForecastingModel model = new BasicForecastingModel();
+			TaskHost.Run(model, Sales(), State("Month", false));
+			Role role = model.State.Roles["RoleTimeID"];
+			role.Variables.Remove(role.Variables[0]);
+			role.Variables.Add(model.State.Variables["NewTimeID"]);
+			Assert.Contains("\tDATA = WORK.TMP1TempTableNewTimeID\r\n", TaskHost.Print(model));
+			role.Variables.Remove(role.Variables[0]);
+			role.Variables.Add(model.State.Variables["Month"]);
+			Assert.Contains("\tDATA = WORK.TMP0TempTableInput\r\n", TaskHost.Print(model));
 		}
 
 		[Fact]
