@@ -62,7 +62,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				string value = item == null ? string.Empty : item.Trim();
 				if (value.Length == 0)
 					return;
-				_items.Add(_owner.Check(value));
+				value = _owner.Check(value);
+				if (!_owner.AllowDuplicates && _items.Contains(value))
+					return;
+				_items.Add(value);
 				_owner.Changed();
 			}
 
@@ -136,6 +139,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private bool			_keepItemsGrouped = false;
 		private bool			_showDelimiter = true;
 		private StringValidation _validation = new StringValidation();
+		private bool			_allowDuplicates = true;
+		private bool			_allowNullItem = true;
+		private bool			_allowReordering = true;
+		private bool			_spaceAfterOption = true;
 
 		public PropertyUserItemList(string name, TaskModel model) : base(name, model)
 		{
@@ -196,9 +203,38 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			set { _max = value; }
 		}
 
+		/// <summary>False refuses an item the list already holds.</summary>
+		public bool AllowDuplicates
+		{
+			get { return _allowDuplicates; }
+			set { _allowDuplicates = value; }
+		}
+
+		/// <summary>Whether the editor offers an empty item (an empty item is never kept).</summary>
+		public bool AllowNullItem
+		{
+			get { return _allowNullItem; }
+			set { _allowNullItem = value; }
+		}
+
+		/// <summary>Whether the editor lets the user move items.</summary>
+		public bool AllowReordering
+		{
+			get { return _allowReordering; }
+			set { _allowReordering = value; }
+		}
+
+		/// <summary>A blank after the option keyword when ShowEquals is false (the code always writes one).</summary>
+		public bool ShowSpaceAfterGARRETRAOption
+		{
+			get { return _spaceAfterOption; }
+			set { _spaceAfterOption = value; }
+		}
+
 		/// <summary>
-		/// True takes an item as values separated by blanks or commas, "a to b" standing for each
-		/// whole number from a to b; the item is kept as its values joined by ExpansionDelimiter.
+		/// True takes an item as values separated by blanks or commas, "a to b" or "a-b" standing
+		/// for each whole number from a to b; the item is kept as its values joined by
+		/// ExpansionDelimiter.
 		/// </summary>
 		public bool ExpandRangeValues
 		{
@@ -261,6 +297,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 						values.Add(CheckLimit(v, limited));
 					i += 2;
 				}
+				else if (parts[i].IndexOf('-', 1) > 0 && IsRange(parts[i]))
+				{
+					int dash = parts[i].IndexOf('-', 1);
+					int to = int.Parse(parts[i].Substring(dash + 1), NumberStyles.Integer, CultureInfo.InvariantCulture);
+					for (int v = int.Parse(parts[i].Substring(0, dash), NumberStyles.Integer, CultureInfo.InvariantCulture); v <= to; v++)
+						values.Add(CheckLimit(v, limited));
+				}
 				else if (limited)
 					values.Add(CheckLimit(int.Parse(parts[i], NumberStyles.Integer, CultureInfo.InvariantCulture), limited));
 				else
@@ -269,6 +312,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			if (values.Count == 0)
 				throw new FormatException("No values in " + item + ".");
 			return string.Join(_expansionDelimiter, (string[])values.ToArray(typeof(string)));
+		}
+
+		/// <summary>True for "a-b", two whole numbers.</summary>
+		private static bool IsRange(string part)
+		{
+			int dash = part.IndexOf('-', 1), number;
+			return int.TryParse(part.Substring(0, dash), NumberStyles.Integer, CultureInfo.InvariantCulture, out number)
+				&& int.TryParse(part.Substring(dash + 1), NumberStyles.Integer, CultureInfo.InvariantCulture, out number);
 		}
 
 		private string CheckLimit(int value, bool limited)

@@ -211,6 +211,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			set { _wizardNameKey = value; }
 		}
 
+		/// <summary>The caption of the task's wizard (its friendly name when it has none of its own).</summary>
+		public string WizardName
+		{
+			get { return _wizardNameKey != null ? Info(_wizardNameKey) : FriendlyName; }
+		}
+
 		protected string _CLSID
 		{
 			get { return ClsidValue; }
@@ -338,6 +344,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return Consumer != null ? Consumer.AssignedServer : string.Empty; }
 		}
 
+		/// <summary>The host the task is connected to (null before it connects).</summary>
+		public ISASTaskConsumer Application
+		{
+			get { return Consumer; }
+		}
+
 		/// <summary>The host's default footnote, or empty.</summary>
 		public string DefaultFootnote
 		{
@@ -369,6 +381,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public bool GetPropertyBoolValue(string name)
 		{
 			return GetPropertyBool(name).Value;
+		}
+
+		public bool GetPropertyBoolValue(PropertyGroup group, string name)
+		{
+			return GetPropertyBool(group, name).Value;
 		}
 
 		public int GetPropertyIntValue(string name)
@@ -415,11 +432,19 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public virtual void DefineTitles() {}
 
-		/// <summary>The framework's custom code places: before the task's code and after it.</summary>
+		/// <summary>The framework's custom code places: before the task's code and after it, and in the roles' statements.</summary>
 		public virtual void DefineCustomCode()
 		{
 			State.CustomCode.Add(new CustomCodePiece("Framework_BeforeTaskHousekeepingCode", this));
 			State.CustomCode.Add(new CustomCodePiece("Framework_AfterTaskCode", this));
+			// A role that allows custom code takes the user's code in its statement and in its options.
+			foreach (Role r in State.Roles)
+			{
+				if (!r.AllowCustomCode)
+					continue;
+				State.CustomCode.Add(new CustomCodePiece("CC_Role_" + r.Name, this));
+				State.CustomCode.Add(new CustomCodePiece("CC_RoleInOptions_" + r.Name, this));
+			}
 		}
 
 		public virtual void DefineInputDatasets() {}
@@ -603,6 +628,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			OnViewOpening(e);
 			if (e.Cancel)
 				return ShowResult.Canceled;
+			TaskWizard wizard = _views.ActiveView.Wizard;
+			if (wizard != null)
+			{
+				wizard.Model = this;
+				DialogResult shown = Owner != null ? wizard.ShowDialog(Owner) : wizard.ShowDialog();
+				return shown == DialogResult.OK ? ShowResult.RunNow : ShowResult.Canceled;
+			}
 			using (TaskDialog dialog = new TaskDialog(this, _views.ActiveView))
 			{
 				DialogResult result = Owner != null ? dialog.ShowDialog(Owner) : dialog.ShowDialog();

@@ -14,18 +14,15 @@ using GARRETRA.BI.StoredProcess;
 using GARRETRA.BI.StoredProcess.EventSupport;
 using GARRETRA.BI.StoredProcess.Metadata;
 using GARRETRA.BI.StoredProcess.Results;
-using GARRETRA.BI.StoredProcess.UI;
 using GARRETRA.EG.SDS.Metadata;
 using GARRETRA.EG.SDS.Model;
 using GARRETRA.EG.StoredProcesses.API;
 using GARRETRA.EG.StoredProcesses.Misc;
 using GARRETRA.EG.StoredProcesses.UI;
-using GARRETRA.EG.StoredProcesses.UI.Misc;
 using GARRETRA.EG.StoredProcesses.UI.NotificationDialogs;
 using GARRETRA.EG.StoredProcesses.UI.PropertySheets;
 using GARRETRA.EG.StoredProcesses.UI.Wizards;
 using GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs;
-using GARRETRA.EG.StoredProcesses.UI.DisconnectedOperationRepair;
 using GARRETRAMetadata;
 using SASOMI;
 using GARRETRAObjectManager;
@@ -1927,7 +1924,7 @@ namespace GARRETRA.EG.StoredProcesses.UI
 				// name, so reopening finds the same object.
 				spmData.OpenName			= "GARRETRA:\\StoredProcess\\" + 
 					((Base) m_Broker.Root.BIRoot).Name +
-					storedProcess.BIPath.Replace( "/", "\\" ) + 
+					storedProcess.BIPath.Replace( "/", "\\" ) + "\\" +
 					storedProcess.Name;
 				spmData.SerializedStoredProcessSettings = storedProcess.getSettingsXML();
 
@@ -2190,7 +2187,7 @@ namespace GARRETRA.EG.StoredProcesses.UI
 					}
 
 					dialog.ShowDialog( );
-					e.Result = dialog.DialogResult;
+					e.Result = (Notification.EDialogResult)(int)dialog.DialogResult;
 				}
 			}
 			else
