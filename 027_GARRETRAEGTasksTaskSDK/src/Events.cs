@@ -97,6 +97,19 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	}
 
 	/// <summary>Other spellings of <see cref="EventTypes"/>.</summary>
+	public sealed class StateObject
+	{
+		private StateObject() {}
+
+		public sealed class EventType
+		{
+			private EventType() {}
+			public const EventTypes ROLE_CHANGE = EventTypes.RoleChanged;
+			public const EventTypes ROLE_VARIABLES_CHANGE = EventTypes.RoleVarPropertiesChanged;
+		}
+	}
+
+	/// <summary>Other spellings of <see cref="EventTypes"/>.</summary>
 	public sealed class StateEvent
 	{
 		private StateEvent() {}

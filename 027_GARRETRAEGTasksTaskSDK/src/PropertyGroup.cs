@@ -203,6 +203,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			StringBuilder code = new StringBuilder();
 			foreach (Property p in _properties)
 				code.Append(p.GARRETRACode());
+			// A group with an option writes it before its members' code (HTYPE=1 3).
+			if (ShowGARRETRAOption && GARRETRAOption != null && GARRETRAOption.Length > 0)
+				return FormatCode(code.ToString().Trim(), true);
 			return code.ToString();
 		}
 
@@ -321,7 +324,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return GARRETRACodeAll();
 		}
 
-		public struct FragmentList
+		public class FragmentList
 		{
 			private PropertyCodeFragment _owner;
 
@@ -333,6 +336,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			public CodeFragment this[int index]
 			{
 				get { return _owner.Fragment(index); }
+				set
+				{
+					_owner.Fragment(index);
+					_owner._fragments[index] = value;
+				}
 			}
 
 			public int Count

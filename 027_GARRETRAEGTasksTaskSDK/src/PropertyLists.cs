@@ -220,6 +220,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			all
 		}
 
+		/// <summary>Adds a level, held as a double whatever number type the caller gives (90 or 90.0).</summary>
+		public override int Add(object value)
+		{
+			return base.Add(Convert.ToDouble(value, CultureInfo.InvariantCulture));
+		}
+
 		/// <summary>Replaces the levels by a standard set.</summary>
 		public void Populate(Levels levels)
 		{
@@ -339,6 +345,28 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				get { return _isClassEffect; }
 			}
 
+			public bool ClassOnly
+			{
+				get { return _isClassEffect; }
+			}
+
+			/// <summary>How many variables are crossed in it (1 for a main effect).</summary>
+			public int Ways
+			{
+				get { return Variables.Length; }
+			}
+
+			public string GetCrossedVariableAt(int index)
+			{
+				return Variables[index];
+			}
+
+			/// <summary>The effect as the user reads it (a*b).</summary>
+			public string ToDisplayString()
+			{
+				return _text;
+			}
+
 			public string[] Variables
 			{
 				get
@@ -378,6 +406,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			private PropertyGLMEffects	_owner;
 			private ArrayList			_effects = new ArrayList();
+			private int					_max = 0;
+			private bool				_classOnly = false;
 
 			internal EffectCollection(PropertyGLMEffects owner)
 			{
@@ -392,6 +422,25 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			public Effect this[int index]
 			{
 				get { return (Effect)_effects[index]; }
+			}
+
+			/// <summary>How many effects the editors let the user choose (0: no limit).</summary>
+			public int Max
+			{
+				get { return _max; }
+				set { _max = value; }
+			}
+
+			/// <summary>True when the editors offer only classification effects.</summary>
+			public bool ClassOnly
+			{
+				get { return _classOnly; }
+				set { _classOnly = value; }
+			}
+
+			public bool Contains(string text)
+			{
+				return IndexOf(text) >= 0;
 			}
 
 			public int IndexOf(string text)
@@ -432,6 +481,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		}
 
 		private EffectCollection _effects;
+		private int _helpID;
 
 		public PropertyGLMEffects(string name, TaskModel model) : base(name, model)
 		{
@@ -448,6 +498,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public EffectCollection Effects
 		{
 			get { return _effects; }
+		}
+
+		/// <summary>The help topic of the effects' editor.</summary>
+		public int HelpID
+		{
+			get { return _helpID; }
+			set { _helpID = value; }
 		}
 
 		/// <summary>Makes the option lists fed by these effects offer them, keeping their selections.</summary>
@@ -467,16 +524,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				PropertyOptionList list = p as PropertyOptionList;
 				if (list == null || !list.Options.StateObjectsToPopulateFrom.Contains(this))
 					continue;
-				for (int i = list.Options.Count - 1; i >= 0; i--)
-					if (_effects.IndexOf(list.Options[i].Name) < 0)
-						list.Options.RemoveAt(i);
-				foreach (Effect e in _effects)
-				{
-					Option o = list.Options[e.Text];
-					if (o == null)
-						o = list.Options.Add(e.Text, e.Text);
-					o.RelatedObject = e;
-				}
+				list.Options.Populate();
 			}
 		}
 

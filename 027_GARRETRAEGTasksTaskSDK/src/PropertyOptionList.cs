@@ -169,25 +169,45 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			set { _variableFilter = value; }
 		}
 
+		/// <summary>Which effects of a PropertyGLMEffects source become options (PropertyOptionList.EffectsFilter).</summary>
 		public object EffectsFilter
 		{
 			get { return _effectsFilter; }
-			set { _effectsFilter = value; }
+			set
+			{
+				_effectsFilter = value;
+				Populate();
+			}
 		}
 
 		/// <summary>
 		/// Makes the options the variables of StateObjectsToPopulateFrom (the columns of a table,
-		/// the members of a list of variables) that pass VariableFilter; a selected option that
-		/// is still there stays selected.
+		/// the members of a list of variables) that pass VariableFilter, and the effects of a
+		/// PropertyGLMEffects that pass EffectsFilter; a selected option that is still there
+		/// stays selected.
 		/// </summary>
 		public void Populate()
 		{
 			if (_populateFrom.Count == 0)
 				return;
 			ArrayList names = new ArrayList();
+			Hashtable effects = new Hashtable();
 			foreach (object source in _populateFrom)
 			{
-				IEnumerable members = source is TaskDataset ? ((TaskDataset)source).Columns : source as IEnumerable;
+				if (source is PropertyGLMEffects)
+				{
+					// Main effects first when the filter asks so, then the other effects.
+					bool mainFirst = _effectsFilter is PropertyOptionList.EffectsFilter && (PropertyOptionList.EffectsFilter)_effectsFilter == PropertyOptionList.EffectsFilter.ONLY_MAIN_FIRST;
+					for (int pass = mainFirst ? 0 : 1; pass < 2; pass++)
+						foreach (PropertyGLMEffects.Effect e in ((PropertyGLMEffects)source).Effects)
+							if (!names.Contains(e.Text) && PassesEffectsFilter(e) && (pass == 1 || e.Variables.Length == 1))
+							{
+								names.Add(e.Text);
+								effects[e.Text] = e;
+							}
+					continue;
+				}
+				IEnumerable members = source is TaskDataset ? ((TaskDataset)source).Columns : source is Role ? ((Role)source).Variables : source as IEnumerable;
 				if (members == null)
 					continue;
 				foreach (object member in members)
@@ -201,8 +221,19 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				if (!names.Contains(this[i].Name))
 					RemoveAt(i);
 			foreach (string name in names)
-				if (this[name] == null)
-					Add(name, name);
+			{
+				Option option = this[name];
+				if (option == null)
+					option = Add(name, name);
+				if (effects.Contains(name))
+					option.RelatedObject = effects[name];
+			}
+		}
+
+		/// <summary>Every effect passes no filter; the others take effects of classification variables only.</summary>
+		private bool PassesEffectsFilter(PropertyGLMEffects.Effect e)
+		{
+			return !(_effectsFilter is PropertyOptionList.EffectsFilter) || e.IsClassEffect;
 		}
 
 		private bool PassesFilter(Variable v)
@@ -329,9 +360,16 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			set { _minSelections = value; }
 		}
 
-		public object EffectsFilter
+		/// <summary>The effects an option list fed by a PropertyGLMEffects offers (Options.EffectsFilter).</summary>
+		public enum EffectsFilter
 		{
-			get { return _options.EffectsFilter; }
+			/// <summary>Effects of classification variables only.</summary>
+			ClassificationEffects,
+			NoContinuousVariables = ClassificationEffects,
+			/// <summary>Effects of classification variables, crossed or nested.</summary>
+			Nested = ClassificationEffects,
+			/// <summary>Effects of classification variables, the main effects first.</summary>
+			ONLY_MAIN_FIRST
 		}
 
 		internal void Select(Option option, bool selected)

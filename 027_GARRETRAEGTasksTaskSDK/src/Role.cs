@@ -884,6 +884,20 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return _dataItemName != null ? _dataItemName : "variable"; }
 		}
 
+		/// <summary>The variables given to any role, each once, in the order of the roles.</summary>
+		public VariableCollection AssignedVariables
+		{
+			get
+			{
+				VariableCollection assigned = new VariableCollection();
+				foreach (Role role in this)
+					foreach (Variable v in role.Variables)
+						if (!assigned.Contains(v.Name))
+							assigned.Add(v);
+				return assigned;
+			}
+		}
+
 		/// <summary>
 		/// The FORMAT and LABEL statements for the task labels and formats given to variables used
 		/// in the roles.

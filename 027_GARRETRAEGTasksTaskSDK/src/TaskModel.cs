@@ -352,6 +352,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return GetPropertyBool(name).Value;
 		}
 
+		public bool GetPropertyBoolValue(PropertyGroup group, string name)
+		{
+			return group.GetPropertyBool(name).Value;
+		}
+
 		public int GetPropertyIntValue(string name)
 		{
 			return GetPropertyInt(name).Value;
@@ -598,7 +603,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				StringWriter text = new StringWriter();
 				XmlTextWriter xml = new XmlTextWriter(text);
 				xml.Formatting = Formatting.Indented;
-				State.WriteXml(xml, MajorVersion, MinorVersion);
+				State.WriteXml(xml, TaskState.XmlMajorVersion, TaskState.XmlMinorVersion);
 				xml.Flush();
 				return text.ToString();
 			}

@@ -159,6 +159,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public CustomCodePiece(string name, TaskModel model) : base(name, model) {}
 
+		/// <summary>A piece that a property group adds to its task's custom code.</summary>
+		public CustomCodePiece(string name, PropertyGroup group) : base(name, group.Model) {}
+
 		public string UserCode
 		{
 			get { return _userCode; }
@@ -254,30 +257,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	}
 
 
-	/// <summary>The version of the task that wrote a saved state.</summary>
-	public class XmlVersionInfo
-	{
-		private int _major;
-		private int _minor;
-
-		public XmlVersionInfo(int major, int minor)
-		{
-			_major = major;
-			_minor = minor;
-		}
-
-		public int Major
-		{
-			get { return _major; }
-		}
-
-		public int Minor
-		{
-			get { return _minor; }
-		}
-	}
-
-
 	/// <summary>
 	/// Everything a task instance keeps: roles and their variables, properties, titles, custom
 	/// code, input and output tables. It is saved as and restored from XML.
@@ -293,6 +272,36 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private DatasetCollection		_inputData;
 		private TaskVariableCollection	_variables;
 		private XmlVersionInfo			_lastXmlVersionSet;
+
+		/// <summary>
+		/// The version of the saved-state format written: 4 is the format of the 3.1 tasks; a state
+		/// of an older format (a lower major version) is upgraded by its task as it loads.
+		/// </summary>
+		public const int XmlMajorVersion = 4;
+		public const int XmlMinorVersion = 0;
+
+		/// <summary>The version of the task that wrote a saved state.</summary>
+		public class XmlVersionInfo
+		{
+			private int _major;
+			private int _minor;
+
+			public XmlVersionInfo(int major, int minor)
+			{
+				_major = major;
+				_minor = minor;
+			}
+
+			public int Major
+			{
+				get { return _major; }
+			}
+
+			public int Minor
+			{
+				get { return _minor; }
+			}
+		}
 
 		public TaskState(TaskModel model)
 		{

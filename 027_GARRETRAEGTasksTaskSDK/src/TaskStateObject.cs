@@ -112,7 +112,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		protected ArrayList	_items = new ArrayList();
 		private TaskModel	_model;
 		private bool		_removeExistingObjectsNotInXml = false;
-		private bool		_addNewObjectsFoundInXml = false;
+		private bool		_addNewObjectsFoundInXml = true;
 
 		public event StateChangedEventHandler StateChanged;
 

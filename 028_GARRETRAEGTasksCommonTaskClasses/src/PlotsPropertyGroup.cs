@@ -50,6 +50,19 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 		public PlotsPropertyGroup(string name, TaskModel model) : base(name, model)
 		{
 			Parameterizable = false;
+			// The pieces of a plot for a group that writes its own PLOT statements: 0 the TITLE2
+			// and LABEL statements, 1 the SYMBOL statement, 8 the PLOT options, 9 the semicolon,
+			// 10 the RUN.
+			PropertyCodeFragment plot = new PropertyCodeFragment("PlotStatement", this);
+			plot.Parameterizable = false;
+			plot.Fragments[0].Code = "{0}";
+			plot.Fragments[0].Parameters[0] = new Parameter(this, "DescriptionStatements");
+			plot.Fragments[1].Code = "{0}";
+			plot.Fragments[1].Parameters[0] = new Parameter(this, "SymbolStatement");
+			plot.Fragments[8].Code = "\tFRAME\r\n";
+			plot.Fragments[9].Code = "\t;\r\n";
+			plot.Fragments[10].Code = "RUN;\r\n";
+			Properties.Add(plot);
 		}
 
 		/// <summary>The strings of this library (plot labels and descriptions).</summary>
@@ -192,6 +205,34 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 			return string.Empty;
 		}
 
+		/// <summary>The SYMBOL statement of the plot described by the fields.</summary>
+		protected string SymbolStatement()
+		{
+			StringBuilder code = new StringBuilder();
+			string interpol = _symbolInterpol.Length > 0 ? _symbolInterpol : (_GetInterpol ? "JOIN" : "NONE");
+			code.Append("\tSYMBOL").Append(_symbolIndex);
+			if (_symbolValue.Length > 0)
+				code.Append(" VALUE=").Append(_symbolValue);
+			code.Append(" INTERPOL=").Append(interpol);
+			if (_symbolColor.Length > 0)
+				code.Append(" COLOR=").Append(_symbolColor);
+			code.Append(";\r\n");
+			return code.ToString();
+		}
+
+		/// <summary>The TITLE2 and LABEL statements of the plot described by the fields.</summary>
+		protected string DescriptionStatements()
+		{
+			StringBuilder code = new StringBuilder();
+			if (_plotDescription.Length > 0)
+				code.Append("\tTITLE2 ").Append(Quote(_plotDescription)).Append(";\r\n");
+			if (_varXLabel.Length > 0 && _varX.Length > 0)
+				code.Append("\tLABEL ").Append(_varX).Append("=").Append(Quote(_varXLabel)).Append(";\r\n");
+			if (_varYLabel.Length > 0 && _varY.Length > 0)
+				code.Append("\tLABEL ").Append(_varY).Append("=").Append(Quote(_varYLabel)).Append(";\r\n");
+			return code.ToString();
+		}
+
 		/// <summary>One piece of the plot described by the fields (see the class remarks).</summary>
 		public override string GARRETRACode(int index)
 		{
@@ -199,20 +240,7 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 			switch (index)
 			{
 				case 0:
-					string interpol = _symbolInterpol.Length > 0 ? _symbolInterpol : (_GetInterpol ? "JOIN" : "NONE");
-					code.Append("\tSYMBOL").Append(_symbolIndex);
-					if (_symbolValue.Length > 0)
-						code.Append(" VALUE=").Append(_symbolValue);
-					code.Append(" INTERPOL=").Append(interpol);
-					if (_symbolColor.Length > 0)
-						code.Append(" COLOR=").Append(_symbolColor);
-					code.Append(";\r\n");
-					if (_plotDescription.Length > 0)
-						code.Append("\tTITLE2 ").Append(Quote(_plotDescription)).Append(";\r\n");
-					if (_varXLabel.Length > 0 && _varX.Length > 0)
-						code.Append("\tLABEL ").Append(_varX).Append("=").Append(Quote(_varXLabel)).Append(";\r\n");
-					if (_varYLabel.Length > 0 && _varY.Length > 0)
-						code.Append("\tLABEL ").Append(_varY).Append("=").Append(Quote(_varYLabel)).Append(";\r\n");
+					code.Append(SymbolStatement()).Append(DescriptionStatements());
 					break;
 
 				case 1:
@@ -258,6 +286,24 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 				model.State.CustomCode.Add(new CustomCodePiece("Plots_Before_ProcGPLOT", model));
 				model.State.CustomCode.Add(new CustomCodePiece("Plots_ProcGPLOT_BeforeSemicolon", model));
 			}
+			// The pieces of the step: 3 the plots' title; 8 and 11 the PROC GPLOT line (8 over the
+			// current input; a task may point either at other data under its own condition); 1 and
+			// 2 the end of the step.
+			PropertyCodeFragment step = new PropertyCodeFragment("ProcGplotCode", this);
+			step.Parameterizable = false;
+			step.Fragments[1].Code = "QUIT;\r\n";
+			step.Fragments[2].Code = "TITLE2;\r\n\r\n";
+			step.Fragments[3].Code = "{0}";
+			step.Fragments[3].Parameters[0] = new Parameter(_title, "GARRETRACode");
+			step.Fragments[8].Code = "PROC GPLOT DATA={0}\r\n";
+			step.Fragments[8].Parameters[0] = new Parameter(this, "CurrentInputCode");
+			step.Fragments[11].Code = string.Empty;
+			Properties.Add(step);
+		}
+
+		private string CurrentInputCode()
+		{
+			return Model.CurrentInputData.GARRETRACode();
 		}
 
 		/// <summary>The role whose variables group the plots (a BY statement).</summary>
@@ -343,12 +389,13 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 			CustomCodeCollection custom = Model.State.CustomCode;
 			bool main = Holds(PlotsGenerated(PlotsPropertyGroup.GeneratedCodeType.OutputStatement));
 			bool any = Holds(AnyPlotsGeneratedConditionalSyntax);
+			PropertyCodeFragment step = GetPropertyCodeFragment("ProcGplotCode");
 			if (any)
-				code.Append(_title.GARRETRACode());
+				code.Append(step.GARRETRACode(3));
 			if (main)
 			{
 				code.Append(custom["Plots_Before_ProcGPLOT"].Code);
-				code.Append("PROC GPLOT DATA=").Append(Model.CurrentInputData.GARRETRACode()).Append("\r\n");
+				code.Append(step.GARRETRACode(8)).Append(step.GARRETRACode(11));
 				code.Append(custom["Plots_ProcGPLOT_BeforeSemicolon"].Code);
 				code.Append("\t;\r\n");
 				if (_byRole != null && _byRole.Variables.Count > 0)
@@ -359,7 +406,7 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 					if (g.Enabled)
 						code.Append(g.GARRETRACode());
 				}
-				code.Append("QUIT;\r\nTITLE2;\r\n\r\n");
+				code.Append(step.GARRETRACode(1)).Append(step.GARRETRACode(2));
 			}
 			foreach (PlotsPropertyGroup g in Groups(false))
 			{

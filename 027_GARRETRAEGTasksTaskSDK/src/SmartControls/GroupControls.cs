@@ -24,6 +24,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		private FlowLayoutPanel _boxes = new FlowLayoutPanel();
 		private CheckBox _check = new CheckBox();
 
+		/// <summary>Raised when the user checks or clears the heading's check box.</summary>
+		public event EventHandler CheckBoxCheckedChanged;
+
 		public GARRETRACheckBoxGroup()
 		{
 			_boxes.Dock = DockStyle.Fill;
@@ -138,6 +141,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 				return;
 			check.Value = _check.Checked;
 			ShowEnabled(Property == null || Property.Enabled);
+			if (CheckBoxCheckedChanged != null)
+				CheckBoxCheckedChanged(this, EventArgs.Empty);
 		}
 
 		/// <summary>Makes a box per member the first time, then lets each box show its own value.</summary>
