@@ -36,6 +36,7 @@ namespace GARRETRA.EG.Tasks.MixedModels
         {
             // This call is required by the Windows Form Designer.
             InitializeComponent();
+            Title = TaskString("ModelOptionsPanel.Title");
         }
 
         /// <summary>

@@ -1,0 +1,133 @@
+using System.IO;
+using EGHost;
+using GARRETRA.EG.Tasks.MixedModels;
+using GARRETRA.EG.Tasks.TaskSDK;
+using GARRETRA.Shared.AddIns;
+using Xunit;
+
+namespace GARRETRA.EG.Tasks.MixedModels.Tests
+{
+	public class MixedModelsTests
+	{
+		const string Csv = "Subject,Treatment,Time,Score\nS1,A,T1,10.5\nS1,A,T2,11.2\nS2,B,T1,9.8\nS2,B,T2,10.1\n";
+
+		const string Roles = "<Role Name=\"RoleDEP\"><Variable Name=\"Score\"/></Role>"
+			+ "<Role Name=\"RoleCLASS\"><Variable Name=\"Treatment\"/><Variable Name=\"Subject\"/><Variable Name=\"Time\"/></Role>";
+
+		const string Fixed = "<Property Name=\"GLMEffects\"><Effect Text=\"Treatment\" Class=\"true\"/></Property>";
+
+		const string RandomSubject = "<Property Name=\"RandomEffectsSettings\"><Property Name=\"obj0\" Type=\"GARRETRA.EG.Tasks.MixedModels.RandomEffectsPropertyGroup, GARRETRA.EG.Tasks.MixedModels\">"
+			+ "<Property Name=\"ClassEffectsCategory\"><Property Name=\"PropRandomEffects\"><Effect Text=\"Subject\" Class=\"true\"/></Property></Property></Property></Property>";
+
+		const string RepeatedTime = "<Property Name=\"PropRepeatedEffectsGroup\"><Property Name=\"ClassEffectsCategory\"><Property Name=\"Effects\" Value=\"Time\"/></Property>"
+			+ "<Property Name=\"PropSubjectGroup\"><Property Name=\"PropRepeatedSubjectEffect\"><Effect Text=\"Subject\" Class=\"true\"/></Property></Property>"
+			+ "<Property Name=\"PropCovariates\"><Property Name=\"PropCovariatesOptions\" Value=\"AR_1_\"/></Property></Property>";
+
+		static CsvConsumer Data()
+		{
+			return new CsvConsumer(new CsvData("TRIAL.csv", new StringReader(Csv)));
+		}
+
+		static string State(string roles, string properties)
+		{
+			return "<TaskState Version=\"4.0\"><Roles>" + roles + "</Roles><Properties>" + properties + "</Properties></TaskState>";
+		}
+
+		/// <summary>What EGHost prints for the state over the data (line ends as \n).</summary>
+		static string Run(string properties, MixedModels task)
+		{
+			return TaskHost.Run(task, Data(), State(Roles, properties)).Replace("\r\n", "\n");
+		}
+
+		[Fact]
+		public void FixedRandomAndRepeatedEffectsPrintProcMixed()
+		{
+			string code = Run(Fixed + RandomSubject + RepeatedTime, new MixedModels());
+
+			Assert.Contains("PROC MIXED DATA = WORK.TRIAL\n\tMETHOD=REML\n;\n\tCLASS Treatment Subject Time\n\t;\n"
+				+ "\tMODEL Score=\tTreatment\n\t\t/\n\t\tHTYPE=3\n;\n"
+				+ "RANDOM Subject /   TYPE=VC;\n"
+				+ "REPEATED Time / SUBJECT=Subject TYPE=AR(1);\nRUN;\nQUIT;\n", code);
+			Assert.DoesNotContain("REPEATED", Run(Fixed + RandomSubject, new MixedModels()));
+		}
+
+		[Fact]
+		public void DialogPanelsTakeTheirTitlesAndBindToTheState()
+		{
+			MixedModels task = new MixedModels();
+			Run(Fixed + RandomSubject + RepeatedTime, task);
+			task.EnsureViews();
+
+			string titles = "|";
+			foreach (TaskPanel panel in task.Views[0].Panels)
+			{
+				panel.Model = task;
+				titles += panel.Title + "|";
+			}
+			Assert.Contains("|Model|Model options|Random effects|Repeated effects options|Least squares means|", titles);
+			Assert.Contains("|Means plots|Predicted plots|Residual plots|Predictions|", titles);
+		}
+
+		[Fact]
+		public void OldFormatStateMigratesToTheSameProgram()
+		{
+			string pre3 = "<MixedModelsTask><m_strDMServer Value=\"Local\"/><m_strDependentVar Value=\"Score\"/>"
+				+ "<m_listClassVars><m_listClassVars_0><m_strVarname Value=\"Treatment\"/></m_listClassVars_0><m_listClassVars_1><m_strVarname Value=\"Subject\"/></m_listClassVars_1></m_listClassVars>"
+				+ "<m_listEffects><m_listEffects_0><m_strEffect Value=\"Treatment\"/><m_bIsClassEffect Value=\"1\"/><m_lEffectID Value=\"7\"/></m_listEffects_0>"
+				+ "<m_listEffects_1><m_strEffect Value=\"Subject\"/><m_bIsClassEffect Value=\"1\"/><m_lEffectID Value=\"8\"/></m_listEffects_1></m_listEffects>"
+				+ "<m_arrayRandom><m_arrayRandom_0><m_arrayEffectIDs><m_arrayEffectIDs_0 Value=\"8\"/></m_arrayEffectIDs><m_bG Value=\"1\"/></m_arrayRandom_0></m_arrayRandom>"
+				+ "<m_lEstMethod Value=\"1\"/><m_lDF Value=\"3\"/><m_fHypothesisType Value=\"5\"/><m_bSolution Value=\"1\"/></MixedModelsTask>";
+			ISASTask task = TaskHost.Connect(new MixedModels(), Data());
+			task.XmlState = TaskHost.Migrate(task, pre3);
+
+			string roles = "<Role Name=\"RoleDEP\"><Variable Name=\"Score\"/></Role><Role Name=\"RoleCLASS\"><Variable Name=\"Treatment\"/><Variable Name=\"Subject\"/></Role>";
+			string expected = TaskHost.Run(new MixedModels(), Data(), State(roles,
+				"<Property Name=\"GLMEffects\"><Effect Text=\"Treatment\" Class=\"true\"/><Effect Text=\"Subject\" Class=\"true\"/></Property>"
+				+ RandomSubject.Replace("</Property></Property></Property></Property>", "</Property></Property><Property Name=\"PropGMatrixOptions\"><Property Name=\"PropG\" Value=\"true\"/></Property></Property></Property>")
+				+ "<Property Name=\"PropMethod\" Value=\"ML\"/><Property Name=\"PropDDFM\" Value=\"SATTERTH\"/>"
+				+ "<Property Name=\"HypothesisGroup\"><Property Name=\"HType1\" Value=\"true\"/><Property Name=\"HType3\" Value=\"true\"/></Property>"
+				+ "<Property Name=\"PropModelOptionsGroup\"><Property Name=\"ShowParameterEstimates\" Value=\"true\"/></Property>")).Replace("\r\n", "\n");
+			Assert.Contains("\tMETHOD=ML\n", expected);
+			Assert.Contains("\t\tHTYPE=1\t3\n\t\tSOLUTION\tDDFM=SATTERTH\n;\nRANDOM Subject /   TYPE=VC G;\n", expected);
+			Assert.Equal(expected, TaskHost.Print(task).Replace("\r\n", "\n"));
+		}
+
+		[Fact]
+		public void SavedStateRestoresTheRandomAndRepeatedEffects()
+		{
+			MixedModels task = new MixedModels();
+			string code = Run(Fixed + RandomSubject + RepeatedTime, task);
+			string saved = task.XmlState;
+
+			Assert.Contains("<TaskState Version=\"4.0\"", saved);
+			Assert.Equal(code, TaskHost.Run(new MixedModels(), Data(), saved).Replace("\r\n", "\n"));
+		}
+
+		[Theory]
+		// Predictions kept: the plots read the saved predictions.
+		[InlineData("<Property Name=\"Properties_OriginalSample\" Value=\"true\"/><Property Name=\"Properties_SavePredictions\" Value=\"true\"/>", "PROC GPLOT DATA=WORK.PREDMixedPredictionsTRIAL\n")]
+		// Nothing kept: the plots read the predictions made for them.
+		[InlineData("", "PROC GPLOT DATA=WORK.TMP0TempTablePredictions\n")]
+		public void PlotsReadThePredictionsOfTheModel(string predictions, string gplot)
+		{
+			string code = Run(Fixed + "<Property Name=\"PredictionsGroup\">" + predictions + "</Property>"
+				+ "<Property Name=\"PredictedPlotsGroup\"><Property Name=\"Properties_PredictedPlots\"><Property Name=\"Properties_ObsVsPred\" Value=\"true\"/></Property></Property>", new MixedModels());
+
+			Assert.Contains(gplot + "\t;\n\tSYMBOL1 VALUE=DOT INTERPOL=NONE;\n", code);
+			Assert.Equal(1, code.Split(new string[] { "PROC GPLOT" }, System.StringSplitOptions.None).Length - 1);
+		}
+
+		[Theory]
+		[InlineData("<Property Name=\"Effects\" Value=\"Time\"/><Property Name=\"PropIncludeRepeatedIntercept\" Value=\"true\"/>", false)]
+		[InlineData("<Property Name=\"Effects\" Value=\"Time\"/>", true)]
+		public void ARepeatedEffectAndTheRepeatedInterceptExcludeEachOther(string classEffects, bool valid)
+		{
+			MixedModels task = new MixedModels();
+			Run(Fixed + "<Property Name=\"PropRepeatedEffectsGroup\"><Property Name=\"ClassEffectsCategory\">" + classEffects + "</Property></Property>", task);
+			bool isValid;
+			string reason;
+			task.GARRETRACodeValidity(out isValid, out reason);
+			Assert.Equal(valid, isValid);
+		}
+	}
+}
