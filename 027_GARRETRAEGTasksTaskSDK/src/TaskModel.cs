@@ -373,7 +373,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public bool GetPropertyBoolValue(PropertyGroup group, string name)
 		{
-			return group.GetPropertyBool(name).Value;
+			return GetPropertyBool(group, name).Value;
 		}
 
 		public int GetPropertyIntValue(string name)

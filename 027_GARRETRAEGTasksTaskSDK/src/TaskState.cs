@@ -263,24 +263,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	/// </summary>
 	public class TaskState
 	{
-		private TaskModel				_model;
-		private RoleCollection			_roles;
-		private PropertyCollection		_properties;
-		private TitleCollection			_titles;
-		private CustomCodeCollection	_customCode;
-		private OutputDataCollection	_outputData;
-		private DatasetCollection		_inputData;
-		private TaskVariableCollection	_variables;
-		private XmlVersionInfo			_lastXmlVersionSet;
-
-		/// <summary>
-		/// The version of the saved-state format written: 4 is the format of the 3.1 tasks; a state
-		/// of an older format (a lower major version) is upgraded by its task as it loads.
-		/// </summary>
-		public const int XmlMajorVersion = 4;
-		public const int XmlMinorVersion = 0;
-
-		/// <summary>The version of the task that wrote a saved state.</summary>
+		/// <summary>The version of the saved-state format a state was written in.</summary>
 		public class XmlVersionInfo
 		{
 			private int _major;
@@ -302,6 +285,23 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				get { return _minor; }
 			}
 		}
+
+		private TaskModel				_model;
+		private RoleCollection			_roles;
+		private PropertyCollection		_properties;
+		private TitleCollection			_titles;
+		private CustomCodeCollection	_customCode;
+		private OutputDataCollection	_outputData;
+		private DatasetCollection		_inputData;
+		private TaskVariableCollection	_variables;
+		private XmlVersionInfo			_lastXmlVersionSet;
+
+		/// <summary>
+		/// The version of the saved-state format written: 4 is the format of the 3.1 tasks; a state
+		/// of an older format (a lower major version) is upgraded by its task as it loads.
+		/// </summary>
+		public const int XmlMajorVersion = 4;
+		public const int XmlMinorVersion = 0;
 
 		public TaskState(TaskModel model)
 		{

@@ -63,6 +63,12 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 			plot.Fragments[9].Code = "\t;\r\n";
 			plot.Fragments[10].Code = "RUN;\r\n";
 			Properties.Add(plot);
+			// Whether the plots write a vertical axis statement of their own: none of the groups
+			// writes one, so it stays off and is not saved; a task may hide it from parameters.
+			PropertyBool vaxis = new PropertyBool("ShowVaxisStatement", this);
+			vaxis.Value = false;
+			vaxis.Serializable = false;
+			Properties.Add(vaxis);
 		}
 
 		/// <summary>The strings of this library (plot labels and descriptions).</summary>
