@@ -68,8 +68,9 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 		/// <summary>
 		/// Adds the control of one property: a frame of check boxes for a group, a check box, radio
 		/// buttons for a single choice, a checked list for several, an edit box for a number or a
-		/// text, the level box for a confidence level, a title and its members' controls for a group
-		/// of other choices. Internal ones (code pieces, not parameterizable, no text) get none.
+		/// text, the level box for a confidence level, the variables to choose for effects, a title
+		/// and its members' controls for a group of other choices. Internal ones (code pieces, not
+		/// parameterizable, no text) get none.
 		/// </summary>
 		protected void AddControl(Property p, Control container)
 		{
@@ -145,6 +146,13 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 				edit.Width = width;
 				edit.Property = p;
 				container.Controls.Add(edit);
+			}
+			else if (p is PropertyGLMEffects)
+			{
+				GARRETRAEffectsChooser effects = new GARRETRAEffectsChooser();
+				effects.Width = width;
+				effects.Property = p;
+				container.Controls.Add(effects);
 			}
 		}
 

@@ -411,7 +411,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 	/// its quantitative ones unless the effects take only classification effects), as many as
 	/// its Max allows.
 	/// </summary>
-	internal class GARRETRAEffectsChooser : SmartUserControl
+	public class GARRETRAEffectsChooser : SmartUserControl
 	{
 		private CheckedListBox _list = new CheckedListBox();
 
