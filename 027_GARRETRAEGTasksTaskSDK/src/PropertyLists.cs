@@ -460,20 +460,20 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 					return this[i];
 				Effect effect = new Effect(text, isClassEffect);
 				_effects.Add(effect);
-				_owner.Changed();
+				_owner.Changed(EventTypes.VariableAdded);
 				return effect;
 			}
 
 			public void RemoveAt(int index)
 			{
 				_effects.RemoveAt(index);
-				_owner.Changed();
+				_owner.Changed(EventTypes.VariableRemoved);
 			}
 
 			public void Clear()
 			{
 				_effects.Clear();
-				_owner.Changed();
+				_owner.Changed(EventTypes.VariableRemoved);
 			}
 
 			public IEnumerator GetEnumerator()
@@ -531,11 +531,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		}
 
 		/// <summary>Makes the option lists fed by these effects offer them, keeping their selections.</summary>
-		internal void Changed()
+		internal void Changed(EventTypes change)
 		{
 			if (Model != null)
 				SyncLists(Model.State.Properties);
-			RaiseStateChanged(new StateChangedEventArgs(this, EventTypes.CollectionChanged));
+			RaiseStateChanged(new StateChangedEventArgs(this, change));
 		}
 
 		private void SyncLists(PropertyCollection props)
