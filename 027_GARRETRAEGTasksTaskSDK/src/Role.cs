@@ -29,7 +29,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			DateTime,
 			Currency,
 			Other,
-			OTHERCONTINUOUS,
+			/// <summary>Continuous values that are not plain numbers: the dates a time ID takes.</summary>
+			OTHERCONTINUOUS = Date,
 			Quantitative,
 			AllScalar,
 			Output,
@@ -45,7 +46,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			DateTime,
 			Time,
 			/// <summary>Not a column of the data (a place holder such as a computed time ID).</summary>
-			Pseudo
+			Pseudo,
+			/// <summary>Not known: a column named by an old state converted with no data.</summary>
+			Unknown
 		}
 
 		private Groups			_group = Groups.Unknown;
@@ -82,6 +85,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			v._group = group;
 			v._class = VariableClasses.Pseudo;
 			return v;
+		}
+
+		/// <summary>A variable that stands for no column of the data, with a label from the resources.</summary>
+		public static Variable NewPseudoVariable(string name, ResourceID label, Groups group, TaskModel model)
+		{
+			return NewPseudoVariable(name, label.ToString(), group, model);
 		}
 
 		public string VariableName
@@ -321,6 +330,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				Model.State.Variables.Track((Variable)item);
 			if (_role != null)
 			{
+				// a variable given to the role (not one a saved state puts back) comes first to the task
+				if (Model == null || !Model.State.RestoringRoles)
+					_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.PreVariableAdded));
 				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.VariableAdded));
 				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.VariableAdded | EventTypes.Refresh));
 			}
@@ -415,6 +427,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public Role(string name, TaskModel model) : base(name, model)
 		{
 			_variables = new VariableCollection(this);
+			// Classification variables get their order and missing-value options unless the task says otherwise.
+			if (name == "RoleCLASS")
+				_variablePropertiesType = typeof(ClassVariableProperties);
 		}
 
 		public Role(string name, string option, TaskModel model) : this(name, model)
@@ -680,20 +695,41 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			{
 				StringBuilder s = new StringBuilder();
 				foreach (Variable v in _variables)
-					s.Append(s.Length > 0 ? " " : "").Append(SortHowCode(v)).Append(v.CodeStringForStatement);
+					if (v.Class != Variable.VariableClasses.Pseudo)	// made by the task after the sort
+						s.Append(s.Length > 0 ? " " : "").Append(SortHowCode(v)).Append(v.CodeStringForStatement);
 				return s.ToString();
 			}
 		}
 
+		/// <summary>The user's code of the custom code piece of that name, after a blank; or nothing.</summary>
+		private string UserCode(string piece)
+		{
+			CustomCodePiece cc = _allowCustomCode && Model != null ? Model.State.CustomCode[piece + Name] : null;
+			return cc != null && cc.UserCode.Trim().Length > 0 ? " " + cc.UserCode.Trim() : string.Empty;
+		}
+
 		private string Statement(string names)
+		{
+			return Statement(names, string.Empty);
+		}
+
+		/// <summary>
+		/// The statement: the names, the user's code (CC_Role_), then after the slash the options
+		/// and the user's options (CC_RoleInOptions_).
+		/// </summary>
+		private string Statement(string names, string options)
 		{
 			StringBuilder code = new StringBuilder();
 			code.Append('\t', Math.Max(0, _tabCount));
 			code.Append(GARRETRAOption);
 			code.Append(_showEquals ? "=" : " ");
 			code.Append(names);
+			code.Append(UserCode("CC_Role_"));
 			if (_appendSlash)
 				code.Append(" /");
+			if (options.Length > 0)
+				code.Append('\t').Append(options);
+			code.Append(UserCode("CC_RoleInOptions_"));
 			if (_appendSemicolon)
 				code.Append(";");
 			if (_appendCRLF)
@@ -713,11 +749,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			if (_variables.Count == 0)
 				return string.Empty;
-			if (!_oneStatementPerVariable)
+			// Options after the slash belong to each variable: a statement per variable then.
+			bool options = _appendSlash && _variablePropertiesType != null && !_includePropertiesCode;
+			if (!_oneStatementPerVariable && !options)
 				return VariableString.Length > 0 ? Statement(VariableString) : string.Empty;
 			StringBuilder code = new StringBuilder();
 			foreach (Variable v in _variables)
-				code.Append(Statement(VariableCode(v)));
+				code.Append(Statement(VariableCode(v), options ? PropertiesOf(v).GARRETRACode().Trim() : string.Empty));
 			return code.ToString();
 		}
 
@@ -876,6 +914,49 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	}
 
 
+	/// <summary>
+	/// The options of a classification variable: the order of its levels (SortBy, SortHow),
+	/// whether missing values form a level, and multilabel formats.
+	/// </summary>
+	public class ClassVariableProperties : VariableProperties
+	{
+		public ClassVariableProperties(string name, string varName, TaskModel model) : base(name, varName, model)
+		{
+			PropertyOptionList sortBy = new PropertyOptionList("SortBy", this);
+			sortBy.Description.ID = new ResourceID("ClassProperties.SortBy", TaskModel.TranslateSDK);
+			sortBy.GARRETRAOption = "ORDER";
+			sortBy.ShowGARRETRAOption = true;
+			sortBy.ShowEquals = true;
+			sortBy.Options.Add("Unformatted", "UNFORMATTED", new ResourceID("ClassProperties.Unformatted", TaskModel.TranslateSDK));
+			sortBy.Options.Add("Formatted", "FORMATTED", new ResourceID("ClassProperties.Formatted", TaskModel.TranslateSDK));
+			sortBy.Options.Add("Data", "DATA", new ResourceID("ClassProperties.Data", TaskModel.TranslateSDK));
+			sortBy.Options.Add("Freq", "FREQ", new ResourceID("ClassProperties.Freq", TaskModel.TranslateSDK));
+			sortBy.Value = sortBy.Options["Unformatted"];
+			Properties.Add(sortBy);
+
+			PropertyOptionList sortHow = new PropertyOptionList("SortHow", this);
+			sortHow.Description.ID = new ResourceID("ByProperties.SortHow", TaskModel.TranslateSDK);
+			// Ascending is the default of both the CLASS options and the sort (which has no such keyword).
+			sortHow.Options.Add("Ascending", "", new ResourceID("ByProperties.Ascending", TaskModel.TranslateSDK));
+			sortHow.Options.Add("Descending", "DESCENDING", new ResourceID("ByProperties.Descending", TaskModel.TranslateSDK));
+			sortHow.Value = sortHow.Options["Ascending"];
+			Properties.Add(sortHow);
+
+			PropertyOptionList missing = new PropertyOptionList("MissingValues", this);
+			missing.Description.ID = new ResourceID("ClassProperties.MissingValues", TaskModel.TranslateSDK);
+			missing.Options.Add("Exclude", "", new ResourceID("ClassProperties.Exclude", TaskModel.TranslateSDK));
+			missing.Options.Add("Include", "MISSING", new ResourceID("ClassProperties.Include", TaskModel.TranslateSDK));
+			missing.Value = missing.Options["Exclude"];
+			Properties.Add(missing);
+
+			PropertyBool multiLabel = new PropertyBool("MultiLabelFormats", this);
+			multiLabel.Description.ID = new ResourceID("ClassProperties.MultiLabelFormats", TaskModel.TranslateSDK);
+			multiLabel.TrueCode = "MLF";
+			Properties.Add(multiLabel);
+		}
+	}
+
+
 	/// <summary>The roles of a task.</summary>
 	public class RoleCollection : TaskStateObjectCollection
 	{
@@ -935,6 +1016,17 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public string FormatLabelCodeWithPseudos(bool includePseudos)
 		{
+			return FormatLabelCode(includePseudos, null);
+		}
+
+		/// <summary>The FORMAT and LABEL statements, the pseudo variables of the named role included.</summary>
+		public string FormatLabelCodeWithPseudos(string roleName)
+		{
+			return FormatLabelCode(false, roleName);
+		}
+
+		private string FormatLabelCode(bool includePseudos, string pseudoRole)
+		{
 			StringBuilder formats = new StringBuilder();
 			StringBuilder labels = new StringBuilder();
 			ArrayList done = new ArrayList();
@@ -944,7 +1036,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 					continue;
 				foreach (Variable v in r.Variables)
 				{
-					if (done.Contains(v.Name) || (!includePseudos && v.Class == Variable.VariableClasses.Pseudo))
+					if (done.Contains(v.Name) || (!includePseudos && r.Name != pseudoRole && v.Class == Variable.VariableClasses.Pseudo))
 						continue;
 					done.Add(v.Name);
 					if (v.TaskFormat.Length > 0)
