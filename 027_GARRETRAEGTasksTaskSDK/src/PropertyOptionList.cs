@@ -235,7 +235,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 							}
 					continue;
 				}
-				IEnumerable members = source is TaskDataset ? ((TaskDataset)source).Columns : source as IEnumerable;
+				IEnumerable members = source is TaskDataset ? ((TaskDataset)source).Columns : source is Role ? ((Role)source).Variables : source as IEnumerable;
 				if (members == null)
 					continue;
 				foreach (object member in members)

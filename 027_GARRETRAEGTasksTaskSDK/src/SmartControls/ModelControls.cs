@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -324,6 +325,141 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 				else
 					o.Selected = e.NewValue == CheckState.Checked;
 			}
+		}
+	}
+
+
+	/// <summary>
+	/// The members of the PropertyGroup it is bound to, one row each, sub-groups as headings with
+	/// their members below: a check box for a PropertyBool, a list for a PropertyOptionList, an
+	/// edit box for a number or a text, the classification variables to choose for a
+	/// PropertyGLMEffects. Members without a description get no row.
+	/// </summary>
+	public class GARRETRAPropertyGrid : SmartUserControl
+	{
+		private FlowLayoutPanel _rows = new FlowLayoutPanel();
+
+		public GARRETRAPropertyGrid()
+		{
+			_rows.Dock = DockStyle.Fill;
+			_rows.FlowDirection = FlowDirection.TopDown;
+			_rows.WrapContents = false;
+			_rows.AutoScroll = true;
+			_rows.BorderStyle = BorderStyle.Fixed3D;
+			Controls.Add(_rows);
+			Size = new Size(400, 300);
+			UsePropertyText = false;
+		}
+
+		/// <summary>Makes the rows the first time; each row then follows its own property.</summary>
+		protected override void ShowProperty()
+		{
+			PropertyGroup group = Property as PropertyGroup;
+			if (group == null || _rows.Controls.Count > 0)
+				return;
+			AddRows(group, 0);
+		}
+
+		private void AddRows(PropertyGroup group, int indent)
+		{
+			int width = Math.Max(200, Width - 30 - indent);
+			foreach (Property p in group.Properties)
+			{
+				if (p.Description.IsEmpty)
+					continue;
+				if (p is PropertyGroup)
+				{
+					Label heading = new Label();
+					heading.Text = p.Description.Value;
+					heading.Font = new Font(Font, FontStyle.Bold);
+					heading.Size = new Size(width, 20);
+					heading.Margin = new Padding(indent, 6, 0, 0);
+					_rows.Controls.Add(heading);
+					AddRows((PropertyGroup)p, indent + 16);
+					continue;
+				}
+				SmartUserControl row;
+				if (p is PropertyBool)
+					row = new GARRETRACheckBox();
+				else
+				{
+					GARRETRALabel label = new GARRETRALabel();
+					label.Margin = new Padding(indent, 3, 0, 0);
+					label.Width = width;
+					label.Property = p;
+					_rows.Controls.Add(label);
+					if (p is PropertyOptionList)
+						row = new GARRETRAComboBox();
+					else if (p is PropertyDouble || p is PropertyInt)
+						row = new GARRETRANumericEdit();
+					else if (p is PropertyGLMEffects)
+						row = new GARRETRAEffectsChooser();
+					else
+						row = new GARRETRAStringEdit();
+				}
+				row.Margin = new Padding(indent, 0, 0, 0);
+				row.Width = width;
+				row.Property = p;
+				_rows.Controls.Add(row);
+			}
+		}
+	}
+
+
+	/// <summary>
+	/// The effects of a PropertyGLMEffects chosen from the model's classification variables (and
+	/// its quantitative ones unless the effects take only classification effects), as many as
+	/// its Max allows.
+	/// </summary>
+	public class GARRETRAEffectsChooser : SmartUserControl
+	{
+		private CheckedListBox _list = new CheckedListBox();
+
+		public GARRETRAEffectsChooser()
+		{
+			_list.Dock = DockStyle.Fill;
+			_list.CheckOnClick = true;
+			_list.IntegralHeight = false;
+			_list.ItemCheck += new ItemCheckEventHandler(List_ItemCheck);
+			Controls.Add(_list);
+			Size = new Size(200, 80);
+			UsePropertyText = false;
+		}
+
+		protected override void ShowProperty()
+		{
+			PropertyGLMEffects p = Property as PropertyGLMEffects;
+			if (p == null)
+				return;
+			_list.Items.Clear();
+			foreach (string role in new string[] { "RoleCLASS", "RoleINDEP" })
+			{
+				Role r = p.Model.State.Roles[role];
+				if (r == null || (role == "RoleINDEP" && p.Effects.ClassOnly))
+					continue;
+				foreach (Variable v in r.Variables)
+					_list.Items.Add(v.Name, p.Effects.IndexOf(v.Name) >= 0);
+			}
+		}
+
+		private void List_ItemCheck(object sender, ItemCheckEventArgs e)
+		{
+			PropertyGLMEffects p = Property as PropertyGLMEffects;
+			if (p == null || Updating)
+				return;
+			string name = (string)_list.Items[e.Index];
+			if (e.NewValue == CheckState.Checked)
+			{
+				if (p.Effects.Max > 0 && p.Effects.Count >= p.Effects.Max)
+				{
+					e.NewValue = CheckState.Unchecked;
+					return;
+				}
+				Role classRole = p.Model.State.Roles["RoleCLASS"];
+				Update(delegate { p.Effects.Add(name, classRole != null && classRole.Variables[name] != null); }, null);
+			}
+			else if (p.Effects.IndexOf(name) >= 0)
+				Update(delegate { p.Effects.RemoveAt(p.Effects.IndexOf(name)); }, null);
 		}
 	}
 }
