@@ -1,17 +1,28 @@
 // Stands in for the suite's main program: the host side of the add-in contract (ISASTaskConsumer
 // and its utilities) over one CSV data set on a local server with one library, WORK. There is no
 // compute server, code submission, display settings or data chooser here: those members give
-// plain empty answers and Supported() says so.
+// plain empty answers and Supported() says so. The forecast web service is the stand-in of
+// stubs/ForecastServer, started on this machine over the folder of projects that the setting
+// GARRETRAForecastProjects names.
+using System;
+using System.Configuration;
 using System.Text;
+using System.Web.Services.Protocols;
 using System.Windows.Forms;
+using Forecast;
 using GARRETRA.Shared.AddIns;
 
 namespace EGHost
 {
-	public class CsvConsumer : ISASTaskConsumer, ISASTaskUtilities
+	public class CsvConsumer : ISASTaskConsumer2, ISASTaskUtilities, IDisposable
 	{
+		private const string ForecastServiceType = "GARRETRA.Shared.Proxies.GARRETRAForecastService";
+
 		private CsvData m_Data;
 		private string m_AssignedServer = CsvData.ServerName;
+		private string m_ForecastProjects = Setting("GARRETRAForecastProjects");
+		private string m_ForecastServiceUrl = Setting("GARRETRAForecastServiceUrl");
+		private ForecastServer m_ForecastServer;
 
 		/// <summary>
 		/// The data may be null for a task that needs none.
@@ -22,6 +33,35 @@ namespace EGHost
 		}
 
 		public CsvData Data { get { return m_Data; } }
+
+		/// <summary>An appSettings value, else the environment variable of that name.</summary>
+		private static string Setting(string name)
+		{
+			string value = ConfigurationManager.AppSettings[name];
+			return string.IsNullOrEmpty(value) ? Environment.GetEnvironmentVariable(name) : value;
+		}
+
+		/// <summary>The folder of forecast projects served by the stand-in (setting GARRETRAForecastProjects).</summary>
+		public string ForecastProjects
+		{
+			get { return m_ForecastProjects; }
+			set { m_ForecastProjects = value; }
+		}
+
+		/// <summary>Where the stand-in answers (setting GARRETRAForecastServiceUrl; else a free port of 127.0.0.1).</summary>
+		public string ForecastServiceUrl
+		{
+			get { return m_ForecastServiceUrl; }
+			set { m_ForecastServiceUrl = value; }
+		}
+
+		/// <summary>Stops the forecast server stand-in, if one was started.</summary>
+		public void Dispose()
+		{
+			if (m_ForecastServer != null)
+				m_ForecastServer.Dispose();
+			m_ForecastServer = null;
+		}
 
 		#region ISASTaskConsumer
 		public void ParameterizedCodeChanged() { }
@@ -111,6 +151,45 @@ namespace EGHost
 		}
 
 		public ISASTaskData FilerefData(string Server, string Source) { return null; }
+		#endregion
+
+		#region ISASTaskConsumer2
+		/// <summary>
+		/// A new proxy of the named type, found among the loaded assemblies, with a new session
+		/// key. The forecast service's proxy is pointed at the stand-in, started on first use
+		/// when a projects folder is set (null when it cannot start).
+		/// </summary>
+		public object GetWebServiceProxy(string TypeName, out string SessionKey)
+		{
+			SessionKey = null;
+			Type type = null;
+			foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+				if (type == null)
+					type = assembly.GetType(TypeName);
+			if (type == null)
+				return null;
+			object proxy = Activator.CreateInstance(type);
+			if (TypeName == ForecastServiceType && !string.IsNullOrEmpty(m_ForecastProjects))
+			{
+				try
+				{
+					if (m_ForecastServer == null)
+						m_ForecastServer = new ForecastServer(m_ForecastProjects, m_ForecastServiceUrl);
+				}
+				catch (Exception e)
+				{
+					// The task sees a host that has no proxy to give.
+					Console.Error.WriteLine("EGHost: the forecast server stand-in did not start: " + e.Message);
+					return null;
+				}
+				((WebClientProtocol)proxy).Url = m_ForecastServer.Url;
+			}
+			SessionKey = Guid.NewGuid().ToString("N");
+			return proxy;
+		}
+
+		/// <summary>No forecast project is open in EGHost.</summary>
+		public string ForecastProjectName { get { return null; } }
 		#endregion
 
 		#region ISASTaskUtilities

@@ -31,9 +31,10 @@ namespace EGHost
 				return Fail(Usage);
 			if (found.Contains("state") && found.Contains("migrate"))
 				return Fail("Give -state or -migrate, not both.");
+			CsvConsumer consumer = null;
 			try
 			{
-				CsvConsumer consumer = new CsvConsumer(found.Contains("data") ? CsvData.Read(found["data"].StringValue) : null);
+				consumer = new CsvConsumer(found.Contains("data") ? CsvData.Read(found["data"].StringValue) : null);
 				ISASTaskAddIn addIn = TaskHost.Load((string)found.FreeStrings[0]);
 				ISASTask task = TaskHost.Connect(addIn, consumer);
 				if (found.Contains("state"))
@@ -61,6 +62,11 @@ namespace EGHost
 			catch (Exception e) when (e is HostException || e is IOException || e is UnauthorizedAccessException || e is XmlException)
 			{
 				return Fail(e.Message);
+			}
+			finally
+			{
+				if (consumer != null)
+					consumer.Dispose();
 			}
 		}
 

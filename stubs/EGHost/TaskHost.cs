@@ -84,11 +84,15 @@ namespace EGHost
 		}
 
 		/// <summary>
-		/// The task's program, then a line for each output data set it declares.
+		/// The task's program (or, for a task that writes none, the XML result it returns
+		/// instead), then a line for each output data set it declares.
 		/// </summary>
 		public static string Print(ISASTask task)
 		{
 			StringBuilder text = new StringBuilder(task.GarretraCode);
+			MethodInfo xmlResult = task.GetType().GetMethod("GARRETRAXmlResult", Type.EmptyTypes);
+			if (text.Length == 0 && xmlResult != null)
+				text.Append((string)xmlResult.Invoke(task, null));
 			if (text.Length > 0 && text[text.Length - 1] != '\n')
 				text.AppendLine();
 			for (int i = 0; i < task.OutputDataCount; i++)

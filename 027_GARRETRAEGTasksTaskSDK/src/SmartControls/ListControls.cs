@@ -95,6 +95,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		{
 			_list.Dock = DockStyle.Fill;
 			_list.IntegralHeight = false;
+			_list.BackColor = SystemColors.Window;
 			_list.CheckOnClick = true;
 			_list.ItemCheck += new ItemCheckEventHandler(List_ItemCheck);
 			_list.SelectedIndexChanged += new EventHandler(List_SelectedIndexChanged);
@@ -142,7 +143,16 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		{
 			_itemControls[option] = control;
 			_list.CheckOnClick = _checkOnClickWithControls;
-			if (_updateBehavior == ItemControlsUpdateType.OnChange)
+			control.VisibleChanged += new EventHandler(ItemControl_VisibleChanged);
+			ItemControl_VisibleChanged(control, EventArgs.Empty);
+		}
+
+		/// <summary>With OnChange only the current item's control shows, whatever else shows the others.</summary>
+		private void ItemControl_VisibleChanged(object sender, EventArgs e)
+		{
+			Item current = _list.SelectedItem as Item;
+			Control control = (Control)sender;
+			if (_updateBehavior == ItemControlsUpdateType.OnChange && control.Visible && (current == null || _itemControls[current.Option] != control))
 				control.Visible = false;
 		}
 
