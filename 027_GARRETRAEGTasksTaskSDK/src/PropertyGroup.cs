@@ -71,6 +71,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public PropertyNull GetPropertyNull(string name)					{ return (PropertyNull)this[name]; }
 		public PropertyCodeFragment GetPropertyCodeFragment(string name)	{ return (PropertyCodeFragment)this[name]; }
 		public PropertyUserItemList GetPropertyUserItemList(string name)	{ return (PropertyUserItemList)this[name]; }
+		public PropertyColor GetPropertyColor(string name)					{ return (PropertyColor)this[name]; }
+		public PropertyRichLabel GetPropertyRichLabel(string name)			{ return (PropertyRichLabel)this[name]; }
 		public PropertyConfidenceLevel GetPropertyConfidenceLevel(string name) { return (PropertyConfidenceLevel)this[name]; }
 		public PropertyGLMEffects GetPropertyGLMEffects(string name)		{ return (PropertyGLMEffects)this[name]; }
 
@@ -165,6 +167,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public PropertyNull GetPropertyNull(string name)					{ return _properties.GetPropertyNull(name); }
 		public PropertyCodeFragment GetPropertyCodeFragment(string name)	{ return _properties.GetPropertyCodeFragment(name); }
 		public PropertyUserItemList GetPropertyUserItemList(string name)	{ return _properties.GetPropertyUserItemList(name); }
+		public PropertyColor GetPropertyColor(string name)					{ return _properties.GetPropertyColor(name); }
+		public PropertyRichLabel GetPropertyRichLabel(string name)			{ return _properties.GetPropertyRichLabel(name); }
 		public PropertyConfidenceLevel GetPropertyConfidenceLevel(string name) { return _properties.GetPropertyConfidenceLevel(name); }
 		public PropertyGLMEffects GetPropertyGLMEffects(string name)		{ return _properties.GetPropertyGLMEffects(name); }
 
@@ -270,11 +274,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public PropertyCodeFragment(string name, TaskModel model) : base(name, model)
 		{
 			Serializable = false;
+			TabCount = 0;
 		}
 
 		public PropertyCodeFragment(string name, PropertyGroup group) : base(name, group)
 		{
 			Serializable = false;
+			TabCount = 0;
 		}
 
 		public FragmentList Fragments
@@ -294,12 +300,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return (CodeFragment)_fragments[index];
 		}
 
-		/// <summary>The code of one fragment.</summary>
+		/// <summary>The code of one fragment, indented by TabCount (none unless a task sets it).</summary>
 		public override string GARRETRACode(int index)
 		{
 			if (!Enabled || index >= _fragments.Count)
 				return string.Empty;
-			return Fragment(index).GARRETRACode();
+			string code = Fragment(index).GARRETRACode();
+			return code.Length > 0 ? new string('\t', Math.Max(0, TabCount)) + code : code;
 		}
 
 		/// <summary>The code of every fragment, in order.</summary>
@@ -309,7 +316,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				return string.Empty;
 			StringBuilder code = new StringBuilder();
 			for (int i = 0; i < _fragments.Count; i++)
-				code.Append(Fragment(i).GARRETRACode());
+				code.Append(GARRETRACode(i));
 			return code.ToString();
 		}
 

@@ -239,6 +239,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	public class VariableCollection : TaskStateObjectCollection
 	{
 		private Role _role;
+		private AllowedEventList _allowedEvents = new AllowedEventList();
 
 		public VariableCollection() {}
 
@@ -260,6 +261,25 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public bool ContainsKey(string name)
 		{
 			return Contains(name);
+		}
+
+		/// <summary>The kinds of change the collection reports (Clear: none, for a scratch list).</summary>
+		public AllowedEventList AllowedEvents
+		{
+			get { return _allowedEvents; }
+		}
+
+		protected override void OnChanged(TaskStateObject item, EventTypes type)
+		{
+			if (_allowedEvents.Allows(type))
+				base.OnChanged(item, type);
+		}
+
+		/// <summary>Adds the variables of another collection, in their order.</summary>
+		public void Add(VariableCollection variables)
+		{
+			foreach (Variable v in variables)
+				Add(v);
 		}
 
 		/// <summary>Output column names, one per variable: the prefix, "_" and the variable's name (at most 32 characters).</summary>
@@ -387,7 +407,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private bool				_suppressWithoutProperties = false;
 		private ArrayList			_excludeRoles = new ArrayList();
 		private ArrayList			_prohibitedVariables = new ArrayList();
-		private ArrayList			_acceptableClasses = new ArrayList();
+		private Variable.VariableClasses _acceptableClasses = Variable.VariableClasses.Measure;
 		private Type				_variablePropertiesType;
 		private Hashtable			_variableProperties = new Hashtable();
 		private ArrayList			_conditions = new ArrayList();
@@ -395,6 +415,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public Role(string name, TaskModel model) : base(name, model)
 		{
 			_variables = new VariableCollection(this);
+			// Classification variables get their order and missing-value options unless the task says otherwise.
+			if (name == "RoleCLASS")
+				_variablePropertiesType = typeof(ClassVariableProperties);
 		}
 
 		public Role(string name, string option, TaskModel model) : this(name, model)
@@ -551,7 +574,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return _prohibitedVariables; }
 		}
 
-		public ArrayList AcceptableVariableClasses
+		/// <summary>The class of column the role takes (the tasks set one).</summary>
+		public Variable.VariableClasses AcceptableVariableClasses
 		{
 			get { return _acceptableClasses; }
 			set { _acceptableClasses = value; }
@@ -664,15 +688,35 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			}
 		}
 
+		/// <summary>The user's code of the custom code piece of that name, after a blank; or nothing.</summary>
+		private string UserCode(string piece)
+		{
+			CustomCodePiece cc = _allowCustomCode && Model != null ? Model.State.CustomCode[piece + Name] : null;
+			return cc != null && cc.UserCode.Trim().Length > 0 ? " " + cc.UserCode.Trim() : string.Empty;
+		}
+
 		private string Statement(string names)
+		{
+			return Statement(names, string.Empty);
+		}
+
+		/// <summary>
+		/// The statement: the names, the user's code (CC_Role_), then after the slash the options
+		/// and the user's options (CC_RoleInOptions_).
+		/// </summary>
+		private string Statement(string names, string options)
 		{
 			StringBuilder code = new StringBuilder();
 			code.Append('\t', Math.Max(0, _tabCount));
 			code.Append(GARRETRAOption);
 			code.Append(_showEquals ? "=" : " ");
 			code.Append(names);
+			code.Append(UserCode("CC_Role_"));
 			if (_appendSlash)
 				code.Append(" /");
+			if (options.Length > 0)
+				code.Append('\t').Append(options);
+			code.Append(UserCode("CC_RoleInOptions_"));
 			if (_appendSemicolon)
 				code.Append(";");
 			if (_appendCRLF)
@@ -683,13 +727,22 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		/// <summary>The role's statement, or nothing when it has no variables or its condition fails.</summary>
 		public string GARRETRACode()
 		{
-			if (_variables.Count == 0 || !Enabled)
+			if (!Enabled)
 				return string.Empty;
-			if (!_oneStatementPerVariable)
+			return StatementCode();
+		}
+
+		private string StatementCode()
+		{
+			if (_variables.Count == 0)
+				return string.Empty;
+			// Options after the slash belong to each variable: a statement per variable then.
+			bool options = _appendSlash && _variablePropertiesType != null && !_includePropertiesCode;
+			if (!_oneStatementPerVariable && !options)
 				return VariableString.Length > 0 ? Statement(VariableString) : string.Empty;
 			StringBuilder code = new StringBuilder();
 			foreach (Variable v in _variables)
-				code.Append(Statement(VariableCode(v)));
+				code.Append(Statement(VariableCode(v), options ? PropertiesOf(v).GARRETRACode().Trim() : string.Empty));
 			return code.ToString();
 		}
 
@@ -698,12 +751,15 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return GARRETRACode();
 		}
 
-		/// <summary>The statement at the place whose condition has that index.</summary>
+		/// <summary>
+		/// The statement at the place whose condition has that index: that condition alone decides
+		/// (a later step can use the role while the first does not run).
+		/// </summary>
 		public string GARRETRACode(TaskModel model, int conditionIndex)
 		{
 			if (!Conditions[conditionIndex].Value)
 				return string.Empty;
-			return GARRETRACode();
+			return StatementCode();
 		}
 
 		public override string ValueAsString
@@ -845,10 +901,53 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	}
 
 
+	/// <summary>
+	/// The options of a classification variable: the order of its levels (SortBy, SortHow),
+	/// whether missing values form a level, and multilabel formats.
+	/// </summary>
+	public class ClassVariableProperties : VariableProperties
+	{
+		public ClassVariableProperties(string name, string varName, TaskModel model) : base(name, varName, model)
+		{
+			PropertyOptionList sortBy = new PropertyOptionList("SortBy", this);
+			sortBy.Description.ID = new ResourceID("ClassProperties.SortBy", TaskModel.TranslateSDK);
+			sortBy.GARRETRAOption = "ORDER";
+			sortBy.ShowGARRETRAOption = true;
+			sortBy.ShowEquals = true;
+			sortBy.Options.Add("Unformatted", "UNFORMATTED", new ResourceID("ClassProperties.Unformatted", TaskModel.TranslateSDK));
+			sortBy.Options.Add("Formatted", "FORMATTED", new ResourceID("ClassProperties.Formatted", TaskModel.TranslateSDK));
+			sortBy.Options.Add("Data", "DATA", new ResourceID("ClassProperties.Data", TaskModel.TranslateSDK));
+			sortBy.Options.Add("Freq", "FREQ", new ResourceID("ClassProperties.Freq", TaskModel.TranslateSDK));
+			sortBy.Value = sortBy.Options["Unformatted"];
+			Properties.Add(sortBy);
+
+			PropertyOptionList sortHow = new PropertyOptionList("SortHow", this);
+			sortHow.Description.ID = new ResourceID("ByProperties.SortHow", TaskModel.TranslateSDK);
+			// Ascending is the default of both the CLASS options and the sort (which has no such keyword).
+			sortHow.Options.Add("Ascending", "", new ResourceID("ByProperties.Ascending", TaskModel.TranslateSDK));
+			sortHow.Options.Add("Descending", "DESCENDING", new ResourceID("ByProperties.Descending", TaskModel.TranslateSDK));
+			sortHow.Value = sortHow.Options["Ascending"];
+			Properties.Add(sortHow);
+
+			PropertyOptionList missing = new PropertyOptionList("MissingValues", this);
+			missing.Description.ID = new ResourceID("ClassProperties.MissingValues", TaskModel.TranslateSDK);
+			missing.Options.Add("Exclude", "", new ResourceID("ClassProperties.Exclude", TaskModel.TranslateSDK));
+			missing.Options.Add("Include", "MISSING", new ResourceID("ClassProperties.Include", TaskModel.TranslateSDK));
+			missing.Value = missing.Options["Exclude"];
+			Properties.Add(missing);
+
+			PropertyBool multiLabel = new PropertyBool("MultiLabelFormats", this);
+			multiLabel.Description.ID = new ResourceID("ClassProperties.MultiLabelFormats", TaskModel.TranslateSDK);
+			multiLabel.TrueCode = "MLF";
+			Properties.Add(multiLabel);
+		}
+	}
+
+
 	/// <summary>The roles of a task.</summary>
 	public class RoleCollection : TaskStateObjectCollection
 	{
-		private string _dataItemName;
+		private DataItemTerm _dataItemName = DataItemTerm.Variable;
 
 		public RoleCollection(TaskModel model) : base(model) {}
 
@@ -862,16 +961,21 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return (Role)Find(name); }
 		}
 
-		/// <summary>What the views call a column ("variable" by default).</summary>
-		public string DataItemName
+		/// <summary>What the views call a column. Spellings of one term share a value.</summary>
+		public enum DataItemTerm
+		{
+			Variable = 0,
+			Column,
+			DataItem,
+			DataitemMember = DataItem,
+			Data
+		}
+
+		/// <summary>What the views call a column (a variable by default).</summary>
+		public DataItemTerm DataItemName
 		{
 			get { return _dataItemName; }
 			set { _dataItemName = value; }
-		}
-
-		public string DataItemTerm
-		{
-			get { return _dataItemName != null ? _dataItemName : "variable"; }
 		}
 
 		/// <summary>

@@ -11,6 +11,23 @@ using GARRETRA.Shared.AddIns;
 
 namespace GARRETRA.EG.Tasks.TaskSDK
 {
+	/// <summary>Names the member of a task model that a script reads when it reads the task itself.</summary>
+	[AttributeUsage(AttributeTargets.Class)]
+	public class GARRETRADefaultPropertyAttribute : Attribute
+	{
+		private string _name;
+
+		public GARRETRADefaultPropertyAttribute(string name)
+		{
+			_name = name;
+		}
+
+		public string Name
+		{
+			get { return _name; }
+		}
+	}
+
 	/// <summary>
 	/// The base of every task: it implements the add-in contract that the host talks to, builds
 	/// the task's state through the Define* overrides when the host connects, saves and restores
@@ -356,12 +373,19 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public PropertyCodeFragment GetPropertyCodeFragment(string name)	{ return State.Properties.GetPropertyCodeFragment(name); }
 		public PropertyVardef GetPropertyVardef(string name)				{ return (PropertyVardef)State.Properties[name]; }
 		public PropertyUserItemList GetPropertyUserItemList(string name)	{ return State.Properties.GetPropertyUserItemList(name); }
+		public PropertyColor GetPropertyColor(string name)					{ return State.Properties.GetPropertyColor(name); }
+		public PropertyRichLabel GetPropertyRichLabel(string name)			{ return State.Properties.GetPropertyRichLabel(name); }
 		public PropertyConfidenceLevel GetPropertyConfidenceLevel(string name) { return State.Properties.GetPropertyConfidenceLevel(name); }
 		public PropertyGLMEffects GetPropertyGLMEffects(string name)		{ return State.Properties.GetPropertyGLMEffects(name); }
 
 		public bool GetPropertyBoolValue(string name)
 		{
 			return GetPropertyBool(name).Value;
+		}
+
+		public bool GetPropertyBoolValue(PropertyGroup group, string name)
+		{
+			return GetPropertyBool(group, name).Value;
 		}
 
 		public int GetPropertyIntValue(string name)
@@ -408,11 +432,19 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public virtual void DefineTitles() {}
 
-		/// <summary>The framework's custom code places: before the task's code and after it.</summary>
+		/// <summary>The framework's custom code places: before the task's code and after it, and in the roles' statements.</summary>
 		public virtual void DefineCustomCode()
 		{
 			State.CustomCode.Add(new CustomCodePiece("Framework_BeforeTaskHousekeepingCode", this));
 			State.CustomCode.Add(new CustomCodePiece("Framework_AfterTaskCode", this));
+			// A role that allows custom code takes the user's code in its statement and in its options.
+			foreach (Role r in State.Roles)
+			{
+				if (!r.AllowCustomCode)
+					continue;
+				State.CustomCode.Add(new CustomCodePiece("CC_Role_" + r.Name, this));
+				State.CustomCode.Add(new CustomCodePiece("CC_RoleInOptions_" + r.Name, this));
+			}
 		}
 
 		public virtual void DefineInputDatasets() {}
@@ -553,7 +585,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			ArrayList list = new ArrayList();
 			foreach (Dataset ds in State.OutputData)
-				if (ds.DatasetType == Dataset.DatasetTypes.Output && ds.Exists)
+				if (ds.DatasetType == Dataset.DatasetTypes.Output && ds.Exists && !ds.Skipped)
 					list.Add(ds);
 			return list;
 		}

@@ -13,7 +13,7 @@ using GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs;
 using Syncfusion.Windows.Forms.Tools.XPMenus;
 using GARRETRA.Shared;
 using GARRETRA.BI.StoredProcess.Metadata;
-using GARRETRA.BI.StoredProcess.Validate;
+using static GARRETRA.BI.StoredProcess.Validate;
 using GARRETRA.BI.StoredProcess.DesignTime;
 using GARRETRA.EG.DataAccess.OpenDialogs;
 
@@ -412,10 +412,10 @@ namespace GARRETRA.EG.StoredProcesses.UI.Pages
                 return;
             }
 
-            if (this.StoredProcessManager.GetNewItemsCallback != null)
+            if (StoredProcessManager.GetNewItemsCallback != null)
             {
                 string code = string.Empty;
-                DialogResult result = this.StoredProcessManager.GetNewItemsCallback(this, source, out code);
+                DialogResult result = StoredProcessManager.GetNewItemsCallback(this, source, out code);
                 if (result == DialogResult.OK)
                 {
                     garretraCodeEditor.Text = code;

@@ -276,13 +276,15 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
             resources.ApplyResources(this.constraintValueList, "constraintValueList");
             this.constraintValueList.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.constraintValueList.Name = "constraintValueList";
+            this.constraintValueList.DataSource = this.enumeratedDataSet1.EnumeratedData;
+            this.constraintValueList.DisplayMember = "value";
             this.constraintValueList.SelectedIndexChanged += new System.EventHandler(this.constraintValueList_SelectedIndexChanged);
             // 
             // ckbxUseDefaultValue
             // 
             resources.ApplyResources(this.ckbxUseDefaultValue, "ckbxUseDefaultValue");
             this.ckbxUseDefaultValue.Name = "ckbxUseDefaultValue";
-            this.ckbxUseDefaultValue.CheckedChanged += new System.EventHandler(this.cbxUseDefaultValue_CheckedChanged);
+            this.ckbxUseDefaultValue.CheckedChanged += new System.EventHandler(this.ckbxUseDefaultValue_CheckedChanged);
             // 
             // clrColorSelector
             // 
@@ -291,12 +293,15 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
             this.clrColorSelector.SelectedColor = System.Drawing.Color.White;
             this.clrColorSelector.SelectedIndex = 0;
             this.clrColorSelector.TextColorPopup = System.Drawing.SystemColors.Window;
-            this.clrColorSelector.ColorChanged += new GARRETRA.SharedUI.Controls.GARRETRAColorSelector.ColorChangeHandler(this.clrColorSelector_ColorChanged);
+            this.clrColorSelector.ColorChanged += new GARRETRA.SharedUI.Controls.GARRETRAColorSelector.ColorChangeHandler(this.clrColorSelector_ColorSelected);
             // 
             // cbxBoolean
             // 
             resources.ApplyResources(this.cbxBoolean, "cbxBoolean");
             this.cbxBoolean.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbxBoolean.Items.AddRange(new object[] {
+            resources.GetString("cbxBoolean.Items"),
+            resources.GetString("cbxBoolean.Items1")});
             this.cbxBoolean.Name = "cbxBoolean";
             this.cbxBoolean.SelectedIndexChanged += new System.EventHandler(this.cbxBoolean_SelectedIndexChanged);
             // 
@@ -480,6 +485,7 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
             // 
             resources.ApplyResources(this.enumeratedValuesGrid, "enumeratedValuesGrid");
             this.enumeratedValuesGrid.DataMember = "";
+            this.enumeratedValuesGrid.DataSource = this.enumeratedDataSet1.EnumeratedData;
             this.enumeratedValuesGrid.HeaderForeColor = System.Drawing.SystemColors.ControlText;
             this.enumeratedValuesGrid.Name = "enumeratedValuesGrid";
             this.enumeratedValuesGrid.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
