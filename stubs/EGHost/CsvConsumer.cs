@@ -21,6 +21,7 @@ namespace EGHost
 		private CsvData m_Data;
 		private string m_AssignedServer = CsvData.ServerName;
 		private string m_ForecastProjects = Setting("GARRETRAForecastProjects");
+		/// <summary>Where the stand-in answers (else a free port of 127.0.0.1).</summary>
 		private string m_ForecastServiceUrl = Setting("GARRETRAForecastServiceUrl");
 		private ForecastServer m_ForecastServer;
 
@@ -46,13 +47,6 @@ namespace EGHost
 		{
 			get { return m_ForecastProjects; }
 			set { m_ForecastProjects = value; }
-		}
-
-		/// <summary>Where the stand-in answers (setting GARRETRAForecastServiceUrl; else a free port of 127.0.0.1).</summary>
-		public string ForecastServiceUrl
-		{
-			get { return m_ForecastServiceUrl; }
-			set { m_ForecastServiceUrl = value; }
 		}
 
 		/// <summary>Stops the forecast server stand-in, if one was started.</summary>
