@@ -24,7 +24,6 @@ namespace GARRETRA.SharedUI
 		private Control m_HelpBox;
 		private ResourceManager m_Primary;
 		private ResourceManager m_Secondary;
-		private string m_HelpPath;
 		private string m_Section;
 		/// <summary>The key prefix of each control that shows help.</summary>
 		private Hashtable m_Names = new Hashtable();
@@ -47,18 +46,11 @@ namespace GARRETRA.SharedUI
 		public ContextHelp(Form form, Control helpBox, Assembly assembly, string resourceName, string helpPath, string resourceNamespace, string section, string formName)
 		{
 			m_HelpBox = helpBox;
-			m_HelpPath = helpPath;
 			m_Section = section;
 			m_Primary = new ResourceManager(resourceNamespace + "." + resourceName, assembly);
 			if (m_HelpBox != null)
 				m_HelpBox.Click += new EventHandler(HelpBox_Click);
 			registerMouseAndKeyboardEvents(formName != null && formName.Length > 0 ? formName : form.Name, form);
-		}
-
-		/// <summary>The folder of the help's sources.</summary>
-		public string HelpPath
-		{
-			get { return m_HelpPath; }
 		}
 
 		/// <summary>Sets the resource asked when the first has no line for a control.</summary>

@@ -242,12 +242,6 @@ namespace GARRETRA.EG.Controls.GraphicObjects
 			set { m_AutoSize = value; }
 		}
 
-		public bool Removable
-		{
-			get { return m_Removable; }
-			set { m_Removable = value; }
-		}
-
 		// An object that takes an input: without parents it shows its input marker.
 		public bool Child
 		{

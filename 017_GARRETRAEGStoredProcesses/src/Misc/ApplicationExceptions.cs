@@ -10,7 +10,6 @@ namespace GARRETRA.EG.StoredProcesses.Misc
 	internal class ApplicationGenericException : ApplicationException
 	{
 		private bool m_showErrorDialog = true;
-		private bool m_rethrow;
 		private bool m_showDetails = true;
 		private EExceptionType m_exceptionType = EExceptionType.Error;
 		private string m_caption = String.Empty;
@@ -29,7 +28,6 @@ namespace GARRETRA.EG.StoredProcesses.Misc
 			: base(message, innerException)
 		{
 			m_showErrorDialog = showErrorDialog;
-			m_rethrow = rethrow;
 			m_showDetails = showDetails;
 			m_exceptionType = exceptionType;
 			m_caption = caption;
@@ -38,7 +36,6 @@ namespace GARRETRA.EG.StoredProcesses.Misc
 		}
 
 		internal bool ShowErrorDialog { get { return m_showErrorDialog; } set { m_showErrorDialog = value; } }
-		internal bool Rethrow { get { return m_rethrow; } set { m_rethrow = value; } }
 		internal bool ShowDetails { get { return m_showDetails; } set { m_showDetails = value; } }
 		internal EExceptionType ExceptionType { get { return m_exceptionType; } set { m_exceptionType = value; } }
 		internal string Caption { get { return m_caption; } set { m_caption = value; } }

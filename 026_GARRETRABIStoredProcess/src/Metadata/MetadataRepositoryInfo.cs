@@ -16,7 +16,6 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 		public string Id { get { return m_id; } }
 		public string Name { get { return m_name; } }
 		public string Description { get { return m_desc; } }
-		public string DefaultNamespace { get { return m_defaultNs; } }
 	}
 
 	/// <summary>

@@ -14,13 +14,11 @@ namespace GARRETRA.EG.DataAccess.Credentials
 	{
 		private Resource m_resource;
 		private Credentials m_credentials;
-		private bool m_retry;
 
 		public PromptEventArgs(Resource resource, Credentials credentials, bool retry)
 		{
 			m_resource = resource;
 			m_credentials = credentials;
-			m_retry = retry;
 		}
 
 		public Resource Resource
@@ -32,14 +30,6 @@ namespace GARRETRA.EG.DataAccess.Credentials
 		{
 			get { return m_credentials; }
 			set { m_credentials = value; }
-		}
-
-		/// <summary>
-		/// True when credentials given before for the resource were refused.
-		/// </summary>
-		public bool Retry
-		{
-			get { return m_retry; }
 		}
 	}
 

@@ -49,25 +49,10 @@ namespace GARRETRA.Shared.AddIns.Management
 			return registry;
 		}
 
-		/// <summary>The number of task add-ins found.</summary>
-		public int Count
-		{
-			get { return m_AddInTypes.Count; }
-		}
-
 		/// <summary>Whether an add-in of the GUID or class name was found.</summary>
 		public bool Contains(string id)
 		{
 			return id != null && m_Types.ContainsKey(NormalizeId(id));
-		}
-
-		/// <summary>Makes a new instance of the add-in of the GUID or class name.</summary>
-		public AddInProxy CreateAddIn(string id)
-		{
-			Type type = id == null ? null : (Type)m_Types[NormalizeId(id)];
-			if (type == null)
-				throw new ArgumentException(string.Format("No task add-in {0} is registered.", id), "id");
-			return new AddInProxy(Activator.CreateInstance(type));
 		}
 
 		private static string[] AddInFolders()
