@@ -22,18 +22,6 @@ namespace GARRETRA.SharedUI
 	/// <summary>Handed to BeforeExpand and BeforeCollapse; Cancel keeps the item as it is.</summary>
 	public class TreeListViewCancelEventArgs : CancelEventArgs
 	{
-		private TreeListViewItem m_Item;
-
-		public TreeListViewCancelEventArgs(TreeListViewItem item)
-		{
-			m_Item = item;
-		}
-
-		/// <summary>The item about to be expanded or collapsed.</summary>
-		public TreeListViewItem Item
-		{
-			get { return m_Item; }
-		}
 	}
 
 	public delegate void TreeListViewCancelEventHandler(object sender, TreeListViewCancelEventArgs e);
@@ -152,19 +140,13 @@ namespace GARRETRA.SharedUI
 				AddVisible(child, level + 1, rows);
 		}
 
-		internal bool RaiseBeforeExpand(TreeListViewItem item)
+		/// <summary>Raises BeforeExpand or BeforeCollapse; false when a handler cancels.</summary>
+		internal bool RaiseBeforeToggle(bool expand)
 		{
-			TreeListViewCancelEventArgs e = new TreeListViewCancelEventArgs(item);
-			if (BeforeExpand != null)
-				BeforeExpand(this, e);
-			return !e.Cancel;
-		}
-
-		internal bool RaiseBeforeCollapse(TreeListViewItem item)
-		{
-			TreeListViewCancelEventArgs e = new TreeListViewCancelEventArgs(item);
-			if (BeforeCollapse != null)
-				BeforeCollapse(this, e);
+			TreeListViewCancelEventArgs e = new TreeListViewCancelEventArgs();
+			TreeListViewCancelEventHandler handler = expand ? BeforeExpand : BeforeCollapse;
+			if (handler != null)
+				handler(this, e);
 			return !e.Cancel;
 		}
 
@@ -248,33 +230,24 @@ namespace GARRETRA.SharedUI
 			get { return m_IsExpanded; }
 			set
 			{
-				if (value)
-					Expand();
-				else
-					Collapse();
+				if (m_IsExpanded == value)
+					return;
+				if (m_Owner != null && !m_Owner.RaiseBeforeToggle(value))
+					return;
+				m_IsExpanded = value;
+				if (m_Owner != null)
+					m_Owner.TreeChanged();
 			}
 		}
 
 		public void Expand()
 		{
-			if (m_IsExpanded)
-				return;
-			if (m_Owner != null && !m_Owner.RaiseBeforeExpand(this))
-				return;
-			m_IsExpanded = true;
-			if (m_Owner != null)
-				m_Owner.TreeChanged();
+			IsExpanded = true;
 		}
 
 		public void Collapse()
 		{
-			if (!m_IsExpanded)
-				return;
-			if (m_Owner != null && !m_Owner.RaiseBeforeCollapse(this))
-				return;
-			m_IsExpanded = false;
-			if (m_Owner != null)
-				m_Owner.TreeChanged();
+			IsExpanded = false;
 		}
 
 		/// <summary>The item of the row below this one, or null.</summary>
@@ -347,29 +320,12 @@ namespace GARRETRA.SharedUI
 			return index;
 		}
 
-		public void Remove(TreeListViewItem item)
-		{
-			m_List.Remove(item);
-			item.Attach(null, null);
-			Changed();
-		}
-
 		public void Clear()
 		{
 			foreach (TreeListViewItem item in m_List)
 				item.Attach(null, null);
 			m_List.Clear();
 			Changed();
-		}
-
-		public bool Contains(TreeListViewItem item)
-		{
-			return m_List.Contains(item);
-		}
-
-		public int IndexOf(TreeListViewItem item)
-		{
-			return m_List.IndexOf(item);
 		}
 
 		public IEnumerator GetEnumerator()

@@ -10,7 +10,6 @@ namespace GARRETRA.EG.StoredProcesses.Misc
 	internal class ApplicationGenericException : ApplicationException
 	{
 		private bool m_showErrorDialog = true;
-		private bool m_showDetails = true;
 		private EExceptionType m_exceptionType = EExceptionType.Error;
 		private string m_caption = String.Empty;
 		private string m_details = String.Empty;
@@ -28,7 +27,6 @@ namespace GARRETRA.EG.StoredProcesses.Misc
 			: base(message, innerException)
 		{
 			m_showErrorDialog = showErrorDialog;
-			m_showDetails = showDetails;
 			m_exceptionType = exceptionType;
 			m_caption = caption;
 			m_details = details;
@@ -36,7 +34,6 @@ namespace GARRETRA.EG.StoredProcesses.Misc
 		}
 
 		internal bool ShowErrorDialog { get { return m_showErrorDialog; } set { m_showErrorDialog = value; } }
-		internal bool ShowDetails { get { return m_showDetails; } set { m_showDetails = value; } }
 		internal EExceptionType ExceptionType { get { return m_exceptionType; } set { m_exceptionType = value; } }
 		internal string Caption { get { return m_caption; } set { m_caption = value; } }
 		internal string Details { get { return m_details; } set { m_details = value; } }

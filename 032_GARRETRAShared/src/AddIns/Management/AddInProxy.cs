@@ -19,12 +19,6 @@ namespace GARRETRA.Shared.AddIns.Management
 			m_AddIn = addIn;
 		}
 
-		/// <summary>The add-in object itself.</summary>
-		public object AddIn
-		{
-			get { return m_AddIn; }
-		}
-
 		private ISASTask Task
 		{
 			get { return m_AddIn as ISASTask; }
