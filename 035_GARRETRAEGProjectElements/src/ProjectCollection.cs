@@ -125,13 +125,7 @@ namespace GARRETRA.EG.ProjectElements
 		/// <summary>The elements that hang off the given one.</summary>
 		public ArrayList GetChildren(Element parent)
 		{
-			ArrayList list = new ArrayList();
-			foreach (Element element in m_elements)
-			{
-				if (element.HasParent(parent.ID))
-					list.Add(element);
-			}
-			return list;
+			return ChildrenOfKind(parent, typeof(Element));
 		}
 
 		public ArrayList GetElementNotes(Element element)
