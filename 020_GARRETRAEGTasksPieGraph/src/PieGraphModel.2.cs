@@ -10,7 +10,6 @@ using GARRETRA.EG.Tasks.BaseGraph;
 using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.EG.Tasks.GraphAppearance;
 using GARRETRA.EG.Tasks.CommonTaskClasses;
-using TranslateResources = GARRETRA.EG.Tasks.PieGraph.Translate;
 
 #endregion // Using directives
 

@@ -8,6 +8,8 @@ using GARRETRA.EG.Tasks.CommonTaskClasses;
 using GARRETRA.EG.Tasks.BaseGraph;
 using GARRETRA.EG.Tasks.GraphAppearance;
 using GARRETRA.EG.Tasks.PieGraph;
+using CustomCode = GARRETRA.EG.Tasks.TaskSDK.CustomCodeCollection;
+using Datasets = GARRETRA.EG.Tasks.TaskSDK.OutputDataCollection;
 
 namespace GARRETRA.EG.Tasks.PieGraph
 {

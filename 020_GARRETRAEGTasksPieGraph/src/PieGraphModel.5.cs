@@ -20,25 +20,11 @@ using GARRETRA.SharedImages;
 
 namespace GARRETRA.EG.Tasks.PieGraph
 {
-   public class PieGraphModel : BaseGraphModel
+   public partial class PieGraphModel : BaseGraphModel
    {
 
       #region Public and Internal Properties
 
-      /// <summary>
-      /// Translatable resources
-      /// </summary>
-
-      internal static TaskResourceManager TaskTranslate = new TaskResourceManager("GARRETRA.EG.Tasks.PieGraph.PieGraphLocalizedResources", System.Reflection.Assembly.GetExecutingAssembly());
-      
-
-      public override TaskResourceManager Translatable
-      {
-         get
-         {
-            return PieGraphModel.TaskTranslate;
-         }
-      }
 
 
       #endregion

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Drawing;
-using System.Data;
 using System.Windows.Forms;
 
 using GARRETRA.EG.Tasks.TaskSDK;

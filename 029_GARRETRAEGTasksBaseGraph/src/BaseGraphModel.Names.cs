@@ -26,10 +26,10 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 		public const string PieTypeGroupValue = "GROUP";
 		public const string PieTypeStackedValue = "STACKED";
 		public const string PieTypeGroupStackedValue = "GRPSTK";
-		public const string PieSliceNameNoneValue = "NONE";
-		public const string PieSliceInsideValue = "INSIDE";
+		public const string PieSliceNameNoneValue = "NOSLICE";
+		public const string PieSliceInsideValue = "ONSLICE";
 		public const string PieSliceOutsideValue = "OUTSIDE";
-		public const string PieSliceArrowValue = "ARROW";
+		public const string PieSliceArrowValue = "ARROWSLICE";
 		public const string PropSliceName = "PropSliceName";
 		public const string PropSlicePercentage = "PropSlicePercentage";
 		public const string PropSliceStatVal = "PropSliceStatVal";

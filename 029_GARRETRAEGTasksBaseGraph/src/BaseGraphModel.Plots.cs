@@ -87,10 +87,38 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			DefineScheme();
 		}
 
-		/// <summary>The properties every pie and donut chart shares: the number of slices.</summary>
+		/// <summary>
+		/// The properties every pie and donut chart shares: the number of slices, the statistic the
+		/// slices stand for (TYPE=), the small slices put together as one (OTHER=, OTHERLABEL=),
+		/// the slices' outline colour (COUTLINE=) and the frame.
+		/// </summary>
 		public void DefinePieDonutProperties()
 		{
 			DefineNumberParts();
+
+			PropertyOptionList statistic = Option(new PropertyOptionList("PropStatistics", this), "TYPE", "PropStatistics.Description");
+			statistic.Options.Add("SUM", "SUM", BaseText("PropStatistics.Sum"));
+			statistic.Options.Add("MEAN", "MEAN", BaseText("PropStatistics.Mean"));
+			statistic.Options.Add("FREQUENCY", "FREQ", BaseText("PropStatistics.Frequency"));
+			statistic.Options.Add("PERCENTAGE", "PERCENT", BaseText("PropStatistics.Percentage"));
+			statistic.Value = statistic.Options["FREQUENCY"];
+			State.Properties.Add(statistic);
+
+			PropertyInt other = Option(new PropertyInt("PropOtherNumber", this), "OTHER", "PropOtherNumber.Description");
+			other.Min = 0;
+			other.Max = 100;
+			other.Value = 4;
+			State.Properties.Add(other);
+			PropertyString otherLabel = Option(new PropertyString("PropOtherLabel", this), "OTHERLABEL", "PropOtherLabel.Description");
+			otherLabel.Quoting = PropertyString.Quote.Single;
+			State.Properties.Add(otherLabel);
+
+			State.Properties.Add(Flag("PropLayoutSpecifyOutlineColor", null, false, null, null, "PropLayoutSpecifyOutlineColor.Description"));
+			PropertyColor outline = Option(new PropertyColor("PropLayoutOutlineColor", this), "COUTLINE", "PropLayoutOutlineColor.Description");
+			outline.Condition.SetExpression("pBool:PropLayoutSpecifyOutlineColor", this);
+			State.Properties.Add(outline);
+
+			DefineFrame();
 		}
 
 		/// <summary>

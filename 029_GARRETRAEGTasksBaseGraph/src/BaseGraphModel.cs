@@ -158,10 +158,7 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 		public void DefineGeneralAxisProperties()
 		{
 			State.Properties.Add(Flag("PropTicksOff", null, false, "NOAXIS", null, "PropTicksOff.Description"));
-			State.Properties.Add(Flag("PropDrawFrame", null, true, "FRAME", "NOFRAME", "PropDrawFrame.Description"));
-			PropertyColor frameColor = Option(new PropertyColor("PropFrameColor", this), "CFRAME", "PropFrameColor.Description");
-			frameColor.Condition.SetExpression("pBool:PropDrawFrame", this);
-			State.Properties.Add(frameColor);
+			DefineFrame();
 
 			// The frame of a chart whose axes a task draws itself: fragment 0 (the default frame)
 			// writes nothing, fragment 1 turns the frame off; the task sets when each applies.
@@ -169,6 +166,15 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			frameCode.Fragments[0].Code = string.Empty;
 			frameCode.Fragments[1].Code = "\tNOFRAME\r\n";
 			State.Properties.Add(frameCode);
+		}
+
+		/// <summary>The frame (FRAME/NOFRAME) and its colour (CFRAME).</summary>
+		private void DefineFrame()
+		{
+			State.Properties.Add(Flag("PropDrawFrame", null, true, "FRAME", "NOFRAME", "PropDrawFrame.Description"));
+			PropertyColor frameColor = Option(new PropertyColor("PropFrameColor", this), "CFRAME", "PropFrameColor.Description");
+			frameColor.Condition.SetExpression("pBool:PropDrawFrame", this);
+			State.Properties.Add(frameColor);
 		}
 
 		/// <summary>
@@ -376,11 +382,15 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			group.Properties.Add(statement);
 			group.Properties.Add(Option(new PropertyRichLabel(PropLegendLabel, group), "LABEL", "PropLegendLabel.Description"));
 			PropertyOptionList position = Option(new PropertyOptionList("PropPosition", group), "POSITION", "PropPosition.Description");
-			position.Options.Add("BOTTOM", "BOTTOM", BaseText("Position.Bottom"));
-			position.Options.Add("TOP", "TOP", BaseText("Position.Top"));
-			position.Options.Add("LEFT", "(LEFT MIDDLE)", BaseText("Position.Left"));
-			position.Options.Add("RIGHT", "(RIGHT MIDDLE)", BaseText("Position.Right"));
-			position.Value = position.Options["BOTTOM"];
+			// Around the graph clockwise from the top (the wizard offers the four sides, at the even
+			// indexes), then inside it; the outside places are named by the old states' position codes.
+			string[] names = { "5", "7", "6", "4", "3", "2", "1", "8" };
+			string[] places = { "TOP CENTER", "TOP RIGHT", "MIDDLE RIGHT", "BOTTOM RIGHT", "BOTTOM CENTER", "BOTTOM LEFT", "MIDDLE LEFT", "TOP LEFT" };
+			for (int i = 0; i < places.Length; i++)
+				position.Options.Add(names[i], "(" + places[i] + " OUTSIDE)", BaseText("Position." + places[i]));
+			foreach (string place in new string[] { "TOP LEFT", "TOP CENTER", "TOP RIGHT", "MIDDLE LEFT", "MIDDLE CENTER", "MIDDLE RIGHT", "BOTTOM LEFT", "BOTTOM CENTER", "BOTTOM RIGHT" })
+				position.Options.Add("INSIDE " + place, "(" + place + " INSIDE)", BaseText("Position.Inside " + place));
+			position.Value = position.Options["3"];
 			group.Properties.Add(position);
 			group.Properties.Add(Flag("PropLegendFrameStyle", group, false, "FRAME", null, "PropLegendFrameStyle.Description"));
 

@@ -119,84 +119,84 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 
 
 	/// <summary>
-	/// A frame with a heading around other controls; with AutoEnableDisable it follows the
-	/// condition of its bound object.
+	/// A frame with a heading around other controls (a GARRETRAGroupBox); bound to a state object,
+	/// it follows the object's condition and shows its text, as the smart controls do.
 	/// </summary>
-	public class GARRETRAPlainGroupBox : SmartUserControl
+	public class GARRETRAPlainGroupBox : GARRETRA.SharedUI.Controls.GARRETRAGroupBox
 	{
-		private bool	_autoEnableDisable = true;
-		private bool	_checked = true;
-		private string	_subLabel = string.Empty;
-		private bool	_showTopBorderOnly = false;
-		private bool	_showLabel = true;
+		private StateBinding	_binding;
 
 		public GARRETRAPlainGroupBox()
 		{
-			SetStyle(ControlStyles.ResizeRedraw, true);
+			_binding = new StateBinding(this);
 			Size = new Size(300, 150);
 		}
 
-		public bool AutoEnableDisable
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public TaskStateObject Property
 		{
-			get { return _autoEnableDisable; }
-			set { _autoEnableDisable = value; }
+			get { return _binding.Property; }
+			set { _binding.Property = value; }
 		}
 
-		public bool Checked
+		public bool UsePropertyText
 		{
-			get { return _checked; }
-			set { _checked = value; }
+			get { return _binding.UsePropertyText; }
+			set { _binding.UsePropertyText = value; }
 		}
 
-		public string SubLabel
+		/// <summary>Follows the bound object's condition: the frame is enabled while it holds.</summary>
+		protected virtual void ShowEnabled(bool enabled)
 		{
-			get { return _subLabel; }
-			set { _subLabel = value == null ? string.Empty : value; }
+			Enabled = enabled;
 		}
 
-		public bool ShowTopBorderOnly
+		/// <summary>Shows the bound object's value in the frame.</summary>
+		protected virtual void ShowProperty()
 		{
-			get { return _showTopBorderOnly; }
-			set { _showTopBorderOnly = value; Invalidate(); }
 		}
 
-		public bool ShowLabel
-		{
-			get { return _showLabel; }
-			set { _showLabel = value; Invalidate(); }
-		}
-
-		[Browsable(true)]
-		public override string Text
-		{
-			get { return base.Text; }
-			set { base.Text = value; Invalidate(); }
-		}
-
-		protected override void ShowText(string text)
+		protected virtual void ShowText(string text)
 		{
 			Text = text;
 		}
 
-		protected override void OnPaint(PaintEventArgs e)
+		/// <summary>Writes a change from the user to the state.</summary>
+		protected void Update(Action change, object priorValue)
 		{
-			base.OnPaint(e);
-			string label = _showLabel ? Text : string.Empty;
-			SizeF size = e.Graphics.MeasureString(label.Length > 0 ? label : " ", Font);
-			int y = (int)(size.Height / 2);
-			using (Pen pen = new Pen(SystemColors.ControlDark))
+			_binding.Write(change, priorValue);
+		}
+
+		/// <summary>The binding of a smart control to its state object, working for the frame.</summary>
+		private class StateBinding : SmartUserControl
+		{
+			private GARRETRAPlainGroupBox	_owner;
+
+			public StateBinding(GARRETRAPlainGroupBox owner)
 			{
-				if (_showTopBorderOnly)
-					e.Graphics.DrawLine(pen, 0, y, Width - 1, y);
-				else
-					e.Graphics.DrawRectangle(pen, 0, y, Width - 1, Height - y - 1);
+				_owner = owner;
 			}
-			if (label.Length > 0)
+
+			public void Write(Action change, object priorValue)
 			{
-				using (Brush back = new SolidBrush(BackColor))
-					e.Graphics.FillRectangle(back, 6, 0, size.Width, size.Height);
-				using (Brush fore = new SolidBrush(ForeColor))
-					e.Graphics.DrawString(label, Font, fore, 6, 0);
+				Update(change, priorValue);
+			}
+
+			protected override void ShowEnabled(bool enabled)
+			{
+				if (Property.HideWhenConditionFalse)
+					_owner.Visible = enabled;
+				_owner.ShowEnabled(enabled);
+			}
+
+			protected override void ShowProperty()
+			{
+				_owner.ShowProperty();
+			}
+
+			protected override void ShowText(string text)
+			{
+				_owner.ShowText(text);
 			}
 		}
 	}

@@ -224,6 +224,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			Size = new Size(200, 22);
 		}
 
+		/// <summary>True shows the value without letting the user change it.</summary>
+		public bool ReadOnly
+		{
+			get { return _text.ReadOnly; }
+			set { _text.ReadOnly = value; }
+		}
+
 		protected override void ShowProperty()
 		{
 			if (Property is PropertyString)

@@ -10,7 +10,7 @@ namespace GARRETRA.SharedUI.Controls
 	/// line along the top only. When AutoEnableDisable is set, the controls in it are enabled only
 	/// while Checked is set.
 	/// </summary>
-	public class GARRETRAGroupBox : UserControl
+	public class GARRETRAGroupBox : Panel
 	{
 		private const int LabelLeft = 6;
 		private bool m_Checked = true;
