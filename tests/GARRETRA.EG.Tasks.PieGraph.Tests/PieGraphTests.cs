@@ -1,0 +1,105 @@
+using System.IO;
+using EGHost;
+using GARRETRA.EG.Tasks.PieGraph;
+using GARRETRA.EG.Tasks.TaskSDK;
+using GARRETRA.Shared.AddIns;
+using Xunit;
+
+namespace GARRETRA.EG.Tasks.PieGraph.Tests
+{
+	public class PieGraphTests
+	{
+		const string Csv = "Region,Product,Sales\nEast,Shoes,120.5\nWest,Shoes,80\nEast,Hats,45\nWest,Hats,60.25\n";
+
+		static CsvConsumer Data()
+		{
+			return new CsvConsumer(new CsvData("sales.csv", new StringReader(Csv)));
+		}
+
+		static string Role(string name, string column)
+		{
+			return "<Role Name=\"" + name + "\"><Variable Name=\"" + column + "\"/></Role>";
+		}
+
+		static string Prop(string name, string value)
+		{
+			return "<Property Name=\"" + name + "\" Value=\"" + value + "\"/>";
+		}
+
+		/// <summary>Runs a new pie task on the table with the state, as EGHost does, and returns what it prints.</summary>
+		static string Run(string roles, string properties)
+		{
+			return TaskHost.Run(new PieGraphModel(), Data(),
+				"<TaskState Version=\"3.0\"><Roles>" + roles + "</Roles><Properties>" + properties + "</Properties></TaskState>").Replace("\r\n", "\n");
+		}
+
+		const string Chart = "<Role Name=\"RoleCHART\"><Variable Name=\"Product\"/></Role>";
+
+		[Fact]
+		public void PrintsThePieOfACharacterColumnSummingANumericOneWithTheStatisticChosen()
+		{
+			string code = Run(Chart + Role("RoleSUM", "Sales"), Prop("PropStatistics", "MEAN") + Prop("PropDimension", "false"));
+
+			Assert.Contains("PROC GCHART DATA =WORK.sales\n;\n\tPIE\t Product /\n \tSUMVAR=Sales\n\tTYPE=MEAN\n\tSLICE=OUTSIDE\n\tPERCENT=NONE\n\tVALUE=OUTSIDE\n\tOTHER=4\n;\n", code);
+		}
+
+		[Fact]
+		public void AnOldStateMigratesToTheStatePrintingTheSameProgram()
+		{
+			string pre3 = "<PieGraph><m_tChartVars Value=\"Product\"/><m_tSumVar Value=\"Sales\"/><m_ll2D Value=\"1\"/>"
+				+ "<m_lChartType Value=\"25410\"/><m_tGroupVar Value=\"Region\"/><m_lPieName Value=\"0\"/><m_lPiePercent Value=\"2\"/>"
+				+ "<m_lPieStatF Value=\"0\"/><m_lChartOther Value=\"7\"/><m_strChartOtherLabel Value=\"Rest\"/></PieGraph>";
+			ISASTask task = TaskHost.Connect(new PieGraphModel(), Data());
+			task.XmlState = TaskHost.Migrate(task, pre3);
+
+			string now = Run(Chart + Role("RoleSUM", "Sales") + Role("RoleGROUP", "Region"), Prop("PropStatistics", "SUM") + Prop("PropDimension", "false")
+				+ Prop("PropPieType", "GROUP") + Prop("PropSliceName", "ONSLICE") + Prop("PropSlicePercentage", "ARROWSLICE")
+				+ Prop("PropSliceStatVal", "NOSLICE") + Prop("PropOtherNumber", "7") + Prop("PropOtherLabel", "Rest"));
+			Assert.Equal(now, TaskHost.Print(task).Replace("\r\n", "\n"));
+			Assert.Contains("\tGROUP=Region\n\tTYPE=SUM\n\tSLICE=INSIDE\n\tPERCENT=ARROW\n\tVALUE=NONE\n\tOTHER=7\n\tOTHERLABEL='Rest'\n", now);
+		}
+
+		[Fact]
+		public void TheDialogsPanelsAndWizardPagesOpenOnTheState()
+		{
+			PieGraphModel task = new PieGraphModel();
+			TaskHost.Connect(task, Data()).XmlState = "<TaskState Version=\"3.0\"><Roles>" + Chart + "</Roles></TaskState>";
+			task.EnsureViews();
+			string titles = string.Empty;
+			foreach (TaskPanel panel in task.Views[0].Panels)
+			{
+				panel.Model = task;
+				panel.CreateControl();
+				titles += panel.Title + "|";
+			}
+			TaskWizard wizard = task.Views.WizardView.Wizard;
+			wizard.Model = task;
+			for (int i = 0; i < wizard.PageCount; i++)
+			{
+				wizard.GetPage(i).CreateControl();
+				titles += wizard.GetPage(i).Title + "|";
+			}
+			Assert.Equal("Pie chart type|Appearance|Scheme|Pie layout|Legend|Chart area|Advanced|Code|Data|Assign variables|Specify appearance|Title and footnote|", titles);
+		}
+
+		// The statistic follows the column summed: adding one makes a frequency a sum, taking it
+		// away makes a sum or an average a frequency again; a percentage stays as it is.
+		[Theory]
+		[InlineData("FREQUENCY", true, "SUM")]
+		[InlineData("MEAN", true, "MEAN")]
+		[InlineData("MEAN", false, "FREQUENCY")]
+		[InlineData("PERCENTAGE", false, "PERCENTAGE")]
+		public void TheStatisticFollowsTheSummedColumn(string before, bool add, string after)
+		{
+			PieGraphModel task = new PieGraphModel();
+			TaskHost.Connect(task, Data()).XmlState = "<TaskState Version=\"3.0\"><Roles>" + Chart + (add ? "" : Role("RoleSUM", "Sales"))
+				+ "</Roles><Properties>" + Prop("PropStatistics", before) + "</Properties></TaskState>";
+			Role sum = task.State.Roles["RoleSUM"];
+			if (add)
+				sum.Variables.Add(task.ActiveData.Columns["Sales"]);
+			else
+				sum.Variables.RemoveAt(0);
+			Assert.Equal(after, task.GetPropertyOptionList("PropStatistics").Value.Name);
+		}
+	}
+}
