@@ -29,7 +29,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			DateTime,
 			Currency,
 			Other,
-			OTHERCONTINUOUS,
+			/// <summary>Continuous values that are not plain numbers: the dates a time ID takes.</summary>
+			OTHERCONTINUOUS = Date,
 			Quantitative,
 			AllScalar,
 			Output,
@@ -45,7 +46,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			DateTime,
 			Time,
 			/// <summary>Not a column of the data (a place holder such as a computed time ID).</summary>
-			Pseudo
+			Pseudo,
+			/// <summary>Not known: a column named by an old state converted with no data.</summary>
+			Unknown
 		}
 
 		private Groups			_group = Groups.Unknown;
@@ -82,6 +85,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			v._group = group;
 			v._class = VariableClasses.Pseudo;
 			return v;
+		}
+
+		/// <summary>A variable that stands for no column of the data, with a label from the resources.</summary>
+		public static Variable NewPseudoVariable(string name, ResourceID label, Groups group, TaskModel model)
+		{
+			return NewPseudoVariable(name, label.ToString(), group, model);
 		}
 
 		public string VariableName
@@ -321,6 +330,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				Model.State.Variables.Track((Variable)item);
 			if (_role != null)
 			{
+				// a variable given to the role (not one a saved state puts back) comes first to the task
+				if (Model == null || !Model.State.RestoringRoles)
+					_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.PreVariableAdded));
 				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.VariableAdded));
 				_role.RaiseStateChanged(new RoleChangedEventArgs(_role, (Variable)item, EventTypes.VariableAdded | EventTypes.Refresh));
 			}
@@ -683,7 +695,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			{
 				StringBuilder s = new StringBuilder();
 				foreach (Variable v in _variables)
-					s.Append(s.Length > 0 ? " " : "").Append(SortHowCode(v)).Append(v.CodeStringForStatement);
+					if (v.Class != Variable.VariableClasses.Pseudo)	// made by the task after the sort
+						s.Append(s.Length > 0 ? " " : "").Append(SortHowCode(v)).Append(v.CodeStringForStatement);
 				return s.ToString();
 			}
 		}
@@ -989,6 +1002,17 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public string FormatLabelCodeWithPseudos(bool includePseudos)
 		{
+			return FormatLabelCode(includePseudos, null);
+		}
+
+		/// <summary>The FORMAT and LABEL statements, the pseudo variables of the named role included.</summary>
+		public string FormatLabelCodeWithPseudos(string roleName)
+		{
+			return FormatLabelCode(false, roleName);
+		}
+
+		private string FormatLabelCode(bool includePseudos, string pseudoRole)
+		{
 			StringBuilder formats = new StringBuilder();
 			StringBuilder labels = new StringBuilder();
 			ArrayList done = new ArrayList();
@@ -998,7 +1022,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 					continue;
 				foreach (Variable v in r.Variables)
 				{
-					if (done.Contains(v.Name) || (!includePseudos && v.Class == Variable.VariableClasses.Pseudo))
+					if (done.Contains(v.Name) || (!includePseudos && r.Name != pseudoRole && v.Class == Variable.VariableClasses.Pseudo))
 						continue;
 					done.Add(v.Name);
 					if (v.TaskFormat.Length > 0)
