@@ -211,8 +211,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		/// <summary>
 		/// Makes the options the variables of StateObjectsToPopulateFrom (the columns of a table,
 		/// the members of a list of variables) that pass VariableFilter, and the effects of a
-		/// PropertyGLMEffects that pass EffectsFilter; a selected option that is still there
-		/// stays selected.
+		/// PropertyGLMEffects that pass EffectsFilter, each with its variable or effect as RelatedObject;
+		/// a selected option that is still there stays selected, and one the task added itself stays.
 		/// </summary>
 		public void Populate()
 		{
@@ -220,6 +220,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				return;
 			ArrayList names = new ArrayList();
 			Hashtable effects = new Hashtable();
+			Hashtable variables = new Hashtable();
 			foreach (object source in _populateFrom)
 			{
 				if (source is PropertyGLMEffects)
@@ -242,11 +243,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				{
 					Variable v = member as Variable;
 					if (v != null && !names.Contains(v.Name) && PassesFilter(v))
+					{
 						names.Add(v.Name);
+						variables[v.Name] = v;
+					}
 				}
 			}
 			for (int i = Count - 1; i >= 0; i--)
-				if (!names.Contains(this[i].Name))
+				if (!names.Contains(this[i].Name) && this[i].RelatedObject != null)
 					RemoveAt(i);
 			foreach (string name in names)
 			{
@@ -255,6 +259,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 					option = Add(name, name);
 				if (effects.Contains(name))
 					option.RelatedObject = effects[name];
+				else
+					option.RelatedObject = variables[name];
 			}
 		}
 
