@@ -5,7 +5,6 @@ using CCC = GARRETRA.EG.Tasks.CommonTaskClasses;
 using TS = GARRETRA.EG.Tasks.TaskSDK;
 using BASE = GARRETRA.EG.Tasks.BaseGraph;
 using BarApperance = GARRETRA.EG.Tasks.GraphAppearance;
-using DSI = GARRETRA.Shared.AddIns.Binding.DataServicesInterface;
 using EG = GARRETRA.EG;
 using EGUI = GARRETRA.EG.Controls;
 using SISU = GARRETRA.SharedUI;
@@ -63,7 +62,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
                     TS.PropertyOptionList op = this.State.Properties["PropBarSize"] as TS.PropertyOptionList;
                     op.Value = op.Options["SPACE"];
                     TS.PropertyInt opInt = this.State.Properties["PropBarSpace"] as TS.PropertyInt;
-                    opInt.Value = Convert.ToInt64(0);                    
+                    opInt.Value = Convert.ToInt32(0);                    
                 }
                 else
                     this.BarAdvancedPanel.Hidden = false;

@@ -12,7 +12,6 @@ using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.EG.Tasks.BaseGraph;
 
 using GARRETRA.EG.Tasks.GraphAppearance;
-using GARRETRA.EGTasks.Common;
 using GARRETRA.EG.Tasks.CommonTaskClasses;
 
 #endregion

@@ -259,7 +259,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
         /// </summary>
         private void BarListView_DoubleClick(object sender, EventArgs e)
         {
-            GARRETRAPanelStack stack = base.View as GARRETRAPanelStack;
+            GARRETRAPanelStack stack = (object)base.View as GARRETRAPanelStack;
             if (stack != null)
                 stack.CurrentPanel = stack.Panels[1];
         }

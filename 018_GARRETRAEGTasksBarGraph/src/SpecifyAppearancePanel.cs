@@ -114,7 +114,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 		/// </summary>
 		private void InitializeComponent()
 		{
-			ResourceManager resources = new ResourceManager(typeof(SpecifyAppearancePanel));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SpecifyAppearancePanel));
 			this.ColorsGarretraPlainGroupBox = new GARRETRA.EG.Tasks.TaskSDK.SmartControls.GARRETRAPlainGroupBox();
 			this.ColorBarsByGarretraLabel = new GARRETRA.EG.Tasks.TaskSDK.SmartControls.GARRETRALabel();
 			this.ColorBarsByComboBox = new System.Windows.Forms.ComboBox();

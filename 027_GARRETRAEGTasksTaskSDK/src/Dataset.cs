@@ -265,6 +265,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		}
 
 		/// <summary>Input states named by some tasks.</summary>
+		public sealed class State
+		{
+			private State() {}
+			public const int AllVariables = 0;
+			public const int Subsetted = 1;
+		}
+
+		/// <summary>Input states named by some tasks.</summary>
 		public sealed class CodeTypes
 		{
 			private CodeTypes() {}

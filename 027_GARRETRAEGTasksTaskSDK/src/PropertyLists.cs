@@ -69,6 +69,20 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				_owner.Changed();
 			}
 
+			/// <summary>Replaces the items by these; one the list does not take throws and leaves the items as they were.</summary>
+			public void Set(string[] items)
+			{
+				ArrayList checkedItems = new ArrayList();
+				foreach (string item in items)
+					if (item != null && item.Trim().Length > 0)
+					{
+						_owner.Check(item.Trim());
+						checkedItems.Add(item.Trim());
+					}
+				_items = checkedItems;
+				_owner.Changed();
+			}
+
 			public void Clear()
 			{
 				if (_items.Count == 0)

@@ -224,6 +224,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			Size = new Size(200, 22);
 		}
 
+		/// <summary>True shows the value without letting the user change it.</summary>
+		public bool ReadOnly
+		{
+			get { return _text.ReadOnly; }
+			set { _text.ReadOnly = value; }
+		}
+
 		protected override void ShowProperty()
 		{
 			if (Property is PropertyString)
@@ -261,6 +268,128 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 					ShowProperty();
 				}
 			}
+		}
+	}
+
+
+	/// <summary>
+	/// The items of a PropertyUserItemList, one to a line: a text box with an Add button for a new
+	/// item, Save to put the text in place of the chosen item, and Remove to drop it. An item the
+	/// list does not take undoes the edit.
+	/// </summary>
+	public class GARRETRAListEditControl : SmartUserControl
+	{
+		private TextBox	_text = new TextBox();
+		private Button	_add = new Button();
+		private Button	_save = new Button();
+		private Button	_remove = new Button();
+		private ListBox	_items = new ListBox();
+		private bool	_useStandardContextHelp = true;
+
+		public GARRETRAListEditControl()
+		{
+			_text.SetBounds(0, 0, 120, 22);
+			_text.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+			_add.SetBounds(126, 0, 74, 23);
+			_add.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			_add.Text = TaskModel.TranslateSDK.GetString("ListEdit.Add");
+			_add.Click += new EventHandler(Add_Click);
+			_save.SetBounds(126, 28, 74, 23);
+			_save.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			_save.Text = TaskModel.TranslateSDK.GetString("ListEdit.Save");
+			_save.Click += new EventHandler(Save_Click);
+			_remove.SetBounds(126, 56, 74, 23);
+			_remove.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			_remove.Text = TaskModel.TranslateSDK.GetString("ListEdit.Remove");
+			_remove.Click += new EventHandler(Remove_Click);
+			_items.SetBounds(0, 28, 120, 72);
+			_items.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			_items.IntegralHeight = false;
+			_items.SelectedIndexChanged += new EventHandler(Items_SelectedIndexChanged);
+			Size = new Size(200, 100);
+			Controls.AddRange(new Control[] { _text, _add, _save, _remove, _items });
+		}
+
+		public string AddButtonText
+		{
+			get { return _add.Text; }
+			set { _add.Text = value; }
+		}
+
+		public string SaveButtonText
+		{
+			get { return _save.Text; }
+			set { _save.Text = value; }
+		}
+
+		public bool UseStandardContextHelp
+		{
+			get { return _useStandardContextHelp; }
+			set { _useStandardContextHelp = value; }
+		}
+
+		protected override void ShowProperty()
+		{
+			PropertyUserItemList p = Property as PropertyUserItemList;
+			if (p == null)
+				return;
+			_items.Items.Clear();
+			foreach (string item in p.Items)
+				_items.Items.Add(item);
+		}
+
+		private void Items_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (_items.SelectedItem != null)
+				_text.Text = (string)_items.SelectedItem;
+		}
+
+		private void Add_Click(object sender, EventArgs e)
+		{
+			Change(-1, _text.Text);
+		}
+
+		private void Save_Click(object sender, EventArgs e)
+		{
+			if (_items.SelectedIndex >= 0)
+				Change(_items.SelectedIndex, _text.Text);
+		}
+
+		private void Remove_Click(object sender, EventArgs e)
+		{
+			if (_items.SelectedIndex >= 0)
+				Change(_items.SelectedIndex, null);
+		}
+
+		/// <summary>Puts the text at the index (-1 adds it; null removes the item there) and writes the items back.</summary>
+		private void Change(int index, string text)
+		{
+			PropertyUserItemList p = Property as PropertyUserItemList;
+			if (p == null || (text != null && text.Trim().Length == 0))
+				return;
+			System.Collections.ArrayList items = new System.Collections.ArrayList();
+			foreach (string item in p.Items)
+				items.Add(item);
+			System.Collections.ArrayList prior = (System.Collections.ArrayList)items.Clone();
+			if (index < 0)
+				items.Add(text.Trim());
+			else if (text == null)
+				items.RemoveAt(index);
+			else
+				items[index] = text.Trim();
+			try
+			{
+				Update(delegate { p.Items.Set((string[])items.ToArray(typeof(string))); }, prior);
+			}
+			catch (Exception ex)
+			{
+				if (!(ex is FormatException || ex is ArgumentException))
+					throw;
+				p.Items.Set((string[])prior.ToArray(typeof(string)));
+			}
+			ShowProperty();
+			if (text == null)
+				_text.Text = string.Empty;
 		}
 	}
 

@@ -39,6 +39,77 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 	}
 
 
+	/// <summary>
+	/// The options of a PropertyOptionList as a gallery of pictures (each option's Image, with its
+	/// text beneath); choosing a picture selects its option. A double click on a picture is a
+	/// double click on the control.
+	/// </summary>
+	public class GARRETRAGalleryChooser : SmartUserControl
+	{
+		private ListView	_list = new ListView();
+		private ImageList	_images = new ImageList();
+		private bool		_useStandardContextHelp = true;
+
+		public GARRETRAGalleryChooser()
+		{
+			_images.ColorDepth = ColorDepth.Depth24Bit;
+			_images.ImageSize = new Size(64, 48);
+			_list.Dock = DockStyle.Fill;
+			_list.MultiSelect = false;
+			_list.HideSelection = false;
+			_list.LargeImageList = _images;
+			_list.View = View.LargeIcon;
+			_list.SelectedIndexChanged += new EventHandler(List_SelectedIndexChanged);
+			_list.DoubleClick += new EventHandler(List_DoubleClick);
+			Controls.Add(_list);
+			Size = new Size(300, 200);
+		}
+
+		public bool UseStandardContextHelp
+		{
+			get { return _useStandardContextHelp; }
+			set { _useStandardContextHelp = value; }
+		}
+
+		protected override void ShowProperty()
+		{
+			_list.Items.Clear();
+			_images.Images.Clear();
+			PropertyOptionList p = Property as PropertyOptionList;
+			if (p == null)
+				return;
+			foreach (Option o in p.Options)
+			{
+				ListViewItem item = new ListViewItem(o.Description.IsEmpty ? o.Name : o.Description.Value);
+				if (o.Image != null)
+				{
+					_images.Images.Add(o.Image);
+					item.ImageIndex = _images.Images.Count - 1;
+				}
+				item.Tag = o;
+				_list.Items.Add(item);
+				item.Selected = o.Selected;
+			}
+		}
+
+		private void List_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			PropertyOptionList p = Property as PropertyOptionList;
+			if (p == null || _list.SelectedItems.Count == 0)
+				return;
+			Option prior = p.Value;
+			Option chosen = (Option)_list.SelectedItems[0].Tag;
+			if (chosen != prior)
+				Update(delegate { p.Value = chosen; }, prior);
+		}
+
+		private void List_DoubleClick(object sender, EventArgs e)
+		{
+			OnDoubleClick(e);
+		}
+	}
+
+
 	public delegate void ItemCheckedEventHandler(object sender, ItemCheckedEventArgs e);
 
 	/// <summary>An item of a GARRETRACheckListBox checked or cleared by the user.</summary>

@@ -64,6 +64,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		private Button		_remove = new Button();
 		private AvailableVariablesControl _available;
 		private bool		_showHint = false;
+		private bool		_displayVariableProperties = true;
+		private TaskStateObject	_order;
 
 		public RoleControl()
 		{
@@ -102,6 +104,28 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		{
 			get { return _hint.Text; }
 			set { _hint.Text = value; }
+		}
+
+		/// <summary>The text of the button that moves the chosen variables into the role.</summary>
+		public string AddButtonText
+		{
+			get { return _add.Text; }
+			set { _add.Text = value; }
+		}
+
+		/// <summary>Whether the role offers a page of its variables' properties (none is shown here).</summary>
+		public bool DisplayVariableProperties
+		{
+			get { return _displayVariableProperties; }
+			set { _displayVariableProperties = value; }
+		}
+
+		/// <summary>The state object that orders the role's variables (none: the role's own order).</summary>
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public TaskStateObject Order
+		{
+			get { return _order; }
+			set { _order = value; }
 		}
 
 		public bool ShowHintTextForEmptyList
