@@ -211,8 +211,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		/// <summary>
 		/// Makes the options the variables of StateObjectsToPopulateFrom (the columns of a table,
 		/// the members of a list of variables) that pass VariableFilter, and the effects of a
-		/// PropertyGLMEffects that pass EffectsFilter; a selected option that is still there
-		/// stays selected.
+		/// PropertyGLMEffects that pass EffectsFilter, each option related to its variable or
+		/// effect; a selected option that is still there stays selected.
 		/// </summary>
 		public void Populate()
 		{
@@ -242,7 +242,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				{
 					Variable v = member as Variable;
 					if (v != null && !names.Contains(v.Name) && PassesFilter(v))
+					{
 						names.Add(v.Name);
+						effects[v.Name] = v;
+					}
 				}
 			}
 			for (int i = Count - 1; i >= 0; i--)

@@ -89,6 +89,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 				item.Tag = o;
 				_list.Items.Add(item);
 				item.Selected = o.Selected;
+				if (o.Selected)
+					item.EnsureVisible();
 			}
 		}
 
