@@ -1,0 +1,124 @@
+using System.IO;
+using EGHost;
+using GARRETRA.EG.Tasks.BarGraph;
+using GARRETRA.EG.Tasks.TaskSDK;
+using GARRETRA.Shared.AddIns;
+using Xunit;
+
+namespace GARRETRA.EG.Tasks.BarGraph.Tests
+{
+	public class BarGraphTests
+	{
+		const string Csv = "Region,Product,Sales,Year\nEast,Apples,10.5,2020\nWest,Apples,12,2020\nEast,Pears,11,2021\nWest,Pears,13.5,2021\n";
+
+		static CsvConsumer Data()
+		{
+			return new CsvConsumer(new CsvData("sales.csv", new StringReader(Csv)));
+		}
+
+		static string Role(string name, string column)
+		{
+			return "<Role Name=\"" + name + "\"><Variable Name=\"" + column + "\"/></Role>";
+		}
+
+		static string Prop(string name, string value)
+		{
+			return "<Property Name=\"" + name + "\" Value=\"" + value + "\"/>";
+		}
+
+		const string Roles = "<Role Name=\"RoleCHART\"><Variable Name=\"Product\"/></Role><Role Name=\"RoleSUM\"><Variable Name=\"Sales\"/></Role>"
+			+ "<Role Name=\"RoleGROUP\"><Variable Name=\"Region\"/></Role><Role Name=\"RoleBY\"><Variable Name=\"Year\"/></Role>";
+
+		/// <summary>Runs a new bar chart task on the table with the state, as EGHost does, and returns what it prints.</summary>
+		static string Run(string roles, string properties)
+		{
+			return TaskHost.Run(new BarGraphModel(), Data(),
+				"<TaskState Version=\"3.0\"><Roles>" + roles + "</Roles><Properties>" + properties + "</Properties></TaskState>").Replace("\r\n", "\n");
+		}
+
+		const string Grouped2D = "<Property Name=\"PropBarType\" Value=\"GROUPED_VERTICAL\"/><Property Name=\"PropBar2D\" Value=\"true\"/>"
+			+ "<Property Name=\"PropBarStatistics\" Value=\"MEAN\"/>";
+
+		[Fact]
+		public void PrintsTheGroupedVerticalBarsOfTheMeanSumByYear()
+		{
+			string code = Run(Roles, Grouped2D);
+
+			Assert.Contains("PROC SORT\n\tDATA=WORK.sales\n\tOUT=WORK.SORTTempTableSorted\n\t;\n\tBY Year;\nRUN;", code);
+			Assert.Contains("PROC GCHART DATA=WORK.SORTTempTableSorted\n;\n\tVBAR\t Product\n /\n\tSUMVAR=Sales\n\tGROUP=Region\n", code);
+			Assert.Contains("\tTYPE=MEAN\n", code);
+			Assert.Contains(";\n\tBY Year;\n", code);
+		}
+
+		[Fact]
+		public void AnOldStateMigratesToTheSameProgram()
+		{
+			string pre3 = "<BarTask><m_lChartType Value=\"24610\"/><m_ll2D Value=\"1\"/><m_tChartVars Value=\"Product\"/><m_tGroupVar Value=\"Region\"/>"
+				+ "<m_tSumVar Value=\"Sales\"/><m_tByVar Value=\"Year\"/><m_tStatType Value=\"mean\"/></BarTask>";
+			ISASTask task = TaskHost.Connect(new BarGraphModel(), Data());
+			task.XmlState = TaskHost.Migrate(task, pre3);
+
+			Assert.Equal(Run(Roles, Grouped2D), TaskHost.Print(task).Replace("\r\n", "\n"));
+		}
+
+		[Fact]
+		public void TheDialogsPanelsTheWizardsPagesAndItsDialogsOpenOnTheState()
+		{
+			BarGraphModel task = new BarGraphModel();
+			TaskHost.Connect(task, Data()).XmlState = "<TaskState Version=\"3.0\"><Roles>" + Roles + "</Roles><Properties>" + Grouped2D + "</Properties></TaskState>";
+			task.EnsureViews();
+			string titles = string.Empty;
+			foreach (TaskPanel panel in task.Views[0].Panels)
+			{
+				panel.Model = task;
+				titles += panel.Title + "|";
+			}
+			Assert.StartsWith("Bar graph|Task Roles|Appearance|Bar|Bar layout|Axes|", titles);
+			Assert.EndsWith("|Reference lines|Horizontal reference lines|Legend|Chart area|Advanced|", titles);
+
+			TaskWizard wizard = task.Views[1].Wizard;
+			wizard.Model = task;
+			Assert.Equal(4, wizard.PageCount);
+			foreach (TaskPanel dialog in new TaskPanel[] { new BarPropertiesDlg(), new EditLabelsDlg(), new SortBarsDlg(), new StatisticDlg() })
+				dialog.Model = task;
+			new MultipleChartsDlg().Model = task;
+		}
+
+		// The bar type and the 2D switch choose the chart statement; only the grouped types take
+		// the group role's GROUP=, and only the stacked ones the stack role's SUBGROUP=.
+		[Theory]
+		[InlineData("SIMPLE_VERTICAL", "true", "\tVBAR\t Product\n", false, false)]
+		[InlineData("SIMPLE_VERTICAL", "false", "\tVBAR3D\t Product\n", false, false)]
+		[InlineData("GROUPED_HORIZONTAL", "true", "\tHBAR\t Product\n", true, false)]
+		[InlineData("STACKED_HORIZONTAL", "false", "\tHBAR3D\t Product\n", false, true)]
+		[InlineData("GROUPSTACKED_VERTICAL", "true", "\tVBAR\t Product\n", true, true)]
+		[InlineData("3DGROUP_VERTICAL", "true", "\tBLOCK\t Product\n", true, false)]
+		public void TheBarTypeChoosesTheStatementAndTheRolesItTakes(string type, string twoD, string statement, bool group, bool stack)
+		{
+			string code = Run(Roles + Role("RoleSTACK", "Year"), Prop("PropBarType", type) + Prop("PropBar2D", twoD));
+
+			Assert.Contains(statement, code);
+			Assert.Equal(group, code.Contains("\tGROUP=Region\n"));
+			Assert.Equal(stack, code.Contains("\tSUBGROUP=Year\n"));
+		}
+
+		// An old state's statistic keyword becomes the statistic chosen, an unknown one the
+		// frequency; SUM and MEAN write TYPE= only with an analysis variable, the others only without.
+		[Theory]
+		[InlineData("sum", "Sales", "\tTYPE=SUM\n")]
+		[InlineData("sum", "", "")]
+		[InlineData("pct", "", "\tTYPE=PCT\n")]
+		[InlineData("nosuch", "", "\tTYPE=FREQ\n")]
+		public void AnOldStatisticKeywordBecomesTheStatistic(string keyword, string sum, string option)
+		{
+			string pre3 = "<BarTask><m_lChartType Value=\"24600\"/><m_tChartVars Value=\"Product\"/><m_tSumVar Value=\"" + sum + "\"/>"
+				+ "<m_tStatType Value=\"" + keyword + "\"/></BarTask>";
+			ISASTask task = TaskHost.Connect(new BarGraphModel(), Data());
+			task.XmlState = TaskHost.Migrate(task, pre3);
+			string code = TaskHost.Print(task).Replace("\r\n", "\n");
+
+			Assert.Equal(option.Length > 0, code.Contains("\tTYPE="));
+			Assert.Contains(option, code);
+		}
+	}
+}
