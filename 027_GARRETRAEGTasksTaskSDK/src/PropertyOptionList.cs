@@ -211,8 +211,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		/// <summary>
 		/// Makes the options the variables of StateObjectsToPopulateFrom (the columns of a table,
 		/// the members of a list of variables) that pass VariableFilter, and the effects of a
-		/// PropertyGLMEffects that pass EffectsFilter, each with its variable or effect as RelatedObject;
-		/// a selected option that is still there stays selected, and one the task added itself stays.
+		/// PropertyGLMEffects that pass EffectsFilter, each option related to its variable or
+		/// effect; a selected option that is still there stays selected, and one the task added
+		/// itself (related to nothing) stays.
 		/// </summary>
 		public void Populate()
 		{
@@ -220,7 +221,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				return;
 			ArrayList names = new ArrayList();
 			Hashtable effects = new Hashtable();
-			Hashtable variables = new Hashtable();
 			foreach (object source in _populateFrom)
 			{
 				if (source is PropertyGLMEffects)
@@ -236,7 +236,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 							}
 					continue;
 				}
-				IEnumerable members = source is TaskDataset ? ((TaskDataset)source).Columns : source as IEnumerable;
+				IEnumerable members = source is TaskDataset ? ((TaskDataset)source).Columns : source is Role ? ((Role)source).Variables : source as IEnumerable;
 				if (members == null)
 					continue;
 				foreach (object member in members)
@@ -245,7 +245,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 					if (v != null && !names.Contains(v.Name) && PassesFilter(v))
 					{
 						names.Add(v.Name);
-						variables[v.Name] = v;
+						effects[v.Name] = v;
 					}
 				}
 			}
@@ -259,8 +259,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 					option = Add(name, name);
 				if (effects.Contains(name))
 					option.RelatedObject = effects[name];
-				else
-					option.RelatedObject = variables[name];
 			}
 		}
 
