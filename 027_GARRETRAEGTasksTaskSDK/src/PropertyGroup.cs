@@ -275,12 +275,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			Serializable = false;
 			TabCount = 0;
+			AppendCRLF = false;
 		}
 
 		public PropertyCodeFragment(string name, PropertyGroup group) : base(name, group)
 		{
 			Serializable = false;
 			TabCount = 0;
+			AppendCRLF = false;
 		}
 
 		public FragmentList Fragments
@@ -300,13 +302,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return (CodeFragment)_fragments[index];
 		}
 
-		/// <summary>The code of one fragment, indented by TabCount (none unless a task sets it).</summary>
+		/// <summary>The code of one fragment, indented by TabCount (none unless a task sets it), ended by a line break when AppendCRLF is set.</summary>
 		public override string GARRETRACode(int index)
 		{
 			if (!Enabled || index >= _fragments.Count)
 				return string.Empty;
 			string code = Fragment(index).GARRETRACode();
-			return code.Length > 0 ? new string('\t', Math.Max(0, TabCount)) + code : code;
+			return code.Length > 0 ? new string('\t', Math.Max(0, TabCount)) + code + (AppendCRLF ? "\r\n" : "") : code;
 		}
 
 		/// <summary>The code of every fragment, in order.</summary>

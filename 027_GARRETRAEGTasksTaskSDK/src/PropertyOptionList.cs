@@ -73,8 +73,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public string GARRETRACode()
 		{
-			if (_code == null && RelatedObject != null)
-				return new Parameter(RelatedObject, _relatedMethod).ToString();
+			if (string.IsNullOrEmpty(_code) && RelatedObject != null)
+				return new Parameter(RelatedObject, _relatedMethod).ToString().Trim();
 			return _code == null ? string.Empty : _code;
 		}
 

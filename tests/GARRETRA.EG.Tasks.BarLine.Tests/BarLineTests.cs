@@ -1,0 +1,72 @@
+using System.IO;
+using EGHost;
+using GARRETRA.EG.Tasks.BarLine;
+using Xunit;
+
+namespace GARRETRA.EG.Tasks.BarLine.Tests
+{
+	public class BarLineTests
+	{
+		const string Csv = "Region,Product,Units,Revenue\nEast,Chairs,12,340.5\nEast,Tables,5,812\nWest,Chairs,9,260\nWest,Desks,3,990.25\n";
+
+		const string Roles = "<Role Name=\"RoleCHART\"><Variable Name=\"Product\"/></Role>"
+			+ "<Role Name=\"RoleBARSUM\"><Variable Name=\"Units\"/></Role>"
+			+ "<Role Name=\"RoleLINESUM\"><Variable Name=\"Revenue\"/></Role>";
+
+		/// <summary>Runs a new bar-line task on the table with the state, as EGHost does, and returns what it prints.</summary>
+		static string Run(string roles, string properties)
+		{
+			CsvConsumer consumer = new CsvConsumer(new CsvData("sales.csv", new StringReader(Csv)));
+			return TaskHost.Run(new BarLineModel(), consumer,
+				"<TaskState Version=\"3.0\"><Roles>" + roles + "</Roles><Properties>" + properties + "</Properties></TaskState>");
+		}
+
+		static string Prop(string name, string value)
+		{
+			return "<Property Name=\"" + name + "\" Value=\"" + value + "\"/>";
+		}
+
+		[Fact]
+		public void PrintsBarsAndALineOfTheChosenStatisticsByRegion()
+		{
+			string code = Run(Roles + "<Role Name=\"RoleBY\"><Variable Name=\"Region\"/></Role>",
+				Prop("PropBarStatistics", "MEAN") + Prop("PropLineStatistics", "MEAN"));
+
+			Assert.Contains("PROC SORT\r\n\tDATA=WORK.sales\r\n\tOUT=WORK.SORTTempTableSorted\r\n\t;\r\n\tBY Region;\r\nRUN;", code);
+			Assert.Contains("SYMBOL1 INTERPOL=JOIN VALUE=SQUARE ;\r\n", code);
+			Assert.Contains("PROC GBARLINE DATA=WORK.SORTTempTableSorted\r\n;\r\n\tBAR\t Product\r\n /\r\n\tSUMVAR=Units\r\n\tCLIPREF\r\n\tTYPE=MEAN\r\n", code);
+			Assert.Contains("\tRAXIS=AXIS1\r\n\tMAXIS=AXIS2\r\n;\r\nPLOT / \r\n\tSUMVAR=Revenue\r\n\tTYPE=MEAN\r\n\tAXIS=AXIS3\r\n;\r\n\tBY Region;", code);
+			Assert.True(code.IndexOf("Axis3\r\n") < code.IndexOf("PROC GBARLINE"));
+		}
+
+		// The bar options write their code inside the BAR statement only while they are chosen:
+		// a bar size option writes the width or space it stands for, a scheme its colours and
+		// PATTERNID on a line of its own.
+		[Theory]
+		[InlineData("<WIDTH>", "\tWIDTH=40\r\n", true)]
+		[InlineData("<WIDTH>", "SPACE=", false)]
+		[InlineData("<SPACE>", "\tSPACE=5\r\n", true)]
+		[InlineData("", "WIDTH=25", false)]
+		[InlineData("<SCHEME>", "PATTERNID=MIDPOINT\r\n\tDESCENDING\r\n", true)]
+		[InlineData("<SCHEME>", "GOPTIONS COLORS=(", true)]
+		[InlineData("", "PATTERNID", false)]
+		[InlineData("<NOOUTLINE>", "\tCOUTLINE=SAME", true)]
+		[InlineData("<AXISCOLOR>", "\tNOFRAME\r\n", true)]
+		[InlineData("", "NOFRAME", false)]
+		[InlineData("", "\tBY ", false)]
+		public void BarOptionsWriteTheirCodeOnlyWhenChosen(string option, string piece, bool present)
+		{
+			string props = "";
+			switch (option)
+			{
+				case "<WIDTH>":		props = Prop("PropBarSize", "WIDTH") + Prop("PropBarWidth", "40") + Prop("PropBarSpace", "5"); break;
+				case "<SPACE>":		props = Prop("PropBarSize", "SPACE") + Prop("PropBarWidth", "40") + Prop("PropBarSpace", "5"); break;
+				case "<SCHEME>":	props = Prop("PropBarColorTexture", "SCHEME") + Prop("PropBarScheme", "SPRING") + Prop("PropBarOrder", "DESCENDING"); break;
+				case "<NOOUTLINE>":	props = Prop("PropSpecifyOutlineColor", "false"); break;
+				case "<AXISCOLOR>":	props = "<Property Name=\"PropVerticalAxisGroup\">" + Prop("PropVerticalAxisColor", "CXFF0000") + "</Property>"; break;
+			}
+			string code = Run(Roles, props);
+			Assert.Equal(present, code.Contains(piece));
+		}
+	}
+}
