@@ -190,6 +190,7 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			group.SymbolNumber = m_SymbolNumber;
 			PropertyOptionList interpol = new PropertyOptionList("PropPlotInterpolation", group);
 			interpol.GARRETRAOption = "INTERPOL";
+			interpol.Description.ID = BaseGraphModel.Text("PropPlotInterpolation.Description");
 			interpol.ShowGARRETRAOption = true;
 			interpol.ShowEquals = true;
 			interpol.Options.Add("LINE", "JOIN", BaseGraphModel.Text("Interpolation.Line"));
@@ -202,6 +203,7 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 
 			PropertyOptionList symbol = new PropertyOptionList("PropDataMarkerSymbol", group);
 			symbol.GARRETRAOption = "VALUE";
+			symbol.Description.ID = BaseGraphModel.Text("PropDataMarkerSymbol.Description");
 			symbol.ShowGARRETRAOption = true;
 			symbol.ShowEquals = true;
 			foreach (string s in new string[] { "NONE", "SQUARE", "CIRCLE", "TRIANGLE", "DIAMOND", "STAR", "PLUS", "DOT" })
@@ -407,5 +409,24 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 	public class LineInterpolationPage : PropertyPagePanel
 	{
 		public LineInterpolationPage() : base("LineInterpolation.Title", "PropLinePlotsGroup") {}
+
+		/// <summary>The options of the line variable chosen on the line plots page (the first, if none is chosen).</summary>
+		protected override void UpdateControlProperties()
+		{
+			base.UpdateControlProperties();
+			BaseGraphModel model = Model as BaseGraphModel;
+			PropertyOptionList columns = model.GetPropertyGroup("PropPlotsGroup").GetPropertyOptionList("PropColumnsList");
+			Option option = columns.Value != null ? columns.Value : (columns.Options.Count > 0 ? columns.Options[0] : null);
+			if (option != null)
+				AddControls(model.MapColumnsListOptionToLinePlotsGroupProperty(option), 8, 8);
+		}
+
+		/// <summary>Shows the variable chosen since the page was last shown.</summary>
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			base.OnVisibleChanged(e);
+			if (Visible && Model != null)
+				UpdateControlProperties();
+		}
 	}
 }

@@ -48,7 +48,7 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			ResumeLayout();
 		}
 
-		private int AddControls(Property p, int x, int y)
+		protected int AddControls(Property p, int x, int y)
 		{
 			PropertyGroup group = p as PropertyGroup;
 			if (group != null)

@@ -36,7 +36,7 @@ namespace GARRETRA.EG.Tasks.GraphAppearance
 	/// <summary>The bars of a bar-line chart.</summary>
 	public class BarPanel : PropertyPagePanel
 	{
-		public BarPanel() : base("Bars.Title", "PropBarColorTexture", "PropBarScheme", "PropBarWidth", "PropBarSpace") {}
+		public BarPanel() : base("Bars.Title", "PropBarColorTexture", "PropBarColor", "PropBarTexture", "PropBarScheme") {}
 	}
 }
 

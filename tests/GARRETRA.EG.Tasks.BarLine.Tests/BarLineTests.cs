@@ -39,6 +39,17 @@ namespace GARRETRA.EG.Tasks.BarLine.Tests
 			Assert.True(code.IndexOf("Axis3\r\n") < code.IndexOf("PROC GBARLINE"));
 		}
 
+		// The line variable's own plot options, saved with it in its role, make its SYMBOL statement.
+		[Fact]
+		public void ALineVariablesSavedPlotOptionsWriteItsSymbolStatement()
+		{
+			string code = Run("<Role Name=\"RoleCHART\"><Variable Name=\"Product\"/></Role><Role Name=\"RoleLINESUM\"><Variable Name=\"Revenue\">"
+				+ "<Property Name=\"PropLinePlotsSymbolGroup\"><Property Name=\"PropLinePlotsGroup\">"
+				+ Prop("PropPlotInterpolation", "STEP") + Prop("PropDataMarkerSymbol", "CIRCLE")
+				+ "</Property></Property></Variable></Role>", "");
+			Assert.Contains("SYMBOL1 INTERPOL=STEPJ VALUE=CIRCLE ;\r\n", code);
+		}
+
 		// The bar options write their code inside the BAR statement only while they are chosen:
 		// a bar size option writes the width or space it stands for, a scheme its colours and
 		// PATTERNID on a line of its own.
