@@ -531,6 +531,28 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				get { return _isClassEffect; }
 			}
 
+			public bool ClassOnly
+			{
+				get { return _isClassEffect; }
+			}
+
+			/// <summary>How many variables are crossed in it (1 for a main effect).</summary>
+			public int Ways
+			{
+				get { return Variables.Length; }
+			}
+
+			public string GetCrossedVariableAt(int index)
+			{
+				return Variables[index];
+			}
+
+			/// <summary>The effect as the user reads it (a*b).</summary>
+			public string ToDisplayString()
+			{
+				return _text;
+			}
+
 			public string[] Variables
 			{
 				get
@@ -570,6 +592,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			private PropertyGLMEffects	_owner;
 			private ArrayList			_effects = new ArrayList();
+			private int					_max = 0;
+			private bool				_classOnly = false;
 
 			internal EffectCollection(PropertyGLMEffects owner)
 			{
@@ -584,6 +608,25 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			public Effect this[int index]
 			{
 				get { return (Effect)_effects[index]; }
+			}
+
+			/// <summary>How many effects the editors let the user choose (0: no limit).</summary>
+			public int Max
+			{
+				get { return _max; }
+				set { _max = value; }
+			}
+
+			/// <summary>True when the editors offer only classification effects.</summary>
+			public bool ClassOnly
+			{
+				get { return _classOnly; }
+				set { _classOnly = value; }
+			}
+
+			public bool Contains(string text)
+			{
+				return IndexOf(text) >= 0;
 			}
 
 			public int IndexOf(string text)
@@ -601,20 +644,20 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 					return this[i];
 				Effect effect = new Effect(text, isClassEffect);
 				_effects.Add(effect);
-				_owner.Changed();
+				_owner.Changed(EventTypes.VariableAdded);
 				return effect;
 			}
 
 			public void RemoveAt(int index)
 			{
 				_effects.RemoveAt(index);
-				_owner.Changed();
+				_owner.Changed(EventTypes.VariableRemoved);
 			}
 
 			public void Clear()
 			{
 				_effects.Clear();
-				_owner.Changed();
+				_owner.Changed(EventTypes.VariableRemoved);
 			}
 
 			public IEnumerator GetEnumerator()
@@ -624,6 +667,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		}
 
 		private EffectCollection _effects;
+		private int _helpID;
 
 		public PropertyGLMEffects(string name, TaskModel model) : base(name, model)
 		{
@@ -642,12 +686,40 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return _effects; }
 		}
 
+		/// <summary>The most variables crossed in one effect (0 when there are no effects).</summary>
+		public int MaxWays
+		{
+			get
+			{
+				int max = 0;
+				foreach (Effect e in _effects)
+					max = Math.Max(max, e.Ways);
+				return max;
+			}
+		}
+
+		/// <summary>True when an effect of classification variables crosses that many.</summary>
+		public bool AnyClassEffectWayIs(int ways)
+		{
+			foreach (Effect e in _effects)
+				if (e.IsClassEffect && e.Ways == ways)
+					return true;
+			return false;
+		}
+
+		/// <summary>The help topic of the effects' editor.</summary>
+		public int HelpID
+		{
+			get { return _helpID; }
+			set { _helpID = value; }
+		}
+
 		/// <summary>Makes the option lists fed by these effects offer them, keeping their selections.</summary>
-		internal void Changed()
+		internal void Changed(EventTypes change)
 		{
 			if (Model != null)
 				SyncLists(Model.State.Properties);
-			RaiseStateChanged(new StateChangedEventArgs(this, EventTypes.CollectionChanged));
+			RaiseStateChanged(new StateChangedEventArgs(this, change));
 		}
 
 		private void SyncLists(PropertyCollection props)

@@ -657,7 +657,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				StringWriter text = new StringWriter();
 				XmlTextWriter xml = new XmlTextWriter(text);
 				xml.Formatting = Formatting.Indented;
-				State.WriteXml(xml, MajorVersion, MinorVersion);
+				State.WriteXml(xml, TaskState.XmlMajorVersion, TaskState.XmlMinorVersion);
 				xml.Flush();
 				return text.ToString();
 			}

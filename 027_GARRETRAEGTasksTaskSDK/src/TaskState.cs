@@ -263,7 +263,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	/// </summary>
 	public class TaskState
 	{
-		/// <summary>The version of the task that wrote a saved state.</summary>
+		/// <summary>The version of the saved-state format a state was written in.</summary>
 		public class XmlVersionInfo
 		{
 			private int _major;
@@ -296,6 +296,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private TaskVariableCollection	_variables;
 		private XmlVersionInfo			_lastXmlVersionSet;
 		private bool					_restoringRoles;
+
+		/// <summary>
+		/// The version of the saved-state format written: 4 is the format of the 3.1 tasks; a state
+		/// of an older format (a lower major version) is upgraded by its task as it loads.
+		/// </summary>
+		public const int XmlMajorVersion = 4;
+		public const int XmlMinorVersion = 0;
 
 		public TaskState(TaskModel model)
 		{
