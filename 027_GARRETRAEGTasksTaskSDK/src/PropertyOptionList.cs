@@ -73,7 +73,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public string GARRETRACode()
 		{
-			if (string.IsNullOrEmpty(_code) && RelatedObject != null)
+			if (RelatedObject != null && (_code == null || (_code.Length == 0 && _relatedMethod != null)))
 				return new Parameter(RelatedObject, _relatedMethod).ToString().Trim();
 			return _code == null ? string.Empty : _code;
 		}
