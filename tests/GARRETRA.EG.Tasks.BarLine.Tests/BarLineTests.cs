@@ -1,6 +1,7 @@
 using System.IO;
 using EGHost;
 using GARRETRA.EG.Tasks.BarLine;
+using GARRETRA.EG.Tasks.TaskSDK;
 using Xunit;
 
 namespace GARRETRA.EG.Tasks.BarLine.Tests
@@ -48,6 +49,29 @@ namespace GARRETRA.EG.Tasks.BarLine.Tests
 				+ Prop("PropPlotInterpolation", "STEP") + Prop("PropDataMarkerSymbol", "CIRCLE")
 				+ "</Property></Property></Variable></Role>", "");
 			Assert.Contains("SYMBOL1 INTERPOL=STEPJ VALUE=CIRCLE ;\r\n", code);
+		}
+
+		// A bar or line variable given to its role turns its statistic to SUM, taken away back to
+		// frequency (no TYPE=); the line variable's SYMBOL statement goes with it.
+		[Fact]
+		public void GivingAndTakingASumVariableSetsItsStatistic()
+		{
+			BarLineModel model = new BarLineModel();
+			TaskHost.Run(model, new CsvConsumer(new CsvData("sales.csv", new StringReader(Csv))),
+				"<TaskState Version=\"3.0\"><Roles><Role Name=\"RoleCHART\"><Variable Name=\"Product\"/></Role></Roles></TaskState>");
+			Role bar = model.State.Roles["RoleBARSUM"], line = model.State.Roles["RoleLINESUM"];
+			bar.Variables.Add(model.State.Variables["Units"]);
+			line.Variables.Add(model.State.Variables["Revenue"]);
+			string code = TaskHost.Print(model);
+			Assert.Contains("\tSUMVAR=Units\r\n\tCLIPREF\r\n\tTYPE=SUM\r\n", code);
+			Assert.Contains("PLOT / \r\n\tSUMVAR=Revenue\r\n\tTYPE=SUM\r\n", code);
+			Assert.Contains("SYMBOL1 INTERPOL=JOIN VALUE=SQUARE ;", code);
+
+			bar.Variables.Remove(bar.Variables[0]);
+			line.Variables.Remove(line.Variables[0]);
+			code = TaskHost.Print(model);
+			Assert.DoesNotContain("TYPE=", code);
+			Assert.DoesNotContain("SYMBOL1", code);
 		}
 
 		// The bar options write their code inside the BAR statement only while they are chosen:
