@@ -748,7 +748,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		}
 
 		/// <summary>The end of the task's code: the user's code for after the task, then a closing comment.</summary>
-		public string TaskCodeEnd()
+		public virtual string TaskCodeEnd()
 		{
 			StringBuilder code = new StringBuilder();
 			CustomCodePiece after = State.CustomCode["Framework_AfterTaskCode"];

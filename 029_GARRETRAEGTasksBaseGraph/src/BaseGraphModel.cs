@@ -431,6 +431,12 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 		}
 
 		#endregion
+
+		/// <summary>The graph tasks' code leaves its procedure open: it is closed here, before the task's end code.</summary>
+		public override string TaskCodeEnd()
+		{
+			return "RUN; QUIT;\r\n" + base.TaskCodeEnd();
+		}
 	}
 
 
