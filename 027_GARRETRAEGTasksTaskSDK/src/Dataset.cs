@@ -243,11 +243,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			User = Output,
 			Permanent = Output,
 			PermTable = Output,
-			SingleDataset = Output,
 			OutputWithInput = Output,
-			AnalysisFile = Output,
-			/// <summary>A work table the task uses on its way.</summary>
+			/// <summary>A work table the task uses on its way (a table's type unless the task sets one).</summary>
 			Temporary = 1,
+			AnalysisFile = Temporary,
+			SingleDataset = Temporary,
 			TempTable = Temporary,
 			File = Temporary,
 			Work = Temporary,
@@ -271,7 +271,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			public const int Source = 0;
 		}
 
-		private DatasetTypes _type = DatasetTypes.Output;
+		private DatasetTypes _type = DatasetTypes.Temporary;
 
 		public Dataset(string name, TaskModel model) : base(name, model) {}
 

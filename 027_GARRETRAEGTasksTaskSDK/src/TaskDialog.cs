@@ -6,7 +6,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 {
 	/// <summary>
 	/// The dialog of a task: the list of its view's panels on the left, the chosen panel on the
-	/// right, with Run and Cancel.
+	/// right, with Run and Cancel. Run is off while the task's code is not valid, the reason beside it.
 	/// </summary>
 	public class TaskDialog : Form
 	{
@@ -17,6 +17,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private Label		_description = new Label();
 		private Button		_run = new Button();
 		private Button		_cancel = new Button();
+		private Label		_reason = new Label();
 
 		public TaskDialog(TaskModel model, TaskView view)
 		{
@@ -51,6 +52,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			_cancel.DialogResult = DialogResult.Cancel;
 			_cancel.Anchor = AnchorStyles.Right | AnchorStyles.Bottom;
 			_cancel.SetBounds(ClientSize.Width - 92, 8, 80, 24);
+			_reason.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom;
+			_reason.SetBounds(8, 8, ClientSize.Width - 196, 24);
+			_reason.TextAlign = ContentAlignment.MiddleLeft;
+			buttons.Controls.Add(_reason);
 			buttons.Controls.Add(_run);
 			buttons.Controls.Add(_cancel);
 			AcceptButton = _run;
@@ -68,6 +73,26 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				panel.HiddenChanged += new EventHandler(Panel_HiddenChanged);
 			}
 			FillList(null);
+			_model.StateChanged += new StateChangedEventHandler(Model_StateChanged);
+			CheckValidity();
+		}
+
+		/// <summary>Asks the task whether its code can run: Run follows, and the host is told.</summary>
+		private void CheckValidity()
+		{
+			bool valid;
+			string reason;
+			_model.GARRETRACodeValidity(out valid, out reason);
+			_run.Enabled = valid;
+			_reason.Text = valid ? string.Empty : reason;
+			GARRETRA.Shared.AddIns.ISASTaskConsumer host = _model.Application;
+			if (host != null && host.Supported(GARRETRA.Shared.AddIns.OptionalName.ValidStateChanged))
+				host.ValidStateChanged(valid);
+		}
+
+		private void Model_StateChanged(object sender, StateChangedEventArgs e)
+		{
+			CheckValidity();
 		}
 
 		/// <summary>Lists the panels that are not hidden and selects the one given (else the first).</summary>
@@ -101,6 +126,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			foreach (TaskPanel panel in _view.Panels)
 				panel.HiddenChanged -= new EventHandler(Panel_HiddenChanged);
+			_model.StateChanged -= new StateChangedEventHandler(Model_StateChanged);
 			base.OnFormClosed(e);
 		}
 

@@ -411,7 +411,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		/// <summary>
 		/// The framework's own properties: the BY role's variables get their sort order
-		/// (SortHow). Tasks call it first.
+		/// (SortHow); a time ID role gets the roles of the date parts a new time ID can be made
+		/// from (off until that method is chosen). Tasks call it first.
 		/// </summary>
 		public virtual void DefineProperties()
 		{
@@ -427,6 +428,17 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				PropertyBool performSort = new PropertyBool("ByRoleSort_PerformSort", this);
 				performSort.Value = true;
 				State.Properties.Add(performSort);
+			}
+			if (State.Roles["RoleTimeID"] != null && State.Roles["RoleTimeID_Year"] == null)
+			{
+				foreach (string part in new string[] { "RoleTimeID_Year", "RoleTimeID_Month", "RoleTimeID_Day" })
+				{
+					Role r = new Role(part, this);
+					r.Type = Role.RoleTypes.Numeric;
+					r.MaxNumVars = 1;
+					r.Condition.Expression = "false";
+					State.Roles.Add(r);
+				}
 			}
 		}
 

@@ -105,6 +105,7 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 			if (model.State.OutputData["OutDatasets_PredOut"] == null)
 			{
 				Dataset predictions = new Dataset("OutDatasets_PredOut", model);
+				predictions.DatasetType = Dataset.DatasetTypes.Output;
 				predictions.Description.ID = new ResourceID("Predictions.OutputData", PlotsPropertyGroup.Translate);
 				predictions.Condition.SetExpression(string.Format("{0} & pGroup:{1}.pBool:Properties_SavePredictions", predicted, name), model);
 				model.State.OutputData.Add(predictions);

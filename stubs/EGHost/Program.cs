@@ -52,9 +52,9 @@ namespace EGHost
 				ISASTaskAddIn addIn = TaskHost.Load((string)found.FreeStrings[0]);
 				ISASTask task = TaskHost.Connect(addIn, consumer);
 				if (found.Contains("state"))
-					task.XmlState = File.ReadAllText(found["state"].StringValue);
+					TaskHost.Restore(task, File.ReadAllText(found["state"].StringValue), false);
 				else if (found.Contains("migrate"))
-					task.XmlState = TaskHost.Migrate(task, File.ReadAllText(found["migrate"].StringValue));
+					TaskHost.Restore(task, File.ReadAllText(found["migrate"].StringValue), true);
 				if (found["show"].BooleanValue)
 				{
 					// Cancel leaves the task as it was before the dialog opened.

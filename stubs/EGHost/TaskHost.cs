@@ -84,6 +84,25 @@ namespace EGHost
 		}
 
 		/// <summary>
+		/// Restores a saved state (migrated first when it is older); a state the task refuses (a
+		/// value out of a property's bounds...) is a fault EGHost reports in one line.
+		/// </summary>
+		public static void Restore(ISASTask task, string xml, bool migrate)
+		{
+			try
+			{
+				task.XmlState = migrate ? Migrate(task, xml) : xml;
+			}
+			catch (Exception e) when (!(e is HostException || e is System.Xml.XmlException))
+			{
+				Exception cause = e is TargetInvocationException && e.InnerException != null ? e.InnerException : e;
+				if (cause is System.Xml.XmlException)
+					throw cause;
+				throw new HostException("The saved state was not restored: " + string.Join(" ", cause.Message.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)));
+			}
+		}
+
+		/// <summary>
 		/// The task's program, then a line for each output data set it declares.
 		/// </summary>
 		public static string Print(ISASTask task)

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using EGHost;
 using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.Shared.AddIns;
@@ -16,10 +17,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK.Tests
 			{
 				State.Roles.Add(new Role("RoleVAR", this));
 				State.Roles.Add(new Role("RoleBY", this));
+				State.Roles.Add(new Role("RoleTimeID", this));
 			}
 
 			public override void DefineProperties()
 			{
+				base.DefineProperties();
 				PropertyBool on = new PropertyBool("On", this);
 				on.Value = true;
 				State.Properties.Add(on);
@@ -27,6 +30,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK.Tests
 				PropertyInt n = new PropertyInt("N", this);
 				n.Value = 3;
 				n.GARRETRAOption = "N";
+				n.Max = 10;
+				n.Validation = Property.ValidationType.Max;
 				State.Properties.Add(n);
 				PropertyOptionList method = new PropertyOptionList("Method", this);
 				method.Options.Add("KMEANS", "KMEANS", null);
@@ -61,11 +66,17 @@ namespace GARRETRA.EG.Tasks.TaskSDK.Tests
 			{
 				Dataset made = new Dataset("Made", this);
 				made.RootName = "MADE";
+				made.DatasetType = Dataset.DatasetTypes.Output;
 				made.Condition.SetExpression("pBool:On", this);
 				State.OutputData.Add(made);
 				Dataset notMade = new Dataset("NotMade", this);
+				notMade.DatasetType = Dataset.DatasetTypes.Results;
 				notMade.Condition.SetExpression("pBool:Off", this);
 				State.OutputData.Add(notMade);
+				// A table the task sets no type for is a work table of its own.
+				Dataset work = new Dataset("Work", this);
+				work.RootName = "TMP0TempTable";
+				State.OutputData.Add(work);
 			}
 
 			public override string GARRETRACode()
@@ -191,6 +202,43 @@ namespace GARRETRA.EG.Tasks.TaskSDK.Tests
 			string source, label;
 			Assert.Equal(OutputData.Libref, task.OutputDataInfo(0, out source, out label));
 			Assert.Equal("WORK.MADE", source);
+		}
+
+		[Fact]
+		public void DialogRunsOnlyWhileTheTaskIsValid()
+		{
+			SampleModel model = Connected();
+			model.State.Roles["RoleVAR"].MinNumVars = 3;
+			using (TaskDialog dialog = new TaskDialog(model, new TaskView()))
+			{
+				Button run = (Button)dialog.AcceptButton;
+				Assert.False(run.Enabled);
+				model.State.Roles["RoleVAR"].Variables.Add(model.ActiveData.Columns["Name"]);
+				Assert.True(run.Enabled);
+			}
+		}
+
+		[Fact]
+		public void ATimeIDRoleBringsItsDatePartRolesThatAStateFills()
+		{
+			SampleModel model = Connected();
+			Assert.False(model.State.Roles["RoleTimeID_Year"].Enabled);
+			model.State.Roles["RoleTimeID_Month"].Variables.Add(model.ActiveData.Columns["Height"]);
+			SampleModel restored = new SampleModel();
+			TaskHost.Run(restored, new CsvConsumer(new CsvData("CLASS.csv", new StringReader("Name,Height,Weight\nAnn,60,90\n"))), model.XmlState);
+			Assert.Equal("Height", restored.State.Roles["RoleTimeID_Month"].Variables[0].Name);
+		}
+
+		[Theory]
+		[InlineData("<TaskState Version=\"3.0\"><Properties><Property Name=\"N\" Value=\"11\"/></Properties></TaskState>", "The saved state was not restored: ")]
+		[InlineData("<TaskState", "Unexpected end of file")]
+		public void EGHostReportsAStateTheTaskRefusesInOneLine(string state, string message)
+		{
+			ISASTask task = TaskHost.Connect(new SampleModel(), new CsvConsumer(null));
+			Exception e = Assert.ThrowsAny<Exception>(() => TaskHost.Restore(task, state, false));
+			Assert.True(e is HostException || e is System.Xml.XmlException);
+			Assert.StartsWith(message, e.Message);
+			Assert.DoesNotContain("\n", e.Message);
 		}
 	}
 }
