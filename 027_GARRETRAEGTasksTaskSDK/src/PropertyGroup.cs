@@ -207,7 +207,18 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			StringBuilder code = new StringBuilder();
 			foreach (Property p in _properties)
 				code.Append(p.GARRETRACode());
-			return code.ToString();
+			// A group with an option writes it before its members' code (HTYPE=1 3).
+			if (ShowGARRETRAOption && GARRETRAOption != null && GARRETRAOption.Length > 0)
+				return FormatCode(code.ToString().Trim(), true);
+			return Closed(code.ToString());
+		}
+
+		/// <summary>A group that closes a statement (AppendSemicolon) writes its members as one line ending in ';'.</summary>
+		private string Closed(string code)
+		{
+			if (!AppendSemicolon || code.Trim().Length == 0 || code.TrimEnd().EndsWith(";"))
+				return code;
+			return FormatCode(code.Trim(), false);
 		}
 
 		public override void WriteXmlState(XmlTextWriter xml)
@@ -325,7 +336,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return GARRETRACodeAll();
 		}
 
-		public struct FragmentList
+		public class FragmentList
 		{
 			private PropertyCodeFragment _owner;
 
@@ -337,6 +348,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			public CodeFragment this[int index]
 			{
 				get { return _owner.Fragment(index); }
+				set
+				{
+					_owner.Fragment(index);
+					_owner._fragments[index] = value;
+				}
 			}
 
 			public int Count

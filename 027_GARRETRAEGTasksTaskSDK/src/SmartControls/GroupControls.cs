@@ -24,6 +24,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		private FlowLayoutPanel _boxes = new FlowLayoutPanel();
 		private CheckBox _check = new CheckBox();
 
+		/// <summary>Raised when the user checks or clears the heading's check box.</summary>
+		public event EventHandler CheckBoxCheckedChanged;
+
 		public GARRETRACheckBoxGroup()
 		{
 			_boxes.Dock = DockStyle.Fill;
@@ -138,6 +141,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 				return;
 			check.Value = _check.Checked;
 			ShowEnabled(Property == null || Property.Enabled);
+			if (CheckBoxCheckedChanged != null)
+				CheckBoxCheckedChanged(this, EventArgs.Empty);
 		}
 
 		/// <summary>Makes a box per member the first time, then lets each box show its own value.</summary>
@@ -222,6 +227,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			_text.Validated += new EventHandler(Text_Validated);
 			Controls.Add(_text);
 			Size = new Size(200, 22);
+		}
+
+		/// <summary>True shows the value without letting the user change it.</summary>
+		public bool ReadOnly
+		{
+			get { return _text.ReadOnly; }
+			set { _text.ReadOnly = value; }
 		}
 
 		protected override void ShowProperty()
