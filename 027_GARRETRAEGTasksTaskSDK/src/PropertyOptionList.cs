@@ -73,8 +73,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public string GARRETRACode()
 		{
-			if (_code == null && RelatedObject != null)
-				return new Parameter(RelatedObject, _relatedMethod).ToString();
+			if (RelatedObject != null && (_code == null || (_code.Length == 0 && _relatedMethod != null)))
+				return new Parameter(RelatedObject, _relatedMethod).ToString().Trim();
 			return _code == null ? string.Empty : _code;
 		}
 
