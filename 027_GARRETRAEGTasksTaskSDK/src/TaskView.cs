@@ -101,7 +101,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			switch (panel)
 			{
-				case StandardPanels.Data:		return new RolesPanel();
+				case StandardPanels.Data:
+				case StandardPanels.Options:	return new RolesPanel();
 				case StandardPanels.Titles:		return new TitlesPanel();
 				case StandardPanels.Code:		return new CodePreviewPanel();
 			}

@@ -109,7 +109,7 @@ namespace GARRETRA.EG.Tasks.DistributionAnalysis.Tests
 					dialog.SelectPanel(i);
 					titles += view.Panels[i].Title + "|";
 				}
-				Assert.Equal("Distributions|Summary|Normal|Lognormal|Exponential|Weibull|Beta|Gamma|Kernel|Plots|Plots|Inset|Tables|", titles);
+				Assert.Equal("Task Roles|Distributions|Summary|Normal|Lognormal|Exponential|Weibull|Beta|Gamma|Kernel|Plots|Plots|Inset|Tables|", titles);
 				Control kernel = view.Panels[8];
 				Assert.NotNull(Find<Control>(kernel, "Height"));
 				Assert.NotNull(Find<Control>(kernel, "Weight"));
