@@ -110,10 +110,10 @@ namespace GARRETRA.EG.Tasks.DistributionAnalysis.Tests
 					titles += view.Panels[i].Title + "|";
 				}
 				Assert.Equal("Task Roles|Distributions|Summary|Normal|Lognormal|Exponential|Weibull|Beta|Gamma|Kernel|Plots|Plots|Inset|Tables|", titles);
-				Control kernel = view.Panels[8];
+				Control kernel = view.Panels[9];
 				Assert.NotNull(Find<Control>(kernel, "Height"));
 				Assert.NotNull(Find<Control>(kernel, "Weight"));
-				CheckBox gamma = Find<CheckBox>(view.Panels[1], "Gamma");
+				CheckBox gamma = Find<CheckBox>(view.Panels[2], "Gamma");
 				gamma.Checked = true;
 				Assert.True(model.GetPropertyBoolValue("PropDistGamma"));
 			}
