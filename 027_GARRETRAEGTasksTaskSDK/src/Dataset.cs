@@ -243,11 +243,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			User = Output,
 			Permanent = Output,
 			PermTable = Output,
-			SingleDataset = Output,
 			OutputWithInput = Output,
-			AnalysisFile = Output,
-			/// <summary>A work table the task uses on its way.</summary>
+			/// <summary>A work table the task uses on its way (a table's type unless the task sets one).</summary>
 			Temporary = 1,
+			AnalysisFile = Temporary,
+			SingleDataset = Temporary,
 			TempTable = Temporary,
 			File = Temporary,
 			Work = Temporary,
@@ -265,13 +265,21 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		}
 
 		/// <summary>Input states named by some tasks.</summary>
+		public sealed class State
+		{
+			private State() {}
+			public const int AllVariables = 0;
+			public const int Subsetted = 1;
+		}
+
+		/// <summary>Input states named by some tasks.</summary>
 		public sealed class CodeTypes
 		{
 			private CodeTypes() {}
 			public const int Source = 0;
 		}
 
-		private DatasetTypes _type = DatasetTypes.Output;
+		private DatasetTypes _type = DatasetTypes.Temporary;
 
 		public Dataset(string name, TaskModel model) : base(name, model) {}
 

@@ -73,8 +73,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public string GARRETRACode()
 		{
-			if (_code == null && RelatedObject != null)
-				return new Parameter(RelatedObject, _relatedMethod).ToString();
+			if (RelatedObject != null && (_code == null || (_code.Length == 0 && _relatedMethod != null)))
+				return new Parameter(RelatedObject, _relatedMethod).ToString().Trim();
 			return _code == null ? string.Empty : _code;
 		}
 
@@ -211,8 +211,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		/// <summary>
 		/// Makes the options the variables of StateObjectsToPopulateFrom (the columns of a table,
 		/// the members of a list of variables) that pass VariableFilter, and the effects of a
-		/// PropertyGLMEffects that pass EffectsFilter; a selected option that is still there
-		/// stays selected.
+		/// PropertyGLMEffects that pass EffectsFilter, each option related to its variable or
+		/// effect; a selected option that is still there stays selected, and one the task added
+		/// itself (related to nothing) stays.
 		/// </summary>
 		public void Populate()
 		{
@@ -242,11 +243,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				{
 					Variable v = member as Variable;
 					if (v != null && !names.Contains(v.Name) && PassesFilter(v))
+					{
 						names.Add(v.Name);
+						effects[v.Name] = v;
+					}
 				}
 			}
 			for (int i = Count - 1; i >= 0; i--)
-				if (!names.Contains(this[i].Name))
+				if (!names.Contains(this[i].Name) && this[i].RelatedObject != null)
 					RemoveAt(i);
 			foreach (string name in names)
 			{
