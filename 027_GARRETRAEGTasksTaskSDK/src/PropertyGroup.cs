@@ -207,7 +207,18 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			StringBuilder code = new StringBuilder();
 			foreach (Property p in _properties)
 				code.Append(p.GARRETRACode());
-			return code.ToString();
+			// A group with an option writes it before its members' code (HTYPE=1 3).
+			if (ShowGARRETRAOption && GARRETRAOption != null && GARRETRAOption.Length > 0)
+				return FormatCode(code.ToString().Trim(), true);
+			return Closed(code.ToString());
+		}
+
+		/// <summary>A group that closes a statement (AppendSemicolon) writes its members as one line ending in ';'.</summary>
+		private string Closed(string code)
+		{
+			if (!AppendSemicolon || code.Trim().Length == 0 || code.TrimEnd().EndsWith(";"))
+				return code;
+			return FormatCode(code.Trim(), false);
 		}
 
 		public override void WriteXmlState(XmlTextWriter xml)
@@ -275,12 +286,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			Serializable = false;
 			TabCount = 0;
+			AppendCRLF = false;
 		}
 
 		public PropertyCodeFragment(string name, PropertyGroup group) : base(name, group)
 		{
 			Serializable = false;
 			TabCount = 0;
+			AppendCRLF = false;
 		}
 
 		public FragmentList Fragments
@@ -300,13 +313,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return (CodeFragment)_fragments[index];
 		}
 
-		/// <summary>The code of one fragment, indented by TabCount (none unless a task sets it).</summary>
+		/// <summary>The code of one fragment, indented by TabCount (none unless a task sets it), ended by a line break when AppendCRLF is set.</summary>
 		public override string GARRETRACode(int index)
 		{
 			if (!Enabled || index >= _fragments.Count)
 				return string.Empty;
 			string code = Fragment(index).GARRETRACode();
-			return code.Length > 0 ? new string('\t', Math.Max(0, TabCount)) + code : code;
+			return code.Length > 0 ? new string('\t', Math.Max(0, TabCount)) + code + (AppendCRLF ? "\r\n" : "") : code;
 		}
 
 		/// <summary>The code of every fragment, in order.</summary>
@@ -325,7 +338,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return GARRETRACodeAll();
 		}
 
-		public struct FragmentList
+		public class FragmentList
 		{
 			private PropertyCodeFragment _owner;
 
@@ -337,6 +350,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			public CodeFragment this[int index]
 			{
 				get { return _owner.Fragment(index); }
+				set
+				{
+					_owner.Fragment(index);
+					_owner._fragments[index] = value;
+				}
 			}
 
 			public int Count

@@ -73,8 +73,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		public string GARRETRACode()
 		{
-			if (_code == null && RelatedObject != null)
-				return new Parameter(RelatedObject, _relatedMethod).ToString();
+			if (RelatedObject != null && (_code == null || (_code.Length == 0 && _relatedMethod != null)))
+				return new Parameter(RelatedObject, _relatedMethod).ToString().Trim();
 			return _code == null ? string.Empty : _code;
 		}
 
@@ -211,8 +211,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		/// <summary>
 		/// Makes the options the variables of StateObjectsToPopulateFrom (the columns of a table,
 		/// the members of a list of variables) that pass VariableFilter, and the effects of a
-		/// PropertyGLMEffects that pass EffectsFilter; a selected option that is still there
-		/// stays selected.
+		/// PropertyGLMEffects that pass EffectsFilter, each option related to its variable or
+		/// effect; a selected option that is still there stays selected, and one the task added
+		/// itself (related to nothing) stays.
 		/// </summary>
 		public void Populate()
 		{
@@ -235,18 +236,21 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 							}
 					continue;
 				}
-				IEnumerable members = source is TaskDataset ? ((TaskDataset)source).Columns : source as IEnumerable;
+				IEnumerable members = source is TaskDataset ? ((TaskDataset)source).Columns : source is Role ? ((Role)source).Variables : source as IEnumerable;
 				if (members == null)
 					continue;
 				foreach (object member in members)
 				{
 					Variable v = member as Variable;
 					if (v != null && !names.Contains(v.Name) && PassesFilter(v))
+					{
 						names.Add(v.Name);
+						effects[v.Name] = v;
+					}
 				}
 			}
 			for (int i = Count - 1; i >= 0; i--)
-				if (!names.Contains(this[i].Name))
+				if (!names.Contains(this[i].Name) && this[i].RelatedObject != null)
 					RemoveAt(i);
 			foreach (string name in names)
 			{
@@ -277,7 +281,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 	/// <summary>
 	/// A list of options of which one (MutuallyExclusive) or several are selected; the code is
-	/// the selected options' code.
+	/// the selected options' code. The option name is written before it only when
+	/// ShowGARRETRAOption is set (the options' code often holds it).
 	/// </summary>
 	public class PropertyOptionList : Property
 	{
@@ -299,11 +304,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public PropertyOptionList(string name, TaskModel model) : base(name, model)
 		{
 			_options = new OptionsCollection(this);
+			ShowGARRETRAOption = false;
 		}
 
 		public PropertyOptionList(string name, PropertyGroup group) : base(name, group)
 		{
 			_options = new OptionsCollection(this);
+			ShowGARRETRAOption = false;
 		}
 
 		public override TaskModel Model

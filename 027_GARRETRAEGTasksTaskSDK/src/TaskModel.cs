@@ -419,7 +419,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		/// <summary>
 		/// The framework's own properties: the BY role's variables get their sort order
-		/// (SortHow). Tasks call it first.
+		/// (SortHow); a time ID role gets the roles of the date parts a new time ID can be made
+		/// from (off until that method is chosen). Tasks call it first.
 		/// </summary>
 		public virtual void DefineProperties()
 		{
@@ -435,6 +436,17 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				PropertyBool performSort = new PropertyBool("ByRoleSort_PerformSort", this);
 				performSort.Value = true;
 				State.Properties.Add(performSort);
+			}
+			if (State.Roles["RoleTimeID"] != null && State.Roles["RoleTimeID_Year"] == null)
+			{
+				foreach (string part in new string[] { "RoleTimeID_Year", "RoleTimeID_Month", "RoleTimeID_Day" })
+				{
+					Role r = new Role(part, this);
+					r.Type = Role.RoleTypes.Numeric;
+					r.MaxNumVars = 1;
+					r.Condition.Expression = "false";
+					State.Roles.Add(r);
+				}
 			}
 		}
 
@@ -480,8 +492,16 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return RequiresDataValue; }
 		}
 
-		/// <summary>Called when the host's active data changes.</summary>
-		public virtual void ActiveDataHasChanged() {}
+		/// <summary>
+		/// Called when the host's active data changes: its columns join the state's variables, which
+		/// tasks search when they fill a role by themselves.
+		/// </summary>
+		public virtual void ActiveDataHasChanged()
+		{
+			if (ActiveData.Exists)
+				foreach (Variable v in ActiveData.Columns)
+					State.Variables.Get(v.Name);
+		}
 
 		private void BuildState()
 		{
@@ -661,7 +681,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				StringWriter text = new StringWriter();
 				XmlTextWriter xml = new XmlTextWriter(text);
 				xml.Formatting = Formatting.Indented;
-				State.WriteXml(xml, MajorVersion, MinorVersion);
+				State.WriteXml(xml, TaskState.XmlMajorVersion, TaskState.XmlMinorVersion);
 				xml.Flush();
 				return text.ToString();
 			}
@@ -752,7 +772,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		}
 
 		/// <summary>The end of the task's code: the user's code for after the task, then a closing comment.</summary>
-		public string TaskCodeEnd()
+		public virtual string TaskCodeEnd()
 		{
 			StringBuilder code = new StringBuilder();
 			CustomCodePiece after = State.CustomCode["Framework_AfterTaskCode"];

@@ -263,7 +263,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	/// </summary>
 	public class TaskState
 	{
-		/// <summary>The version of the task that wrote a saved state.</summary>
+		/// <summary>The version of the saved-state format a state was written in.</summary>
 		public class XmlVersionInfo
 		{
 			private int _major;
@@ -295,6 +295,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private DatasetCollection		_inputData;
 		private TaskVariableCollection	_variables;
 		private XmlVersionInfo			_lastXmlVersionSet;
+		private bool					_restoringRoles;
+
+		/// <summary>
+		/// The version of the saved-state format written: 4 is the format of the 3.1 tasks; a state
+		/// of an older format (a lower major version) is upgraded by its task as it loads.
+		/// </summary>
+		public const int XmlMajorVersion = 4;
+		public const int XmlMinorVersion = 0;
 
 		public TaskState(TaskModel model)
 		{
@@ -434,6 +442,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			xml.WriteEndElement();
 		}
 
+		/// <summary>True while ReadXml puts the saved variables back into their roles.</summary>
+		internal bool RestoringRoles
+		{
+			get { return _restoringRoles; }
+		}
+
 		/// <summary>
 		/// Restores the state saved by WriteXml. Variables are found in the active data by name;
 		/// a name the data lacks is left out of its role.
@@ -461,6 +475,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			node = root["Roles"];
 			if (node != null)
 			{
+				_restoringRoles = true;
 				foreach (XmlNode child in node.ChildNodes)
 				{
 					Role r = _roles[child.Attributes["Name"].Value];
@@ -482,6 +497,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 							vp.ReadXmlState(vnode);
 					}
 				}
+				_restoringRoles = false;
 			}
 
 			node = root["Properties"];

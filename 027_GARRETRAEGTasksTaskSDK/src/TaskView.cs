@@ -102,7 +102,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			switch (panel)
 			{
 				case StandardPanels.Data:
-				case StandardPanels.TableViews:	return new RolesPanel();
+				case StandardPanels.TableViews:
+				case StandardPanels.Options:	return new RolesPanel();
 				case StandardPanels.Titles:		return new TitlesPanel();
 				case StandardPanels.Code:		return new CodePreviewPanel();
 			}
@@ -116,6 +117,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		}
 
 		public void SetPropertyControlForRoleVariables(Role role, Control control, bool showAlways)
+		{
+			SetPropertyControlForRoleVariables(role, control);
+		}
+
+		/// <summary>The control shown for the variables of the role, the pseudo variable the role may hold included.</summary>
+		public void SetPropertyControlForRoleVariables(Role role, Variable pseudoVariable, Control control)
 		{
 			SetPropertyControlForRoleVariables(role, control);
 		}
