@@ -99,19 +99,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			set { _label.Text = value; }
 		}
 
-		/// <summary>The text of the button that gives the role the chosen variables.</summary>
-		public string AddButtonText
-		{
-			get { return _add.Text; }
-			set { _add.Text = value; }
-		}
-
 		private Icon		_roleIcon;
 		private bool		_showRoleIcon = false;
-		private bool		_displayVariableProperties = false;
 		private bool		_standAlone = false;
 		private bool		_allowSameVariable = false;
-		private OrderGroup	_order;
 
 		/// <summary>The icon drawn before the role's label (when ShowRoleIcon).</summary>
 		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -135,13 +126,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			}
 		}
 
-		/// <summary>Lists each variable with the values of its option lists (a statistic, for example).</summary>
-		public bool DisplayVariableProperties
-		{
-			get { return _displayVariableProperties; }
-			set { _displayVariableProperties = value; }
-		}
-
 		/// <summary>True when the control has no page list of its own columns to answer to.</summary>
 		public bool StandAloneMode
 		{
@@ -154,18 +138,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		{
 			get { return _allowSameVariable; }
 			set { _allowSameVariable = value; }
-		}
-
-		/// <summary>The order of the role's variable-and-statistic pairs; the list shows the pairs in it.</summary>
-		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public OrderGroup Order
-		{
-			get { return _order; }
-			set
-			{
-				_order = value;
-				ShowProperty();
-			}
 		}
 
 		protected override void OnPaint(PaintEventArgs e)
@@ -235,13 +207,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 				return;
 			if (_label.Text.Length == 0)
 				_label.Text = role.Label;
-			if (_displayVariableProperties && _order != null)
+			OrderGroup order = _order as OrderGroup;
+			if (_displayVariableProperties && order != null)
 			{
-				// The pairs in their order, as "variable (statistic)".
-				for (int i = 0; i < _order.VarStatCount; i++)
+				// The variables in the order of their pairs.
+				for (int i = 0; i < order.VarStatCount; i++)
 				{
 					string variable, statistic;
-					if (_order.GetVarStatAt(i, out variable, out statistic) && role.Variables.Contains(variable))
+					if (order.GetVarStatAt(i, out variable, out statistic) && role.Variables.Contains(variable))
 						_list.Items.Add(role.Variables[variable]);
 				}
 			}
