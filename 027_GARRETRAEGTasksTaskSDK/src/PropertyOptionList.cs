@@ -425,6 +425,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			option.SetSelected(selected);
 			priorValue = prior;
 			RaiseStateChanged(new StateChangedEventArgs(this, EventTypes.OptionChanged, prior));
+			OnValueChanged(prior);
 		}
 
 		/// <summary>The names of the selected options, one per line.</summary>
@@ -443,10 +444,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public override void SetValueFromString(string value)
 		{
 			_options.Populate();
+			object prior = ValueAsString;
 			ArrayList names = new ArrayList(value.Split('\n'));
 			foreach (Option o in _options)
 				o.SetSelected(names.Contains(o.Name));
 			RaiseStateChanged(new StateChangedEventArgs(this, EventTypes.OptionChanged));
+			if (!ValueAsString.Equals(prior))
+				OnValueChanged(prior);
 		}
 
 		/// <summary>

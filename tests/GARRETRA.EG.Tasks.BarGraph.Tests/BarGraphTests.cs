@@ -84,6 +84,35 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 			new MultipleChartsDlg().Model = task;
 		}
 
+		/// <summary>The titles of the dialog's pages that are shown.</summary>
+		static string Shown(BarGraphModel task)
+		{
+			string titles = "|";
+			foreach (TaskPanel panel in task.Views[0].Panels)
+				if (!panel.Hidden)
+					titles += panel.Title + "|";
+			return titles;
+		}
+
+		// A saved grouped-stacked state opens with the group axis and legend pages; choosing
+		// interleaved in the dialog hides the legend page and writes its SPACE=0.
+		[Fact]
+		public void TheBarTypeRestoredOrChosenBringsItsPagesAndCode()
+		{
+			BarGraphModel task = new BarGraphModel();
+			ISASTask host = TaskHost.Connect(task, Data());
+			host.XmlState = "<TaskState Version=\"3.0\"><Roles>" + Roles + Role("RoleSTACK", "Year") + "</Roles><Properties>"
+				+ Prop("PropBarType", "GROUPSTACKED_VERTICAL") + "</Properties></TaskState>";
+			Assert.Contains("|Group axis|", Shown(task));
+			Assert.Contains("|Legend|", Shown(task));
+
+			PropertyOptionList type = (PropertyOptionList)task.State.Properties["PropBarType"];
+			type.Value = type.Options["INTERLEAVED"];
+			Assert.Contains("|Group axis|", Shown(task));
+			Assert.DoesNotContain("|Legend|", Shown(task));
+			Assert.Contains("\tSPACE=0\n", TaskHost.Print(host).Replace("\r\n", "\n"));
+		}
+
 		// The bar type and the 2D switch choose the chart statement; only the grouped types take
 		// the group role's GROUP=, and only the stacked ones the stack role's SUBGROUP=.
 		[Theory]
