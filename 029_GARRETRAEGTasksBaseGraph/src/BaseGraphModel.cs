@@ -255,28 +255,54 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 
 		/// <summary>
 		/// The ticks of one axis: major ticks on or off (MAJOR=NONE) with the values they stand
-		/// at (ORDER=), minor ticks on or off (MINOR=NONE) with their number, and whether the
-		/// axis starts at zero.
+		/// at (ORDER=), their number and colour and a log scale, minor ticks on or off
+		/// (MINOR=NONE) with their number and colour, and whether the axis starts at zero.
 		/// </summary>
 		private void DefineTicks(string axis, string zeroCode)
 		{
 			State.Properties.Add(Flag("Prop" + axis + "MajorTicks", null, true, null, "MAJOR=NONE", "MajorTicks.Description"));
-			PropertyGroup major = new PropertyGroup("Prop" + axis + "MajorTicksGroup", this);
+			MinorTicksPropertyGroup major = new MinorTicksPropertyGroup("Prop" + axis + "MajorTicksGroup", this, "MAJOR");
 			major.Description.ID = BaseText("MajorTicksGroup.Description");
 			// Whether the ticks stand at the values given (USE) or where the graph puts them.
 			PropertyOptionList tickOption = Option(new PropertyOptionList("Prop" + axis + "TickOption", major), string.Empty, "TickOption.Description");
 			tickOption.Options.Add("AUTO", "", BaseText("TickOption.Auto"));
 			tickOption.Options.Add("USE", "", BaseText("TickOption.Use"));
+			tickOption.Options.Add("LOG", "", BaseText("TickOption.Log"));
 			tickOption.Value = tickOption.Options["AUTO"];
 			major.Properties.Add(tickOption);
 			PropertyUserItemList values = Option(new PropertyUserItemList("Prop" + axis + "SpecifyValue", major), "ORDER", "TickValues.Description");
 			values.ShowParenthesis = true;
 			values.Condition.SetExpression("pGroup:Prop" + axis + "MajorTicksGroup.pOpList:Prop" + axis + "TickOption.USE", this);
 			major.Properties.Add(values);
+			// The number of major ticks (0: as the graph places them) and their colour: MAJOR=(NUMBER=n COLOR=c).
+			PropertyInt count = Option(new PropertyInt("Prop" + axis + "MajorTicksCount", major), "NUMBER", "MajorTicksCount.Description");
+			count.Min = 0;
+			count.Max = 99;
+			major.Properties.Add(count);
+			major.Properties.Add(Option(new PropertyColor("Prop" + axis + "MajorColor", major), "COLOR", "TicksColor.Description"));
+			// A logarithmic axis (the tick option LOG): its base (LOGBASE=) and how its values are written (LOGSTYLE=).
+			PropertyOptionList logBase = Option(new PropertyOptionList("Prop" + axis + "LogBase", major), "LOGBASE", "AxisLogBase.Description");
+			logBase.Options.Add("", "", BaseText("LogBase.None"));
+			logBase.Options.Add("LOGBASE10", "10", BaseText("LogBase.10"));
+			logBase.Options.Add("LOGBASE2", "2", BaseText("LogBase.2"));
+			logBase.Options.Add("E", "E", BaseText("LogBase.E"));
+			logBase.Options.Add("PI", "PI", BaseText("LogBase.PI"));
+			logBase.Value = logBase.Options["LOGBASE10"];
+			logBase.Condition.SetExpression("pGroup:Prop" + axis + "MajorTicksGroup.pOpList:Prop" + axis + "TickOption.LOG", this);
+			major.Properties.Add(logBase);
+			PropertyOptionList logStyle = Option(new PropertyOptionList("Prop" + axis + "LogStyle", major), "LOGSTYLE", "AxisLogStyle.Description");
+			logStyle.Options.Add("VALUESBASE", "EXPAND", BaseText("LogStyle.Expand"));
+			logStyle.Options.Add("VALUESPOWER", "POWER", BaseText("LogStyle.Power"));
+			logStyle.Value = logStyle.Options["VALUESBASE"];
+			logStyle.Condition.SetExpression("pGroup:Prop" + axis + "MajorTicksGroup.pOpList:Prop" + axis + "TickOption.LOG", this);
+			major.Properties.Add(logStyle);
 			major.Condition.SetExpression("pBool:Prop" + axis + "MajorTicks", this);
 			State.Properties.Add(major);
 
-			State.Properties.Add(Flag("Prop" + axis + "MinorTicks", null, true, null, "MINOR=NONE", "MinorTicks.Description"));
+			// The minor ticks group follows the flag only while the flag is on (its axis drawn).
+			PropertyBool minorTicks = Flag("Prop" + axis + "MinorTicks", null, true, null, "MINOR=NONE", "MinorTicks.Description");
+			minorTicks.FalseWhenDisabled = true;
+			State.Properties.Add(minorTicks);
 			MinorTicksPropertyGroup minor = new MinorTicksPropertyGroup("Prop" + axis + "MinorTicksGroup", this);
 			minor.Description.ID = BaseText("MinorTicksGroup.Description");
 			PropertyInt number = Option(new PropertyInt("Prop" + axis + "MinorTicksNumber", minor), "NUMBER", "MinorTicksNumber.Description");
@@ -284,6 +310,7 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			number.Max = 99;
 			number.Value = 1;
 			minor.Properties.Add(number);
+			minor.Properties.Add(Option(new PropertyColor("Prop" + axis + "MinorColor", minor), "COLOR", "TicksColor.Description"));
 			minor.Condition.SetExpression("pBool:Prop" + axis + "MinorTicks", this);
 			State.Properties.Add(minor);
 
@@ -392,7 +419,23 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 				position.Options.Add("INSIDE " + place, "(" + place + " INSIDE)", BaseText("Position.Inside " + place));
 			position.Value = position.Options["3"];
 			group.Properties.Add(position);
-			group.Properties.Add(Flag("PropLegendFrameStyle", group, false, "FRAME", null, "PropLegendFrameStyle.Description"));
+			PropertyOptionList frame = Option(new PropertyOptionList("PropLegendFrameStyle", group), string.Empty, "PropLegendFrameStyle.Description");
+			frame.Options.Add("NONE", "", BaseText("LegendFrame.None"));
+			frame.Options.Add("LINE", "FRAME", BaseText("LegendFrame.Line"));
+			frame.Options.Add("BLOCK", "FRAME", BaseText("LegendFrame.Block"));
+			frame.Options.Add("SHADOW", "FRAME", BaseText("LegendFrame.Shadow"));
+			frame.Value = frame.Options["NONE"];
+			group.Properties.Add(frame);
+			PropertyColor frameColor = Option(new PropertyColor("PropLegendFrameColor", group), "CFRAME", "PropLegendFrameColor.Description");
+			frameColor.Condition.SetExpression("!pGroup:" + sPropertyGroupLegend + ".pOpList:PropLegendFrameStyle.NONE", this);
+			group.Properties.Add(frameColor);
+			group.Properties.Add(Option(new PropertyColor("PropLegendBackgroundColor", group), "CBACK", "PropLegendBackgroundColor.Description"));
+			PropertyColor blockColor = Option(new PropertyColor("PropLegendBlockColor", group), "CBLOCK", "PropLegendBlockColor.Description");
+			blockColor.Condition.SetExpression("pGroup:" + sPropertyGroupLegend + ".pOpList:PropLegendFrameStyle.BLOCK", this);
+			group.Properties.Add(blockColor);
+			PropertyColor shadowColor = Option(new PropertyColor("PropLegendShadowColor", group), "CSHADOW", "PropLegendShadowColor.Description");
+			shadowColor.Condition.SetExpression("pGroup:" + sPropertyGroupLegend + ".pOpList:PropLegendFrameStyle.SHADOW", this);
+			group.Properties.Add(shadowColor);
 
 			// The layout of the legend's entries: so many across (ACROSS=) or down (DOWN=).
 			group.Properties.Add(Flag("PropSpecifyLegendLayout", group, false, null, null, "PropSpecifyLegendLayout.Description"));
@@ -454,9 +497,10 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			if (!Enabled || !statement.Enabled)
 				return string.Empty;
 			System.Text.StringBuilder code = new System.Text.StringBuilder(statement.GARRETRACode(0));
+			// The number of entries is written only by the layout code (ACROSS=n, DOWN=n).
 			foreach (Property p in Properties)
 			{
-				if (p != statement)
+				if (p != statement && p.Name != "PropLegendLayoutNumber")
 					code.Append(p.GARRETRACode());
 			}
 			code.Append(statement.GARRETRACode(1));
@@ -466,25 +510,43 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 
 
 	/// <summary>
-	/// The minor tick options of an axis: MINOR=(NUMBER=n), from the group's NUMBER member.
+	/// The minor tick options of an axis: MINOR=(NUMBER=n COLOR=c), from the group's NUMBER and
+	/// COLOR members; as the major ticks group, MAJOR=(...) (a number of 0 left out), then the
+	/// code of its other members.
 	/// </summary>
 	public class MinorTicksPropertyGroup : PropertyGroup
 	{
+		private string _keyword = "MINOR";
+
 		public MinorTicksPropertyGroup(string name, TaskModel model) : base(name, model) {}
+
+		public MinorTicksPropertyGroup(string name, TaskModel model, string keyword) : base(name, model)
+		{
+			_keyword = keyword;
+		}
 
 		public override string GARRETRACode()
 		{
 			if (!Enabled)
 				return string.Empty;
 			string number = string.Empty;
+			string color = string.Empty;
+			System.Text.StringBuilder other = new System.Text.StringBuilder();
 			foreach (Property p in Properties)
 			{
 				if (p.Enabled && p is PropertyInt)
 					number = p.ValueAsString;
+				else if (p.Enabled && p is PropertyColor)
+					color = p.ValueAsString;
+				else
+					other.Append(p.GARRETRACode());
 			}
-			if (number.Length == 0)
-				return string.Empty;
-			return "\tMINOR=(NUMBER=" + number + ")\r\n";
+			if (_keyword == "MAJOR" && number == "0")
+				number = string.Empty;
+			string ticks = ((number.Length > 0 ? "NUMBER=" + number : "") + (color.Length > 0 ? " COLOR=" + color : "")).Trim();
+			if (ticks.Length == 0)
+				return other.ToString();
+			return "\t" + _keyword + "=(" + ticks + ")\r\n" + other.ToString();
 		}
 	}
 }

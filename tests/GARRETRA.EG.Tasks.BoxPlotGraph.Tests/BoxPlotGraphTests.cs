@@ -91,6 +91,15 @@ namespace GARRETRA.EG.Tasks.BoxPlotGraph.Tests
 			Assert.Equal(present, code.Contains(piece));
 		}
 
+		// Without a right-axis variable its axis statement is left out, its minor ticks too.
+		[Fact]
+		public void NoRightAxisVariableWritesNothingOfItsAxis()
+		{
+			string code = Run("<Role Name=\"RoleHORIZONTAL\"><Variable Name=\"Month\"/></Role><Role Name=\"RoleVERTICAL\"><Variable Name=\"Price\"/></Role>", "");
+			int axis2 = code.IndexOf("Axis2\r\n");
+			Assert.Equal("Axis2\r\n\tWIDTH=1\r\n\tMINOR=(NUMBER=1)\r\n\r\n;\r\nTITLE1", code.Substring(axis2, code.IndexOf("TITLE1") + 6 - axis2));
+		}
+
 		// A scheme list's option names the scheme whose colours (and picture) its code sets:
 		// the 9.1 schemes are named "9.1NAME", and an unknown name falls back to the default.
 		[Theory]

@@ -82,6 +82,26 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 			Assert.Equal("Pie chart type|Appearance|Scheme|Pie layout|Legend|Chart area|Advanced|Code|Data|Assign variables|Specify appearance|Title and footnote|", titles);
 		}
 
+		// Choosing a stacked pie in the dialog turns the legend on; its statement holds the number
+		// of entries only as the layout chosen (ACROSS=n), never bare.
+		[Fact]
+		public void AStackedPieChosenTurnsTheLegendOnWithItsLayoutOnlyWhenChosen()
+		{
+			PieGraphModel task = new PieGraphModel();
+			ISASTask host = TaskHost.Connect(task, Data());
+			host.XmlState = "<TaskState Version=\"3.0\"><Roles>" + Chart + Role("RoleSTACK", "Region") + "</Roles></TaskState>";
+			PropertyOptionList type = task.GetPropertyOptionList("PropPieType");
+			type.Value = type.Options["STACKED"];
+			string code = TaskHost.Print(host).Replace("\r\n", "\n");
+			Assert.Contains("LEGEND1\n\tPOSITION=(BOTTOM CENTER OUTSIDE)\n;\n", code);
+			Assert.Contains("\tSUBGROUP=Region\n\tTYPE=FREQ\n\tLEGEND\n", code);
+
+			PropertyGroup legend = task.GetPropertyGroup("PropLegendGroup");
+			legend.GetPropertyBool("PropSpecifyLegendLayout").Value = true;
+			legend.GetPropertyInt("PropLegendLayoutNumber").Value = 3;
+			Assert.Contains("LEGEND1\n\tPOSITION=(BOTTOM CENTER OUTSIDE)\n\tACROSS=3\n;\n", TaskHost.Print(host).Replace("\r\n", "\n"));
+		}
+
 		// The statistic follows the column summed: adding one makes a frequency a sum, taking it
 		// away makes a sum or an average a frequency again; a percentage stays as it is.
 		[Theory]
