@@ -265,10 +265,10 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			major.Description.ID = BaseText("MajorTicksGroup.Description");
 			// Whether the ticks stand at the values given (USE) or where the graph puts them.
 			PropertyOptionList tickOption = Option(new PropertyOptionList("Prop" + axis + "TickOption", major), string.Empty, "TickOption.Description");
-			tickOption.Options.Add("AUTO", "", BaseText("TickOption.Auto"));
+			tickOption.Options.Add("AUTOMATIC", "", BaseText("TickOption.Auto"));
 			tickOption.Options.Add("USE", "", BaseText("TickOption.Use"));
 			tickOption.Options.Add("LOG", "", BaseText("TickOption.Log"));
-			tickOption.Value = tickOption.Options["AUTO"];
+			tickOption.Value = tickOption.Options["AUTOMATIC"];
 			major.Properties.Add(tickOption);
 			PropertyUserItemList values = Option(new PropertyUserItemList("Prop" + axis + "SpecifyValue", major), "ORDER", "TickValues.Description");
 			values.ShowParenthesis = true;

@@ -61,6 +61,23 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 			Assert.Equal(Run(Roles, Grouped2D), TaskHost.Print(task).Replace("\r\n", "\n"));
 		}
 
+		// The old ticks' number, colours and log scale and the legend's block frame and colours
+		// land in the base graph's members and write their code.
+		[Fact]
+		public void AnOldStatesTicksAndLegendFrameMigrate()
+		{
+			string pre3 = "<BarTask><m_lChartType Value=\"24620\"/><m_tChartVars Value=\"Product\"/><m_tSubgroupVar Value=\"Year\"/><m_bLegend Value=\"1\"/>"
+				+ "<m_lVaxisMajorTicks Value=\"2\"/><m_lVaxisMajorTicksNum Value=\"5\"/><m_lVaxisMajorTicksColor Value=\"255\"/><m_lVaxisMinorTicksColor Value=\"255\"/>"
+				+ "<m_lVaxisLog Value=\"0\"/><m_lVaxisLogBase Value=\"1\"/><m_lVaxisLogStyle Value=\"1\"/><m_lLegendFrame Value=\"1\"/><m_lLegendFrameColor Value=\"255\"/>"
+				+ "<m_lLegendBackColor Value=\"65280\"/><m_lLegendBlockColor Value=\"16711680\"/><m_lLegendShadowColor Value=\"255\"/></BarTask>";
+			ISASTask task = TaskHost.Connect(new BarGraphModel(), Data());
+			task.XmlState = TaskHost.Migrate(task, pre3);
+			string code = TaskHost.Print(task).Replace("\r\n", "\n");
+
+			Assert.Contains("\tMAJOR=(NUMBER=5 COLOR=CXFF0000)\n\tLOGBASE=2\n\tLOGSTYLE=POWER\n\tMINOR=(NUMBER=1 COLOR=CXFF0000)\n", code);
+			Assert.Contains("\tFRAME\n\tCFRAME=CXFF0000\n\tCBACK=CX00FF00\n\tCBLOCK=CX0000FF\n;\n", code);
+		}
+
 		[Fact]
 		public void TheDialogsPanelsTheWizardsPagesAndItsDialogsOpenOnTheState()
 		{
