@@ -444,13 +444,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public override void SetValueFromString(string value)
 		{
 			_options.Populate();
-			object prior = ValueAsString;
 			ArrayList names = new ArrayList(value.Split('\n'));
 			foreach (Option o in _options)
 				o.SetSelected(names.Contains(o.Name));
 			RaiseStateChanged(new StateChangedEventArgs(this, EventTypes.OptionChanged));
-			if (!ValueAsString.Equals(prior))
-				OnValueChanged(prior);
 		}
 
 		/// <summary>

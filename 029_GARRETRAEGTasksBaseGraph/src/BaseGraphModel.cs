@@ -148,6 +148,17 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			EnsureViews();
 		}
 
+		/// <summary>
+		/// A task sets its pages from its state as it makes them, so after a saved state is
+		/// restored its views are made again.
+		/// </summary>
+		protected override void OnXmlStateChanged(EventArgs e)
+		{
+			Views.Clear();
+			DefineViews();
+			base.OnXmlStateChanged(e);
+		}
+
 		#endregion
 
 		#region Axes
