@@ -111,17 +111,18 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 			return titles;
 		}
 
-		// A saved grouped-stacked state opens with the group axis and legend pages; choosing
-		// interleaved in the dialog hides the legend page and writes its SPACE=0.
+		// A saved grouped-stacked state opens with the group axis and legend pages (and its legend
+		// left off as saved); choosing interleaved in the dialog hides the legend page and writes its SPACE=0.
 		[Fact]
 		public void TheBarTypeRestoredOrChosenBringsItsPagesAndCode()
 		{
 			BarGraphModel task = new BarGraphModel();
 			ISASTask host = TaskHost.Connect(task, Data());
 			host.XmlState = "<TaskState Version=\"3.0\"><Roles>" + Roles + Role("RoleSTACK", "Year") + "</Roles><Properties>"
-				+ Prop("PropBarType", "GROUPSTACKED_VERTICAL") + "</Properties></TaskState>";
+				+ Prop("PropShowLegend", "false") + Prop("PropBarType", "GROUPSTACKED_VERTICAL") + "</Properties></TaskState>";
 			Assert.Contains("|Group axis|", Shown(task));
 			Assert.Contains("|Legend|", Shown(task));
+			Assert.DoesNotContain("LEGEND", TaskHost.Print(host));
 
 			PropertyOptionList type = (PropertyOptionList)task.State.Properties["PropBarType"];
 			type.Value = type.Options["INTERLEAVED"];
