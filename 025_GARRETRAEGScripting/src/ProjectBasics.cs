@@ -82,6 +82,7 @@ namespace GARRETRA.EG.Scripting
             {
                 _processFlowCreated.Reset();
                 _projectOpened.Reset();
+                _WindowHandleCreated.Reset();
 
                 _egProject = new ProjectCollection();
                 t = new Thread(OpenOnSTAThread);
@@ -110,6 +111,9 @@ namespace GARRETRA.EG.Scripting
             }
             catch (Exception e)
             {
+                // A failed open also waits for the hidden form's handle, so that a later Close ends
+                // the form's message loop instead of disposing the form before the loop starts.
+                _WindowHandleCreated.WaitOne(2000, true);
                 // The error text is built from the localized EG_E_OPENFAILED format, with the open
                 // name and the message of the inner exception filled in.
                 string context = string.Format(Application.GetErrorString("EG_E_OPENFAILED"), on.ToString(), e.Message);

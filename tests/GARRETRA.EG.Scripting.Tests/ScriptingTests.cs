@@ -85,11 +85,19 @@ namespace GARRETRA.EG.Scripting.Tests
 			Assert.Equal(Code(expected), ex.HResult);
 		}
 
+		// A failed open ends in the open error alone: closing the project then ends the hidden
+		// form's message loop, each time.
 		[Fact]
 		public void OpeningAMissingFileFails()
 		{
-			ScriptingException ex = Assert.Throws<ScriptingException>(() => m_app.Open(PathOf("none.gprj"), ""));
-			Assert.Equal(Code(SASEGReturnCodes.EG_E_OPENFAILED), ex.HResult);
+			for (int i = 0; i < 5; i++)
+			{
+				ScriptingException ex = Assert.Throws<ScriptingException>(() => m_app.Open(PathOf("none.gprj"), ""));
+				Assert.Equal(Code(SASEGReturnCodes.EG_E_OPENFAILED), ex.HResult);
+				m_app.Project.Close();
+				// The thread clears the form once its message loop has ended.
+				Assert.Null(typeof(Project).GetField("f", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(m_app.Project));
+			}
 		}
 
 		// Items are found by position or by name; anything else is an invalid index.
