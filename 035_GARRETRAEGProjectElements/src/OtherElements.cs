@@ -304,15 +304,21 @@ namespace GARRETRA.EG.ProjectElements
 
 		private string m_server = string.Empty;
 		private string m_sourceCode = string.Empty;
+		private GARRETRAMetadata.IPropertyCollection m_parameters;
 
 		protected StoredProcess()
 		{
 		}
 
-		public StoredProcess(string label, string containerId, string server, string sourceCode) : base(label, containerId)
+		/// <summary>
+		/// parameters: those of the stored process's metadata definition (as an EntityClass reads
+		/// them with GetPropertiesRecursive), or null for none.
+		/// </summary>
+		public StoredProcess(string label, string containerId, string server, string sourceCode, GARRETRAMetadata.IPropertyCollection parameters) : base(label, containerId)
 		{
 			m_server = server;
 			m_sourceCode = sourceCode;
+			m_parameters = parameters;
 		}
 
 		public override ElementType Type
@@ -332,12 +338,12 @@ namespace GARRETRA.EG.ProjectElements
 		}
 
 		/// <summary>
-		/// The parameters the stored process's metadata defines; null, as the project keeps only
-		/// the program and its server.
+		/// The parameters the stored process's metadata defines, kept in the project file with the
+		/// values set on them; null for none.
 		/// </summary>
 		public GARRETRAMetadata.IPropertyCollection Parameters
 		{
-			get { return null; }
+			get { return m_parameters; }
 		}
 
 		public void RaiseJobStateChanged(SubmitJobState state)
@@ -351,12 +357,59 @@ namespace GARRETRA.EG.ProjectElements
 		{
 			SetProperty(el, "Server", m_server);
 			SetProperty(el, "SourceCode", m_sourceCode);
+			if (m_parameters == null)
+				return;
+			foreach (GARRETRAMetadata.IProperty p in m_parameters)
+			{
+				XmlElement x = el.OwnerDocument.CreateElement("Parameter");
+				x.SetAttribute("Name", p.Name);
+				x.SetAttribute("Label", p.Label);
+				x.SetAttribute("Description", p.Description);
+				x.SetAttribute("DefaultValue", p.DefaultValue);
+				x.SetAttribute("Value", p.Value);
+				x.SetAttribute("Type", p.Type);
+				x.SetAttribute("Expert", p.Expert.ToString());
+				x.SetAttribute("Required", p.Required.ToString());
+				x.SetAttribute("Modifiable", p.Modifiable.ToString());
+				x.SetAttribute("Visible", p.Visible.ToString());
+				el.AppendChild(x);
+			}
 		}
 
 		protected override void ReadProperties(XmlElement el)
 		{
 			m_server = GetProperty(el, "Server", string.Empty);
 			m_sourceCode = GetProperty(el, "SourceCode", string.Empty);
+			SavedParameters parameters = new SavedParameters();
+			foreach (XmlElement x in el.SelectNodes("Parameter"))
+				parameters.Add(new SavedParameter(x));
+			m_parameters = parameters;
+		}
+
+		private class SavedParameters : ArrayList, GARRETRAMetadata.IPropertyCollection
+		{
+		}
+
+		/// <summary>A parameter as the project file keeps it.</summary>
+		private class SavedParameter : GARRETRAMetadata.IProperty
+		{
+			private readonly XmlElement m_xml;
+
+			public SavedParameter(XmlElement xml)
+			{
+				m_xml = xml;
+			}
+
+			public string Name { get { return m_xml.GetAttribute("Name"); } }
+			public string Label { get { return m_xml.GetAttribute("Label"); } }
+			public string Description { get { return m_xml.GetAttribute("Description"); } }
+			public string DefaultValue { get { return m_xml.GetAttribute("DefaultValue"); } }
+			public string Value { get { return m_xml.GetAttribute("Value"); } set { m_xml.SetAttribute("Value", value); } }
+			public string Type { get { return m_xml.GetAttribute("Type"); } }
+			public bool Expert { get { return m_xml.GetAttribute("Expert") == bool.TrueString; } }
+			public bool Required { get { return m_xml.GetAttribute("Required") == bool.TrueString; } }
+			public bool Modifiable { get { return m_xml.GetAttribute("Modifiable") == bool.TrueString; } }
+			public bool Visible { get { return m_xml.GetAttribute("Visible") == bool.TrueString; } }
 		}
 	}
 

@@ -7,8 +7,8 @@ namespace ScriptingExample
 	/// <summary>
 	/// Does what a script does with the automation object model: makes a new project, adds a code
 	/// item, runs it, saves the project as Example.gprj in the current folder, opens it again, and
-	/// lists its items and the code's log. Given a file (ScriptingExample FILE), it only opens that
-	/// project and lists it.
+	/// lists its items, the code's log and the parameters of its stored processes. Given a file
+	/// (ScriptingExample FILE), it only opens that project and lists it.
 	/// </summary>
 	public class Program
 	{
@@ -41,6 +41,13 @@ namespace ScriptingExample
 				{
 					Console.WriteLine("Log of {0}:", opened.Name);
 					Console.WriteLine(opened.Log == null ? "(not run)" : opened.Log.Text);
+				}
+				foreach (ISASEGStoredProcess storedProcess in project.StoredProcessCollection)
+				{
+					foreach (ISASEGStoredProcessParameter parameter in storedProcess.Parameters)
+					{
+						Console.WriteLine("Parameter {0} of {1}: \"{2}\", default {3}, value {4}", parameter.GARRETRAVariableName, storedProcess.Name, parameter.UserPrompt, parameter.DefaultValue, parameter.Value);
+					}
 				}
 				project.Close();
 				return 0;

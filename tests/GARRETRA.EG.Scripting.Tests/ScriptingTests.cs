@@ -162,6 +162,45 @@ namespace GARRETRA.EG.Scripting.Tests
 			Assert.Equal(result, query.QueryOutputTableName);
 		}
 
+		// A stored process made from its definition in the metadata store lists the definition's
+		// parameters; a value a script sets is saved with the project and read back, and the
+		// stored process still runs.
+		[Fact]
+		public void StoredProcessKeepsItsParameters()
+		{
+			System.IO.File.WriteAllText(PathOf("metadata.xml"), "<Metadata><Repositories><Repository Id=\"A0000001.A5TEST01\" Name=\"Foundation\" /></Repositories></Metadata>");
+			SASOMI.MetadataServer omi = new SASOMI.MetadataServer(SASOMI.MetadataServer.Open(PathOf("metadata.xml")), "user");
+			string added;
+			omi.AddMetadata("<ClassifierMap Name=\"Counts\"><Properties><Property Name=\"Entity\"><PrimaryPropertyGroup><PropertyGroup Name=\"Parameters\"><PropertySets><PropertySet><SetProperties>" +
+				"<Property Name=\"How many\" PropertyName=\"COUNT\" DefaultValue=\"5\" /><Property Name=\"Which region\" PropertyName=\"REGION\" DefaultValue=\"North\" />" +
+				"</SetProperties></PropertySet></PropertySets></PropertyGroup></PrimaryPropertyGroup></Property></Properties></ClassifierMap>", "A0000001.A5TEST01", out added, "GARRETRA", 0, "");
+			GARRETRAMetadata.MetadataServerClass server = new GARRETRAMetadata.MetadataServerClass();
+			server.OMI = omi;
+			System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+			doc.LoadXml(added);
+			object definition = ((GARRETRAMetadata.IRepository)server.Item(0)).GetMetadataObject("ClassifierMap", doc.DocumentElement.GetAttribute("Id"), null, "", 0, 0);
+			GARRETRAMetadata.EntityClass entity = new GARRETRAMetadata.EntityClass();
+			entity.LoadFromMetadata((GARRETRAMetadata.MetadataObject)definition);
+			ProjectCollection pc = new ProjectCollection();
+			ContainerElement flow = pc.AddContainer(GARRETRA.EG.ProjectElements.ContainerType.Regular);
+			pc.AddElement(new GARRETRA.EG.ProjectElements.StoredProcess("Counts", flow.ID, "Local", "%put &COUNT &REGION;", (GARRETRAMetadata.IPropertyCollection)entity.GetPropertiesRecursive(0)));
+			pc.SaveAs(new LocalFileOpenName(PathOf("SP.gprj")));
+
+			ISASEGStoredProcess sp = m_app.Open(PathOf("SP.gprj"), "").StoredProcessCollection["Counts"];
+			string listed = "";
+			foreach (ISASEGStoredProcessParameter p in sp.Parameters)
+				listed += p.GARRETRAVariableName + ":" + p.UserPrompt + ":" + p.DefaultValue + ";";
+			Assert.Equal("COUNT:How many:5;REGION:Which region:North;", listed);
+			sp.Parameters["REGION"].Value = "South";
+			m_app.Project.Save();
+
+			sp = m_app.Open(PathOf("SP.gprj"), "").StoredProcessCollection["Counts"];
+			Assert.Equal("South", sp.Parameters["REGION"].Value);
+			Assert.Equal("5", sp.Parameters["COUNT"].Value);
+			sp.Run();
+			Assert.Contains("%put &COUNT &REGION;", sp.Log.Text);
+		}
+
 		// The graph format of an item is one of the names scripts know, in any case; its own
 		// setting counts once the item stops using the application's options.
 		[Theory]
