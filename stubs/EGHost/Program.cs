@@ -12,7 +12,7 @@ namespace EGHost
 {
 	public static class Program
 	{
-		private const string Usage = "Usage: EGHost <task assembly path or name> [-data:file.csv] [-state:saved.xml | -migrate:old.xml] [-show] [-save:out.xml] [-newstoredprocess]\n       EGHost -openstoredprocess:<open name>";
+		private const string Usage = "Usage: EGHost <task assembly path or name> [-data:file.csv] [-state:saved.xml | -migrate:old.xml] [-show] [-save:out.xml] [-newstoredprocess] [-intrnetapp:app.xml]\n       EGHost -openstoredprocess:<open name>";
 
 		[STAThread]
 		public static int Main(string[] args)
@@ -24,6 +24,7 @@ namespace EGHost
 				new Argument("show", 2, ArgumentTypes.Boolean),
 				new Argument("save", 2, ArgumentTypes.String),
 				new Argument("newstoredprocess", 1, ArgumentTypes.Boolean),
+				new Argument("intrnetapp", 1, ArgumentTypes.String),
 				new Argument("openstoredprocess", 1, ArgumentTypes.String));
 			Parser parser = new Parser(valid, 1, false);
 			Arguments found;
@@ -65,7 +66,9 @@ namespace EGHost
 				}
 				Console.Write(TaskHost.Print(task));
 				if (found["newstoredprocess"].BooleanValue)
-					Console.Write(StoredProcessHost.CreateFromTask(task));
+					Console.Write(StoredProcessHost.CreateFromTask(task, consumer.Data));
+				if (found.Contains("intrnetapp"))
+					Console.Write(StoredProcessHost.IntrNetFromTask(task, consumer.Data, found["intrnetapp"].StringValue));
 				if (found.Contains("save"))
 					File.WriteAllText(found["save"].StringValue, task.XmlState);
 				task.Terminate();

@@ -70,6 +70,51 @@ namespace GARRETRA.EG.StoredProcesses.Tests
 			Assert.Equal("Class listing|minage|" + Code, sheet);
 		}
 
+		[Fact]
+		public void IntrNetWizardMakesTheTasksApplicationAndTheSheetReopensIt()
+		{
+			// As EGHost hands a task to the IntrNet manager: its program, name and the task itself.
+			RemoteAppIntrNetData data = new RemoteAppIntrNetData();
+			data.Name = "Class listing";
+			data.GARRETRACode = Code;
+			data.Task = new GARRETRA.Shared.AddIns.Management.AddInProxy(new GARRETRA.Shared.AddIns.AddInModel());
+			object result = null;
+			string pages = string.Empty, sheet = null;
+			RunOnSta(() =>
+			{
+				result = Drive(() => new IntrNetAppManager().ShowWizard(ref data), form =>
+				{
+					if (form.GetType().Name != "StoredProcessWizard")
+						return false;
+					object page = form.GetType().GetProperty("ActivePage").GetValue(form, null);
+					pages += page.GetType().Name + " ";
+					if (page.GetType().Name == "SourceCodeLocation")
+						((ComboBox)Field(page, "cbxPath")).Text = m_dir;
+					Button next = (Button)Field(form, "m_NextBtn");
+					form.BeginInvoke((MethodInvoker)(next.Enabled ? (MethodInvoker)next.PerformClick : ((Button)Field(form, "m_FinishBtn")).PerformClick));
+					return true;
+				});
+			});
+			Assert.Equal(EStoredProcessManagerResult.Finish, result);
+			Assert.StartsWith("NameAndDescription TaskCodeOptions SourceCodeLocation ", pages);
+			Assert.Contains(Code, File.ReadAllText(Path.Combine(m_dir, data.Name + ".garretra")));
+			Assert.Contains(m_dir, data.SerializedSettings);
+
+			RunOnSta(() =>
+			{
+				Drive(() => new IntrNetAppManager().ShowWizard(ref data), form =>
+				{
+					if (form.GetType().Name != "StoredProcessPropertySheet")
+						return false;
+					StpIntrnetCommon app = (StpIntrnetCommon)Field(form, "m_commonApp");
+					sheet = app.Name + "|" + app.IsDerivedFromTask + "|" + app.ServerSideGARRETRACode;
+					form.Close();
+					return true;
+				});
+			});
+			Assert.Equal("Class listing|True|" + Code, sheet);
+		}
+
 		/// <summary>
 		/// One step of a user going through the wizard: on the location page the folder is picked
 		/// from the list, on the execution page the first server and its source folder, on the

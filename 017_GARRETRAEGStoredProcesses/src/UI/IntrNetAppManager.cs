@@ -226,9 +226,7 @@ namespace GARRETRA.EG.StoredProcesses.UI
 				return DialogResult.OK;
 
 			// if the stored file does not exists, no foreign code to sync
-			string path = intrNetApp.Settings.IntrNetPathToGarretraFile + "\\" + intrNetApp.Settings.IntrNetGarretraFileName;
-			// The path is built with a literal backslash, so a directory ending in a separator
-			// yields a doubled one.
+			string path = Path.Combine(intrNetApp.Settings.IntrNetPathToGarretraFile, intrNetApp.Settings.IntrNetGarretraFileName);
 			if (!File.Exists(path)) return DialogResult.OK;
 
 
@@ -457,7 +455,7 @@ namespace GARRETRA.EG.StoredProcesses.UI
 				// create the garretra code source file if necessary
 				try
 				{
-					string path = intrNetApp.Settings.IntrNetPathToGarretraFile + "\\" + intrNetApp.Settings.IntrNetGarretraFileName;
+					string path = Path.Combine(intrNetApp.Settings.IntrNetPathToGarretraFile, intrNetApp.Settings.IntrNetGarretraFileName);
 					// Check for the existence of the specified directory
 					if (!Directory.Exists(intrNetApp.Settings.IntrNetPathToGarretraFile))
 					{

@@ -52,9 +52,19 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
 			get { return m_doReplaceFile; }
 		}
 
+		/// <summary>
+		/// Mono raises Shown inside ShowDialog before its message loop runs, when another modal
+		/// form (the wizard) may still be the active one and ignores Close. The work is posted to
+		/// the dialog's own loop instead, and its end closes the dialog through DialogResult.
+		/// </summary>
 		protected override void OnShown(EventArgs e)
 		{
 			base.OnShown(e);
+			BeginInvoke(new MethodInvoker(Connect));
+		}
+
+		private void Connect()
+		{
 			Refresh();
 			try
 			{
@@ -81,7 +91,7 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
 					SR.GetString("Enterprise Guide"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 				m_doReplaceFile = (answer == DialogResult.Yes) ? EResult.Yes : EResult.No;
 			}
-			Close();
+			DialogResult = DialogResult.OK;
 		}
 	}
 }

@@ -942,7 +942,7 @@ ods &_ODSDEST close;");
 
 			string webUIContent = ui.GenerateUI();
 
-			string fileSpec = Settings.HTMLFilePath + "\\" + Settings.HTMLFileName;
+			string fileSpec = Path.Combine(Settings.HTMLFilePath, Settings.HTMLFileName);
 
 			// Open file, or create a new file
 			try
