@@ -53,9 +53,10 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
 		}
 
 		/// <summary>
-		/// Mono raises Shown inside ShowDialog before its message loop runs, when another modal
-		/// form (the wizard) may still be the active one and ignores Close. The work is posted to
-		/// the dialog's own loop instead, and its end closes the dialog through DialogResult.
+		/// Mono raises Shown inside ShowDialog before the dialog's message loop runs and before it
+		/// is activated; Close called then is ignored while the wizard is still the active modal
+		/// form. The work is posted to the dialog's own loop instead, and its end closes the dialog
+		/// through DialogResult.
 		/// </summary>
 		protected override void OnShown(EventArgs e)
 		{
