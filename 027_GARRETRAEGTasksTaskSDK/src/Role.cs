@@ -41,12 +41,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public enum VariableClasses
 		{
 			Measure = 0,
-			NUMERIC = Measure,
 			Category,
 			DateTime,
 			Time,
 			/// <summary>Not a column of the data (a place holder such as a computed time ID).</summary>
 			Pseudo,
+			/// <summary>The name 003 reads a pseudo variable's class by (its new time ID).</summary>
+			NUMERIC = Pseudo,
 			/// <summary>Not known: a column named by an old state converted with no data.</summary>
 			Unknown
 		}
@@ -161,7 +162,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			string name = className;
 			if (name.EndsWith("Variable"))
 				name = name.Substring(0, name.Length - "Variable".Length);
-			return string.Compare(_class.ToString(), name, true) == 0;
+			foreach (string n in Enum.GetNames(typeof(VariableClasses)))	// by value: spellings share one
+				if (string.Compare(n, name, true) == 0)
+					return _class == (VariableClasses)Enum.Parse(typeof(VariableClasses), n);
+			return false;
 		}
 
 		public string Label
@@ -441,6 +445,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private Variable.VariableClasses _acceptableClasses = Variable.VariableClasses.Measure;
 		private Type				_variablePropertiesType;
 		private Hashtable			_variableProperties = new Hashtable();
+		private ArrayList			_propertiesMade = new ArrayList();
 		private ArrayList			_conditions = new ArrayList();
 
 		public Role(string name, TaskModel model) : base(name, model)
@@ -632,7 +637,18 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			VariableProperties group = (VariableProperties)_variableProperties[variable.Name];
 			if (group == null)
 			{
-				group = (VariableProperties)Activator.CreateInstance(_variablePropertiesType, new object[] { Name, variable.Name, Model });
+				// asked again while they are made (a control refreshed by a value their constructor sets): none yet
+				if (_propertiesMade.Contains(variable.Name))
+					return null;
+				_propertiesMade.Add(variable.Name);
+				try
+				{
+					group = (VariableProperties)Activator.CreateInstance(_variablePropertiesType, new object[] { Name, variable.Name, Model });
+				}
+				finally
+				{
+					_propertiesMade.Remove(variable.Name);
+				}
 				_variableProperties[variable.Name] = group;
 				// Properties that a role control fills get their first set as the variable joins.
 				SmartControls.IRoleControlVariableProperties filled = group as SmartControls.IRoleControlVariableProperties;

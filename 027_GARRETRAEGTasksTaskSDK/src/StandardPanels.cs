@@ -51,9 +51,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 
 		protected override void UpdateControlProperties()
 		{
-			_columns.Items.Clear();
-			foreach (Variable v in Model.ActiveData.Columns)
-				_columns.Items.Add(v);
+			FillColumns(null);
 			_roles.Items.Clear();
 			foreach (Role r in Model.State.Roles)
 				_roles.Items.Add(new RoleEntry(r));
@@ -86,8 +84,21 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			_roles.Refresh();
 		}
 
+		/// <summary>The data's columns, then the task's pseudo variables (a new time ID) that the role does not prohibit.</summary>
+		private void FillColumns(Role role)
+		{
+			_columns.Items.Clear();
+			foreach (Variable v in Model.ActiveData.Columns)
+				_columns.Items.Add(v);
+			if (role != null)
+				foreach (Variable v in Model.State.Variables)
+					if (v.Class == Variable.VariableClasses.Pseudo && !role.ProhibitedVariables.Contains(v))
+						_columns.Items.Add(v);
+		}
+
 		private void Roles_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			FillColumns(SelectedRole);
 			ShowRole();
 		}
 

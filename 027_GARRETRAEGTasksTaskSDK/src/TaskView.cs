@@ -37,6 +37,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private ArrayList	_panels = new ArrayList();
 		private ArrayList	_parents = new ArrayList();
 		private Hashtable	_roleControls = new Hashtable();
+		private Hashtable	_rolePseudos = new Hashtable();
 		private Type		_columnsPanelType;
 		private TaskWizard	_wizard;
 
@@ -103,8 +104,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			{
 				case StandardPanels.Data:
 				case StandardPanels.TableViews:
-				case StandardPanels.Options:	return new RolesPanel();
-				case StandardPanels.Titles:		return new TitlesPanel();
+				case StandardPanels.Options:
+				case StandardPanels.About:
+				case StandardPanels.DisplayPanel:	return new RolesPanel();
+				case StandardPanels.Titles:
+				case StandardPanels.Results:
+				case StandardPanels.Output:
+				case StandardPanels.ODS:		return new TitlesPanel();
 				case StandardPanels.Code:		return new CodePreviewPanel();
 			}
 			return null;
@@ -125,11 +131,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public void SetPropertyControlForRoleVariables(Role role, Variable pseudoVariable, Control control)
 		{
 			SetPropertyControlForRoleVariables(role, control);
+			_rolePseudos[role.Name] = pseudoVariable;
 		}
 
+		/// <summary>The control for the role's variables; one given with a pseudo variable only while the role holds it.</summary>
 		public Control PropertyControlForRoleVariables(Role role)
 		{
-			return (Control)_roleControls[role.Name];
+			Variable pseudo = (Variable)_rolePseudos[role.Name];
+			return pseudo == null || role.Variables.Contains(pseudo) ? (Control)_roleControls[role.Name] : null;
 		}
 
 		/// <summary>The wizard this view stands for, or null for a view of panels.</summary>

@@ -103,12 +103,55 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting.Tests
 				}
 				Assert.Equal("Task Roles|Identification|Differencing|Stationarity tests|Plots and results|Estimation|"
 					+ "Enable estimation steps|Model definition|Model options|Results|Forecasting|Enable forecasting steps|"
-					+ "Forecasting options|Plots and results|", titles);
+					+ "Forecasting options|Plots and results|Titles|", titles);
 				Control ar = Find(view.Panels[7], "garretraListEditControl1");
 				Find(ar, typeof(TextBox)).Text = "1 to 3";
 				((Button)Find(ar, "Add")).PerformClick();
 				Assert.Contains("P=(1) (1,2,3)\n", TaskHost.Print(model).Replace("\r\n", "\n"));
 			}
+		}
+
+		[Fact]
+		public void TheRolesPageGivesTheNewTimeIDWithItsPanelAndRunMakesItUnderTheTitleGiven()
+		{
+			ARIMAForecastingModel model = new ARIMAForecastingModel();
+			TaskHost.Connect(model, Sales());
+			model.EnsureViews();
+			TaskView view = model.Views.ActiveView;
+			using (TaskDialog dialog = new TaskDialog(model, view))
+			using (Timer ok = new Timer())
+			{
+				dialog.Show();	// buttons click only when shown
+				ok.Tick += delegate	// closes the task's note that the new time ID is not a date column
+				{
+					foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+						if (f != dialog)
+							f.Close();
+				};
+				ok.Start();
+				Control page = view.Panels[0];
+				Give(page, "Time series", "Sales");
+				((ListBox)page.Controls[5]).SelectedIndex = 1;	// the time ID role
+				((ListBox)page.Controls[6]).SelectedIndex = 0;	// Month, the time ID the task took
+				((Button)Find(page, "<")).PerformClick();
+				Give(page, "Time ID", "NewTimeID");
+				Assert.IsType<CommonTaskClasses.TimeIDPropertyPanel>(page.Controls[7].Controls[0]);
+				page = view.Panels[view.Panels.Count - 1];
+				((CheckBox)Find(page, typeof(CheckBox))).Checked = false;
+				Find(page, typeof(TextBox)).Text = "Sales by quarter";
+				string code = TaskHost.Print(model);
+				Assert.Contains("DATA WORK.TMP4TempTableNewTimeID;\r\n\tSET WORK.sales;\r\n\tDate = INTNX('MONTH', ", code);
+				Assert.Contains("TITLE1 \"Sales by quarter\";\r\n\r\nPROC ARIMA DATA=WORK.TMP4TempTableNewTimeID ;", code);
+			}
+		}
+
+		/// <summary>On the roles page, gives the column to the role as a user does: the role, the column, then ">".</summary>
+		static void Give(Control page, string role, string column)
+		{
+			ListBox roles = (ListBox)page.Controls[5], columns = (ListBox)page.Controls[1];
+			roles.SelectedIndex = roles.FindString(role);
+			columns.SelectedIndex = columns.FindStringExact(column);
+			((Button)Find(page, ">")).PerformClick();
 		}
 
 		/// <summary>The control of that name or text, or the first of that type, under the control.</summary>

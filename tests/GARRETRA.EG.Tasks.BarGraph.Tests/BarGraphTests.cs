@@ -74,7 +74,11 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 				titles += panel.Title + "|";
 			}
 			Assert.StartsWith("Bar graph|Task Roles|Appearance|Bar|Bar layout|Axes|", titles);
-			Assert.EndsWith("|Reference lines|Horizontal reference lines|Legend|Chart area|Advanced|", titles);
+			Assert.EndsWith("|Reference lines|Horizontal reference lines|Legend|Chart area|Advanced|Titles|", titles);
+			TaskPanel page = task.Views[0].Panels[task.Views[0].Panels.Count - 1];
+			((System.Windows.Forms.CheckBox)page.Controls[1]).Checked = false;
+			page.Controls[2].Text = "Sales by product";
+			Assert.Contains("TITLE1 \"Sales by product\";", TaskHost.Print(task));
 
 			TaskWizard wizard = task.Views[1].Wizard;
 			wizard.Model = task;

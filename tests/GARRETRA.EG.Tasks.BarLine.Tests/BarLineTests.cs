@@ -103,5 +103,23 @@ namespace GARRETRA.EG.Tasks.BarLine.Tests
 			string code = Run(Roles, props);
 			Assert.Equal(present, code.Contains(piece));
 		}
+
+		[Fact]
+		public void TheResultsPageGivesTheTitle()
+		{
+			BarLineModel task = new BarLineModel();
+			TaskHost.Connect(task, new CsvConsumer(new CsvData("sales.csv", new StringReader(Csv))))
+				.XmlState = "<TaskState Version=\"3.0\"><Roles>" + Roles + "</Roles></TaskState>";
+			task.EnsureViews();
+			TaskView view = task.Views.ActiveView;
+			using (TaskDialog dialog = new TaskDialog(task, view))
+			{
+				TaskPanel page = view.Panels[view.Panels.Count - 1];
+				Assert.Equal("Titles", page.Title);
+				((System.Windows.Forms.CheckBox)page.Controls[1]).Checked = false;
+				page.Controls[2].Text = "Units and revenue";
+				Assert.Contains("TITLE1 \"Units and revenue\";", TaskHost.Print(task));
+			}
+		}
 	}
 }

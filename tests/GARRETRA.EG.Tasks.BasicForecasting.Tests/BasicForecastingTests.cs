@@ -1,4 +1,6 @@
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using EGHost;
 using GARRETRA.EG.Tasks.BasicForecasting;
 using GARRETRA.EG.Tasks.TaskSDK;
@@ -63,7 +65,13 @@ namespace GARRETRA.EG.Tasks.BasicForecasting.Tests
 					dialog.SelectPanel(i);
 					titles += view.Panels[i].Title + "|";
 				}
-				Assert.Equal("Task Roles|Forecast options|Plots|Results|", titles);
+				Assert.Equal("Task Roles|Forecast options|Plots|Results|Titles|", titles);
+				Control page = view.Panels[4];
+				ListBox sections = page.Controls.OfType<ListBox>().First();
+				sections.SelectedIndex = sections.FindString("Forecasts plot");
+				page.Controls.OfType<CheckBox>().First().Checked = false;
+				page.Controls.OfType<TextBox>().First().Text = "Sales by month";
+				Assert.Contains("TITLE1 \"Sales by month\";", TaskHost.Print(model));
 			}
 		}
 
@@ -124,6 +132,40 @@ namespace GARRETRA.EG.Tasks.BasicForecasting.Tests
 			role.Variables.Remove(role.Variables[0]);
 			role.Variables.Add(model.State.Variables["Month"]);
 			Assert.Contains("\tDATA = WORK.TMP0TempTableInput\r\n", TaskHost.Print(model));
+		}
+
+		[Fact]
+		public void TheRolesPageOffersTheNewTimeIDToItsRoleAloneWithItsPanelAndRunMakesIt()
+		{
+			BasicForecastingModel model = new BasicForecastingModel();
+			TaskHost.Connect(model, Sales());
+			model.EnsureViews();
+			TaskView view = model.Views.ActiveView;
+			using (TaskDialog dialog = new TaskDialog(model, view))
+			{
+				dialog.Show();	// buttons click only when shown
+				Control page = view.Panels[0];
+				ListBox[] lists = page.Controls.OfType<ListBox>().ToArray();	// columns, roles, the role's columns
+				Assert.Equal(-1, Give(page, "Variables to forecast", "NewTimeID"));
+				Give(page, "Variables to forecast", "Sales");
+				lists[1].SelectedIndex = lists[1].FindString("Time ID");
+				Assert.Equal(0, page.Controls[page.Controls.Count - 1].Controls.Count);	// no time ID panel for Month, the column the task took
+				lists[2].SelectedIndex = 0;
+				page.Controls.OfType<Button>().First(b => b.Text == "<").PerformClick();
+				Give(page, "Time ID", "NewTimeID");
+				Assert.IsType<CommonTaskClasses.TimeIDPropertyPanel>(page.Controls[page.Controls.Count - 1].Controls[0]);
+				Assert.Contains("DATA WORK.TMP1TempTableNewTimeID;\r\n\tSET WORK.sales;\r\n\tDate = INTNX('MONTH', ", TaskHost.Print(model));
+			}
+		}
+
+		/// <summary>On the roles page, gives the column to the role as a user does (the role, the column, then ">"); the column's place in the list.</summary>
+		static int Give(Control page, string role, string column)
+		{
+			ListBox[] lists = page.Controls.OfType<ListBox>().ToArray();
+			lists[1].SelectedIndex = lists[1].FindString(role);
+			lists[0].SelectedIndex = lists[0].FindStringExact(column);
+			page.Controls.OfType<Button>().First(b => b.Text == ">").PerformClick();
+			return lists[0].SelectedIndex;
 		}
 
 		[Fact]

@@ -100,13 +100,34 @@ namespace GARRETRA.EG.Tasks.GeneralizedLinearModels.Tests
 					dialog.SelectPanel(i);
 					titles += view.Panels[i].Title + "|";
 				}
-				Assert.Equal("Model|Model options|Post hoc tests|Plots|Predicted plots|Residual plots|Predictions|", titles);
+				Assert.Equal("Task Roles|Model|Model options|Post hoc tests|Plots|Predicted plots|Residual plots|Predictions|Titles|", titles);
 
-				Find<Button>(view.Panels[2], "Add").PerformClick();
+				Find<Button>(view.Panels[3], "Add").PerformClick();
 				PropertyGroup test = (PropertyGroup)model.GetPropertyGroup("LSMEffectsSettings").Properties[0];
 				PropertyOptionList effects = test.GetPropertyGroup("ClassEffectsCategory").GetPropertyOptionList("Effects");
 				Assert.Equal(1, effects.Options.Count);
 				Assert.Equal("car", effects.Options[0].Name);
+			}
+		}
+
+		[Fact]
+		public void WithNoSavedStateTheAboutPageGivesTheRolesAndTheODSPageTheTitle()
+		{
+			GeneralizedLinearModelsModel model = new GeneralizedLinearModelsModel();
+			TaskHost.Connect(model, Data());
+			model.EnsureViews();
+			TaskView view = model.Views.ActiveView;
+			using (TaskDialog dialog = new TaskDialog(model, view))
+			{
+				dialog.Show();	// buttons click only when shown
+				Control page = view.Panels[0];
+				ListBox columns = (ListBox)page.Controls[1];
+				columns.SelectedIndex = columns.FindStringExact("claims");	// to the first role, the dependent variable
+				Find<Button>(page, ">").PerformClick();
+				page = view.Panels[view.Panels.Count - 1];
+				Find<CheckBox>(page, "Use the default text").Checked = false;
+				page.Controls[2].Text = "Claims";
+				Assert.Contains("TITLE1 \"Claims\";\r\nPROC GENMOD DATA=WORK.claims\r\n;\r\n\tMODEL claims=", TaskHost.Print(model));
 			}
 		}
 

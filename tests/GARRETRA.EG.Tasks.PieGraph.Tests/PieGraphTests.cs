@@ -1,4 +1,5 @@
 using System.IO;
+using System.Windows.Forms;
 using EGHost;
 using GARRETRA.EG.Tasks.PieGraph;
 using GARRETRA.EG.Tasks.TaskSDK;
@@ -79,7 +80,32 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 				wizard.GetPage(i).CreateControl();
 				titles += wizard.GetPage(i).Title + "|";
 			}
-			Assert.Equal("Pie chart type|Appearance|Scheme|Pie layout|Legend|Chart area|Advanced|Code|Data|Assign variables|Specify appearance|Title and footnote|", titles);
+			Assert.Equal("Pie chart type|Task Roles|Appearance|Scheme|Pie layout|Legend|Chart area|Advanced|Code|Data|Assign variables|Specify appearance|Title and footnote|", titles);
+		}
+
+		[Fact]
+		public void WithNoSavedStateTheDisplayPageGivesTheRoles()
+		{
+			PieGraphModel task = new PieGraphModel();
+			TaskHost.Connect(task, Data());
+			task.EnsureViews();
+			TaskView view = task.Views.ActiveView;
+			using (TaskDialog dialog = new TaskDialog(task, view))
+			{
+				dialog.Show();	// buttons click only when shown
+				Give(view.Panels[1], "Chart", "Product");
+				Give(view.Panels[1], "Sum", "Sales");
+				Assert.Contains("\tPIE3D\t Product /\r\n \tSUMVAR=Sales\r\n\tTYPE=SUM\r\n", TaskHost.Print(task));
+			}
+		}
+
+		/// <summary>On the roles page, gives the column to the role as a user does: the role, the column, then ">".</summary>
+		static void Give(Control page, string role, string column)
+		{
+			ListBox roles = (ListBox)page.Controls[5], columns = (ListBox)page.Controls[1];
+			roles.SelectedIndex = roles.FindString(role);
+			columns.SelectedIndex = columns.FindStringExact(column);
+			((Button)page.Controls[2]).PerformClick();
 		}
 
 		// The statistic follows the column summed: adding one makes a frequency a sum, taking it

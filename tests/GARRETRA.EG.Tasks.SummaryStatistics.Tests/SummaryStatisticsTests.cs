@@ -96,7 +96,11 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 				panel.Model = task;
 				titles += panel.Title + "|";
 			}
-			Assert.Equal("Data|Task roles|Results|Titles|Task Roles|Statistics|Basic|Percentiles|Additional|Plots|Results|", titles);
+			Assert.Equal("Data|Task roles|Results|Titles|Task Roles|Statistics|Basic|Percentiles|Additional|Plots|Results|Titles|", titles);
+			TaskPanel page = task.Views[1].Panels[task.Views[1].Panels.Count - 1];
+			((System.Windows.Forms.CheckBox)page.Controls[1]).Checked = false;
+			page.Controls[2].Text = "Mileage";
+			Assert.Contains("TITLE1 \"Mileage\";", TaskHost.Print(task));
 		}
 
 		[Theory]
