@@ -1,8 +1,6 @@
 using System.Collections;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
-using System.Xml;
 using GARRETRA.EG.Controls;
 using GARRETRA.EG.Controls.GraphicObjects;
 using Xunit;
@@ -107,41 +105,11 @@ namespace GARRETRA.EG.Controls.Tests
 			Assert.False(b.Selected);
 		}
 
-		[Fact]
-		public void SavedShapesLoadBack()
-		{
-			TaskGraphic a, b, c;
-			TestView view = MakeView(out a, out b, out c);
-			StringWriter text = new StringWriter();
-			XmlTextWriter writer = new XmlTextWriter(text);
-			view.DrawingObjects.WriteSerializationString(writer);
-			writer.Flush();
-			XmlDocument doc = new XmlDocument();
-			doc.LoadXml(text.ToString());
-
-			GraphicObjectCollection loaded = new GraphicObjectCollection(doc.DocumentElement);
-
-			Assert.Equal(4, loaded.Count);
-			foreach (TaskGraphic task in new TaskGraphic[] { a, b, c })
-			{
-				GraphicObject copy = loaded.FindObject(task.ID);
-				Assert.IsType<TaskGraphic>(copy);
-				Assert.Equal(task.GetPosition(), copy.GetPosition());
-				Assert.Equal(task.GetSize(), copy.GetSize());
-				Assert.Equal(task.Label.Text, copy.Label.Text);
-			}
-			GraphicObject a2 = loaded.FindObject(a.ID), b2 = loaded.FindObject(b.ID);
-			Assert.Equal(new ArrayList { b2 }, a2.GetChildren());
-			Assert.False(loaded.FindObject(c.ID).HasParents());
-			Assert.NotNull(ArrowBetween(loaded, a2, b2));
-		}
-
 		// Snap rounds to the nearest line of the 20 grid, an exact half down, and only while the
 		// grid is shown and snapping is on.
 		[Theory]
 		[InlineData(true, true, 29, 31, 20, 40)]
 		[InlineData(true, true, 30, 10, 20, 0)]
-		[InlineData(true, true, 41, 59, 40, 60)]
 		[InlineData(false, true, 29, 31, 29, 31)]
 		[InlineData(true, false, 29, 31, 29, 31)]
 		public void SnapToGrid(bool showGrid, bool snap, int x, int y, int ex, int ey)

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Xml;
 
 namespace GARRETRA.EG.Controls.GraphicObjects
 {
@@ -12,9 +11,6 @@ namespace GARRETRA.EG.Controls.GraphicObjects
 	[Serializable()]
 	public class GraphicObjectCollection : CollectionBase
 	{
-		public const string COLLECTION_TAG = "GraphicObjects";
-		public const string LINK_TAG = "Link";
-
 		/// <summary>
 		/// Width of the band along a shape's right edge where a press starts a connection.
 		/// </summary>
@@ -25,50 +21,6 @@ namespace GARRETRA.EG.Controls.GraphicObjects
 
 		public GraphicObjectCollection()
 		{
-		}
-
-		/// <summary>
-		/// Loads the shapes written by WriteSerializationString and joins the linked ones again,
-		/// which brings back their arrows.
-		/// </summary>
-		public GraphicObjectCollection(XmlNode xNode)
-		{
-			ArrayList links = new ArrayList();
-			foreach (XmlNode n in xNode.ChildNodes)
-			{
-				if (!(n is XmlElement))
-					continue;
-				if (n.Name == LINK_TAG)
-				{
-					links.Add(n);
-					continue;
-				}
-				GraphicObject g = CreateObject(n);
-				if (g != null)
-					Add(g);
-			}
-			foreach (XmlNode n in links)
-			{
-				GraphicObject from = FindObject(new Guid(n[ArrowGraphic.CONNECTFROM_TAG].InnerText));
-				GraphicObject to = FindObject(new Guid(n[ArrowGraphic.CONNECTTO_TAG].InnerText));
-				if (from != null)
-					from.Connect(to);
-			}
-		}
-
-		// The shapes that write themselves; the ShapeGraphic family other than tasks writes nothing.
-		private static GraphicObject CreateObject(XmlNode n)
-		{
-			switch (n.Name)
-			{
-				case TaskGraphic.TASK_TAG: return new TaskGraphic(n);
-				case ArrowGraphic.ARROW_TAG: return new ArrowGraphic(n);
-				case TextGraphic.TEXT_TAG: return new TextGraphic(n);
-				case NodeGraphic.NODE_TAG: return new NodeGraphic(n);
-				case EmbeddedImageGraphic.EMBEDDEDIMAGE_TAG: return new EmbeddedImageGraphic(n);
-				case LinkedImageGraphic.LINKEDIMAGE_TAG: return new LinkedImageGraphic(n);
-			}
-			return null;
 		}
 
 		public GraphicObject this[int index]
@@ -128,16 +80,6 @@ namespace GARRETRA.EG.Controls.GraphicObjects
 			set { m_VerticalResolution = value; }
 		}
 
-		public GraphicObject FindObject(Guid id)
-		{
-			foreach (GraphicObject g in List)
-			{
-				if (g.ID == id)
-					return g;
-			}
-			return null;
-		}
-
 		public GraphicObject FindObjectAtPoint(Point pt)
 		{
 			bool OnConnect = false;
@@ -194,32 +136,6 @@ namespace GARRETRA.EG.Controls.GraphicObjects
 			}
 
 			g.EndContainer(container);
-		}
-
-		/// <summary>
-		/// Writes each object in its own XML form, then one Link per parent and child. Arrows that
-		/// join two shapes are not written: loading the links brings them back.
-		/// </summary>
-		public void WriteSerializationString(XmlTextWriter xWriter)
-		{
-			xWriter.WriteStartElement(COLLECTION_TAG);
-			foreach (GraphicObject g in List)
-			{
-				ArrowGraphic arrow = g as ArrowGraphic;
-				if (arrow == null || arrow.ConnectFrom == null || arrow.ConnectTo == null)
-					g.WriteSerializationString(xWriter);
-			}
-			foreach (GraphicObject g in List)
-			{
-				foreach (GraphicObject child in g.GetChildren())
-				{
-					xWriter.WriteStartElement(LINK_TAG);
-					xWriter.WriteElementString(ArrowGraphic.CONNECTFROM_TAG, g.ID.ToString());
-					xWriter.WriteElementString(ArrowGraphic.CONNECTTO_TAG, child.ID.ToString());
-					xWriter.WriteEndElement();
-				}
-			}
-			xWriter.WriteEndElement();
 		}
 	}
 }
