@@ -242,69 +242,12 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 
 
 	/// <summary>
-	/// The columns of the active data with the label and format the task gives them (written in
-	/// its LABEL and FORMAT statements); either edit can be turned off.
+	/// The columns panel of a task view; a task may turn off its label and format edits.
 	/// </summary>
 	public class ColumnsPanel : TaskPanel
 	{
-		private ListBox	_columns = new ListBox();
-		private Label	_labelText = new Label();
-		private TextBox	_label = new TextBox();
-		private Label	_formatText = new Label();
-		private TextBox	_format = new TextBox();
+		public bool EditLabelEnabled { get; set; }
 
-		public ColumnsPanel()
-		{
-			Title = PlotsPropertyGroup.Translate.GetString("ColumnsPanel.Title");
-			Size = new Size(480, 360);
-			_columns.SetBounds(8, 8, 200, 330);
-			_columns.IntegralHeight = false;
-			_columns.SelectedIndexChanged += new EventHandler(Columns_SelectedIndexChanged);
-			_labelText.SetBounds(216, 8, 250, 18);
-			_labelText.Text = PlotsPropertyGroup.Translate.GetString("ColumnsPanel.Label");
-			_label.SetBounds(216, 28, 250, 22);
-			_label.Validated += new EventHandler(Edit_Validated);
-			_formatText.SetBounds(216, 58, 250, 18);
-			_formatText.Text = PlotsPropertyGroup.Translate.GetString("ColumnsPanel.Format");
-			_format.SetBounds(216, 78, 250, 22);
-			_format.Validated += new EventHandler(Edit_Validated);
-			Controls.AddRange(new Control[] { _columns, _labelText, _label, _formatText, _format });
-		}
-
-		public bool EditLabelEnabled
-		{
-			get { return _label.Enabled; }
-			set { _label.Enabled = value; }
-		}
-
-		public bool EditFormatEnabled
-		{
-			get { return _format.Enabled; }
-			set { _format.Enabled = value; }
-		}
-
-		protected override void UpdateControlProperties()
-		{
-			_columns.Items.Clear();
-			foreach (Variable v in Model.ActiveData.Columns)
-				_columns.Items.Add(Model.State.Variables.Get(v.Name));
-		}
-
-		private void Columns_SelectedIndexChanged(object sender, EventArgs e)
-		{
-			Variable v = _columns.SelectedItem as Variable;
-			_label.Text = v != null ? v.TaskLabel : string.Empty;
-			_format.Text = v != null ? v.TaskFormat : string.Empty;
-		}
-
-		private void Edit_Validated(object sender, EventArgs e)
-		{
-			Variable v = _columns.SelectedItem as Variable;
-			if (v == null)
-				return;
-			v.TaskLabel = _label.Text;
-			v.TaskFormat = _format.Text;
-			Model.ForceCodeWindowRefresh();
-		}
+		public bool EditFormatEnabled { get; set; }
 	}
 }

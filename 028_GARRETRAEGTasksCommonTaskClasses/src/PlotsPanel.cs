@@ -127,7 +127,7 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 			label.Property = p;
 			container.Controls.Add(label);
 			if (p is PropertyOptionList)
-				container.Controls.Add(new OptionsList((PropertyOptionList)p, width));
+				container.Controls.Add(new GARRETRACollectionEditor.OptionsList((PropertyOptionList)p, width));
 			else if (p is PropertyConfidenceLevel)
 			{
 				GARRETRAConfidenceLevel level = new GARRETRAConfidenceLevel();
@@ -153,28 +153,6 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 				effects.Width = width;
 				effects.Property = p;
 				container.Controls.Add(effects);
-			}
-		}
-
-		/// <summary>The options of a list of which several may be chosen, each with its box.</summary>
-		private class OptionsList : CheckedListBox
-		{
-			private PropertyOptionList _list;
-
-			public OptionsList(PropertyOptionList list, int width)
-			{
-				_list = list;
-				Size = new Size(width, Math.Min(200, 20 + 18 * list.Options.Count));
-				CheckOnClick = true;
-				foreach (Option o in list.Options)
-					Items.Add(o, o.Selected);
-				Enabled = list.Enabled;
-				ItemCheck += new ItemCheckEventHandler(List_ItemCheck);
-			}
-
-			private void List_ItemCheck(object sender, ItemCheckEventArgs e)
-			{
-				((Option)Items[e.Index]).Selected = e.NewValue == CheckState.Checked;
 			}
 		}
 	}

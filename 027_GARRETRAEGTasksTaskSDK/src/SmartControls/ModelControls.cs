@@ -301,8 +301,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			ShowProperty();
 		}
 
-		/// <summary>The options of a list, each with its box (one or several chosen).</summary>
-		private class OptionsList : CheckedListBox
+		/// <summary>The options of a list, each with its box (one or several chosen); the plots panels show theirs in it too.</summary>
+		public class OptionsList : CheckedListBox
 		{
 			private PropertyOptionList _list;
 
