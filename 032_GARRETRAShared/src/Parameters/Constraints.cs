@@ -70,10 +70,6 @@ namespace GARRETRA.Shared.Parameters
 		private bool m_AllowMacroSubstitution;
 		private VariableNameType m_VarType = VariableNameType.NOT_SET;
 
-		public Constraints()
-		{
-		}
-
 		public EIntegerRangeSettings IntegerRangeSet
 		{
 			get { return m_IntegerRangeSet; }
@@ -82,19 +78,16 @@ namespace GARRETRA.Shared.Parameters
 		public int IntegerRangeMin
 		{
 			get { return m_IntegerRangeMin; }
-			set { m_IntegerRangeMin = value; m_IntegerRangeSet |= EIntegerRangeSettings.Min; }
 		}
 
 		public int IntegerRangeMax
 		{
 			get { return m_IntegerRangeMax; }
-			set { m_IntegerRangeMax = value; m_IntegerRangeSet |= EIntegerRangeSettings.Max; }
 		}
 
 		public int IntegerIncrement
 		{
 			get { return m_IntegerIncrement; }
-			set { m_IntegerIncrement = value; m_IntegerRangeSet |= EIntegerRangeSettings.Increment; }
 		}
 
 		public ENumericRangeSettings NumericRangeSet
@@ -105,19 +98,16 @@ namespace GARRETRA.Shared.Parameters
 		public double NumericRangeMin
 		{
 			get { return m_NumericRangeMin; }
-			set { m_NumericRangeMin = value; m_NumericRangeSet |= ENumericRangeSettings.Min; }
 		}
 
 		public double NumericRangeMax
 		{
 			get { return m_NumericRangeMax; }
-			set { m_NumericRangeMax = value; m_NumericRangeSet |= ENumericRangeSettings.Max; }
 		}
 
 		public double NumericIncrement
 		{
 			get { return m_NumericIncrement; }
-			set { m_NumericIncrement = value; m_NumericRangeSet |= ENumericRangeSettings.Increment; }
 		}
 
 		public EStringLengthSettings StringLengthSet
@@ -128,13 +118,11 @@ namespace GARRETRA.Shared.Parameters
 		public int StringLengthMin
 		{
 			get { return m_StringLengthMin; }
-			set { m_StringLengthMin = value; m_StringLengthSet |= EStringLengthSettings.Min; }
 		}
 
 		public int StringLengthMax
 		{
 			get { return m_StringLengthMax; }
-			set { m_StringLengthMax = value; m_StringLengthSet |= EStringLengthSettings.Max; }
 		}
 
 		/// <summary>Whether the values come from a pick list.</summary>
@@ -147,48 +135,41 @@ namespace GARRETRA.Shared.Parameters
 		public ArrayList PickList
 		{
 			get { return m_PickList; }
-			set { m_PickList = value; }
 		}
 
 		/// <summary>Whether several values of the list may be chosen.</summary>
 		public bool MultiSelectList
 		{
 			get { return m_MultiSelectList; }
-			set { m_MultiSelectList = value; }
 		}
 
 		/// <summary>Whether a value outside the list may be typed.</summary>
 		public bool EditableList
 		{
 			get { return m_EditableList; }
-			set { m_EditableList = value; }
 		}
 
 		/// <summary>What separates several chosen values in the macro variable.</summary>
 		public string Seperator
 		{
 			get { return m_Seperator; }
-			set { m_Seperator = value == null ? string.Empty : value; }
 		}
 
 		/// <summary>Whether each value is put into the program in quotes.</summary>
 		public bool EncloseInQuotes
 		{
 			get { return m_EncloseInQuotes; }
-			set { m_EncloseInQuotes = value; }
 		}
 
 		/// <summary>Whether macro references in the value are resolved.</summary>
 		public bool AllowMacroSubstitution
 		{
 			get { return m_AllowMacroSubstitution; }
-			set { m_AllowMacroSubstitution = value; }
 		}
 
 		public VariableNameType VarType
 		{
 			get { return m_VarType; }
-			set { m_VarType = value; }
 		}
 	}
 }

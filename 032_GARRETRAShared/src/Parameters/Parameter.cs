@@ -27,7 +27,6 @@ namespace GARRETRA.Shared.Parameters
 		public string DefaultValue
 		{
 			get { return m_DefaultValue; }
-			set { m_DefaultValue = value == null ? string.Empty : value; }
 		}
 	}
 
@@ -47,34 +46,26 @@ namespace GARRETRA.Shared.Parameters
 		private bool m_PromptForValue = true;
 		private Constraints m_Constraints = new Constraints();
 
-		public Parameter()
-		{
-		}
-
 		public Types Type
 		{
 			get { return m_Type; }
-			set { m_Type = value; }
 		}
 
 		/// <summary>The prompt shown to the user.</summary>
 		public string Label
 		{
 			get { return m_Label; }
-			set { m_Label = value == null ? string.Empty : value; }
 		}
 
 		/// <summary>The macro variable that the parameter sets.</summary>
 		public string GarretraVariableName
 		{
 			get { return m_GarretraVariableName; }
-			set { m_GarretraVariableName = value == null ? string.Empty : value; }
 		}
 
 		public string Description
 		{
 			get { return m_Description; }
-			set { m_Description = value == null ? string.Empty : value; }
 		}
 
 		/// <summary>The value the parameter has now.</summary>
@@ -87,13 +78,11 @@ namespace GARRETRA.Shared.Parameters
 		public bool IsRequired
 		{
 			get { return m_IsRequired; }
-			set { m_IsRequired = value; }
 		}
 
 		public bool IsPassword
 		{
 			get { return m_IsPassword; }
-			set { m_IsPassword = value; }
 		}
 
 		/// <summary>Whether the user is asked for the value before a run.</summary>
@@ -106,7 +95,6 @@ namespace GARRETRA.Shared.Parameters
 		public Constraints Constraints
 		{
 			get { return m_Constraints; }
-			set { m_Constraints = value == null ? new Constraints() : value; }
 		}
 	}
 }
