@@ -9,10 +9,10 @@ namespace GARRETRA.BI.StoredProcess.RunTime
         public partial class Execution
         {
             /// <summary>
-            /// The log as HTML: each line escaped and ended by a line break, blank lines for
-            /// double and triple spacing, a rule for a new page.
+            /// The log lines fetched by GrabRawLogLines, each made into one string by line (from
+            /// its carriage control, line type and text).
             /// </summary>
-            private string[] GetHTMLLog(int maxlines, GARRETRALogFormatOptions format)
+            private string[] FormatLogLines(int maxlines, Func<StoredProcessContextCarriageControl, StoredProcessContextLineType, string, string> line)
             {
                 StoredProcessContextCarriageControl[] cc;
                 StoredProcessContextLineType[] type;
@@ -21,25 +21,31 @@ namespace GARRETRA.BI.StoredProcess.RunTime
 
                 string[] result = new string[text.Length];
                 for (int i = 0; i < text.Length; i++)
+                    result[i] = line(cc[i], type[i], text[i]);
+                return result;
+            }
+
+            /// <summary>
+            /// The log as HTML: each line escaped and ended by a line break, blank lines for
+            /// double and triple spacing, a rule for a new page.
+            /// </summary>
+            private string[] GetHTMLLog(int maxlines, GARRETRALogFormatOptions format)
+            {
+                return FormatLogLines(maxlines, (cc, type, text) =>
                 {
-                    string line = System.Web.HttpUtility.HtmlEncode(text[i]);
-                    switch (cc[i])
+                    string line = System.Web.HttpUtility.HtmlEncode(text);
+                    switch (cc)
                     {
                         case StoredProcessContextCarriageControl.LogNewpage:
-                            result[i] = line + "<hr>" + Environment.NewLine;
-                            break;
+                            return line + "<hr>" + Environment.NewLine;
                         case StoredProcessContextCarriageControl.LogDoubleSpace:
-                            result[i] = line + "<br><br>" + Environment.NewLine;
-                            break;
+                            return line + "<br><br>" + Environment.NewLine;
                         case StoredProcessContextCarriageControl.LogTripleSpace:
-                            result[i] = line + "<br><br><br>" + Environment.NewLine;
-                            break;
+                            return line + "<br><br><br>" + Environment.NewLine;
                         default:
-                            result[i] = line + "<br>" + Environment.NewLine;
-                            break;
+                            return line + "<br>" + Environment.NewLine;
                     }
-                }
-                return result;
+                });
             }
 
             /// <summary>
@@ -47,15 +53,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
             /// </summary>
             private string[] GetGARRETRAColumnTaggedLog(int maxlines, GARRETRALogFormatOptions format)
             {
-                StoredProcessContextCarriageControl[] cc;
-                StoredProcessContextLineType[] type;
-                string[] text;
-                GrabRawLogLines(maxlines, out cc, out type, out text);
-
-                string[] result = new string[text.Length];
-                for (int i = 0; i < text.Length; i++)
-                    result[i] = type[i].ToString() + ": " + text[i] + Environment.NewLine;
-                return result;
+                return FormatLogLines(maxlines, (cc, type, text) => type.ToString() + ": " + text + Environment.NewLine);
             }
         }
     }
