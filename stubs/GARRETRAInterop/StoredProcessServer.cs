@@ -19,7 +19,6 @@ namespace GARRETRAStoredProcess
 
 	public enum StoredProcessContextLineType
 	{
-		LogNormal, LogHilighted, LogSource, LogTitle, LogByline, LogFootnote, LogError, LogWarning, LogNote, LogMessage
 	}
 
 	/// <summary>What one run was asked to do.</summary>

@@ -49,7 +49,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
             }
 
             /// <summary>
-            /// The log with each line tagged by its line type, e.g. "LogNote: NOTE: ...".
+            /// The log with each line tagged by its line type ("type: text").
             /// </summary>
             private string[] GetGARRETRAColumnTaggedLog(int maxlines, GARRETRALogFormatOptions format)
             {
