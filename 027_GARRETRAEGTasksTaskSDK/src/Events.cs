@@ -179,7 +179,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	{
 		private TaskStateObject	_stateObject;
 		private EventTypes		_eventType;
-		private object			_priorValue;
 
 		/// <summary>A change of no particular object (as a task raises by hand to refresh after a dialog).</summary>
 		public StateChangedEventArgs()
@@ -202,7 +201,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			_stateObject = stateObject;
 			_eventType = eventType;
-			_priorValue = priorValue;
 		}
 
 		public TaskStateObject StateObject
@@ -213,11 +211,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public EventTypes EventType
 		{
 			get { return _eventType; }
-		}
-
-		public object PriorValue
-		{
-			get { return _priorValue; }
 		}
 	}
 

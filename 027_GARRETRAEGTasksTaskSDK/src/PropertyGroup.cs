@@ -301,11 +301,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return new FragmentList(this); }
 		}
 
-		public int FragmentCount
-		{
-			get { return _fragments.Count; }
-		}
-
 		internal CodeFragment Fragment(int index)
 		{
 			while (_fragments.Count <= index)

@@ -382,7 +382,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public PropertyVardef GetPropertyVardef(string name)				{ return (PropertyVardef)State.Properties[name]; }
 		public PropertyUserItemList GetPropertyUserItemList(string name)	{ return State.Properties.GetPropertyUserItemList(name); }
 		public PropertyColor GetPropertyColor(string name)					{ return State.Properties.GetPropertyColor(name); }
-		public PropertyRichLabel GetPropertyRichLabel(string name)			{ return State.Properties.GetPropertyRichLabel(name); }
 		public PropertyConfidenceLevel GetPropertyConfidenceLevel(string name) { return State.Properties.GetPropertyConfidenceLevel(name); }
 		public PropertyGLMEffects GetPropertyGLMEffects(string name)		{ return State.Properties.GetPropertyGLMEffects(name); }
 

@@ -129,15 +129,5 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			paths.RemoveAt(index);
 			Paths = paths;
 		}
-
-		/// <summary>Moves a pair to another place in the order.</summary>
-		public void MoveVarStatPath(int from, int to)
-		{
-			ArrayList paths = Current();
-			object path = paths[from];
-			paths.RemoveAt(from);
-			paths.Insert(to, path);
-			Paths = paths;
-		}
 	}
 }

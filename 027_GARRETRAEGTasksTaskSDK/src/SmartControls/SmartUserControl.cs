@@ -10,22 +10,15 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 	public class PropertyUpdatedEventArgs : EventArgs
 	{
 		private TaskStateObject	_property;
-		private object			_priorValue;
 
 		public PropertyUpdatedEventArgs(TaskStateObject property, object priorValue)
 		{
 			_property = property;
-			_priorValue = priorValue;
 		}
 
 		public TaskStateObject Property
 		{
 			get { return _property; }
-		}
-
-		public object PriorValue
-		{
-			get { return _priorValue; }
 		}
 	}
 
