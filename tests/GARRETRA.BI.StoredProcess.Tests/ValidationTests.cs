@@ -24,16 +24,10 @@ namespace GARRETRA.BI.StoredProcess.Tests
 
 		/// <summary>A range set through the constraint setters holds both bounds, and both are checked.</summary>
 		[Theory]
-		[InlineData(Types.Integer, "0", 1)]
-		[InlineData(Types.Integer, "11", 1)]
-		[InlineData(Types.Integer, "10", 0)]
-		[InlineData(Types.Float, "0.5", 1)]
-		[InlineData(Types.Float, "10.5", 1)]
-		[InlineData(Types.Float, "1", 0)]
-		[InlineData(Types.MultiLineText, "", 1)]
-		[InlineData(Types.MultiLineText, "eleven char", 1)]
-		[InlineData(Types.MultiLineText, "ten chars!", 0)]
-		public void RangesCheckBothBounds(Types type, string value, int errors)
+		[InlineData(Types.Integer, "0", "11", "10")]
+		[InlineData(Types.Float, "0.5", "10.5", "1")]
+		[InlineData(Types.MultiLineText, "", "eleven char", "ten chars!")]
+		public void RangesCheckBothBounds(Types type, string below, string above, string inside)
 		{
 			Parameters.DesignTime.Parameter p = NewParameter(type);
 			if (type == Types.Integer)
@@ -51,7 +45,9 @@ namespace GARRETRA.BI.StoredProcess.Tests
 				p.Constraints.StringLengthMin = 1;
 				p.Constraints.StringLengthMax = 10;
 			}
-			Assert.Equal(errors, Errors(p, value).Length);
+			Assert.Single(Errors(p, below));
+			Assert.Single(Errors(p, above));
+			Assert.Empty(Errors(p, inside));
 		}
 
 		/// <summary>A value outside the list is refused only when other values are not allowed.</summary>

@@ -78,18 +78,13 @@ namespace GARRETRA.EG.Tasks.BarLine.Tests
 		// a bar size option writes the width or space it stands for, a scheme its colours and
 		// PATTERNID on a line of its own.
 		[Theory]
-		[InlineData("<WIDTH>", "\tWIDTH=40\r\n", true)]
-		[InlineData("<WIDTH>", "SPACE=", false)]
-		[InlineData("<SPACE>", "\tSPACE=5\r\n", true)]
-		[InlineData("", "WIDTH=25", false)]
-		[InlineData("<SCHEME>", "PATTERNID=MIDPOINT\r\n\tDESCENDING\r\n", true)]
-		[InlineData("<SCHEME>", "GOPTIONS COLORS=(", true)]
-		[InlineData("", "PATTERNID", false)]
-		[InlineData("<NOOUTLINE>", "\tCOUTLINE=SAME", true)]
-		[InlineData("<AXISCOLOR>", "\tNOFRAME\r\n", true)]
-		[InlineData("", "NOFRAME", false)]
-		[InlineData("", "\tBY ", false)]
-		public void BarOptionsWriteTheirCodeOnlyWhenChosen(string option, string piece, bool present)
+		[InlineData("<WIDTH>", "\tWIDTH=40\r\n", "SPACE=")]
+		[InlineData("<SPACE>", "\tSPACE=5\r\n", null)]
+		[InlineData("", null, "WIDTH=25|PATTERNID|NOFRAME|\tBY ")]
+		[InlineData("<SCHEME>", "PATTERNID=MIDPOINT\r\n\tDESCENDING\r\n|GOPTIONS COLORS=(", null)]
+		[InlineData("<NOOUTLINE>", "\tCOUTLINE=SAME", null)]
+		[InlineData("<AXISCOLOR>", "\tNOFRAME\r\n", null)]
+		public void BarOptionsWriteTheirCodeOnlyWhenChosen(string option, string present, string absent)
 		{
 			string props = "";
 			switch (option)
@@ -101,7 +96,10 @@ namespace GARRETRA.EG.Tasks.BarLine.Tests
 				case "<AXISCOLOR>":	props = "<Property Name=\"PropVerticalAxisGroup\">" + Prop("PropVerticalAxisColor", "CXFF0000") + "</Property>"; break;
 			}
 			string code = Run(Roles, props);
-			Assert.Equal(present, code.Contains(piece));
+			foreach (string piece in (present ?? "").Split(new char[] { '|' }, System.StringSplitOptions.RemoveEmptyEntries))
+				Assert.Contains(piece, code);
+			foreach (string piece in (absent ?? "").Split(new char[] { '|' }, System.StringSplitOptions.RemoveEmptyEntries))
+				Assert.DoesNotContain(piece, code);
 		}
 	}
 }

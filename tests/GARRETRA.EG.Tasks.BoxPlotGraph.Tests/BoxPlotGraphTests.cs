@@ -52,25 +52,18 @@ namespace GARRETRA.EG.Tasks.BoxPlotGraph.Tests
 		// The shared graph options write their code where the box plot puts them, and only
 		// while their switches are on.
 		[Theory]
-		[InlineData("", "\tBY ", false)]
-		[InlineData("", "NOCACHE", false)]
-		[InlineData("<PT>", "INTERPOL=BOX", true)]
-		[InlineData("<NOAXIS>", "NOAXIS", true)]
-		[InlineData("<NOAXIS>", "VAXIS=AXIS1", false)]
-		[InlineData("<NOAXIS>", "WIDTH=1", false)]
-		[InlineData("<NOMINOR>", "Axis1\r\n\tWIDTH=1\r\n\tMINOR=NONE\r\n", true)]
-		[InlineData("<NOMINOR>", "Axis1\r\n\tWIDTH=1\r\n\tMINOR=(NUMBER=", false)]
-		[InlineData("<MINOR3>", "\tMINOR=(NUMBER=3)\r\n", true)]
-		[InlineData("<REF>", "\tHREF=5 7\r\n", true)]
-		[InlineData("<REF>", "AUTOHREF", false)]
-		[InlineData("<AUTOREF>", "\tAUTOHREF\r\n", true)]
-		[InlineData("<AUTOREF>", "HREF=", false)]
-		[InlineData("<SIZE>", "GOPTIONS\r\n\tXPIXELS=800\r\n\tYPIXELS=480;\r\n", true)]
-		[InlineData("", "XPIXELS", false)]
-		[InlineData("<LABEL>", "\tLABEL=(F='Arial' H=12pt C=CXFF0000 'Price (O''Neil)')\r\n", true)]
-		[InlineData("<REVERSE>", "\tVREVERSE\r\n", true)]
-		[InlineData("<FRAME>", "NOFRAME", true)]
-		public void GraphOptionsWriteTheirCodeOnlyWhenOn(string option, string piece, bool present)
+		[InlineData("", null, "\tBY |NOCACHE|XPIXELS")]
+		[InlineData("<PT>", "INTERPOL=BOX", null)]
+		[InlineData("<NOAXIS>", "NOAXIS", "VAXIS=AXIS1|WIDTH=1")]
+		[InlineData("<NOMINOR>", "Axis1\r\n\tWIDTH=1\r\n\tMINOR=NONE\r\n", "Axis1\r\n\tWIDTH=1\r\n\tMINOR=(NUMBER=")]
+		[InlineData("<MINOR3>", "\tMINOR=(NUMBER=3)\r\n", null)]
+		[InlineData("<REF>", "\tHREF=5 7\r\n", "AUTOHREF")]
+		[InlineData("<AUTOREF>", "\tAUTOHREF\r\n", "HREF=")]
+		[InlineData("<SIZE>", "GOPTIONS\r\n\tXPIXELS=800\r\n\tYPIXELS=480;\r\n", null)]
+		[InlineData("<LABEL>", "\tLABEL=(F='Arial' H=12pt C=CXFF0000 'Price (O''Neil)')\r\n", null)]
+		[InlineData("<REVERSE>", "\tVREVERSE\r\n", null)]
+		[InlineData("<FRAME>", "NOFRAME", null)]
+		public void GraphOptionsWriteTheirCodeOnlyWhenOn(string option, string present, string absent)
 		{
 			string props = "";
 			switch (option)
@@ -88,7 +81,10 @@ namespace GARRETRA.EG.Tasks.BoxPlotGraph.Tests
 				case "<FRAME>":		props = Prop("PropDrawFrame", "false"); break;
 			}
 			string code = Run(ThreeAxes, props);
-			Assert.Equal(present, code.Contains(piece));
+			if (present != null)
+				Assert.Contains(present, code);
+			foreach (string piece in (absent ?? "").Split(new char[] { '|' }, System.StringSplitOptions.RemoveEmptyEntries))
+				Assert.DoesNotContain(piece, code);
 		}
 
 		// A scheme list's option names the scheme whose colours (and picture) its code sets:

@@ -128,16 +128,14 @@ namespace GARRETRA.EG.Tasks.Correlations.Tests
 
 		[Theory]
 		[InlineData("", "HOEFFDING=true;KENDALL=true", "\tHOEFFDING\tKENDALL\t", 1)]
-		[InlineData("RoleWEIGHT=Cylinders", "KENDALL=true;SPEARMAN=true", "KENDALL", 0)]
-		[InlineData("RoleWEIGHT=Cylinders", "KENDALL=true;SPEARMAN=true", "SPEARMAN", 0)]
+		[InlineData("RoleWEIGHT=Cylinders", "KENDALL=true;SPEARMAN=true", "KENDALL", 0, "SPEARMAN")]
 		[InlineData("RolePARTIAL=Length", "HOEFFDING=true", "HOEFFDING", 0)]
 		[InlineData("", "ALPHA=true", "ALPHA", 1)]
 		[InlineData("RoleWITH=MPG", "ALPHA=true", "ALPHA", 0)]
 		[InlineData("", "PEARSON=false;SPEARMAN=true;COV=true", "COV", 0)]
 		[InlineData("RolePARTIAL=Length", "Properties_OmitMissing=true", "NOMISS", 1)]
 		[InlineData("RolePARTIAL=Length", "Properties_OmitMissing=false", "NOMISS", 1)]
-		[InlineData("", "Properties_ShowResults=false;NOSIMPLE=false;RANK=true", "\tNOPRINT\t;", 1)]
-		[InlineData("", "Properties_ShowResults=false;NOSIMPLE=false;RANK=true", "RANK", 0)]
+		[InlineData("", "Properties_ShowResults=false;NOSIMPLE=false;RANK=true", "\tNOPRINT\t;", 1, "RANK")]
 		[InlineData("", "Show_Best=true;Properties_Best=1", "BEST=", 0)]
 		[InlineData("", "RANK=true;Properties_Best=1", "BEST=", 0)]
 		[InlineData("", "Properties_CreateScatterPlots=true", " PLOT ", 3)]
@@ -147,7 +145,7 @@ namespace GARRETRA.EG.Tasks.Correlations.Tests
 		[InlineData("RoleVAR=Weight", "Properties_CreateScatterPlots=true", "GPLOT", 0)]
 		[InlineData("RoleVAR=Weight;RoleBY=Type", "Properties_CreateScatterPlots=true", "BY Type;", 2)]
 		[InlineData("RoleVAR=Weight Length;RoleBY=Type", "Properties_CreateScatterPlots=true", "BY Type;", 3)]
-		public void OptionsRolesAndPlotsWriteTheirCodeOnlyWhereTheyApply(string roles, string props, string piece, int count)
+		public void OptionsRolesAndPlotsWriteTheirCodeOnlyWhereTheyApply(string roles, string props, string piece, int count, params string[] absent)
 		{
 			string var = "Horsepower Weight Length", with = "", others = "";
 			foreach (string r in roles.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
@@ -160,7 +158,10 @@ namespace GARRETRA.EG.Tasks.Correlations.Tests
 				else
 					others += Role(nv[0], nv[1]);
 			}
-			Assert.Equal(count, Count(Run(State(Roles(var, with, others), props.Split(';'))), piece));
+			string code = Run(State(Roles(var, with, others), props.Split(';')));
+			Assert.Equal(count, Count(code, piece));
+			foreach (string a in absent)
+				Assert.Equal(0, Count(code, a));
 		}
 
 		[Theory]
@@ -200,30 +201,29 @@ namespace GARRETRA.EG.Tasks.Correlations.Tests
 		}
 
 		[Theory]
-		[InlineData("<m_fCorrTypes Value=\"6\"/>", "\tHOEFFDING\tSPEARMAN\t", 1)]
-		[InlineData("<m_fCorrTypes Value=\"6\"/>", "PEARSON", 0)]
+		[InlineData("<m_fCorrTypes Value=\"6\"/>", "\tHOEFFDING\tSPEARMAN\t", 1, "PEARSON")]
 		[InlineData("<m_fCorrTypes Value=\"0\"/>", "\tPEARSON\t", 1)]
 		[InlineData("<m_fPearsonCorrOpts Value=\"3\"/>", "\tALPHA\tCOV\tNOCORR\t", 1)]
 		[InlineData("<m_fPearsonCorrOpts Value=\"19\"/>", "NOCORR", 0)]
 		[InlineData("<m_lVariance Value=\"2\"/>", "VARDEF=WDF", 1)]
 		[InlineData("<m_lVariance Value=\"3\"/>", "VARDEF=WEIGHT", 1)]
 		[InlineData("<m_lVariance Value=\"9\"/>", "VARDEF=DF", 1)]
-		[InlineData("<m_listByVars><m_bNotSorted Value=\"1\"/><c><m_strVarname Value=\"Type\"/></c></m_listByVars>", "PROC SORT", 0)]
-		[InlineData("<m_listByVars><m_bNotSorted Value=\"1\"/><c><m_strVarname Value=\"Type\"/></c></m_listByVars>", "\tBY Type;", 1)]
+		[InlineData("<m_listByVars><m_bNotSorted Value=\"1\"/><c><m_strVarname Value=\"Type\"/></c></m_listByVars>", "\tBY Type;", 1, "PROC SORT")]
 		[InlineData("<m_listByVars><c><m_fSortHow Value=\"4\"/><m_strVarname Value=\"Type\"/><m_fSortHow Value=\"4\"/></c></m_listByVars>", "BY DESCENDING Type;", 2)]
 		[InlineData("<m_bRankCoefficients Value=\"1\"/><m_strBest Value=\"\"/>", "BEST=", 0)]
 		[InlineData("<m_mapCodeStatements><i><m_lResID Value=\"10100\"/><m_aryCodePieces><m_aryCodePieces_0><m_lstrCode Value=\"OPTIONS NOCENTER;\"/>"
 			+ "<m_strLabel Value=\"a\"/></m_aryCodePieces_0></m_aryCodePieces></i></m_mapCodeStatements>", "OPTIONS NOCENTER;PROC CORR", 1)]
 		[InlineData("<m_mapCodeStatements><i><m_lResID Value=\"5\"/><m_aryCodePieces><m_aryCodePieces_0><m_lstrCode Value=\"X=1;\"/>"
-			+ "<m_strLabel Value=\"a\"/></m_aryCodePieces_0></m_aryCodePieces></i></m_mapCodeStatements><m_lVariance Value=\"1\"/>", "X=1;", 0)]
-		[InlineData("<m_mapCodeStatements><i><m_lResID Value=\"5\"/><m_aryCodePieces><m_aryCodePieces_0><m_lstrCode Value=\"X=1;\"/>"
-			+ "<m_strLabel Value=\"a\"/></m_aryCodePieces_0></m_aryCodePieces></i></m_mapCodeStatements><m_lVariance Value=\"1\"/>", "VARDEF=N", 1)]
-		public void OldStatesOptionCodesMigrate(string nodes, string piece, int count)
+			+ "<m_strLabel Value=\"a\"/></m_aryCodePieces_0></m_aryCodePieces></i></m_mapCodeStatements><m_lVariance Value=\"1\"/>", "VARDEF=N", 1, "X=1;")]
+		public void OldStatesOptionCodesMigrate(string nodes, string piece, int count, params string[] absent)
 		{
 			ISASTask task = TaskHost.Connect(new CorrelationsModel(), Cars());
 			task.XmlState = TaskHost.Migrate(task, "<Coranal><m_listVARVars><a><m_strVarname Value=\"Horsepower\"/></a>"
 				+ "<b><m_strVarname Value=\"Weight\"/></b></m_listVARVars>" + nodes + "</Coranal>");
-			Assert.Equal(count, Count(TaskHost.Print(task).Replace("\r\n", "").Replace("\n", ""), piece));
+			string code = TaskHost.Print(task).Replace("\r\n", "").Replace("\n", "");
+			Assert.Equal(count, Count(code, piece));
+			foreach (string a in absent)
+				Assert.Equal(0, Count(code, a));
 		}
 
 		static T Find<T>(Control parent, string text) where T : Control

@@ -134,23 +134,18 @@ namespace GARRETRA.EG.Tasks.DistributionAnalysis.Tests
 
 		// The fits, plots and tables write their code only while chosen, in the statement they belong to.
 		[Theory]
-		[InlineData("PropDistGamma", "", "HISTOGRAM / GAMMA(SIGMA=EST THETA=0 ALPHA=EST COLOR=CXFF00FF L=1 W=1) NOPLOT;\n;", true)]
-		[InlineData("", "", "HISTOGRAM / NOPLOT ;", true)]
-		[InlineData("", "", "\t;\n\tVAR Height Weight;", true)]
-		[InlineData("", "", "\t NOPLOT \n\t;\n", true)]
-		[InlineData("", "PropBoxplot", "\t NOPLOT \n", true)]
-		[InlineData("", "PropHistogram", "\t NOPLOT \n", false)]
-		[InlineData("PropDistGamma", "PropHistogram", "NOPLOT", false)]
-		[InlineData("PropDistKernel", "PropHistogram", "HISTOGRAM Height / KERNEL(C=MISE K=NORMAL COLOR=CX000000 L=1 W=1)\n", true)]
-		[InlineData("PropDistKernel", "PropHistogram", "HISTOGRAM Weight / KERNEL(", true)]
-		[InlineData("PropDistKernel", "PropProbability", "\tPROBPLOT / \tCFRAME=CX808080", true)]
-		[InlineData("PropDistBeta", "PropQuantilesPlot", "\tQQPLOT / BETA(SIGMA=1 THETA=0 ALPHA=EST BETA=EST COLOR=CX800080 L=1 W=1)\n", true)]
-		[InlineData("", "PropCIBASIC", "\tCIBASIC(TYPE=TWOSIDED ALPHA=0.05)\n", true)]
-		[InlineData("", "PropTrimmed", "\tTRIMMED=0.1 (TYPE=TWOSIDED ALPHA=0.05)\n", true)]
-		[InlineData("", "", "TRIMMED", false)]
-		[InlineData("", "PropSaveOutput", "\tOUTPUT OUT=WORK.UNIVDistAnalysiskids\n\tMEAN=mean MIN=min MAX=max N=n VAR=var STD=std;\n", true)]
-		[InlineData("", "", "OUTPUT OUT", false)]
-		public void ChoicesWriteTheirCodeOnlyWhenChosen(string dist, string option, string piece, bool present)
+		[InlineData("PropDistGamma", "", "HISTOGRAM / GAMMA(SIGMA=EST THETA=0 ALPHA=EST COLOR=CXFF00FF L=1 W=1) NOPLOT;\n;", null)]
+		[InlineData("", "", "HISTOGRAM / NOPLOT ;|\t;\n\tVAR Height Weight;|\t NOPLOT \n\t;\n", "TRIMMED|OUTPUT OUT")]
+		[InlineData("", "PropBoxplot", "\t NOPLOT \n", null)]
+		[InlineData("", "PropHistogram", null, "\t NOPLOT \n")]
+		[InlineData("PropDistGamma", "PropHistogram", null, "NOPLOT")]
+		[InlineData("PropDistKernel", "PropHistogram", "HISTOGRAM Height / KERNEL(C=MISE K=NORMAL COLOR=CX000000 L=1 W=1)\n|HISTOGRAM Weight / KERNEL(", null)]
+		[InlineData("PropDistKernel", "PropProbability", "\tPROBPLOT / \tCFRAME=CX808080", null)]
+		[InlineData("PropDistBeta", "PropQuantilesPlot", "\tQQPLOT / BETA(SIGMA=1 THETA=0 ALPHA=EST BETA=EST COLOR=CX800080 L=1 W=1)\n", null)]
+		[InlineData("", "PropCIBASIC", "\tCIBASIC(TYPE=TWOSIDED ALPHA=0.05)\n", null)]
+		[InlineData("", "PropTrimmed", "\tTRIMMED=0.1 (TYPE=TWOSIDED ALPHA=0.05)\n", null)]
+		[InlineData("", "PropSaveOutput", "\tOUTPUT OUT=WORK.UNIVDistAnalysiskids\n\tMEAN=mean MIN=min MAX=max N=n VAR=var STD=std;\n", null)]
+		public void ChoicesWriteTheirCodeOnlyWhenChosen(string dist, string option, string present, string absent)
 		{
 			string props = dist.Length > 0 ? P(dist, "true") : "";
 			if (option == "PropCIBASIC" || option == "PropTrimmed")
@@ -158,7 +153,10 @@ namespace GARRETRA.EG.Tasks.DistributionAnalysis.Tests
 			else if (option.Length > 0)
 				props += P(option, "true");
 			string code = Run(VarClass, props);
-			Assert.Equal(present, code.Contains(piece));
+			foreach (string piece in (present ?? "").Split(new char[] { '|' }, System.StringSplitOptions.RemoveEmptyEntries))
+				Assert.Contains(piece, code);
+			foreach (string piece in (absent ?? "").Split(new char[] { '|' }, System.StringSplitOptions.RemoveEmptyEntries))
+				Assert.DoesNotContain(piece, code);
 		}
 
 		// The state is invalid with a weight variable and a plot that cannot take it, or when nothing is produced.

@@ -94,28 +94,29 @@ namespace GARRETRA.EG.Tasks.PrincipalComponents.Tests
 		}
 
 		[Theory]
-		[InlineData("4", "Correlations", "\tN=", false)]
-		[InlineData("3", "Correlations", "\tN=3 \n", true)]
-		[InlineData("4", "Correlations", "WORK.IRIS\n\tPREFIX", true)]
-		[InlineData("4", "Uncorrected correlations", "WORK.IRIS\n\tNOINT\n", true)]
-		[InlineData("4", "Uncorrected covariances", "WORK.IRIS\n\tCOV\n\tNOINT\n", true)]
-		public void ComponentsCountOnlyWhenBelowTheVariablesAndTheMatrixOption(string n, string analysis, string piece, bool present)
+		[InlineData("4", "Correlations", "WORK.IRIS\n\tPREFIX", "\tN=")]
+		[InlineData("3", "Correlations", "\tN=3 \n", null)]
+		[InlineData("4", "Uncorrected correlations", "WORK.IRIS\n\tNOINT\n", null)]
+		[InlineData("4", "Uncorrected covariances", "WORK.IRIS\n\tCOV\n\tNOINT\n", null)]
+		public void ComponentsCountOnlyWhenBelowTheVariablesAndTheMatrixOption(string n, string analysis, string present, string absent)
 		{
 			string code = Run(P("NumPrincipalComponentsToBeComputed", n) + P("AnalysisType", analysis));
-			Assert.Equal(present, code.Contains(piece));
+			Assert.Contains(present, code);
+			if (absent != null)
+				Assert.DoesNotContain(absent, code);
 		}
 
 		[Theory]
 		[InlineData("", "PROC PRINCOMP", "GOPTIONS")]
-		[InlineData("<Property Name=\"Properties_ShowVectors\" Value=\"true\"/>", "PROC GANNO ANNO=WORK.TMP5TempTableAnno2", "PROC GPLOT")]
-		[InlineData("<Property Name=\"Properties_ShowVectors\" Value=\"true\"/>", "_name_ = Species; \nEND;", "= Species /DESCRIPTION")]
-		[InlineData("<Property Name=\"Properties_ShowVectors\" Value=\"true\"/>", "%let dim1 = %substr(&plotvar1,5);", "PROC GPLOT")]
+		[InlineData("<Property Name=\"Properties_ShowVectors\" Value=\"true\"/>", "PROC GANNO ANNO=WORK.TMP5TempTableAnno2|_name_ = Species; \nEND;|%let dim1 = %substr(&plotvar1,5);", "PROC GPLOT|= Species /DESCRIPTION")]
 		[InlineData("<Property Name=\"Properties_ShowVectors\" Value=\"false\"/>", "PLOT Prin1 * Prin2 = Species", "PROC GANNO")]
 		public void PlotsFollowTheirSwitchesAndVectorsReplaceTheGplot(string extra, string present, string absent)
 		{
 			string code = extra.Length == 0 ? Run(P("NumPrincipalComponentsToBeComputed", "2")) : Run(PlotsOn + extra);
-			Assert.Contains(present, code);
-			Assert.DoesNotContain(absent, code);
+			foreach (string piece in present.Split('|'))
+				Assert.Contains(piece, code);
+			foreach (string piece in absent.Split('|'))
+				Assert.DoesNotContain(piece, code);
 		}
 
 		[Fact]

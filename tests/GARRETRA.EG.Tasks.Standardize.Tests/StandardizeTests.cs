@@ -47,16 +47,15 @@ namespace GARRETRA.EG.Tasks.Standardize.Tests
 		}
 
 		[Theory]
-		[InlineData("false", "true", "true", "REPLACE", true)]
-		[InlineData("true", "false", "true", "DATA WORK.TMP0", true)]
-		[InlineData("true", "false", "true", "DATA=WORK.SORTTempTableSorted\r\n", false)]
-		[InlineData("true", "false", "true", "\tVAR Height Weight;", false)]
-		[InlineData("true", "true", "false", "MEAN=", true)]
-		[InlineData("true", "true", "false", "standard deviation 10\";", false)]
-		public void OptionsSwitchTheirCodeOnAndOff(string replace, string addVars, string doMean, string piece, bool absent)
+		[InlineData("false", "true", "true", "REPLACE", null)]
+		[InlineData("true", "false", "true", "DATA WORK.TMP0", "DATA=WORK.SORTTempTableSorted\r\n|\tVAR Height Weight;")]
+		[InlineData("true", "true", "false", "MEAN=", "standard deviation 10\";")]
+		public void OptionsSwitchTheirCodeOnAndOff(string replace, string addVars, string doMean, string absent, string present)
 		{
 			string code = Program(State(replace, addVars, doMean));
-			Assert.Equal(absent, !code.Contains(piece));
+			Assert.DoesNotContain(absent, code);
+			foreach (string piece in (present ?? "").Split(new char[] { '|' }, System.StringSplitOptions.RemoveEmptyEntries))
+				Assert.Contains(piece, code);
 		}
 
 		[Fact]
