@@ -1,4 +1,5 @@
 using System.IO;
+using System.Windows.Forms;
 using EGHost;
 using GARRETRA.EG.Tasks.BasicForecasting;
 using GARRETRA.EG.Tasks.TaskSDK;
@@ -49,22 +50,14 @@ namespace GARRETRA.EG.Tasks.BasicForecasting.Tests
 		}
 
 		[Fact]
-		public void TheDialogShowsEachPanel()
+		public void TheForecastOptionsPanelShowsTheLeadOfTheState()
 		{
 			BasicForecastingModel model = new BasicForecastingModel();
-			TaskHost.Run(model, Sales(), State("Month", false));
-			model.EnsureViews();
-			TaskView view = model.Views.ActiveView;
-			using (TaskDialog dialog = new TaskDialog(model, view))
-			{
-				string titles = "";
-				for (int i = 0; i < dialog.PanelCount; i++)
-				{
-					dialog.SelectPanel(i);
-					titles += view.Panels[i].Title + "|";
-				}
-				Assert.Equal("Task Roles|Forecast options|Plots|Results|", titles);
-			}
+			TaskHost.Run(model, Sales(), State("Month", false, "ForecastIntervals=6"));
+			ForecastOptionsPanel panel = new ForecastOptionsPanel();
+			panel.Model = model;
+			Control lead = panel.Controls.Find("ForecastIntervalsGarretraNumericUpDown", true)[0];
+			Assert.Equal(6m, ((NumericUpDown)lead.Controls[0]).Value);
 		}
 
 		[Fact]

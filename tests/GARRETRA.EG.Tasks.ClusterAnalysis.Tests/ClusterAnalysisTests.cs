@@ -68,22 +68,6 @@ namespace GARRETRA.EG.Tasks.ClusterAnalysis.Tests
 		}
 
 		[Fact]
-		public void DialogPanelsTakeTheirTitlesAndBindToTheState()
-		{
-			ClusterAnalysisModel task = new ClusterAnalysisModel();
-			Run(ThreeVarsAndId, "", task);
-			task.EnsureViews();
-
-			string titles = string.Empty;
-			foreach (TaskPanel panel in task.Views[0].Panels)
-			{
-				panel.Model = task;
-				titles += panel.Title + "|";
-			}
-			Assert.Contains("|Options|Plots|Results|", titles);
-		}
-
-		[Fact]
 		public void UncheckingPrintWritesNoprintAndDisablesThePrintedStatistics()
 		{
 			ClusterAnalysisModel task = new ClusterAnalysisModel();

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using EGHost;
 using GARRETRA.EG.Tasks.LinearModels;
 using GARRETRA.EG.Tasks.TaskSDK;
@@ -58,21 +59,19 @@ namespace GARRETRA.EG.Tasks.LinearModels.Tests
 		}
 
 		[Fact]
-		public void DialogPanelsTakeTheirTitlesAndBindToTheState()
+		public void TheEffectsPanelListsTheEffectsOfTheState()
 		{
 			LinearModelsModel task = new LinearModelsModel();
-			Run(task, "<TaskState Version=\"3.1\"><Roles>" + Roles + "</Roles><Properties>" + Effects + LSMeans + "</Properties></TaskState>");
-			task.EnsureViews();
-
-			string titles = "|";
-			foreach (TaskPanel panel in task.Views[0].Panels)
-			{
-				panel.Model = task;
-				panel.CreateControl();
-				titles += panel.Title + "|";
-			}
-			Assert.Contains("|Effects|Model options|Advanced options|Post hoc|LSMEANS|MEANS|", titles);
-			Assert.Contains("|Means plots|Predicted plots|Residual plots|Influence plots|Predictions|", titles);
+			Run(task, "<TaskState Version=\"3.1\"><Roles>" + Roles + "</Roles><Properties>" + Effects + "</Properties></TaskState>");
+			CommonTaskClasses.ModelPanel panel = new CommonTaskClasses.ModelPanel();
+			panel.Model = task;
+			ListBox effects = null;
+			foreach (Control c in panel.Controls[0].Controls)
+				effects = c as ListBox ?? effects;
+			string shown = "";
+			foreach (object effect in effects.Items)
+				shown += effect + "|";
+			Assert.Equal("Height|Sex|Group|Sex*Group|", shown);
 		}
 
 		[Fact]

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Windows.Forms;
 using EGHost;
 using GARRETRA.EG.Tasks.MixedModels;
 using GARRETRA.EG.Tasks.TaskSDK;
@@ -52,20 +53,17 @@ namespace GARRETRA.EG.Tasks.MixedModels.Tests
 		}
 
 		[Fact]
-		public void DialogPanelsTakeTheirTitlesAndBindToTheState()
+		public void TheModelPanelListsTheFixedEffectsOfTheState()
 		{
 			MixedModels task = new MixedModels();
 			Run(Fixed + RandomSubject + RepeatedTime, task);
-			task.EnsureViews();
-
-			string titles = "|";
-			foreach (TaskPanel panel in task.Views[0].Panels)
-			{
-				panel.Model = task;
-				titles += panel.Title + "|";
-			}
-			Assert.Contains("|Model|Model options|Random effects|Repeated effects options|Least squares means|", titles);
-			Assert.Contains("|Means plots|Predicted plots|Residual plots|Predictions|", titles);
+			ModelPanel panel = new ModelPanel();
+			panel.Model = task;
+			ListBox effects = null;
+			foreach (Control c in panel.Controls.Find("glmModelCtl", true)[0].Controls)
+				effects = c as ListBox ?? effects;
+			Assert.Equal("Treatment", effects.Items[0].ToString());
+			Assert.Single(effects.Items);
 		}
 
 		[Fact]

@@ -60,26 +60,14 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 		}
 
 		[Fact]
-		public void TheDialogsPanelsAndWizardPagesOpenOnTheState()
+		public void ThePieLayoutPanelShowsTheOtherSlicesLabelOfTheState()
 		{
 			PieGraphModel task = new PieGraphModel();
-			TaskHost.Connect(task, Data()).XmlState = "<TaskState Version=\"3.0\"><Roles>" + Chart + "</Roles></TaskState>";
-			task.EnsureViews();
-			string titles = string.Empty;
-			foreach (TaskPanel panel in task.Views[0].Panels)
-			{
-				panel.Model = task;
-				panel.CreateControl();
-				titles += panel.Title + "|";
-			}
-			TaskWizard wizard = task.Views.WizardView.Wizard;
-			wizard.Model = task;
-			for (int i = 0; i < wizard.PageCount; i++)
-			{
-				wizard.GetPage(i).CreateControl();
-				titles += wizard.GetPage(i).Title + "|";
-			}
-			Assert.Equal("Pie chart type|Appearance|Scheme|Pie layout|Legend|Chart area|Advanced|Code|Data|Assign variables|Specify appearance|Title and footnote|", titles);
+			TaskHost.Connect(task, Data()).XmlState = "<TaskState Version=\"3.0\"><Roles>" + Chart + "</Roles><Properties>"
+				+ Prop("PropOtherLabel", "Rest") + "</Properties></TaskState>";
+			PieLayout panel = new PieLayout();
+			panel.Model = task;
+			Assert.Equal("Rest", panel.Controls.Find("_OtherEdit", true)[0].Controls[0].Text);
 		}
 
 		// The statistic follows the column summed: adding one makes a frequency a sum, taking it

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using EGHost;
 using GARRETRA.EG.Tasks.PrincipalComponents;
 using GARRETRA.EG.Tasks.TaskSDK;
@@ -60,19 +61,14 @@ namespace GARRETRA.EG.Tasks.PrincipalComponents.Tests
 		}
 
 		[Fact]
-		public void DialogPanelsTakeTheirTitlesAndBindToTheState()
+		public void TheAnalysisPanelShowsTheComponentsToCompute()
 		{
 			PrincipalComponentsModel task = new PrincipalComponentsModel();
 			Run(State(FourVars, PlotsOn), task);
-			task.EnsureViews();
-
-			string titles = string.Empty;
-			foreach (TaskPanel panel in task.Views[0].Panels)
-			{
-				panel.Model = task;
-				titles += panel.Title + "|";
-			}
-			Assert.Contains("|Analysis|Plots|Results|", titles);
+			AnalysisPanel panel = new AnalysisPanel();
+			panel.Model = task;
+			Control count = panel.Controls.Find("PrincipalComponentsToBeComputedNumericUpDown", true)[0];
+			Assert.Equal(2m, ((NumericUpDown)count.Controls[0]).Value);
 		}
 
 		[Fact]

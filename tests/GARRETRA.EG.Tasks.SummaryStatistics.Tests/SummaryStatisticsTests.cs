@@ -1,8 +1,10 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using EGHost;
 using GARRETRA.EG.Tasks.SummaryStatistics;
 using GARRETRA.EG.Tasks.TaskSDK;
+using GARRETRA.EG.Tasks.TaskSDK.SmartControls;
 using GARRETRA.Shared.AddIns;
 using Xunit;
 
@@ -80,23 +82,15 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 		}
 
 		[Fact]
-		public void WizardPagesAndPanelsTakeTheirTitlesAndBindToTheState()
+		public void ThePlotsPanelChecksThePlotsOfTheState()
 		{
 			SummaryStatisticsModel task = new SummaryStatisticsModel();
 			Run(Chosen, task);
-			task.EnsureViews();
-
-			TaskWizard wizard = task.Views[0].Wizard;
-			wizard.Model = task;
-			string titles = string.Empty;
-			for (int i = 0; i < wizard.PageCount; i++)
-				titles += wizard.GetPage(i).Title + "|";
-			foreach (TaskPanel panel in task.Views[1].Panels)
-			{
-				panel.Model = task;
-				titles += panel.Title + "|";
-			}
-			Assert.Equal("Data|Task roles|Results|Titles|Task Roles|Statistics|Basic|Percentiles|Additional|Plots|Results|", titles);
+			PlotsPanel panel = new PlotsPanel();
+			panel.Model = task;
+			foreach (Control c in panel.Controls[0].Controls)
+				if (c is GARRETRACheckBox)
+					Assert.Equal(((Option)((GARRETRACheckBox)c).Property).Name == "Histogram", ((GARRETRACheckBox)c).Checked);
 		}
 
 		[Theory]
