@@ -51,7 +51,7 @@ namespace GARRETRA.EG.Tasks.BasicForecasting.Tests
 		}
 
 		[Fact]
-		public void TheDialogShowsEachPanel()
+		public void TheTitlesPageSetsTheTitle()
 		{
 			BasicForecastingModel model = new BasicForecastingModel();
 			TaskHost.Run(model, Sales(), State("Month", false));

@@ -1,8 +1,10 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using EGHost;
 using GARRETRA.EG.Tasks.SummaryStatistics;
 using GARRETRA.EG.Tasks.TaskSDK;
+using GARRETRA.EG.Tasks.TaskSDK.SmartControls;
 using GARRETRA.Shared.AddIns;
 using Xunit;
 
@@ -80,7 +82,7 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 		}
 
 		[Fact]
-		public void WizardPagesAndPanelsTakeTheirTitlesAndBindToTheState()
+		public void TheTitlesPageOfThePanelsSetsTheTitle()
 		{
 			SummaryStatisticsModel task = new SummaryStatisticsModel();
 			Run(Chosen, task);
