@@ -14,7 +14,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	/// The language:
 	/// <list type="bullet">
 	/// <item>references: <c>pBool:Name</c>, <c>pInt:Name</c>, <c>pOpList:Name</c> (and any other
-	/// <c>pXxx:</c> property kind), <c>pGroup:Name.</c> followed by a reference inside the group,
+	/// <c>pXxx:</c> property kind), <c>pGroup:Name.</c> followed by a reference inside the group
+	/// (<c>pGroup:container.</c>: the group that holds the condition's property),
 	/// <c>roleCount:Name</c>, <c>role:Name</c>, <c>outputData:Name</c>, <c>inputData:Name</c>,
 	/// <c>activeData</c>;</item>
 	/// <item>members after a reference: <c>.OPTION</c> (is that option of an option list selected),
@@ -83,7 +84,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			{
 				if (_root == null)
 					return true;
-				return ToBool(_root.Evaluate(Model));
+				object outer = _self;
+				_self = _owner;
+				try { return ToBool(_root.Evaluate(Model)); }
+				finally { _self = outer; }
 			}
 		}
 
@@ -283,6 +287,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		[ThreadStatic]
 		private static PropertyGroup _scope;
 
+		/// <summary>The owner of the condition being evaluated, whose group <c>pGroup:container</c> names.</summary>
+		[ThreadStatic]
+		private static object _self;
+
 		private class ReferenceNode : Node
 		{
 			public ArrayList Steps = new ArrayList();
@@ -326,8 +334,24 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 					case "inputData":
 						return state.InputData[step.Name];
 					default:
+						if (step.Kind == "pGroup" && step.Name == "container" && _self is Property)
+							return Holder(((Property)_self).Group, (Property)_self);
 						return (_scope != null ? _scope.Properties : state.Properties).FindDeep(step.Name);
 				}
+			}
+
+			/// <summary>The group, g or one held in g, whose members include p.</summary>
+			private static PropertyGroup Holder(PropertyGroup g, Property p)
+			{
+				if (g == null || g.Properties[p.Name] == p)
+					return g;
+				foreach (Property member in g.Properties)
+				{
+					PropertyGroup h = member is PropertyGroup ? Holder((PropertyGroup)member, p) : null;
+					if (h != null)
+						return h;
+				}
+				return null;
 			}
 
 			private static object Nested(object current, Step step)

@@ -411,7 +411,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			if (_trueProperty != null && Enabled && Value)
 				return _trueProperty.GARRETRACode();
-			return base.GARRETRACode();
+			// The true or false code stands alone: the option is not put in front of it.
+			return Enabled ? FormatCode(CodeValue(ValueCode()), false) : string.Empty;
 		}
 
 		public override string ToString()

@@ -451,9 +451,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				_variablePropertiesType = typeof(ClassVariableProperties);
 		}
 
-		public Role(string name, string option, TaskModel model) : this(name, model)
+		/// <summary>A role made from a standard role (RoleVAR, RoleDEP, ...): its keyword, and one variable at least for the analysis roles.</summary>
+		public Role(string name, string template, TaskModel model) : this(name, model)
 		{
-			_option = option;
+			_option = template.StartsWith("Role") ? template.Substring(4) : template;
+			if (template == "RoleVAR" || template == "RoleDEP" || template == "RoleINDEP")
+				_minNumVars = 1;
 		}
 
 		public override VariableCollection Variables

@@ -314,11 +314,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			Props(group).GetPropertyRichLabel(name).Text = type == PropertyRichLabel.LabelTypes.RTF ? PropertyRichLabel.RtfToText(text) : text;
 		}
 
-		/// <summary>An old date into a string property, written as a date literal's text (ddMONyyyy).</summary>
+		/// <summary>An old date into a string property, written as a date literal's text (ddMONyyyy),
+		/// or its time of day (hh:mm:ss) into a property that holds a time.</summary>
 		public void XmlNodeValueToPropertyDateTime(PropertyGroup group, string name, XmlNode node)
 		{
 			DateTime date = DateTime.Parse(NodeValue(node), CultureInfo.InvariantCulture);
-			Props(group).GetPropertyString(name).Value = date.ToString("ddMMMyyyy", CultureInfo.InvariantCulture).ToUpper(CultureInfo.InvariantCulture);
+			PropertyString p = Props(group).GetPropertyString(name);
+			p.Value = date.ToString(p.Value.IndexOf(':') >= 0 ? "HH:mm:ss" : "ddMMMyyyy", CultureInfo.InvariantCulture).ToUpper(CultureInfo.InvariantCulture);
 		}
 
 		private void DatasetName(Dataset ds, string name, string server)

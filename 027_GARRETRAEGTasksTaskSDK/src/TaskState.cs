@@ -181,7 +181,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			{
 				if (_userCode.Length == 0 || !Enabled)
 					return string.Empty;
-				return _userCode.EndsWith("\n") ? _userCode : _userCode + "\r\n";
+				// A line break first too, since the code before it may end mid-line.
+				string code = _userCode.StartsWith("\r\n") ? _userCode : "\r\n" + _userCode;
+				return code.EndsWith("\n") ? code : code + "\r\n";
 			}
 		}
 

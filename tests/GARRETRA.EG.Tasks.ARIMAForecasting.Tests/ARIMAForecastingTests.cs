@@ -87,6 +87,18 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting.Tests
 		}
 
 		[Fact]
+		public void AnOldHourlyNewTimeIDKeepsItsTimeOfDay()
+		{
+			string pre3 = "<ARIMA><base><m_listVARVars><item><m_strVarname Value=\"Sales\"/></item></m_listVARVars><m_bCreateNewIDVar Value=\"1\"/>"
+				+ "<m_lCreateIDMethod Value=\"0\"/><m_lInterval Value=\"9\"/><m_tCreateIDDate Value=\"2020-03-01\"/><m_tCreateIDTime Value=\"08:30:00\"/>"
+				+ "<m_lCreateIDParts Value=\"13\"/><m_bPeriodic Value=\"0\"/><m_strIdYearVar Value=\"\"/><m_strIdMonthVar Value=\"\"/><m_strIdDayVar Value=\"\"/></base><m_listIdVars><item><m_strVarname Value=\"Period\"/></item></m_listIdVars></ARIMA>";
+			string xml3 = TaskHost.Migrate(new ARIMAForecastingModel(), pre3);
+
+			Assert.Matches("PropTimeIDDate\"[^>]* Value=\"01MAR2020\"", xml3);
+			Assert.Matches("PropTimeIDTime\"[^>]* Value=\"08:30:00\"", xml3);
+		}
+
+		[Fact]
 		public void TheDialogShowsEachPanelAndItsFactorListsEditTheModel()
 		{
 			ARIMAForecastingModel model = new ARIMAForecastingModel();

@@ -22,6 +22,19 @@ namespace GARRETRA.EG.Tasks.BarLine.Tests
 				"<TaskState Version=\"3.0\"><Roles>" + roles + "</Roles><Properties>" + properties + "</Properties></TaskState>");
 		}
 
+		[Fact]
+		public void WithNoChartVariableTheTaskDoesNotRun()
+		{
+			BarLineModel model = new BarLineModel();
+			TaskHost.Run(model, new CsvConsumer(new CsvData("sales.csv", new StringReader(Csv))), "<TaskState Version=\"3.0\"><Roles><Role Name=\"RoleBARSUM\"><Variable Name=\"Units\"/></Role></Roles></TaskState>");
+			bool valid;
+			string reason;
+			model.GARRETRACodeValidity(out valid, out reason);
+
+			Assert.False(valid);
+			Assert.Contains("Chart", reason);
+		}
+
 		static string Prop(string name, string value)
 		{
 			return "<Property Name=\"" + name + "\" Value=\"" + value + "\"/>";

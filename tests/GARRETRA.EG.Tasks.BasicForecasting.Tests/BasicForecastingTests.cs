@@ -86,6 +86,18 @@ namespace GARRETRA.EG.Tasks.BasicForecasting.Tests
 			Assert.Equal(expected, Run(xml3));
 		}
 
+		[Fact]
+		public void AnOldHourlyNewTimeIDStartsAtItsDateAndTimeOfDay()
+		{
+			string pre3 = "<FORECAST><m_listVARVars><item><m_strVarname Value=\"Sales\"/></item></m_listVARVars><base><m_bCreateNewIDVar Value=\"1\"/>"
+				+ "<m_lCreateIDMethod Value=\"0\"/><m_lInterval Value=\"9\"/><m_tCreateIDDate Value=\"2020-03-01\"/><m_tCreateIDTime Value=\"08:30:00\"/>"
+				+ "<m_lCreateIDParts Value=\"13\"/><m_bPeriodic Value=\"0\"/><m_strIdYearVar Value=\"\"/><m_strIdMonthVar Value=\"\"/><m_strIdDayVar Value=\"\"/></base><m_listIdVars><item><m_strVarname Value=\"Period\"/></item></m_listIdVars></FORECAST>";
+			ISASTask task = TaskHost.Connect(new BasicForecastingModel(), Sales());
+			task.XmlState = TaskHost.Migrate(task, pre3);
+
+			Assert.Contains("\tPeriod = INTNX('HOUR', '01MAR2020:08:30:00'dt, _N_ - 1);", TaskHost.Print(task));
+		}
+
 		/// <summary>The new time ID: its name and start, the interval of the start-date method.</summary>
 		static string NewTimeID(string interval)
 		{

@@ -23,6 +23,19 @@ namespace GARRETRA.EG.Tasks.BoxPlotGraph.Tests
 			+ "<Role Name=\"RoleVERTICAL\"><Variable Name=\"Price\"/></Role>"
 			+ "<Role Name=\"RoleRIGHT\"><Variable Name=\"Volume\"/></Role>";
 
+		[Fact]
+		public void WithNoVerticalVariableTheTaskDoesNotRun()
+		{
+			BoxPlotGraphModel model = new BoxPlotGraphModel();
+			TaskHost.Run(model, new CsvConsumer(new CsvData("stocks.csv", new StringReader(Csv))), "<TaskState Version=\"3.0\"><Roles><Role Name=\"RoleHORIZONTAL\"><Variable Name=\"Month\"/></Role></Roles></TaskState>");
+			bool valid;
+			string reason;
+			model.GARRETRACodeValidity(out valid, out reason);
+
+			Assert.False(valid);
+			Assert.Contains("Vertical", reason);
+		}
+
 		static string Prop(string name, string value)
 		{
 			return "<Property Name=\"" + name + "\" Value=\"" + value + "\"/>";

@@ -120,7 +120,7 @@ namespace GARRETRA.EG.Tasks.ClusterAnalysis.Tests
 				+ P("Properties_PrintGen", "20")
 				+ P("PSEUDOT_Plot", "false") + P("Properties_TreeOrient", "HORIZONTAL") + P("Properties_CreateOutTreeData", "true") + P("Properties_NClusters", "3"));
 			Assert.Contains("\tBY DESCENDING Origin;", expected);
-			Assert.Equal(expected.Replace("\tPRINT=20\n", "\tPRINT=20\nSTD\n"), TaskHost.Print(task).Replace("\r\n", "\n"));
+			Assert.Equal(expected.Replace("\tPRINT=20\n", "\tPRINT=20\n\nSTD\n"), TaskHost.Print(task).Replace("\r\n", "\n"));
 		}
 
 		[Theory]

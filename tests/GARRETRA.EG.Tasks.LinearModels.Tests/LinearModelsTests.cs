@@ -138,6 +138,19 @@ namespace GARRETRA.EG.Tasks.LinearModels.Tests
 			Assert.Contains("\nLSMEANS Group / ", code);
 		}
 
+		[Fact]
+		public void ConfidenceLimitsOfLSMeansAndMeansWriteTheirAlphaAndCovariateValuesTheirATClause()
+		{
+			string code = Run(Test("LSMeansEffectsSettings", "LSMeansEffectsPropertyGroup", G("ClassEffectsCategory", P("Effects", "Group"))
+				+ G("ConfidenceLimits", P("CL", "true") + P("ALPHA", "90")) + G("PropCovariates", P("PropCovariatesOptions", "PERVAR"))
+				+ G("PropPerVarGroup", P("Height", "60")))
+				+ Test("MeansEffectsSettings", "MeansEffectsPropertyGroup", G("ClassEffectsCategory", P("Effects", "Group"))
+				+ G("ConfidenceIntervals", P("CLM", "true") + P("ALPHA", "90"))));
+
+			Assert.Contains("LSMEANS Group / CL ALPHA=0.1 AT (Height )=(", code);
+			Assert.Contains("MEANS Group / CLM  ALPHA=0.1;", code);
+		}
+
 		static string OldEffect(int i, string effect, int isClass)
 		{
 			return "<m_listEffects_" + i + "><m_strEffect Value=\"" + effect + "\"/><m_bIsClassEffect Value=\"" + isClass + "\"/><m_lEffectID Value=\"" + (10 + i) + "\"/></m_listEffects_" + i + ">";

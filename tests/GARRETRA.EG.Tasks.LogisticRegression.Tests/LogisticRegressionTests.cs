@@ -154,7 +154,7 @@ namespace GARRETRA.EG.Tasks.LogisticRegression.Tests
 
 			string code = Task(Binary, state).GarretraCode;
 
-			Assert.Contains("\tLABEL _index_='Observation number';\r\nAXIS1 MINOR=NONE;\r\n\tPLOT _resdev1*_index_ / VREF=0 FRAME\r\nHAXIS=AXIS1\r\n\t;\r\nRUN;", code);
+			Assert.Contains("\tLABEL _index_='Observation number';\r\n\r\nAXIS1 MINOR=NONE;\r\n\tPLOT _resdev1*_index_ / VREF=0 FRAME\r\n\r\nHAXIS=AXIS1\r\n\t;\r\nRUN;", code);
 		}
 	}
 }

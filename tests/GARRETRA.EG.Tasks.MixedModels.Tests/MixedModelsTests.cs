@@ -52,6 +52,20 @@ namespace GARRETRA.EG.Tasks.MixedModels.Tests
 		}
 
 		[Fact]
+		public void ConfidenceLimitsOfRandomEffectsAndLSMeansWriteTheirAlpha()
+		{
+			string code = Run(Fixed + RandomSubject.Replace("</Property></Property></Property></Property>", "</Property></Property>"
+				+ "<Property Name=\"PropRandomConfidenceLimitsGroup\"><Property Name=\"PropRandomConfidenceLimit\" Value=\"true\"/>"
+				+ "<Property Name=\"PropRandomConfidenceLimitValue\" Value=\"90\"/></Property></Property></Property>")
+				+ "<Property Name=\"LeastSquaresEffectsSettings\"><Property Name=\"obj0\" Type=\"GARRETRA.EG.Tasks.MixedModels.LeastSquaresEffectsPropertyGroup, GARRETRA.EG.Tasks.MixedModels\">"
+				+ "<Property Name=\"ClassEffectsCategory\"><Property Name=\"Effects\" Value=\"Treatment\"/></Property>"
+				+ "<Property Name=\"ConfidenceLimits\"><Property Name=\"CL\" Value=\"true\"/><Property Name=\"ALPHA2\" Value=\"90\"/></Property></Property></Property>", new MixedModels());
+
+			Assert.Contains("RANDOM Subject /  CL ALPHA=0.1 TYPE=VC;\n", code);
+			Assert.Contains("LSMEANS Treatment / CL ALPHA=0.1;\n", code);
+		}
+
+		[Fact]
 		public void DialogPanelsTakeTheirTitlesAndBindToTheState()
 		{
 			MixedModels task = new MixedModels();

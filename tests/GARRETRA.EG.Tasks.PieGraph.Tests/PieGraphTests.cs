@@ -21,6 +21,19 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 			return "<Role Name=\"" + name + "\"><Variable Name=\"" + column + "\"/></Role>";
 		}
 
+		[Fact]
+		public void WithNoChartVariableTheTaskDoesNotRun()
+		{
+			PieGraphModel model = new PieGraphModel();
+			TaskHost.Run(model, Data(), "<TaskState Version=\"3.0\"><Roles><Role Name=\"RoleSUM\"><Variable Name=\"Sales\"/></Role></Roles></TaskState>");
+			bool valid;
+			string reason;
+			model.GARRETRACodeValidity(out valid, out reason);
+
+			Assert.False(valid);
+			Assert.Contains("Chart", reason);
+		}
+
 		static string Prop(string name, string value)
 		{
 			return "<Property Name=\"" + name + "\" Value=\"" + value + "\"/>";

@@ -80,6 +80,18 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 		}
 
 		[Fact]
+		public void OldCodeInProcMeansStandsOnItsOwnLineAfterTheStatistics()
+		{
+			string pre3 = "<MeansTask><m_listVARVars><m_listVARVars_0><m_strVarname Value=\"MPG\"/></m_listVARVars_0></m_listVARVars><m_fStatistics Value=\"528704\"/>"
+				+ "<m_mapCodeStatements><s><m_lResID Value=\"10202\"/><m_aryCodePieces><m_aryCodePieces_1><m_lstrCode Value=\"NOLABELS\"/><m_strLabel Value=\"\"/>"
+				+ "</m_aryCodePieces_1></m_aryCodePieces></s></m_mapCodeStatements></MeansTask>";
+			ISASTask task = TaskHost.Connect(new SummaryStatisticsModel(), Data());
+			task.XmlState = TaskHost.Migrate(task, pre3);
+
+			Assert.Contains("\tMEDIAN\nNOLABELS\n\t;\n", TaskHost.Print(task).Replace("\r\n", "\n"));
+		}
+
+		[Fact]
 		public void WizardPagesAndPanelsTakeTheirTitlesAndBindToTheState()
 		{
 			SummaryStatisticsModel task = new SummaryStatisticsModel();

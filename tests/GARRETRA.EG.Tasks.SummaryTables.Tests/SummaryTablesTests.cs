@@ -92,6 +92,16 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 		}
 
 		[Fact]
+		public void ADescendingClassOrderIsWrittenAloneAfterItsSortOrder()
+		{
+			string state = Layout.Replace("<Role Name=\"RoleCLASS\"><Variable Name=\"Region\"/>", "<Role Name=\"RoleCLASS\"><Variable Name=\"Region\">"
+				+ "<Property Name=\"ClassLevel\"><Property Name=\"SortBy\" Value=\"Formatted\"/><Property Name=\"Order\" Value=\"false\"/></Property></Variable>");
+			string code = Print(Restore(TaskHost.Connect(new SummaryTablesModel(), Data()), state));
+
+			Assert.Contains("\tCLASS Region /\tORDER=FORMATTED DESCENDING MISSING;\n", code);
+		}
+
+		[Fact]
 		public void OldFormatStateMigratesToTheSameProgram()
 		{
 			string table = "/* Page Dimension */ Year , /* Row Dimension */ Region , /* Column Dimension */ Product*Sales*Mean";
