@@ -74,6 +74,23 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 			Assert.Equal(Run(Roles, Grouped2D), TaskHost.Print(task).Replace("\r\n", "\n"));
 		}
 
+		// The old ticks' number, colours and log scale and the legend's block frame and colours
+		// land in the base graph's members and write their code.
+		[Fact]
+		public void AnOldStatesTicksAndLegendFrameMigrate()
+		{
+			string pre3 = "<BarTask><m_lChartType Value=\"24620\"/><m_tChartVars Value=\"Product\"/><m_tSubgroupVar Value=\"Year\"/><m_bLegend Value=\"1\"/>"
+				+ "<m_lVaxisMajorTicks Value=\"2\"/><m_lVaxisMajorTicksNum Value=\"5\"/><m_lVaxisMajorTicksColor Value=\"255\"/><m_lVaxisMinorTicksColor Value=\"255\"/>"
+				+ "<m_lVaxisLog Value=\"0\"/><m_lVaxisLogBase Value=\"1\"/><m_lVaxisLogStyle Value=\"1\"/><m_lLegendFrame Value=\"1\"/><m_lLegendFrameColor Value=\"255\"/>"
+				+ "<m_lLegendBackColor Value=\"65280\"/><m_lLegendBlockColor Value=\"16711680\"/><m_lLegendShadowColor Value=\"255\"/></BarTask>";
+			ISASTask task = TaskHost.Connect(new BarGraphModel(), Data());
+			task.XmlState = TaskHost.Migrate(task, pre3);
+			string code = TaskHost.Print(task).Replace("\r\n", "\n");
+
+			Assert.Contains("\tMAJOR=(NUMBER=5 COLOR=CXFF0000)\n\tLOGBASE=2\n\tLOGSTYLE=POWER\n\tMINOR=(NUMBER=1 COLOR=CXFF0000)\n", code);
+			Assert.Contains("\tFRAME\n\tCFRAME=CXFF0000\n\tCBACK=CX00FF00\n\tCBLOCK=CX0000FF\n;\n", code);
+		}
+
 		[Fact]
 		public void TheDialogsPanelsTheWizardsPagesAndItsDialogsOpenOnTheState()
 		{
@@ -87,7 +104,11 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 				titles += panel.Title + "|";
 			}
 			Assert.StartsWith("Bar graph|Task Roles|Appearance|Bar|Bar layout|Axes|", titles);
-			Assert.EndsWith("|Reference lines|Horizontal reference lines|Legend|Chart area|Advanced|", titles);
+			Assert.EndsWith("|Reference lines|Horizontal reference lines|Legend|Chart area|Advanced|Titles|", titles);
+			TaskPanel page = task.Views[0].Panels[task.Views[0].Panels.Count - 1];
+			((System.Windows.Forms.CheckBox)page.Controls[1]).Checked = false;
+			page.Controls[2].Text = "Sales by product";
+			Assert.Contains("TITLE1 \"Sales by product\";", TaskHost.Print(task));
 
 			TaskWizard wizard = task.Views[1].Wizard;
 			wizard.Model = task;
@@ -95,6 +116,36 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 			foreach (TaskPanel dialog in new TaskPanel[] { new BarPropertiesDlg(), new EditLabelsDlg(), new SortBarsDlg(), new StatisticDlg() })
 				dialog.Model = task;
 			new MultipleChartsDlg().Model = task;
+		}
+
+		/// <summary>The titles of the dialog's pages that are shown.</summary>
+		static string Shown(BarGraphModel task)
+		{
+			string titles = "|";
+			foreach (TaskPanel panel in task.Views[0].Panels)
+				if (!panel.Hidden)
+					titles += panel.Title + "|";
+			return titles;
+		}
+
+		// A saved grouped-stacked state opens with the group axis and legend pages (and its legend
+		// left off as saved); choosing interleaved in the dialog hides the legend page and writes its SPACE=0.
+		[Fact]
+		public void TheBarTypeRestoredOrChosenBringsItsPagesAndCode()
+		{
+			BarGraphModel task = new BarGraphModel();
+			ISASTask host = TaskHost.Connect(task, Data());
+			host.XmlState = "<TaskState Version=\"3.0\"><Roles>" + Roles + Role("RoleSTACK", "Year") + "</Roles><Properties>"
+				+ Prop("PropShowLegend", "false") + Prop("PropBarType", "GROUPSTACKED_VERTICAL") + "</Properties></TaskState>";
+			Assert.Contains("|Group axis|", Shown(task));
+			Assert.Contains("|Legend|", Shown(task));
+			Assert.DoesNotContain("LEGEND", TaskHost.Print(host));
+
+			PropertyOptionList type = (PropertyOptionList)task.State.Properties["PropBarType"];
+			type.Value = type.Options["INTERLEAVED"];
+			Assert.Contains("|Group axis|", Shown(task));
+			Assert.DoesNotContain("|Legend|", Shown(task));
+			Assert.Contains("\tSPACE=0\n", TaskHost.Print(host).Replace("\r\n", "\n"));
 		}
 
 		// The bar type and the 2D switch choose the chart statement; only the grouped types take

@@ -52,9 +52,20 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
 			get { return m_doReplaceFile; }
 		}
 
+		/// <summary>
+		/// Mono raises Shown inside ShowDialog before the dialog's message loop runs and before it
+		/// is activated; Close called then is ignored while the wizard is still the active modal
+		/// form. The work is posted to the dialog's own loop instead, and its end closes the dialog
+		/// through DialogResult.
+		/// </summary>
 		protected override void OnShown(EventArgs e)
 		{
 			base.OnShown(e);
+			BeginInvoke(new MethodInvoker(Connect));
+		}
+
+		private void Connect()
+		{
 			Refresh();
 			try
 			{
@@ -81,7 +92,7 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
 					SR.GetString("Enterprise Guide"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 				m_doReplaceFile = (answer == DialogResult.Yes) ? EResult.Yes : EResult.No;
 			}
-			Close();
+			DialogResult = DialogResult.OK;
 		}
 	}
 }
