@@ -31,7 +31,8 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting {
       // Build a starting group or existing group property code fragment, if necessary
       Role timeIdRole = State.Roles["RoleTimeID"];
       if (timeIdRole.Variables.Count > 0 &&
-          timeIdRole.Variables[0].Class == Variable.VariableClasses.NUMERIC)
+          (timeIdRole.Variables[0].Class == Variable.VariableClasses.NUMERIC ||
+           timeIdRole.Variables[0].Class == Variable.VariableClasses.Pseudo))
       {
         string varName = timeIdRole.Variables[0].Name;
         PropertyGroup timeIDProps = timeIdRole.VariableProperties[varName];
@@ -188,10 +189,10 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting {
             ForecastingOptionsPanel.UpdateTimeIntervalProperty();
           }
 
-          // Both flags follow whether the first time ID variable is numeric. On REMOVE, only
-          // PropPseudoVarTimeId is updated.
+          // Both flags follow whether the first time ID variable is numeric (or the new time ID
+          // itself). On REMOVE, only PropPseudoVarTimeId is updated.
           if (role.Variables[0].Class == Variable.VariableClasses.
-              NUMERIC) {
+              NUMERIC || role.Variables[0].Class == Variable.VariableClasses.Pseudo) {
             createNewTimeId.Value = pseudoVarTimeId.Value = true;
           }
           else {
@@ -199,9 +200,9 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting {
           }
           RoleChangedEventArgs rcea = e as RoleChangedEventArgs;
           Variable var = rcea.Variable;
-          // The warning is shown only for variables outside the DATE group and never while a task
-          // is being migrated.
-          if (var.Group != Variable.Groups.DATE && !MigratingTaskMode) {
+          // The warning is shown only for variables outside the DATE group, never for the new
+          // time ID (a date the task makes) and never while a task is being migrated.
+          if (var.Group != Variable.Groups.DATE && var.Class != Variable.VariableClasses.Pseudo && !MigratingTaskMode) {
             string msg = string.Format(TaskString("NotGARRETRADateMsg.Text"), var.DisplayString);
             string caption = string.Format(TaskString("NotGARRETRADateMsg.Caption"), var.DisplayString);
 

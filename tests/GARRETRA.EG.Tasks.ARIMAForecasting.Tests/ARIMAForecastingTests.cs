@@ -87,6 +87,26 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting.Tests
 		}
 
 		[Fact]
+		public void AnOldStateWhoseNewTimeIDIsMadeFromDatePartsPrintsTheDataStepBeforeTheStepsThatReadIt()
+		{
+			string pre3 = "<ARIMA><m_strDMServer Value=\"Local\"/><base>"
+				+ "<m_listVARVars><item><m_strVarname Value=\"Sales\"/></item></m_listVARVars><m_bPlotActuals Value=\"1\"/>"
+				+ "<m_bCreateNewIDVar Value=\"1\"/><m_lCreateIDMethod Value=\"1\"/><m_lInterval Value=\"3\"/>"
+				+ "<m_tCreateIDDate Value=\"2020-01-01\"/><m_tCreateIDTime Value=\"2020-01-01\"/><m_lCreateIDParts Value=\"5\"/>"
+				+ "<m_bPeriodic Value=\"0\"/><m_strIdYearVar Value=\"Year\"/><m_strIdMonthVar Value=\"Mon\"/><m_strIdDayVar Value=\"\"/></base>"
+				+ "<m_listIdVars><item><m_strVarname Value=\"NewDate\"/></item></m_listIdVars><m_lStages Value=\"1\"/></ARIMA>";
+			CsvConsumer parts = new CsvConsumer(new CsvData("sales", new StringReader("Year,Mon,Sales\n2020,1,100\n2020,2,104\n2020,3,103\n")));
+			ISASTask task = TaskHost.Connect(new ARIMAForecastingModel(), parts);
+			TaskHost.Restore(task, pre3, true);
+			string code = TaskHost.Print(task).Replace("\r\n", "\n");
+
+			int made = code.IndexOf("DATA WORK.TMP4TempTableNewTimeID;\n\tSET WORK.sales;\n\tNewDate = MDY(Mon, 1, Year);\n\tFORMAT NewDate DATE9.;\nRUN;\n");
+			Assert.True(made >= 0, code);
+			Assert.True(made < code.IndexOf("PROC ARIMA DATA=WORK.TMP4TempTableNewTimeID"));
+			Assert.Contains("PLOT (Sales) * NewDate = 1", code);
+		}
+
+		[Fact]
 		public void TheDialogShowsEachPanelAndItsFactorListsEditTheModel()
 		{
 			ARIMAForecastingModel model = new ARIMAForecastingModel();
