@@ -25,6 +25,13 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 			Controls.Add(_table);
 		}
 
+		/// <summary>The text fills the control (Mono lays a docked text box out only when asked).</summary>
+		protected override void OnSizeChanged(EventArgs e)
+		{
+			base.OnSizeChanged(e);
+			_table.SetBounds(0, 0, ClientSize.Width, ClientSize.Height);
+		}
+
 		protected override void ShowProperty()
 		{
 			PropertyTabMo tabMo = Property as PropertyTabMo;

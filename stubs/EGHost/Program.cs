@@ -12,7 +12,7 @@ namespace EGHost
 {
 	public static class Program
 	{
-		private const string Usage = "Usage: EGHost <task assembly path or name> [-data:file.csv] [-state:saved.xml | -migrate:old.xml] [-show] [-save:out.xml] [-newstoredprocess]\n       EGHost -openstoredprocess:<open name>";
+		private const string Usage = "Usage: EGHost <task assembly path or name> [-data:file.csv] [-state:saved.xml | -migrate:old.xml] [-view:panels|wizard] [-show] [-save:out.xml] [-newstoredprocess]\n       EGHost -openstoredprocess:<open name>";
 
 		[STAThread]
 		public static int Main(string[] args)
@@ -22,6 +22,7 @@ namespace EGHost
 				new Argument("state", 2, ArgumentTypes.String),
 				new Argument("migrate", 1, ArgumentTypes.String),
 				new Argument("show", 2, ArgumentTypes.Boolean),
+				new Argument("view", 1, ArgumentTypes.Keyword, new Keyword("panels", 1), new Keyword("wizard", 1)),
 				new Argument("save", 2, ArgumentTypes.String),
 				new Argument("newstoredprocess", 1, ArgumentTypes.Boolean),
 				new Argument("openstoredprocess", 1, ArgumentTypes.String));
@@ -56,6 +57,8 @@ namespace EGHost
 					TaskHost.Restore(task, File.ReadAllText(found["state"].StringValue), false);
 				else if (found.Contains("migrate"))
 					TaskHost.Restore(task, File.ReadAllText(found["migrate"].StringValue), true);
+				if (found.Contains("view"))
+					TaskHost.ChooseView(task, found["view"].KeywordValue == "wizard");
 				if (found["show"].BooleanValue)
 				{
 					// Cancel leaves the task as it was before the dialog opened.

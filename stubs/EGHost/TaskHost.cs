@@ -103,6 +103,35 @@ namespace EGHost
 		}
 
 		/// <summary>
+		/// Makes the view asked for (its wizard, or its dialog of panels) the task's active view,
+		/// through the task SDK's Views.ActiveView, as the main program's user chooses the view a
+		/// task opens in.
+		/// </summary>
+		public static void ChooseView(ISASTask task, bool wizard)
+		{
+			MethodInfo ensure = task.GetType().GetMethod("EnsureViews", Type.EmptyTypes);
+			PropertyInfo views = task.GetType().GetProperty("Views");
+			if (ensure == null || views == null)
+				throw new HostException("The task has no views to choose from.");
+			ensure.Invoke(task, null);
+			object collection = views.GetValue(task, null);
+			Type type = collection.GetType();
+			object chosen = null;
+			if (wizard)
+				chosen = type.GetProperty("WizardView").GetValue(collection, null);
+			else
+				foreach (object v in (System.Collections.IEnumerable)collection)
+					if (v.GetType().GetProperty("Wizard").GetValue(v, null) == null)
+					{
+						chosen = v;
+						break;
+					}
+			if (chosen == null)
+				throw new HostException(wizard ? "The task has no wizard view." : "The task has no view of panels.");
+			type.GetProperty("ActiveView").SetValue(collection, chosen, null);
+		}
+
+		/// <summary>
 		/// The task's program (or, for a task that writes none, the XML result it returns
 		/// instead), then a line for each output data set it declares.
 		/// </summary>

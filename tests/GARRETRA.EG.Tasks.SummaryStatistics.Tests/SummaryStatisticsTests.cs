@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using EGHost;
 using GARRETRA.EG.Tasks.SummaryStatistics;
 using GARRETRA.EG.Tasks.TaskSDK;
@@ -97,6 +98,54 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 				titles += panel.Title + "|";
 			}
 			Assert.Equal("Data|Task roles|Results|Titles|Task Roles|Statistics|Basic|Percentiles|Additional|Plots|Results|", titles);
+		}
+
+		[Fact]
+		public void ThePanelsViewOpensOnTheStateAndABoxPlotTickedOnItsPlotsPanelIsPrintedAndSaved()
+		{
+			ISASTask task = TaskHost.Connect(new SummaryStatisticsModel(), Data());
+			task.XmlState = Chosen;
+			TaskHost.ChooseView(task, false);
+			string seen = null;
+			Timer timer = new Timer();
+			timer.Interval = 200;
+			timer.Tick += delegate
+			{
+				foreach (Form form in Application.OpenForms)
+				{
+					TaskDialog dialog = form as TaskDialog;
+					if (dialog == null)
+						continue;
+					timer.Stop();
+					dialog.SelectPanel(5);
+					CheckBox histogram = (CheckBox)Find(dialog, "Histogram"), box = (CheckBox)Find(dialog, "Box");
+					seen = histogram.Checked + " " + box.Checked;
+					box.Checked = true;
+					((Button)Find(dialog, "Run")).PerformClick();
+					return;
+				}
+			};
+			timer.Start();
+			Assert.Equal(ShowResult.RunNow, task.Show(null));
+
+			Assert.Equal("True False", seen);
+			string code = TaskHost.Print(task).Replace("\r\n", "\n");
+			Assert.Contains("PROC UNIVARIATE", code);
+			Assert.Contains("SYMBOL1 INTERPOL=BOX VALUE=CIRCLE;\nPROC GPLOT DATA=WORK.SORTTempTableSorted NOCACHE\t;\n\tPLOT Horsepower * Type / NOLEGEND;\n", code);
+			Assert.Equal(code, Run(task.XmlState));
+		}
+
+		static Control Find(Control parent, string text)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				if ((c is Button || c is CheckBox) && c.Text.Replace("&", "") == text)
+					return c;
+				Control found = Find(c, text);
+				if (found != null)
+					return found;
+			}
+			return null;
 		}
 
 		[Theory]

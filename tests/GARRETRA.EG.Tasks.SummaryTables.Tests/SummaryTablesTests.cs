@@ -85,6 +85,54 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 			Assert.Equal(code, Print(Restore(TaskHost.Connect(new SummaryTablesModel(), Data()), task.XmlState)));
 		}
 
+		[Fact]
+		public void InThePanelsViewTheTableTypedOnItsPanelIsPrintedAndSaved()
+		{
+			ISASTask task = TaskHost.Connect(new SummaryTablesModel(), Data());
+			task.XmlState = Layout;
+			TaskHost.ChooseView(task, false);
+			bool offBefore = false;
+			Timer timer = new Timer();
+			timer.Interval = 200;
+			timer.Tick += delegate
+			{
+				foreach (Form form in Application.OpenForms)
+				{
+					GARRETRA.EG.Tasks.TaskSDK.TaskDialog dialog = form as GARRETRA.EG.Tasks.TaskSDK.TaskDialog;
+					if (dialog == null)
+						continue;
+					timer.Stop();
+					Button run = Find(dialog, "Run");
+					offBefore = !run.Enabled;
+					dialog.SelectPanel(1);
+					TextBox table = FindText(dialog);
+					table.Focus();
+					table.Text = "Region, Product*Sales*Mean";
+					dialog.SelectPanel(2);
+					run.PerformClick();
+					return;
+				}
+			};
+			timer.Start();
+			Assert.Equal(ShowResult.RunNow, task.Show(null));
+
+			Assert.True(offBefore);
+			string code = Print(task);
+			Assert.Contains("\tCLASS Product /\tORDER=UNFORMATTED MISSING;\n\tTABLE Region, Product*Sales*Mean \t\t;\n", code);
+			Assert.Equal(code, Print(Restore(TaskHost.Connect(new SummaryTablesModel(), Data()), task.XmlState)));
+		}
+
+		static TextBox FindText(Control parent)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				TextBox t = c as TextBox ?? FindText(c);
+				if (t != null && t.Multiline)
+					return t;
+			}
+			return null;
+		}
+
 		static ISASTask Restore(ISASTask task, string state)
 		{
 			task.XmlState = state;
