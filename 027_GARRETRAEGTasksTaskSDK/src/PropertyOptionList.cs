@@ -425,6 +425,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			option.SetSelected(selected);
 			priorValue = prior;
 			RaiseStateChanged(new StateChangedEventArgs(this, EventTypes.OptionChanged, prior));
+			OnValueChanged(prior);
 		}
 
 		/// <summary>The names of the selected options, one per line.</summary>
