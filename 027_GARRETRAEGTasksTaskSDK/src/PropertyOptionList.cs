@@ -272,9 +272,17 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			if (!(_variableFilter is Variable.Groups) || (Variable.Groups)_variableFilter == Variable.Groups.AllScalar)
 				return true;
-			if ((Variable.Groups)_variableFilter == Variable.Groups.Numeric)
+			Variable.Groups filter = (Variable.Groups)_variableFilter;
+			// A group joined to the summary statistics passes those too.
+			if (filter != Variable.Groups.SummaryStatistics && (filter & Variable.Groups.SummaryStatistics) != 0)
+			{
+				if (v.Group == Variable.Groups.SummaryStatistics)
+					return true;
+				filter &= ~Variable.Groups.SummaryStatistics;
+			}
+			if (filter == Variable.Groups.Numeric)
 				return v.IsNumeric;
-			return v.Group == (Variable.Groups)_variableFilter;
+			return v.Group == filter;
 		}
 	}
 

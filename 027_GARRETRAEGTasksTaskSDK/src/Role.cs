@@ -34,7 +34,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			Quantitative,
 			AllScalar,
 			Output,
-			SummaryStatistics
+			/// <summary>Its own bit: a filter may join it to another group (Numeric | SummaryStatistics).</summary>
+			SummaryStatistics = 0x100
 		}
 
 		/// <summary>How the task treats a column.</summary>

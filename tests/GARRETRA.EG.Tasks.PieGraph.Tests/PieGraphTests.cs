@@ -1,7 +1,9 @@
 using System.IO;
+using System.Windows.Forms;
 using EGHost;
 using GARRETRA.EG.Tasks.PieGraph;
 using GARRETRA.EG.Tasks.TaskSDK;
+using GARRETRA.EG.Tasks.TaskSDK.SmartControls;
 using GARRETRA.Shared.AddIns;
 using Xunit;
 
@@ -96,6 +98,63 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 				titles += wizard.GetPage(i).Title + "|";
 			}
 			Assert.Equal("Pie chart type|Appearance|Scheme|Pie layout|Legend|Chart area|Advanced|Code|Data|Assign variables|Specify appearance|Title and footnote|", titles);
+		}
+
+		// EGHost -view:wizard: the wizard opens on the state (its column to chart), and a column
+		// chosen on its Assign variables page fills the role and is printed and saved.
+		[Fact]
+		public void TheWizardViewOpensOnTheStateAndASliceSizeChosenOnItsPageIsPrintedAndSaved()
+		{
+			ISASTask task = TaskHost.Connect(new PieGraphModel(), Data());
+			task.XmlState = "<TaskState Version=\"3.0\"><Properties>" + Prop("Properties_ColumnToChartVar_Wiz", "Product") + "</Properties></TaskState>";
+			TaskHost.ChooseView(task, true);
+			string seen = null;
+			Timer timer = new Timer();
+			timer.Interval = 200;
+			timer.Tick += delegate
+			{
+				foreach (Form wizard in Application.OpenForms)
+				{
+					Button next = (Button)Find(wizard, b => b is Button && b.Text.Replace("&", "") == "Next >");
+					if (next == null)
+						continue;
+					timer.Stop();
+					next.PerformClick();
+					seen = Combo(wizard, "Properties_ColumnToChartVar_Wiz").Text;
+					ComboBox size = Combo(wizard, "Properties_SliceSizeVar_Wiz");
+					for (int i = 0; i < size.Items.Count; i++)
+						if (size.Items[i].ToString() == "Sales")
+							size.SelectedIndex = i;
+					((Button)Find(wizard, b => b is Button && b.Text.Replace("&", "") == "Finish")).PerformClick();
+					return;
+				}
+			};
+			timer.Start();
+			Assert.Equal(ShowResult.RunNow, task.Show(null));
+
+			Assert.Equal("Product", seen);
+			string code = TaskHost.Print(task).Replace("\r\n", "\n");
+			Assert.Contains("\tPIE3D\t Product /\n \tSUMVAR=Sales\n\tTYPE=SUM\n", code);
+			Assert.Equal(code, TaskHost.Run(new PieGraphModel(), Data(), task.XmlState).Replace("\r\n", "\n"));
+		}
+
+		static Control Find(Control parent, System.Predicate<Control> match)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				if (match(c))
+					return c;
+				Control found = Find(c, match);
+				if (found != null)
+					return found;
+			}
+			return null;
+		}
+
+		static ComboBox Combo(Control parent, string property)
+		{
+			Control smart = Find(parent, c => c is GARRETRAComboBox && ((GARRETRAComboBox)c).Property != null && ((GARRETRAComboBox)c).Property.Name == property);
+			return (ComboBox)Find(smart, c => c is ComboBox);
 		}
 
 		// Choosing a stacked pie in the dialog turns the legend on; its statement holds the number
