@@ -1,7 +1,9 @@
 using System.IO;
+using System.Windows.Forms;
 using EGHost;
 using GARRETRA.EG.Tasks.BarGraph;
 using GARRETRA.EG.Tasks.TaskSDK;
+using GARRETRA.EG.Tasks.TaskSDK.SmartControls;
 using GARRETRA.Shared.AddIns;
 using Xunit;
 
@@ -166,6 +168,63 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 
 			Assert.Equal(option.Length > 0, code.Contains("\tTYPE="));
 			Assert.Contains(option, code);
+		}
+
+		// EGHost -view:wizard: the wizard opens on the state (its bars column), and a bar height
+		// chosen on its Assign variables page fills the role and is printed and saved.
+		[Fact]
+		public void TheWizardViewOpensOnTheStateAndABarHeightChosenOnItsPageIsPrintedAndSaved()
+		{
+			ISASTask task = TaskHost.Connect(new BarGraphModel(), Data());
+			task.XmlState = "<TaskState Version=\"3.0\"><Properties>" + Prop("Properties_BarsVar_Wiz", "Region") + "</Properties></TaskState>";
+			TaskHost.ChooseView(task, true);
+			string seen = null;
+			Timer timer = new Timer();
+			timer.Interval = 200;
+			timer.Tick += delegate
+			{
+				foreach (Form wizard in Application.OpenForms)
+				{
+					Button next = (Button)Find(wizard, b => b is Button && b.Text.Replace("&", "") == "Next >");
+					if (next == null)
+						continue;
+					timer.Stop();
+					next.PerformClick();
+					seen = Combo(wizard, "Properties_BarsVar_Wiz").Text;
+					ComboBox height = Combo(wizard, "Properties_BarHeightOrLengthVar_Wiz");
+					for (int i = 0; i < height.Items.Count; i++)
+						if (height.Items[i].ToString() == "Sales")
+							height.SelectedIndex = i;
+					((Button)Find(wizard, b => b is Button && b.Text.Replace("&", "") == "Finish")).PerformClick();
+					return;
+				}
+			};
+			timer.Start();
+			Assert.Equal(ShowResult.RunNow, task.Show(null));
+
+			Assert.Equal("Region", seen);
+			string code = TaskHost.Print(task).Replace("\r\n", "\n");
+			Assert.Contains("\tVBAR3D\t Region\n /\n\tSUMVAR=Sales\n", code);
+			Assert.Equal(code, TaskHost.Run(new BarGraphModel(), Data(), task.XmlState).Replace("\r\n", "\n"));
+		}
+
+		static Control Find(Control parent, System.Predicate<Control> match)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				if (match(c))
+					return c;
+				Control found = Find(c, match);
+				if (found != null)
+					return found;
+			}
+			return null;
+		}
+
+		static ComboBox Combo(Control parent, string property)
+		{
+			Control smart = Find(parent, c => c is GARRETRAComboBox && ((GARRETRAComboBox)c).Property != null && ((GARRETRAComboBox)c).Property.Name == property);
+			return (ComboBox)Find(smart, c => c is ComboBox);
 		}
 	}
 }
