@@ -44,6 +44,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			_roles.SelectedIndexChanged += new EventHandler(Roles_SelectedIndexChanged);
 			_assigned.SetBounds(244, 146, 300, 90);
 			_assigned.IntegralHeight = false;
+			_assigned.SelectedIndexChanged += new EventHandler(Assigned_SelectedIndexChanged);
 			_roleControl.SetBounds(244, 244, 300, 170);
 
 			Controls.AddRange(new Control[] { columnsLabel, _columns, _add, _remove, rolesLabel, _roles, _assigned, _roleControl });
@@ -113,6 +114,16 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			role.Variables.Remove(v);
 			_roles.Items[_roles.SelectedIndex] = _roles.SelectedItem;
 			ShowRole();
+		}
+
+		/// <summary>A variable of the role chosen: the role's properties control (RoleVariablesPropertiesPanel) shows its properties.</summary>
+		private void Assigned_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			Role role = SelectedRole;
+			Variable v = _assigned.SelectedItem as Variable;
+			SmartControls.RoleVariablesPropertiesPanel control = (role != null && View != null ? View.PropertyControlForRoleVariables(role) : null) as SmartControls.RoleVariablesPropertiesPanel;
+			if (control != null && v != null)
+				control.SetRoleAndVariable(role, v);
 		}
 
 		private class RoleEntry

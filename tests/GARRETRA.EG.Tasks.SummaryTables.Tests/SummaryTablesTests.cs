@@ -104,6 +104,10 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 					timer.Stop();
 					Button run = Find(dialog, "Run");
 					offBefore = !run.Enabled;
+					// The CLASS role's Region, sorted by its data order on the roles panel.
+					Select(List(dialog, "CLASS (2)"), "CLASS (2)");
+					Select(List(dialog, "Product", "Year"), "Region");
+					Select(List(dialog, "Unformatted"), "Data");
 					dialog.SelectPanel(1);
 					TextBox table = FindText(dialog);
 					table.Focus();
@@ -118,8 +122,37 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 
 			Assert.True(offBefore);
 			string code = Print(task);
-			Assert.Contains("\tCLASS Product /\tORDER=UNFORMATTED MISSING;\n\tTABLE Region, Product*Sales*Mean \t\t;\n", code);
+			Assert.Contains("\tCLASS Region /\tORDER=DATA MISSING;\n\tCLASS Product /\tORDER=UNFORMATTED MISSING;\n\tTABLE Region, Product*Sales*Mean \t\t;\n", code);
 			Assert.Equal(code, Print(Restore(TaskHost.Connect(new SummaryTablesModel(), Data()), task.XmlState)));
+		}
+
+		/// <summary>The list (or combo box) holding the first item and not the second.</summary>
+		static ListControl List(Control parent, string item, string not = null)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				ListControl l = c as ListControl;
+				if (l != null && IndexOf(l, item) >= 0 && (not == null || IndexOf(l, not) < 0))
+					return l;
+				l = List(c, item, not);
+				if (l != null)
+					return l;
+			}
+			return null;
+		}
+
+		static int IndexOf(ListControl list, string text)
+		{
+			System.Collections.IList items = list is ListBox ? (System.Collections.IList)((ListBox)list).Items : ((ComboBox)list).Items;
+			for (int i = 0; i < items.Count; i++)
+				if (items[i].ToString() == text)
+					return i;
+			return -1;
+		}
+
+		static void Select(ListControl list, string text)
+		{
+			list.SelectedIndex = IndexOf(list, text);
 		}
 
 		static TextBox FindText(Control parent)
