@@ -113,7 +113,18 @@ namespace EGHost
 			PropertyInfo views = task.GetType().GetProperty("Views");
 			if (ensure == null || views == null)
 				throw new HostException("The task has no views to choose from.");
-			ensure.Invoke(task, null);
+			try
+			{
+				// The views hold controls: they need a display, as -show does.
+				ensure.Invoke(task, null);
+			}
+			catch (TargetInvocationException e)
+			{
+				Exception cause = e;
+				while (cause.InnerException != null)
+					cause = cause.InnerException;
+				throw new HostException("The task's views were not made: " + cause.Message.Split('\n')[0]);
+			}
 			object collection = views.GetValue(task, null);
 			Type type = collection.GetType();
 			object chosen = null;
