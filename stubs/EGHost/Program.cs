@@ -22,6 +22,7 @@ namespace EGHost
 				new Argument("state", 2, ArgumentTypes.String),
 				new Argument("migrate", 1, ArgumentTypes.String),
 				new Argument("show", 2, ArgumentTypes.Boolean),
+				new Argument("view", 1, ArgumentTypes.Keyword, new Keyword("panels", 1), new Keyword("wizard", 1)),
 				new Argument("save", 2, ArgumentTypes.String),
 				new Argument("newstoredprocess", 1, ArgumentTypes.Boolean),
 				new Argument("intrnetapp", 1, ArgumentTypes.String),
@@ -57,6 +58,8 @@ namespace EGHost
 					TaskHost.Restore(task, File.ReadAllText(found["state"].StringValue), false);
 				else if (found.Contains("migrate"))
 					TaskHost.Restore(task, File.ReadAllText(found["migrate"].StringValue), true);
+				if (found.Contains("view"))
+					TaskHost.ChooseView(task, found["view"].KeywordValue == "wizard");
 				if (found["show"].BooleanValue)
 				{
 					// Cancel leaves the task as it was before the dialog opened.
