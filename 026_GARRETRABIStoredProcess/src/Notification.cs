@@ -295,8 +295,10 @@ namespace GARRETRA.BI.StoredProcess
 			YesNoCancel = YesNo | Cancel,
 			ContinueExit = Continue | Exit,
 			// The spellings that the stored process manager (017) uses; Ignore is the first custom button.
-			bOK = OK, bCancel = Cancel, bYesNo = YesNo, Warning = NoButtons,
-			DS_YesNo = YesNo, DS_YesNoCancel = YesNoCancel, DS_YesNoCancelIgnore = YesNoCancel | Custom1
+			bOK = OK, bCancel = Cancel, bYesNo = YesNo,
+			DS_YesNo = YesNo, DS_YesNoCancel = YesNoCancel, DS_YesNoCancelIgnore = YesNoCancel | Custom1,
+			// A warning: its Yes/No box answers Yes as OK, the answer its caller (017) tests.
+			Warning = 1024
 		}
 		/// <summary>
 		/// EDialogResult gives the value that results from closing the message box.

@@ -11,6 +11,8 @@ namespace GARRETRA.EG.SDS.Views
 	public class BrowserDialog : Form
 	{
 		private View m_view;
+		// The folder chosen, kept when the dialog closes: Mono clears the tree's selection then.
+		private OMFolder m_folder;
 
 		public BrowserDialog(OMFolder root, View.eFilter filter, string selectedPath)
 		{
@@ -44,11 +46,17 @@ namespace GARRETRA.EG.SDS.Views
 			this.CancelButton = cancel;
 		}
 
+		protected override void OnFormClosing(FormClosingEventArgs e)
+		{
+			m_folder = m_view.SelectedFolder;
+			base.OnFormClosing(e);
+		}
+
 		public OpenName FullPath
 		{
 			get
 			{
-				OMFolder folder = m_view.SelectedFolder;
+				OMFolder folder = m_folder ?? m_view.SelectedFolder;
 				return folder == null ? null : new OpenName(folder.FullName);
 			}
 		}

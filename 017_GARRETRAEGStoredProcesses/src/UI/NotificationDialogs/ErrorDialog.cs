@@ -29,13 +29,25 @@ namespace GARRETRA.EG.StoredProcesses.UI.NotificationDialogs
 
 		/// <summary>
 		/// A message box that the stored process API asks for: Yes and No become the Yes/No
-		/// dialog, Cancel the OK/Cancel dialog, anything else the OK dialog.
+		/// dialog, Cancel the OK/Cancel dialog, anything else the OK dialog. A warning shows the
+		/// warning icon and its Yes answers OK, which its caller tests.
 		/// </summary>
 		internal ErrorDialog(string caption, string message, string details, GARRETRA.BI.StoredProcess.Notification.EButtons buttons)
-			: this(caption, message, details,
+			: base(caption, message, details,
 				(buttons & GARRETRA.BI.StoredProcess.Notification.EButtons.YesNo) != 0 ? EButtons.YesNo
-				: (buttons & GARRETRA.BI.StoredProcess.Notification.EButtons.Cancel) != 0 ? EButtons.OKCancel : EButtons.OK, null)
+				: (buttons & GARRETRA.BI.StoredProcess.Notification.EButtons.Cancel) != 0 ? EButtons.OKCancel : EButtons.OK,
+				false, false, null,
+				(buttons & GARRETRA.BI.StoredProcess.Notification.EButtons.Warning) != 0 ? GARRETRA.SharedUI.EExceptionType.Warning : GARRETRA.SharedUI.EExceptionType.Error)
 		{
+			m_yesIsOK = (buttons & GARRETRA.BI.StoredProcess.Notification.EButtons.Warning) != 0;
+		}
+
+		private bool m_yesIsOK;
+
+		/// <summary>The button that closed the dialog; a warning's Yes is OK.</summary>
+		internal new EDialogResult DialogResult
+		{
+			get { return m_yesIsOK && base.DialogResult == EDialogResult.Yes ? EDialogResult.ok : base.DialogResult; }
 		}
 
 		internal ErrorDialog(ApplicationGenericException exception)

@@ -447,6 +447,7 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
             // 
             resources.ApplyResources(this.btnLoadValues, "btnLoadValues");
             this.btnLoadValues.Name = "btnLoadValues";
+            this.btnLoadValues.CheckedChanged += new System.EventHandler(this.btnLoadValues_CheckedChanged);
             // 
             // ilistTinyArrow
             // 
@@ -465,11 +466,13 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
             // 
             resources.ApplyResources(this.rbtnAllowMultipleSelections, "rbtnAllowMultipleSelections");
             this.rbtnAllowMultipleSelections.Name = "rbtnAllowMultipleSelections";
+            this.rbtnAllowMultipleSelections.CheckedChanged += new System.EventHandler(this.rbtnAllowMultipleSelections_CheckedChanged);
             // 
             // rbtnSingleSelection
             // 
             resources.ApplyResources(this.rbtnSingleSelection, "rbtnSingleSelection");
             this.rbtnSingleSelection.Name = "rbtnSingleSelection";
+            this.rbtnSingleSelection.CheckedChanged += new System.EventHandler(this.rbtnSingleSelection_CheckedChanged);
             // 
             // label9
             // 
@@ -737,6 +740,10 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
             this.Name = "ParameterEditor";
             this.ShowInTaskbar = false;
             this.TopMost = true;
+            this.Load += new System.EventHandler(this.ParameterEditor_Load);
+            this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.OnHelpRequested);
+            this.VisibleChanged += new System.EventHandler(this.ParameterEditor_VisibleChanged);
+            this.Activated += new System.EventHandler(this.ParameterEditor_Activated);
             this.gbxOptions.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.enumeratedDataSet1)).EndInit();
             this.tabctrlParameterProperties.ResumeLayout(false);
