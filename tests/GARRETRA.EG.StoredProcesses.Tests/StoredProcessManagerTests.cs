@@ -35,9 +35,10 @@ namespace GARRETRA.EG.StoredProcesses.Tests
 		}
 
 		[Fact]
-		public void WizardSavesTheTaskCodeWithAPromptAndTheSheetReopensIt()
+		public void WizardSavesTheTaskCodeWithPromptsAndTheSheetSavesAChangedNameAndCode()
 		{
 			string openName = null, sheet = null;
+			bool streaming = false, canSave = false;
 			object result = null;
 			RunOnSta(() =>
 			{
@@ -51,7 +52,11 @@ namespace GARRETRA.EG.StoredProcesses.Tests
 			string metadata = File.ReadAllText(Path.Combine(m_dir, "metadata.xml"));
 			Assert.Contains("Name=\"Class listing\"", metadata);
 			Assert.Contains("PropertyName=\"minage\"", metadata);
-			Assert.Contains(Code, File.ReadAllText(Path.Combine(m_dir, "serverfiles", "stp", "source", "Class_listing.garretra")));
+			Assert.Contains("<PropertyGroup Id=", metadata);
+			Assert.Contains("Name=\"Filters\"", metadata);
+			Assert.Contains("PropertyName=\"sexval\"", metadata);
+			string source = Path.Combine(m_dir, "serverfiles", "stp", "source", "Class_listing.garretra");
+			Assert.Contains(Code, File.ReadAllText(source));
 
 			RunOnSta(() =>
 			{
@@ -59,15 +64,42 @@ namespace GARRETRA.EG.StoredProcesses.Tests
 				manager.OpenName = openName;
 				Drive(() => manager.ShowDialog(), form =>
 				{
-					if (form.GetType().Name != "StoredProcessPropertySheet")
+					if (form is GARRETRA.SharedUI.UtilErrorDialog && ((Control)Field(form, "m_Message")).Text.Contains("already exists"))
+					{
+						// The source file is there: replace it.
+						foreach (Control button in ((Control)Field(form, "m_Buttons")).Controls)
+							if (button.Text == "&Yes")
+								((Button)button).PerformClick();
+						return true;
+					}
+					if (form.GetType().Name != "StoredProcessPropertySheet" || sheet != null)
 						return false;
 					StpIntrnetCommon app = (StpIntrnetCommon)Field(form, "m_commonApp");
 					sheet = app.Name + "|" + string.Join(",", new ArrayList(((Hashtable)app.GetType().GetMethod("GetAllParameters", Any).Invoke(app, null)).Keys).ToArray()) + "|" + app.ServerSideGARRETRACode;
-					form.Close();
+					// Each page as the user opens it: the output type shown, then a new name and code.
+					object outputs = Show(form, "m_OutputOptions");
+					streaming = ((RadioButton)Field(outputs, "btnStreaming")).Checked;
+					((TextBox)Field(Show(form, "m_NameAndDescription"), "txtName")).Text = "Class listing v2";
+					((Control)Field(Show(form, "m_ProvideGARRETRACode"), "garretraCodeEditor")).Text = Code + "\n/* changed */";
+					Button save = (Button)Field(form, "_OK");
+					canSave = save.Enabled;
+					form.BeginInvoke(canSave ? (MethodInvoker)save.PerformClick : form.Close);
 					return true;
 				});
 			});
-			Assert.Equal("Class listing|minage|" + Code, sheet);
+			Assert.Equal("Class listing|minage,sexval|" + Code, sheet.Replace("sexval,minage", "minage,sexval"));
+			Assert.True(streaming);
+			Assert.True(canSave);
+			Assert.Contains("Name=\"Class listing v2\"", File.ReadAllText(Path.Combine(m_dir, "metadata.xml")));
+			Assert.Contains("/* changed */", File.ReadAllText(source));
+		}
+
+		/// <summary>Shows a page of the property sheet as choosing it in the list does.</summary>
+		private static object Show(Form sheet, string page)
+		{
+			object panel = Field(sheet, page);
+			typeof(GARRETRA.SharedUI.Panels.GARRETRAPanelStack).GetMethod("ShowPanel", Any).Invoke(sheet, new object[] { panel });
+			return panel;
 		}
 
 		/// <summary>
@@ -78,6 +110,17 @@ namespace GARRETRA.EG.StoredProcesses.Tests
 		/// </summary>
 		private static bool WizardStep(Form form)
 		{
+			if (form.GetType().Name == "GroupEditor")
+			{
+				((TextBox)Field(form, "txtName")).Text = "Filters";
+				((Button)Field(form, "btnOK")).PerformClick();
+				return true;
+			}
+			if (form.GetType().Name == "ParameterEditor")
+			{
+				ParameterGroupStep(form);
+				return true;
+			}
 			if (form.GetType().Name != "StoredProcessWizard")
 				return false;
 			object page = form.GetType().GetProperty("ActivePage").GetValue(form, null);
@@ -95,9 +138,16 @@ namespace GARRETRA.EG.StoredProcesses.Tests
 					page.GetType().GetMethod("BeforeDisplay").Invoke(page, null);
 					break;
 				case "Parameters":
-					if (app.ParameterGroup.Parameters.Count == 0)
-						app.ParameterGroup.CreateNewParameter("Minimum age", "minage", "Lowest age listed", Types.Integer,
-							Attributes.Modifiable | Attributes.Visible, new ParameterTags());
+					// A prompt through the parameter editor, then a group and a prompt in it.
+					string add = app.ParameterGroup.Parameters.Count == 0 ? "mitmAddParameter_Click"
+						: app.ParameterGroup.ParameterGroups.Count == 0 ? "mitmAddGroup_Click"
+						: app.ParameterGroup.ParameterGroups[0].Parameters.Count == 0 ? "mitmAddParameter_Click" : null;
+					if (add != null)
+					{
+						MethodInfo click = page.GetType().GetMethod(add, Any);
+						form.BeginInvoke((MethodInvoker)(() => click.Invoke(page, new object[] { null, EventArgs.Empty })));
+						return true;
+					}
 					break;
 				case "OutputOptions":
 					((RadioButton)Field(page, "btnStreaming")).Checked = true;
@@ -107,6 +157,35 @@ namespace GARRETRA.EG.StoredProcesses.Tests
 			Button finish = (Button)Field(form, "m_FinishBtn");
 			form.BeginInvoke((MethodInvoker)(next.Enabled ? (MethodInvoker)next.PerformClick : finish.PerformClick));
 			return true;
+		}
+
+		/// <summary>
+		/// The parameter editor as the user fills it: the first prompt in the top group, the next
+		/// in the group made after it; Close once it has added one.
+		/// </summary>
+		private static void ParameterGroupStep(Form editor)
+		{
+			StpIntrnetCommon app = (StpIntrnetCommon)Field(editor, "m_commonApp");
+			ComboBox groups = (ComboBox)Field(editor, "cmbxFolderSelector");
+			if (app.ParameterGroup.Parameters.Count == 0)
+			{
+				((TextBox)Field(editor, "garretraVariableName")).Text = "minage";
+				((TextBox)Field(editor, "parameterName")).Text = "Minimum age";
+				((TextBox)Field(editor, "description")).Text = "Lowest age listed";
+				((ComboBox)Field(editor, "typeList")).SelectedItem = "Integer";
+			}
+			else if (app.ParameterGroup.ParameterGroups.Count == 1 && app.ParameterGroup.ParameterGroups[0].Parameters.Count == 0 && groups.Items.Count == 2)
+			{
+				groups.SelectedIndex = 1;
+				((TextBox)Field(editor, "garretraVariableName")).Text = "sexval";
+				((TextBox)Field(editor, "parameterName")).Text = "Sex";
+			}
+			else
+			{
+				((Button)Field(editor, "closeBtn")).PerformClick();
+				return;
+			}
+			((Button)Field(editor, "btnAddSave")).PerformClick();
 		}
 
 		/// <summary>
@@ -120,19 +199,18 @@ namespace GARRETRA.EG.StoredProcesses.Tests
 			timer.Interval = 300;
 			timer.Tick += delegate
 			{
-				foreach (Form form in Application.OpenForms)
+				// The newest form first: a dialog is answered before the form under it.
+				for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
 				{
+					Form form = Application.OpenForms[i];
+					if (step(form))
+						return;
 					if (form is GARRETRA.SharedUI.UtilErrorDialog)
 					{
 						error = ((Control)Field(form, "m_Message")).Text + " " + ((Control)Field(form, "m_Details")).Text;
 						form.Close();
 						return;
 					}
-				}
-				foreach (Form form in Application.OpenForms)
-				{
-					if (step(form))
-						return;
 				}
 			};
 			timer.Start();
