@@ -12,7 +12,7 @@ namespace EGHost
 {
 	public static class Program
 	{
-		private const string Usage = "Usage: EGHost <task assembly path or name> [-data:file.csv] [-state:saved.xml | -migrate:old.xml] [-show] [-save:out.xml] [-newstoredprocess] [-intrnetapp:app.xml]\n       EGHost -openstoredprocess:<open name>";
+		private const string Usage = "Usage: EGHost <task assembly path or name> [-data:file.csv] [-state:saved.xml | -migrate:old.xml] [-view:panels|wizard] [-show] [-save:out.xml] [-newstoredprocess] [-intrnetapp:app.xml]\n       EGHost -openstoredprocess:<open name>";
 
 		[STAThread]
 		public static int Main(string[] args)
