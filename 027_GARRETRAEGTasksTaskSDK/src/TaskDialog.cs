@@ -130,17 +130,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			base.OnFormClosed(e);
 		}
 
-		/// <summary>Shows the panel at that place in the list.</summary>
-		public void SelectPanel(int index)
-		{
-			_list.SelectedIndex = index;
-		}
-
-		public int PanelCount
-		{
-			get { return _list.Items.Count; }
-		}
-
 		private void List_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			Entry entry = _list.SelectedItem as Entry;

@@ -42,13 +42,6 @@ namespace EGHost
 			return string.IsNullOrEmpty(value) ? Environment.GetEnvironmentVariable(name) : value;
 		}
 
-		/// <summary>The folder of forecast projects served by the stand-in (setting GARRETRAForecastProjects).</summary>
-		public string ForecastProjects
-		{
-			get { return m_ForecastProjects; }
-			set { m_ForecastProjects = value; }
-		}
-
 		/// <summary>Stops the forecast server stand-in, if one was started.</summary>
 		public void Dispose()
 		{

@@ -162,16 +162,5 @@ namespace EGHost
 			}
 			return text.ToString();
 		}
-
-		/// <summary>
-		/// Connects the task, restores the state if one is given and returns what EGHost prints.
-		/// </summary>
-		public static string Run(ISASTaskAddIn addIn, CsvConsumer consumer, string xmlState)
-		{
-			ISASTask task = Connect(addIn, consumer);
-			if (xmlState != null)
-				task.XmlState = xmlState;
-			return Print(task);
-		}
 	}
 }

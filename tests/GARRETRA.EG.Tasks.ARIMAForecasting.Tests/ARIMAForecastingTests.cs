@@ -7,6 +7,7 @@ using GARRETRA.EG.Tasks.ARIMAForecasting;
 using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.Shared.AddIns;
 using Xunit;
+using static GARRETRA.EG.Tasks.Host;
 
 namespace GARRETRA.EG.Tasks.ARIMAForecasting.Tests
 {
@@ -14,11 +15,6 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting.Tests
 	{
 		const string Csv = "Month,Sales,Region\n2020-01-01,100,East\n2020-02-01,104,West\n2020-03-01,103,East\n"
 			+ "2020-04-01,108,West\n2020-05-01,111,East\n2020-06-01,109,West\n";
-
-		static CsvConsumer Sales()
-		{
-			return new CsvConsumer(new CsvData("sales", new StringReader(Csv)));
-		}
 
 		/// <summary>A saved state: Sales in TIMESERIES, Month in TimeID (Region in BY when asked), properties as name=value.</summary>
 		static string State(bool by, params string[] props)
@@ -39,12 +35,7 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting.Tests
 
 		static string Run(string xmlState)
 		{
-			return TaskHost.Run(new ARIMAForecastingModel(), Sales(), xmlState).Replace("\r\n", "\n");
-		}
-
-		static int Count(string code, string piece)
-		{
-			return Regex.Matches(code, Regex.Escape(piece)).Count;
+			return Host.Run(new ARIMAForecastingModel(), Data("sales", Csv), xmlState).Replace("\r\n", "\n");
 		}
 
 		[Fact]
@@ -77,7 +68,7 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting.Tests
 				+ "<m_listIdVars><item><m_strVarname Value=\"Month\"/></item></m_listIdVars>"
 				+ "<m_bVarHasLags Value=\"1\"/><m_strVarLags Value=\"1\"/><m_strPLags Value=\"(1)(12)\"/><m_strQLags Value=\"(1)\"/>"
 				+ "<m_lStages Value=\"2\"/><m_lMethod Value=\"2\"/><m_strAlpha Value=\"0.05\"/></ARIMA>";
-			ISASTask task = TaskHost.Connect(new ARIMAForecastingModel(), Sales());
+			ISASTask task = TaskHost.Connect(new ARIMAForecastingModel(), Data("sales", Csv));
 			string xml3 = TaskHost.Migrate(task, pre3);
 			task.XmlState = xml3;
 
@@ -107,7 +98,7 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting.Tests
 				+ "<m_tCreateIDDate Value=\"2020-01-01\"/><m_tCreateIDTime Value=\"2020-01-01\"/><m_lCreateIDParts Value=\"5\"/>"
 				+ "<m_bPeriodic Value=\"0\"/><m_strIdYearVar Value=\"Year\"/><m_strIdMonthVar Value=\"Mon\"/><m_strIdDayVar Value=\"\"/></base>"
 				+ "<m_listIdVars><item><m_strVarname Value=\"NewDate\"/></item></m_listIdVars><m_lStages Value=\"1\"/></ARIMA>";
-			CsvConsumer parts = new CsvConsumer(new CsvData("sales", new StringReader("Year,Mon,Sales\n2020,1,100\n2020,2,104\n2020,3,103\n")));
+			CsvConsumer parts = Data("sales", "Year,Mon,Sales\n2020,1,100\n2020,2,104\n2020,3,103\n");
 			ISASTask task = TaskHost.Connect(new ARIMAForecastingModel(), parts);
 			TaskHost.Restore(task, pre3, true);
 			string code = TaskHost.Print(task).Replace("\r\n", "\n");
@@ -122,23 +113,18 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting.Tests
 		public void TheDialogShowsEachPanelAndItsFactorListsEditTheModel()
 		{
 			ARIMAForecastingModel model = new ARIMAForecastingModel();
-			TaskHost.Run(model, Sales(), State(false, "PerformEstimationStep=true", "ARFactors=1"));
+			Host.Run(model, Data("sales", Csv), State(false, "PerformEstimationStep=true", "ARFactors=1"));
 			model.EnsureViews();
 			TaskView view = model.Views.ActiveView;
 			using (TaskDialog dialog = new TaskDialog(model, view))
 			{
-				string titles = "";
-				for (int i = 0; i < dialog.PanelCount; i++)
-				{
-					dialog.SelectPanel(i);
-					titles += view.Panels[i].Title + "|";
-				}
+				string titles = ShowEach(dialog, view);
 				Assert.Equal("Task Roles|Identification|Differencing|Stationarity tests|Plots and results|Estimation|"
 					+ "Enable estimation steps|Model definition|Model options|Results|Forecasting|Enable forecasting steps|"
 					+ "Forecasting options|Plots and results|Titles|", titles);
-				Control ar = Find(view.Panels[7], "garretraListEditControl1");
-				Find(ar, typeof(TextBox)).Text = "1 to 3";
-				((Button)Find(ar, "Add")).PerformClick();
+				Control ar = Find<Control>(view.Panels[7], "garretraListEditControl1");
+				Find<TextBox>(ar).Text = "1 to 3";
+				Find<Button>(ar, "Add").PerformClick();
 				Assert.Contains("P=(1) (1,2,3)\n", TaskHost.Print(model).Replace("\r\n", "\n"));
 			}
 		}
@@ -147,7 +133,7 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting.Tests
 		public void TheRolesPageGivesTheNewTimeIDWithItsPanelAndRunMakesItUnderTheTitleGiven()
 		{
 			ARIMAForecastingModel model = new ARIMAForecastingModel();
-			TaskHost.Connect(model, Sales());
+			TaskHost.Connect(model, Data("sales", Csv));
 			model.EnsureViews();
 			TaskView view = model.Views.ActiveView;
 			using (TaskDialog dialog = new TaskDialog(model, view))
@@ -165,39 +151,16 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting.Tests
 				Give(page, "Time series", "Sales");
 				((ListBox)page.Controls[5]).SelectedIndex = 1;	// the time ID role
 				((ListBox)page.Controls[6]).SelectedIndex = 0;	// Month, the time ID the task took
-				((Button)Find(page, "<")).PerformClick();
+				Find<Button>(page, "<").PerformClick();
 				Give(page, "Time ID", "NewTimeID");
 				Assert.IsType<CommonTaskClasses.TimeIDPropertyPanel>(page.Controls[7].Controls[0]);
 				page = view.Panels[view.Panels.Count - 1];
-				((CheckBox)Find(page, typeof(CheckBox))).Checked = false;
-				Find(page, typeof(TextBox)).Text = "Sales by quarter";
+				Find<CheckBox>(page).Checked = false;
+				Find<TextBox>(page).Text = "Sales by quarter";
 				string code = TaskHost.Print(model);
 				Assert.Contains("DATA WORK.TMP4TempTableNewTimeID;\r\n\tSET WORK.sales;\r\n\tDate = INTNX('MONTH', ", code);
 				Assert.Contains("TITLE1 \"Sales by quarter\";\r\n\r\nPROC ARIMA DATA=WORK.TMP4TempTableNewTimeID ;", code);
 			}
-		}
-
-		/// <summary>On the roles page, gives the column to the role as a user does: the role, the column, then ">".</summary>
-		static void Give(Control page, string role, string column)
-		{
-			ListBox roles = (ListBox)page.Controls[5], columns = (ListBox)page.Controls[1];
-			roles.SelectedIndex = roles.FindString(role);
-			columns.SelectedIndex = columns.FindStringExact(column);
-			((Button)Find(page, ">")).PerformClick();
-		}
-
-		/// <summary>The control of that name or text, or the first of that type, under the control.</summary>
-		static Control Find(Control parent, object key)
-		{
-			foreach (Control c in parent.Controls)
-			{
-				if (key.Equals(c.Name) || key.Equals(c.Text) || key.Equals(c.GetType()))
-					return c;
-				Control found = Find(c, key);
-				if (found != null)
-					return found;
-			}
-			return null;
 		}
 
 		[Theory]
@@ -215,7 +178,7 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting.Tests
 		public void ALagOutsideItsLimitsNotANumberOrNoOrdersAreRefused()
 		{
 			ARIMAForecastingModel model = new ARIMAForecastingModel();
-			TaskHost.Run(model, Sales(), State(false));
+			Host.Run(model, Data("sales", Csv), State(false));
 			PropertyUserItemList lags = model.State.Properties.GetPropertyUserItemList("Properties_DifferencingLags");
 			Assert.Throws<ArgumentOutOfRangeException>(() => lags.Items.Add("1001"));
 			Assert.Throws<FormatException>(() => lags.Items.Add("x"));

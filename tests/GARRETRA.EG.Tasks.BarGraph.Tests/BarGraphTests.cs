@@ -6,6 +6,7 @@ using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.EG.Tasks.TaskSDK.SmartControls;
 using GARRETRA.Shared.AddIns;
 using Xunit;
+using static GARRETRA.EG.Tasks.Host;
 
 namespace GARRETRA.EG.Tasks.BarGraph.Tests
 {
@@ -13,21 +14,11 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 	{
 		const string Csv = "Region,Product,Sales,Year\nEast,Apples,10.5,2020\nWest,Apples,12,2020\nEast,Pears,11,2021\nWest,Pears,13.5,2021\n";
 
-		static CsvConsumer Data()
-		{
-			return new CsvConsumer(new CsvData("sales.csv", new StringReader(Csv)));
-		}
-
-		static string Role(string name, string column)
-		{
-			return "<Role Name=\"" + name + "\"><Variable Name=\"" + column + "\"/></Role>";
-		}
-
 		[Fact]
 		public void WithNoChartVariableTheTaskDoesNotRun()
 		{
 			BarGraphModel model = new BarGraphModel();
-			TaskHost.Run(model, Data(), "<TaskState Version=\"3.0\"><Roles><Role Name=\"RoleSUM\"><Variable Name=\"Sales\"/></Role></Roles></TaskState>");
+			Host.Run(model, Data("sales.csv", Csv), "<TaskState Version=\"3.0\"><Roles><Role Name=\"RoleSUM\"><Variable Name=\"Sales\"/></Role></Roles></TaskState>");
 			bool valid;
 			string reason;
 			model.GARRETRACodeValidity(out valid, out reason);
@@ -36,19 +27,14 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 			Assert.Contains("Chart", reason);
 		}
 
-		static string Prop(string name, string value)
-		{
-			return "<Property Name=\"" + name + "\" Value=\"" + value + "\"/>";
-		}
-
 		const string Roles = "<Role Name=\"RoleCHART\"><Variable Name=\"Product\"/></Role><Role Name=\"RoleSUM\"><Variable Name=\"Sales\"/></Role>"
 			+ "<Role Name=\"RoleGROUP\"><Variable Name=\"Region\"/></Role><Role Name=\"RoleBY\"><Variable Name=\"Year\"/></Role>";
 
 		/// <summary>Runs a new bar chart task on the table with the state, as EGHost does, and returns what it prints.</summary>
 		static string Run(string roles, string properties)
 		{
-			return TaskHost.Run(new BarGraphModel(), Data(),
-				"<TaskState Version=\"3.0\"><Roles>" + roles + "</Roles><Properties>" + properties + "</Properties></TaskState>").Replace("\r\n", "\n");
+			return Host.Run(new BarGraphModel(), Data("sales.csv", Csv),
+				State(roles, properties)).Replace("\r\n", "\n");
 		}
 
 		const string Grouped2D = "<Property Name=\"PropBarType\" Value=\"GROUPED_VERTICAL\"/><Property Name=\"PropBar2D\" Value=\"true\"/>"
@@ -70,7 +56,7 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 		{
 			string pre3 = "<BarTask><m_lChartType Value=\"24610\"/><m_ll2D Value=\"1\"/><m_tChartVars Value=\"Product\"/><m_tGroupVar Value=\"Region\"/>"
 				+ "<m_tSumVar Value=\"Sales\"/><m_tByVar Value=\"Year\"/><m_tStatType Value=\"mean\"/></BarTask>";
-			ISASTask task = TaskHost.Connect(new BarGraphModel(), Data());
+			ISASTask task = TaskHost.Connect(new BarGraphModel(), Data("sales.csv", Csv));
 			task.XmlState = TaskHost.Migrate(task, pre3);
 
 			Assert.Equal(Run(Roles, Grouped2D), TaskHost.Print(task).Replace("\r\n", "\n"));
@@ -85,7 +71,7 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 				+ "<m_lVaxisMajorTicks Value=\"2\"/><m_lVaxisMajorTicksNum Value=\"5\"/><m_lVaxisMajorTicksColor Value=\"255\"/><m_lVaxisMinorTicksColor Value=\"255\"/>"
 				+ "<m_lVaxisLog Value=\"0\"/><m_lVaxisLogBase Value=\"1\"/><m_lVaxisLogStyle Value=\"1\"/><m_lLegendFrame Value=\"1\"/><m_lLegendFrameColor Value=\"255\"/>"
 				+ "<m_lLegendBackColor Value=\"65280\"/><m_lLegendBlockColor Value=\"16711680\"/><m_lLegendShadowColor Value=\"255\"/></BarTask>";
-			ISASTask task = TaskHost.Connect(new BarGraphModel(), Data());
+			ISASTask task = TaskHost.Connect(new BarGraphModel(), Data("sales.csv", Csv));
 			task.XmlState = TaskHost.Migrate(task, pre3);
 			string code = TaskHost.Print(task).Replace("\r\n", "\n");
 
@@ -97,7 +83,7 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 		public void TheDialogsPanelsTheWizardsPagesAndItsDialogsOpenOnTheState()
 		{
 			BarGraphModel task = new BarGraphModel();
-			TaskHost.Connect(task, Data()).XmlState = "<TaskState Version=\"3.0\"><Roles>" + Roles + "</Roles><Properties>" + Grouped2D + "</Properties></TaskState>";
+			TaskHost.Connect(task, Data("sales.csv", Csv)).XmlState = State(Roles, Grouped2D);
 			task.EnsureViews();
 			string titles = string.Empty;
 			foreach (TaskPanel panel in task.Views[0].Panels)
@@ -136,9 +122,9 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 		public void TheBarTypeRestoredOrChosenBringsItsPagesAndCode()
 		{
 			BarGraphModel task = new BarGraphModel();
-			ISASTask host = TaskHost.Connect(task, Data());
+			ISASTask host = TaskHost.Connect(task, Data("sales.csv", Csv));
 			host.XmlState = "<TaskState Version=\"3.0\"><Roles>" + Roles + Role("RoleSTACK", "Year") + "</Roles><Properties>"
-				+ Prop("PropShowLegend", "false") + Prop("PropBarType", "GROUPSTACKED_VERTICAL") + "</Properties></TaskState>";
+				+ P("PropShowLegend", "false") + P("PropBarType", "GROUPSTACKED_VERTICAL") + "</Properties></TaskState>";
 			Assert.Contains("|Group axis|", Shown(task));
 			Assert.Contains("|Legend|", Shown(task));
 			Assert.DoesNotContain("LEGEND", TaskHost.Print(host));
@@ -161,7 +147,7 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 		[InlineData("3DGROUP_VERTICAL", "true", "\tBLOCK\t Product\n", true, false)]
 		public void TheBarTypeChoosesTheStatementAndTheRolesItTakes(string type, string twoD, string statement, bool group, bool stack)
 		{
-			string code = Run(Roles + Role("RoleSTACK", "Year"), Prop("PropBarType", type) + Prop("PropBar2D", twoD));
+			string code = Run(Roles + Role("RoleSTACK", "Year"), P("PropBarType", type) + P("PropBar2D", twoD));
 
 			Assert.Contains(statement, code);
 			Assert.Equal(group, code.Contains("\tGROUP=Region\n"));
@@ -179,7 +165,7 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 		{
 			string pre3 = "<BarTask><m_lChartType Value=\"24600\"/><m_tChartVars Value=\"Product\"/><m_tSumVar Value=\"" + sum + "\"/>"
 				+ "<m_tStatType Value=\"" + keyword + "\"/></BarTask>";
-			ISASTask task = TaskHost.Connect(new BarGraphModel(), Data());
+			ISASTask task = TaskHost.Connect(new BarGraphModel(), Data("sales.csv", Csv));
 			task.XmlState = TaskHost.Migrate(task, pre3);
 			string code = TaskHost.Print(task).Replace("\r\n", "\n");
 
@@ -192,8 +178,8 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 		[Fact]
 		public void TheWizardViewOpensOnTheStateAndABarHeightChosenOnItsPageIsPrintedAndSaved()
 		{
-			ISASTask task = TaskHost.Connect(new BarGraphModel(), Data());
-			task.XmlState = "<TaskState Version=\"3.0\"><Properties>" + Prop("Properties_BarsVar_Wiz", "Region") + "</Properties></TaskState>";
+			ISASTask task = TaskHost.Connect(new BarGraphModel(), Data("sales.csv", Csv));
+			task.XmlState = "<TaskState Version=\"3.0\"><Properties>" + P("Properties_BarsVar_Wiz", "Region") + "</Properties></TaskState>";
 			TaskHost.ChooseView(task, true);
 			string seen = null;
 			Timer timer = new Timer();
@@ -202,7 +188,7 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 			{
 				foreach (Form wizard in Application.OpenForms)
 				{
-					Button next = (Button)Find(wizard, b => b is Button && b.Text.Replace("&", "") == "Next >");
+					Button next = Find<Button>(wizard, "Next >");
 					if (next == null)
 						continue;
 					timer.Stop();
@@ -212,7 +198,7 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 					for (int i = 0; i < height.Items.Count; i++)
 						if (height.Items[i].ToString() == "Sales")
 							height.SelectedIndex = i;
-					((Button)Find(wizard, b => b is Button && b.Text.Replace("&", "") == "Finish")).PerformClick();
+					Find<Button>(wizard, "Finish").PerformClick();
 					return;
 				}
 			};
@@ -222,26 +208,8 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 			Assert.Equal("Region", seen);
 			string code = TaskHost.Print(task).Replace("\r\n", "\n");
 			Assert.Contains("\tVBAR3D\t Region\n /\n\tSUMVAR=Sales\n", code);
-			Assert.Equal(code, TaskHost.Run(new BarGraphModel(), Data(), task.XmlState).Replace("\r\n", "\n"));
+			Assert.Equal(code, Host.Run(new BarGraphModel(), Data("sales.csv", Csv), task.XmlState).Replace("\r\n", "\n"));
 		}
 
-		static Control Find(Control parent, System.Predicate<Control> match)
-		{
-			foreach (Control c in parent.Controls)
-			{
-				if (match(c))
-					return c;
-				Control found = Find(c, match);
-				if (found != null)
-					return found;
-			}
-			return null;
-		}
-
-		static ComboBox Combo(Control parent, string property)
-		{
-			Control smart = Find(parent, c => c is GARRETRAComboBox && ((GARRETRAComboBox)c).Property != null && ((GARRETRAComboBox)c).Property.Name == property);
-			return (ComboBox)Find(smart, c => c is ComboBox);
-		}
 	}
 }

@@ -3,6 +3,7 @@ using EGHost;
 using GARRETRA.EG.Tasks.BarLine;
 using GARRETRA.EG.Tasks.TaskSDK;
 using Xunit;
+using static GARRETRA.EG.Tasks.Host;
 
 namespace GARRETRA.EG.Tasks.BarLine.Tests
 {
@@ -17,16 +18,14 @@ namespace GARRETRA.EG.Tasks.BarLine.Tests
 		/// <summary>Runs a new bar-line task on the table with the state, as EGHost does, and returns what it prints.</summary>
 		static string Run(string roles, string properties)
 		{
-			CsvConsumer consumer = new CsvConsumer(new CsvData("sales.csv", new StringReader(Csv)));
-			return TaskHost.Run(new BarLineModel(), consumer,
-				"<TaskState Version=\"3.0\"><Roles>" + roles + "</Roles><Properties>" + properties + "</Properties></TaskState>");
+			return Host.Run(new BarLineModel(), Data("sales.csv", Csv), State(roles, properties));
 		}
 
 		[Fact]
 		public void WithNoChartVariableTheTaskDoesNotRun()
 		{
 			BarLineModel model = new BarLineModel();
-			TaskHost.Run(model, new CsvConsumer(new CsvData("sales.csv", new StringReader(Csv))), "<TaskState Version=\"3.0\"><Roles><Role Name=\"RoleBARSUM\"><Variable Name=\"Units\"/></Role></Roles></TaskState>");
+			Host.Run(model, Data("sales.csv", Csv), "<TaskState Version=\"3.0\"><Roles><Role Name=\"RoleBARSUM\"><Variable Name=\"Units\"/></Role></Roles></TaskState>");
 			bool valid;
 			string reason;
 			model.GARRETRACodeValidity(out valid, out reason);
@@ -35,16 +34,11 @@ namespace GARRETRA.EG.Tasks.BarLine.Tests
 			Assert.Contains("Chart", reason);
 		}
 
-		static string Prop(string name, string value)
-		{
-			return "<Property Name=\"" + name + "\" Value=\"" + value + "\"/>";
-		}
-
 		[Fact]
 		public void PrintsBarsAndALineOfTheChosenStatisticsByRegion()
 		{
 			string code = Run(Roles + "<Role Name=\"RoleBY\"><Variable Name=\"Region\"/></Role>",
-				Prop("PropBarStatistics", "MEAN") + Prop("PropLineStatistics", "MEAN"));
+				P("PropBarStatistics", "MEAN") + P("PropLineStatistics", "MEAN"));
 
 			Assert.Contains("PROC SORT\r\n\tDATA=WORK.sales\r\n\tOUT=WORK.SORTTempTableSorted\r\n\t;\r\n\tBY Region;\r\nRUN;", code);
 			Assert.Contains("SYMBOL1 INTERPOL=JOIN VALUE=SQUARE ;\r\n", code);
@@ -59,7 +53,7 @@ namespace GARRETRA.EG.Tasks.BarLine.Tests
 		{
 			string code = Run("<Role Name=\"RoleCHART\"><Variable Name=\"Product\"/></Role><Role Name=\"RoleLINESUM\"><Variable Name=\"Revenue\">"
 				+ "<Property Name=\"PropLinePlotsSymbolGroup\"><Property Name=\"PropLinePlotsGroup\">"
-				+ Prop("PropPlotInterpolation", "STEP") + Prop("PropDataMarkerSymbol", "CIRCLE")
+				+ P("PropPlotInterpolation", "STEP") + P("PropDataMarkerSymbol", "CIRCLE")
 				+ "</Property></Property></Variable></Role>", "");
 			Assert.Contains("SYMBOL1 INTERPOL=STEPJ VALUE=CIRCLE ;\r\n", code);
 		}
@@ -70,7 +64,7 @@ namespace GARRETRA.EG.Tasks.BarLine.Tests
 		public void GivingAndTakingASumVariableSetsItsStatistic()
 		{
 			BarLineModel model = new BarLineModel();
-			TaskHost.Run(model, new CsvConsumer(new CsvData("sales.csv", new StringReader(Csv))),
+			Host.Run(model, Data("sales.csv", Csv),
 				"<TaskState Version=\"3.0\"><Roles><Role Name=\"RoleCHART\"><Variable Name=\"Product\"/></Role></Roles></TaskState>");
 			Role bar = model.State.Roles["RoleBARSUM"], line = model.State.Roles["RoleLINESUM"];
 			bar.Variables.Add(model.State.Variables["Units"]);
@@ -102,11 +96,11 @@ namespace GARRETRA.EG.Tasks.BarLine.Tests
 			string props = "";
 			switch (option)
 			{
-				case "<WIDTH>":		props = Prop("PropBarSize", "WIDTH") + Prop("PropBarWidth", "40") + Prop("PropBarSpace", "5"); break;
-				case "<SPACE>":		props = Prop("PropBarSize", "SPACE") + Prop("PropBarWidth", "40") + Prop("PropBarSpace", "5"); break;
-				case "<SCHEME>":	props = Prop("PropBarColorTexture", "SCHEME") + Prop("PropBarScheme", "SPRING") + Prop("PropBarOrder", "DESCENDING"); break;
-				case "<NOOUTLINE>":	props = Prop("PropSpecifyOutlineColor", "false"); break;
-				case "<AXISCOLOR>":	props = "<Property Name=\"PropVerticalAxisGroup\">" + Prop("PropVerticalAxisColor", "CXFF0000") + "</Property>"; break;
+				case "<WIDTH>":		props = P("PropBarSize", "WIDTH") + P("PropBarWidth", "40") + P("PropBarSpace", "5"); break;
+				case "<SPACE>":		props = P("PropBarSize", "SPACE") + P("PropBarWidth", "40") + P("PropBarSpace", "5"); break;
+				case "<SCHEME>":	props = P("PropBarColorTexture", "SCHEME") + P("PropBarScheme", "SPRING") + P("PropBarOrder", "DESCENDING"); break;
+				case "<NOOUTLINE>":	props = P("PropSpecifyOutlineColor", "false"); break;
+				case "<AXISCOLOR>":	props = "<Property Name=\"PropVerticalAxisGroup\">" + P("PropVerticalAxisColor", "CXFF0000") + "</Property>"; break;
 			}
 			string code = Run(Roles, props);
 			foreach (string piece in (present ?? "").Split(new char[] { '|' }, System.StringSplitOptions.RemoveEmptyEntries))
@@ -119,7 +113,7 @@ namespace GARRETRA.EG.Tasks.BarLine.Tests
 		public void TheResultsPageGivesTheTitle()
 		{
 			BarLineModel task = new BarLineModel();
-			TaskHost.Connect(task, new CsvConsumer(new CsvData("sales.csv", new StringReader(Csv))))
+			TaskHost.Connect(task, Data("sales.csv", Csv))
 				.XmlState = "<TaskState Version=\"3.0\"><Roles>" + Roles + "</Roles></TaskState>";
 			task.EnsureViews();
 			TaskView view = task.Views.ActiveView;

@@ -6,6 +6,7 @@ using GARRETRA.EG.Tasks.BasicForecasting;
 using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.Shared.AddIns;
 using Xunit;
+using static GARRETRA.EG.Tasks.Host;
 
 namespace GARRETRA.EG.Tasks.BasicForecasting.Tests
 {
@@ -13,11 +14,6 @@ namespace GARRETRA.EG.Tasks.BasicForecasting.Tests
 	{
 		const string Csv = "Month,Sales,Region\n2020-01-01,100,East\n2020-02-01,104,West\n2020-03-01,103,East\n"
 			+ "2020-04-01,108,West\n2020-05-01,111,East\n2020-06-01,109,West\n";
-
-		static CsvConsumer Sales()
-		{
-			return new CsvConsumer(new CsvData("sales", new StringReader(Csv)));
-		}
 
 		/// <summary>A saved state: Sales to forecast, the time ID (a column or the new time ID's XML), Region in BY when asked, properties as name=value.</summary>
 		static string State(string timeID, bool by, params string[] props)
@@ -35,7 +31,7 @@ namespace GARRETRA.EG.Tasks.BasicForecasting.Tests
 
 		static string Run(string xmlState)
 		{
-			return TaskHost.Run(new BasicForecastingModel(), Sales(), xmlState).Replace("\r\n", "\n");
+			return Host.Run(new BasicForecastingModel(), Data("sales", Csv), xmlState).Replace("\r\n", "\n");
 		}
 
 		[Fact]
@@ -54,17 +50,12 @@ namespace GARRETRA.EG.Tasks.BasicForecasting.Tests
 		public void TheTitlesPageSetsTheTitle()
 		{
 			BasicForecastingModel model = new BasicForecastingModel();
-			TaskHost.Run(model, Sales(), State("Month", false));
+			Host.Run(model, Data("sales", Csv), State("Month", false));
 			model.EnsureViews();
 			TaskView view = model.Views.ActiveView;
 			using (TaskDialog dialog = new TaskDialog(model, view))
 			{
-				string titles = "";
-				for (int i = 0; i < dialog.PanelCount; i++)
-				{
-					dialog.SelectPanel(i);
-					titles += view.Panels[i].Title + "|";
-				}
+				string titles = ShowEach(dialog, view);
 				Assert.Equal("Task Roles|Forecast options|Plots|Results|Titles|", titles);
 				Control page = view.Panels[4];
 				ListBox sections = page.Controls.OfType<ListBox>().First();
@@ -84,7 +75,7 @@ namespace GARRETRA.EG.Tasks.BasicForecasting.Tests
 				+ "<m_lCreateIDParts Value=\"13\"/><m_bPeriodic Value=\"0\"/><m_strIdYearVar Value=\"\"/><m_strIdMonthVar Value=\"\"/><m_strIdDayVar Value=\"\"/></base>"
 				+ "<m_listIdVars><item><m_strVarname Value=\"Month\"/></item></m_listIdVars><m_lMethod Value=\"2\"/><m_lInterval Value=\"3\"/>"
 				+ "<m_strLead Value=\"6\"/><m_strAlpha Value=\"0.1\"/><m_bPrintForecasts Value=\"1\"/></FORECAST>";
-			ISASTask task = TaskHost.Connect(new BasicForecastingModel(), Sales());
+			ISASTask task = TaskHost.Connect(new BasicForecastingModel(), Data("sales", Csv));
 			string xml3 = TaskHost.Migrate(task, pre3);
 			task.XmlState = xml3;
 
@@ -100,7 +91,7 @@ namespace GARRETRA.EG.Tasks.BasicForecasting.Tests
 			string pre3 = "<FORECAST><m_listVARVars><item><m_strVarname Value=\"Sales\"/></item></m_listVARVars><base><m_bCreateNewIDVar Value=\"1\"/>"
 				+ "<m_lCreateIDMethod Value=\"0\"/><m_lInterval Value=\"9\"/><m_tCreateIDDate Value=\"2020-03-01\"/><m_tCreateIDTime Value=\"08:30:00\"/>"
 				+ "<m_lCreateIDParts Value=\"13\"/><m_bPeriodic Value=\"0\"/><m_strIdYearVar Value=\"\"/><m_strIdMonthVar Value=\"\"/><m_strIdDayVar Value=\"\"/></base><m_listIdVars><item><m_strVarname Value=\"Period\"/></item></m_listIdVars></FORECAST>";
-			ISASTask task = TaskHost.Connect(new BasicForecastingModel(), Sales());
+			ISASTask task = TaskHost.Connect(new BasicForecastingModel(), Data("sales", Csv));
 			task.XmlState = TaskHost.Migrate(task, pre3);
 
 			Assert.Contains("\tPeriod = INTNX('HOUR', '01MAR2020:08:30:00'dt, _N_ - 1);", TaskHost.Print(task));
@@ -127,16 +118,11 @@ namespace GARRETRA.EG.Tasks.BasicForecasting.Tests
 			Assert.Equal(1, Count(code, "INTERVAL="));
 		}
 
-		static int Count(string code, string piece)
-		{
-			return code.Split(new string[] { piece }, System.StringSplitOptions.None).Length - 1;
-		}
-
 		[Fact]
 		public void GivingTheNewTimeIDToTheRoleTurnsItsTableOnAndTakingItAwayOff()
 		{
 			BasicForecastingModel model = new BasicForecastingModel();
-			TaskHost.Run(model, Sales(), State("Month", false));
+			Host.Run(model, Data("sales", Csv), State("Month", false));
 			Role role = model.State.Roles["RoleTimeID"];
 			role.Variables.Remove(role.Variables[0]);
 			role.Variables.Add(model.State.Variables["NewTimeID"]);
@@ -150,7 +136,7 @@ namespace GARRETRA.EG.Tasks.BasicForecasting.Tests
 		public void TheRolesPageOffersTheNewTimeIDToItsRoleAloneWithItsPanelAndRunMakesIt()
 		{
 			BasicForecastingModel model = new BasicForecastingModel();
-			TaskHost.Connect(model, Sales());
+			TaskHost.Connect(model, Data("sales", Csv));
 			model.EnsureViews();
 			TaskView view = model.Views.ActiveView;
 			using (TaskDialog dialog = new TaskDialog(model, view))
@@ -170,20 +156,10 @@ namespace GARRETRA.EG.Tasks.BasicForecasting.Tests
 			}
 		}
 
-		/// <summary>On the roles page, gives the column to the role as a user does (the role, the column, then ">"); the column's place in the list.</summary>
-		static int Give(Control page, string role, string column)
-		{
-			ListBox[] lists = page.Controls.OfType<ListBox>().ToArray();
-			lists[1].SelectedIndex = lists[1].FindString(role);
-			lists[0].SelectedIndex = lists[0].FindStringExact(column);
-			page.Controls.OfType<Button>().First(b => b.Text == ">").PerformClick();
-			return lists[0].SelectedIndex;
-		}
-
 		[Fact]
 		public void WithoutATimeIDTheFirstDateColumnIsTaken()
 		{
-			string code = TaskHost.Run(new BasicForecastingModel(), Sales(),
+			string code = Host.Run(new BasicForecastingModel(), Data("sales", Csv),
 				"<TaskState Version=\"3.0\"><Roles><Role Name=\"RoleFORECAST\"><Variable Name=\"Sales\"/></Role></Roles></TaskState>");
 			Assert.Contains("\tID Month\r\n", code);
 		}

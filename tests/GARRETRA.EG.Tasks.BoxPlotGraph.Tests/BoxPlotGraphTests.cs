@@ -4,6 +4,7 @@ using GARRETRA.EG.Tasks.BaseGraph;
 using GARRETRA.EG.Tasks.BoxPlotGraph;
 using GARRETRA.EG.Tasks.TaskSDK;
 using Xunit;
+using static GARRETRA.EG.Tasks.Host;
 
 namespace GARRETRA.EG.Tasks.BoxPlotGraph.Tests
 {
@@ -14,9 +15,7 @@ namespace GARRETRA.EG.Tasks.BoxPlotGraph.Tests
 		/// <summary>Runs a new box plot task on the table with the state, as EGHost does, and returns what it prints.</summary>
 		static string Run(string roles, string properties)
 		{
-			CsvConsumer consumer = new CsvConsumer(new CsvData("stocks.csv", new StringReader(Csv)));
-			return TaskHost.Run(new BoxPlotGraphModel(), consumer,
-				"<TaskState Version=\"3.0\"><Roles>" + roles + "</Roles><Properties>" + properties + "</Properties></TaskState>");
+			return Host.Run(new BoxPlotGraphModel(), Data("stocks.csv", Csv), State(roles, properties));
 		}
 
 		const string ThreeAxes = "<Role Name=\"RoleHORIZONTAL\"><Variable Name=\"Month\"/></Role>"
@@ -27,7 +26,7 @@ namespace GARRETRA.EG.Tasks.BoxPlotGraph.Tests
 		public void WithNoVerticalVariableTheTaskDoesNotRun()
 		{
 			BoxPlotGraphModel model = new BoxPlotGraphModel();
-			TaskHost.Run(model, new CsvConsumer(new CsvData("stocks.csv", new StringReader(Csv))), "<TaskState Version=\"3.0\"><Roles><Role Name=\"RoleHORIZONTAL\"><Variable Name=\"Month\"/></Role></Roles></TaskState>");
+			Host.Run(model, Data("stocks.csv", Csv), "<TaskState Version=\"3.0\"><Roles><Role Name=\"RoleHORIZONTAL\"><Variable Name=\"Month\"/></Role></Roles></TaskState>");
 			bool valid;
 			string reason;
 			model.GARRETRACodeValidity(out valid, out reason);
@@ -36,20 +35,10 @@ namespace GARRETRA.EG.Tasks.BoxPlotGraph.Tests
 			Assert.Contains("Vertical", reason);
 		}
 
-		static string Prop(string name, string value)
-		{
-			return "<Property Name=\"" + name + "\" Value=\"" + value + "\"/>";
-		}
-
-		static string Group(string name, string members)
-		{
-			return "<Property Name=\"" + name + "\">" + members + "</Property>";
-		}
-
 		[Fact]
 		public void PrintsTheHighLowPlotOnTwoVerticalAxesByRegion()
 		{
-			string code = Run(ThreeAxes + "<Role Name=\"RoleBY\"><Variable Name=\"Region\"/></Role>", Prop("PropBoxPlotType", "HILO"));
+			string code = Run(ThreeAxes + "<Role Name=\"RoleBY\"><Variable Name=\"Region\"/></Role>", P("PropBoxPlotType", "HILO"));
 
 			Assert.Contains("PROC SORT\r\n\tDATA=WORK.stocks\r\n\tOUT=WORK.SORTTempTableSorted\r\n\t;\r\n\tBY Region;\r\nRUN;", code);
 			Assert.Contains("SYMBOL1 INTERPOL=HILO", code);
@@ -81,17 +70,17 @@ namespace GARRETRA.EG.Tasks.BoxPlotGraph.Tests
 			string props = "";
 			switch (option)
 			{
-				case "<PT>":		props = Prop("PropBoxPlotType", "BOXPLOT"); break;
-				case "<NOAXIS>":	props = Prop("PropTicksOff", "true"); break;
-				case "<NOMINOR>":	props = Prop("PropVerticalMinorTicks", "false"); break;
-				case "<MINOR3>":	props = Group("PropVerticalMinorTicksGroup", Prop("PropVerticalMinorTicksNumber", "3")); break;
-				case "<REF>":		props = Prop("PropVerticalSpecifyLineRef", "true") + Prop("PropVerticalRefValue", "5 7"); break;
-				case "<AUTOREF>":	props = Prop("PropVerticalSpecifyLineRef", "true") + Prop("PropVerticalRefValue", "5 7")
-									+ Group("PropVerticalRefLinesGroup", Prop("PropVerticalRefSpecify", "false")); break;
-				case "<SIZE>":		props = Prop("PropCustomChart", "true") + Prop("PropCustomWidth", "800"); break;
-				case "<LABEL>":		props = Group("PropVerticalAxisGroup", "<Property Name=\"PropVerticalAxis\" Value=\"Price (O'Neil)\" Font=\"Arial\" Height=\"12\" Color=\"CXFF0000\"/>"); break;
-				case "<REVERSE>":	props = Group("PropVerticalAxisGroup", Prop("PropVerticalReverseAxis", "true")); break;
-				case "<FRAME>":		props = Prop("PropDrawFrame", "false"); break;
+				case "<PT>":		props = P("PropBoxPlotType", "BOXPLOT"); break;
+				case "<NOAXIS>":	props = P("PropTicksOff", "true"); break;
+				case "<NOMINOR>":	props = P("PropVerticalMinorTicks", "false"); break;
+				case "<MINOR3>":	props = G("PropVerticalMinorTicksGroup", P("PropVerticalMinorTicksNumber", "3")); break;
+				case "<REF>":		props = P("PropVerticalSpecifyLineRef", "true") + P("PropVerticalRefValue", "5 7"); break;
+				case "<AUTOREF>":	props = P("PropVerticalSpecifyLineRef", "true") + P("PropVerticalRefValue", "5 7")
+									+ G("PropVerticalRefLinesGroup", P("PropVerticalRefSpecify", "false")); break;
+				case "<SIZE>":		props = P("PropCustomChart", "true") + P("PropCustomWidth", "800"); break;
+				case "<LABEL>":		props = G("PropVerticalAxisGroup", "<Property Name=\"PropVerticalAxis\" Value=\"Price (O'Neil)\" Font=\"Arial\" Height=\"12\" Color=\"CXFF0000\"/>"); break;
+				case "<REVERSE>":	props = G("PropVerticalAxisGroup", P("PropVerticalReverseAxis", "true")); break;
+				case "<FRAME>":		props = P("PropDrawFrame", "false"); break;
 			}
 			string code = Run(ThreeAxes, props);
 			if (present != null)

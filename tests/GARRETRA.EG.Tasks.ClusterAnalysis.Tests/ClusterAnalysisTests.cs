@@ -5,6 +5,7 @@ using GARRETRA.EG.Tasks.ClusterAnalysis;
 using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.Shared.AddIns;
 using Xunit;
+using static GARRETRA.EG.Tasks.Host;
 
 namespace GARRETRA.EG.Tasks.ClusterAnalysis.Tests
 {
@@ -18,16 +19,6 @@ namespace GARRETRA.EG.Tasks.ClusterAnalysis.Tests
 
 		const string ByOrigin = "<Role Name=\"RoleBY\"><Variable Name=\"Origin\"/></Role>";
 
-		static CsvConsumer Data()
-		{
-			return new CsvConsumer(new CsvData("CARS.csv", new StringReader(Csv)));
-		}
-
-		static string P(string name, string value)
-		{
-			return "<Property Name=\"" + name + "\" Value=\"" + value + "\"/>";
-		}
-
 		static string Run(string roles, string properties)
 		{
 			return Run(roles, properties, new ClusterAnalysisModel());
@@ -36,8 +27,8 @@ namespace GARRETRA.EG.Tasks.ClusterAnalysis.Tests
 		/// <summary>What EGHost prints for the state over the data (line ends as \n).</summary>
 		static string Run(string roles, string properties, ClusterAnalysisModel task)
 		{
-			string state = "<TaskState Version=\"3.0\"><Roles>" + roles + "</Roles><Properties>" + properties + "</Properties></TaskState>";
-			return TaskHost.Run(task, Data(), state).Replace("\r\n", "\n");
+			string state = State(roles, properties);
+			return Host.Run(task, Data("CARS.csv", Csv), state).Replace("\r\n", "\n");
 		}
 
 		[Fact]
@@ -97,7 +88,7 @@ namespace GARRETRA.EG.Tasks.ClusterAnalysis.Tests
 				+ "<m_fCreatePlots Value=\"5\"/><m_lTreeOrient Value=\"1\"/><m_bCreateOutTreeData Value=\"1\"/><m_strNClusters Value=\"3\"/>"
 				+ "<m_mapCodeStatements><m_mapCodeStatements_0><m_lResID Value=\"8508\"/><m_aryCodePieces><m_aryCodePieces_1><m_lstrCode Value=\"STD\"/>"
 				+ "</m_aryCodePieces_1></m_aryCodePieces></m_mapCodeStatements_0></m_mapCodeStatements></ClusterTask>";
-			ISASTask task = TaskHost.Connect(new ClusterAnalysisModel(), Data());
+			ISASTask task = TaskHost.Connect(new ClusterAnalysisModel(), Data("CARS.csv", Csv));
 			task.XmlState = TaskHost.Migrate(task, pre3);
 
 			string expected = Run(ThreeVarsAndId + "<Role Name=\"RoleBY\"><Variable Name=\"Origin\">" + P("SortHow", "Descending") + "</Variable></Role>", P("Properties_ClusterMethod", "WARD") + "<Property Name=\"Properties_ClusterOptions\">" + P("SIMPLE", "true") + "</Property>"
@@ -116,7 +107,7 @@ namespace GARRETRA.EG.Tasks.ClusterAnalysis.Tests
 		{
 			string pre3 = "<ClusterTask><m_listVARVars><m_listVARVars_0><m_strVarname Value=\"Weight\"/></m_listVARVars_0></m_listVARVars>"
 				+ "<m_lClusterMethod Value=\"" + method + "\"/><m_fClusterOptions Value=\"" + options + "\"/></ClusterTask>";
-			ISASTask task = TaskHost.Connect(new ClusterAnalysisModel(), Data());
+			ISASTask task = TaskHost.Connect(new ClusterAnalysisModel(), Data("CARS.csv", Csv));
 			task.XmlState = TaskHost.Migrate(task, pre3);
 			string code = TaskHost.Print(task).Replace("\r\n", "\n");
 

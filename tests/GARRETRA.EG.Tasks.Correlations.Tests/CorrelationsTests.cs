@@ -7,6 +7,7 @@ using GARRETRA.EG.Tasks.Correlations;
 using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.Shared.AddIns;
 using Xunit;
+using static GARRETRA.EG.Tasks.Host;
 
 namespace GARRETRA.EG.Tasks.Correlations.Tests
 {
@@ -15,22 +16,9 @@ namespace GARRETRA.EG.Tasks.Correlations.Tests
 		const string Csv = "Make,Type,Horsepower,Weight,Length,MPG,Cylinders\n"
 			+ "Acura,Sedan,200,3200,180,28,6\nFord,SUV,250,4500,200,18,8\nKia,Sedan,140,2800,170,33,4\n";
 
-		static CsvConsumer Cars()
-		{
-			return new CsvConsumer(new CsvData("cars", new StringReader(Csv)));
-		}
-
 		static string Roles(string var, string with, string others)
 		{
 			return "<Roles>" + Role("RoleVAR", var) + Role("RoleWITH", with) + others + "</Roles>";
-		}
-
-		static string Role(string name, string vars)
-		{
-			string xml = "<Role Name=\"" + name + "\">";
-			foreach (string v in vars.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
-				xml += "<Variable Name=\"" + v + "\"/>";
-			return xml + "</Role>";
 		}
 
 		/// <summary>A saved state: the roles, then properties given as name=value pairs.</summary>
@@ -52,12 +40,7 @@ namespace GARRETRA.EG.Tasks.Correlations.Tests
 		/// <summary>What the host prints for the state: the program (lines ended by \n), then the output data.</summary>
 		static string Run(string xmlState)
 		{
-			return TaskHost.Run(new CorrelationsModel(), Cars(), xmlState).Replace("\r\n", "\n");
-		}
-
-		static int Count(string code, string piece)
-		{
-			return Regex.Matches(code, Regex.Escape(piece)).Count;
+			return Host.Run(new CorrelationsModel(), Data("cars", Csv), xmlState).Replace("\r\n", "\n");
 		}
 
 		[Fact]
@@ -91,7 +74,7 @@ namespace GARRETRA.EG.Tasks.Correlations.Tests
 				+ "<m_fCorrTypes Value=\"9\"/><m_fPearsonCorrOpts Value=\"18\"/><m_lVariance Value=\"1\"/>"
 				+ "<m_bPlotCorrelation Value=\"1\"/><m_bSaveDatasets Value=\"1\"/><m_strOutTablePearson Value=\"WORK.PEAR\"/>"
 				+ "<m_bShowStats Value=\"0\"/><m_bRankCoefficients Value=\"1\"/><m_strBest Value=\"2\"/></Coranal>";
-			ISASTask task = TaskHost.Connect(new CorrelationsModel(), Cars());
+			ISASTask task = TaskHost.Connect(new CorrelationsModel(), Data("cars", Csv));
 			string xml3 = TaskHost.Migrate(task, pre3);
 			task.XmlState = xml3;
 
@@ -107,17 +90,12 @@ namespace GARRETRA.EG.Tasks.Correlations.Tests
 		public void TheDialogShowsEachPanelBoundToTheState()
 		{
 			CorrelationsModel model = new CorrelationsModel();
-			TaskHost.Run(model, Cars(), State(Roles("Horsepower Weight", "", ""), "Properties_ShowResults=false"));
+			Host.Run(model, Data("cars", Csv), State(Roles("Horsepower Weight", "", ""), "Properties_ShowResults=false"));
 			model.EnsureViews();
 			TaskView view = model.Views.ActiveView;
 			using (TaskDialog dialog = new TaskDialog(model, view))
 			{
-				string titles = "";
-				for (int i = 0; i < dialog.PanelCount; i++)
-				{
-					dialog.SelectPanel(i);
-					titles += view.Panels[i].Title + "|";
-				}
+				string titles = ShowEach(dialog, view);
 				Assert.Equal("Task Roles|Options|Results|Output data|Titles|Code|", titles);
 				CheckBox showResults = Find<CheckBox>(view.Panels[2], "Show results");
 				Assert.False(showResults.Checked);
@@ -173,7 +151,7 @@ namespace GARRETRA.EG.Tasks.Correlations.Tests
 		public void BestFollowsTheNumberOfVarVariables(int best, string changes, int expected)
 		{
 			CorrelationsModel model = new CorrelationsModel();
-			TaskHost.Run(model, Cars(), State(Roles("Horsepower Weight Length", "", ""), "RANK=true", "Show_Best=true", "Properties_Best=" + best));
+			Host.Run(model, Data("cars", Csv), State(Roles("Horsepower Weight Length", "", ""), "RANK=true", "Show_Best=true", "Properties_Best=" + best));
 			VariableCollection vars = model.State.Roles["RoleVAR"].Variables;
 			foreach (string c in changes.Split(' '))
 			{
@@ -192,7 +170,7 @@ namespace GARRETRA.EG.Tasks.Correlations.Tests
 		public void ATaskWithNeitherResultsNorOutputDataIsNotValid(string show, string save, bool valid)
 		{
 			CorrelationsModel model = new CorrelationsModel();
-			TaskHost.Run(model, Cars(), State(Roles("Horsepower Weight", "", ""), "Properties_ShowResults=" + show, "Properties_SaveOutputData=" + save));
+			Host.Run(model, Data("cars", Csv), State(Roles("Horsepower Weight", "", ""), "Properties_ShowResults=" + show, "Properties_SaveOutputData=" + save));
 			bool isValid;
 			string reason;
 			model.GARRETRACodeValidity(out isValid, out reason);
@@ -217,7 +195,7 @@ namespace GARRETRA.EG.Tasks.Correlations.Tests
 			+ "<m_strLabel Value=\"a\"/></m_aryCodePieces_0></m_aryCodePieces></i></m_mapCodeStatements><m_lVariance Value=\"1\"/>", "VARDEF=N", 1, "X=1;")]
 		public void OldStatesOptionCodesMigrate(string nodes, string piece, int count, params string[] absent)
 		{
-			ISASTask task = TaskHost.Connect(new CorrelationsModel(), Cars());
+			ISASTask task = TaskHost.Connect(new CorrelationsModel(), Data("cars", Csv));
 			task.XmlState = TaskHost.Migrate(task, "<Coranal><m_listVARVars><a><m_strVarname Value=\"Horsepower\"/></a>"
 				+ "<b><m_strVarname Value=\"Weight\"/></b></m_listVARVars>" + nodes + "</Coranal>");
 			string code = TaskHost.Print(task).Replace("\r\n", "").Replace("\n", "");
@@ -226,17 +204,5 @@ namespace GARRETRA.EG.Tasks.Correlations.Tests
 				Assert.Equal(0, Count(code, a));
 		}
 
-		static T Find<T>(Control parent, string text) where T : Control
-		{
-			foreach (Control c in parent.Controls)
-			{
-				if (c is T && c.Text == text)
-					return (T)c;
-				T found = Find<T>(c, text);
-				if (found != null)
-					return found;
-			}
-			return null;
-		}
 	}
 }

@@ -7,6 +7,7 @@ using GARRETRA.EG.Tasks.DistributionAnalysis;
 using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.Shared.AddIns;
 using Xunit;
+using static GARRETRA.EG.Tasks.Host;
 
 namespace GARRETRA.EG.Tasks.DistributionAnalysis.Tests
 {
@@ -14,42 +15,9 @@ namespace GARRETRA.EG.Tasks.DistributionAnalysis.Tests
 	{
 		const string Csv = "Region,Height,Weight,Grade\nNorth,150,45,A\nSouth,162,52,B\nNorth,171,60,A\nEast,158,49,B\nSouth,180,75,A\nEast,166,58,B\n";
 
-		static CsvConsumer Kids()
-		{
-			return new CsvConsumer(new CsvData("kids.csv", new StringReader(Csv)));
-		}
-
-		static string Role(string name, string vars)
-		{
-			string xml = "<Role Name=\"" + name + "\">";
-			foreach (string v in vars.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
-				xml += "<Variable Name=\"" + v + "\"/>";
-			return xml + "</Role>";
-		}
-
-		static string P(string name, string value)
-		{
-			return "<Property Name=\"" + name + "\" Value=\"" + value + "\"/>";
-		}
-
-		static string G(string name, string members)
-		{
-			return "<Property Name=\"" + name + "\">" + members + "</Property>";
-		}
-
-		static string State(string roles, string props)
-		{
-			return "<TaskState Version=\"3.0\"><Roles>" + roles + "</Roles><Properties>" + props + "</Properties></TaskState>";
-		}
-
 		static string Run(string roles, string props)
 		{
-			return TaskHost.Run(new DistributionAnalysisModel(), Kids(), State(roles, props)).Replace("\r\n", "\n");
-		}
-
-		static int Count(string code, string piece)
-		{
-			return Regex.Matches(code, Regex.Escape(piece)).Count;
+			return Host.Run(new DistributionAnalysisModel(), Data("kids.csv", Csv), State(roles, props)).Replace("\r\n", "\n");
 		}
 
 		static readonly string VarClass = Role("RoleVAR", "Height Weight") + Role("RoleCLASS", "Region");
@@ -80,7 +48,7 @@ namespace GARRETRA.EG.Tasks.DistributionAnalysis.Tests
 				+ "<m_bHistChk Value=\"1\"/><m_bProbChk Value=\"1\"/><m_bBoxChk Value=\"1\"/><m_lAxisWidth Value=\"3\"/><m_arrayDistParms_1 Value=\"2.5\"/>"
 				+ "<m_listTables><m_listTables_0 Value=\"Moments\"/><m_listTables_1 Value=\"Basic measures\"/><m_listTables_2 Value=\"Tests for normality\"/></m_listTables>"
 				+ "<m_bExcludeExtremeObs Value=\"0\"/></DistTask>";
-			ISASTask task = TaskHost.Connect(new DistributionAnalysisModel(), Kids());
+			ISASTask task = TaskHost.Connect(new DistributionAnalysisModel(), Data("kids.csv", Csv));
 			task.XmlState = TaskHost.Migrate(task, pre3);
 
 			string width = P("PropHistAxisWidth", "3");
@@ -97,18 +65,13 @@ namespace GARRETRA.EG.Tasks.DistributionAnalysis.Tests
 		public void TheDialogShowsEachPanelWithAKernelForEachAnalysisVariable()
 		{
 			DistributionAnalysisModel model = new DistributionAnalysisModel();
-			TaskHost.Run(model, Kids(), State(VarClass, ""));
+			Host.Run(model, Data("kids.csv", Csv), State(VarClass, ""));
 			model.EnsureViews();
 			model.OnViewOpening(new System.ComponentModel.CancelEventArgs());
 			TaskView view = model.Views.ActiveView;
 			using (TaskDialog dialog = new TaskDialog(model, view))
 			{
-				string titles = "";
-				for (int i = 0; i < dialog.PanelCount; i++)
-				{
-					dialog.SelectPanel(i);
-					titles += view.Panels[i].Title + "|";
-				}
+				string titles = ShowEach(dialog, view);
 				Assert.Equal("Task Roles|Distributions|Summary|Normal|Lognormal|Exponential|Weibull|Beta|Gamma|Kernel|Plots|Plots|Inset|Tables|", titles);
 				Control kernel = view.Panels[9];
 				Assert.NotNull(Find<Control>(kernel, "Height"));
@@ -117,19 +80,6 @@ namespace GARRETRA.EG.Tasks.DistributionAnalysis.Tests
 				gamma.Checked = true;
 				Assert.True(model.GetPropertyBoolValue("PropDistGamma"));
 			}
-		}
-
-		static T Find<T>(Control parent, string text) where T : Control
-		{
-			foreach (Control c in parent.Controls)
-			{
-				if (c.Text == text && c is T)
-					return (T)c;
-				T inner = Find<T>(c, text);
-				if (inner != null)
-					return inner;
-			}
-			return null;
 		}
 
 		// The fits, plots and tables write their code only while chosen, in the statement they belong to.
@@ -171,7 +121,7 @@ namespace GARRETRA.EG.Tasks.DistributionAnalysis.Tests
 			DistributionAnalysisModel model = new DistributionAnalysisModel();
 			string roles = var.Length > 0 ? Role("RoleVAR", var) : Role("RoleVAR", "Height") + Role("RoleWEIGHT", "Weight");
 			string props = P(option, "true") + (option == "PropNoPrint" ? P("PropBoxplot", "false") : "");
-			TaskHost.Run(model, Kids(), State(roles, props));
+			Host.Run(model, Data("kids.csv", Csv), State(roles, props));
 			bool valid;
 			string why;
 			model.GARRETRACodeValidity(out valid, out why);

@@ -6,6 +6,7 @@ using GARRETRA.EG.Tasks.GeneralizedLinearModels;
 using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.Shared.AddIns;
 using Xunit;
+using static GARRETRA.EG.Tasks.Host;
 
 namespace GARRETRA.EG.Tasks.GeneralizedLinearModels.Tests
 {
@@ -13,11 +14,6 @@ namespace GARRETRA.EG.Tasks.GeneralizedLinearModels.Tests
 	{
 		const string Claims = "claims,age,car,exposure,w,f,region\n3,25,small,1.2,1,2,north\n0,40,large,0.8,2,1,south\n"
 			+ "5,22,small,1.5,1,1,north\n1,35,medium,1.0,1,3,south\n2,50,large,0.9,2,1,north\n";
-
-		static CsvConsumer Data()
-		{
-			return new CsvConsumer(new CsvData("claims", new StringReader(Claims)));
-		}
 
 		static string State(string roles, string properties)
 		{
@@ -27,19 +23,9 @@ namespace GARRETRA.EG.Tasks.GeneralizedLinearModels.Tests
 				+ "<Effect Text=\"car\" Class=\"true\"/></Property>" + properties + "</Properties></TaskState>";
 		}
 
-		static string P(string name, string value)
-		{
-			return "<Property Name=\"" + name + "\" Value=\"" + value + "\"/>";
-		}
-
-		static string G(string name, params string[] members)
-		{
-			return "<Property Name=\"" + name + "\">" + string.Concat(members) + "</Property>";
-		}
-
 		static string Program(string state)
 		{
-			return TaskHost.Run(new GeneralizedLinearModelsModel(), Data(), state);
+			return Host.Run(new GeneralizedLinearModelsModel(), Data("claims", Claims), state);
 		}
 
 		const string Roles = "<Role Name=\"RoleOFFSET\"><Variable Name=\"exposure\"/></Role><Role Name=\"RoleWEIGHT\"><Variable Name=\"w\"/></Role>"
@@ -75,7 +61,7 @@ namespace GARRETRA.EG.Tasks.GeneralizedLinearModels.Tests
 				+ "<m_lDistribution Value=\"4\"/><m_lLinkFunction Value=\"7\"/><m_bType3 Value=\"1\"/>"
 				+ "<m_arrayLSMeans><a><m_arrayEffectIDs><i Value=\"9\"/></m_arrayEffectIDs><m_lDiff Value=\"1\"/><m_bCL Value=\"1\"/>"
 				+ "<m_strConfLevel Value=\"90\"/></a></m_arrayLSMeans></GeneralizedLinearModels>";
-			ISASTask task = TaskHost.Connect(new GeneralizedLinearModelsModel(), Data());
+			ISASTask task = TaskHost.Connect(new GeneralizedLinearModelsModel(), Data("claims", Claims));
 
 			task.XmlState = TaskHost.Migrate(task, pre3);
 
@@ -89,17 +75,12 @@ namespace GARRETRA.EG.Tasks.GeneralizedLinearModels.Tests
 		public void TheDialogShowsEachPanelAndItsPostHocTestsOfferTheClassEffects()
 		{
 			GeneralizedLinearModelsModel model = new GeneralizedLinearModelsModel();
-			TaskHost.Run(model, Data(), State("", ""));
+			Host.Run(model, Data("claims", Claims), State("", ""));
 			model.EnsureViews();
 			TaskView view = model.Views.ActiveView;
 			using (TaskDialog dialog = new TaskDialog(model, view))
 			{
-				string titles = "";
-				for (int i = 0; i < dialog.PanelCount; i++)
-				{
-					dialog.SelectPanel(i);
-					titles += view.Panels[i].Title + "|";
-				}
+				string titles = ShowEach(dialog, view);
 				Assert.Equal("Task Roles|Model|Model options|Post hoc tests|Plots|Predicted plots|Residual plots|Predictions|Titles|", titles);
 
 				Find<Button>(view.Panels[3], "Add").PerformClick();
@@ -114,7 +95,7 @@ namespace GARRETRA.EG.Tasks.GeneralizedLinearModels.Tests
 		public void WithNoSavedStateTheAboutPageGivesTheRolesAndTheODSPageTheTitle()
 		{
 			GeneralizedLinearModelsModel model = new GeneralizedLinearModelsModel();
-			TaskHost.Connect(model, Data());
+			TaskHost.Connect(model, Data("claims", Claims));
 			model.EnsureViews();
 			TaskView view = model.Views.ActiveView;
 			using (TaskDialog dialog = new TaskDialog(model, view))
@@ -129,19 +110,6 @@ namespace GARRETRA.EG.Tasks.GeneralizedLinearModels.Tests
 				page.Controls[2].Text = "Claims";
 				Assert.Contains("TITLE1 \"Claims\";\r\nPROC GENMOD DATA=WORK.claims\r\n;\r\n\tMODEL claims=", TaskHost.Print(model));
 			}
-		}
-
-		static T Find<T>(Control parent, string text) where T : Control
-		{
-			foreach (Control c in parent.Controls)
-			{
-				if (c is T && c.Text == text)
-					return (T)c;
-				T found = Find<T>(c, text);
-				if (found != null)
-					return found;
-			}
-			return null;
 		}
 
 		// Where the procedure's output goes: the predictions table when predictions of the data
@@ -172,7 +140,7 @@ namespace GARRETRA.EG.Tasks.GeneralizedLinearModels.Tests
 			string state = State("", effects + P("PropIncludeIntercept", lsmeans.Length > 0 ? "true" : "false") + lsmeans);
 			if (emptyRole.Length > 0)
 				state = state.Replace("<Variable Name=\"age\"/>", "").Replace("<Variable Name=\"car\"/>", "");
-			TaskHost.Run(model, Data(), state);
+			Host.Run(model, Data("claims", Claims), state);
 			bool valid;
 			string why;
 

@@ -6,6 +6,7 @@ using GARRETRA.EG.Tasks.LinearModels;
 using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.Shared.AddIns;
 using Xunit;
+using static GARRETRA.EG.Tasks.Host;
 
 namespace GARRETRA.EG.Tasks.LinearModels.Tests
 {
@@ -18,16 +19,6 @@ namespace GARRETRA.EG.Tasks.LinearModels.Tests
 
 		const string Effects = "<Property Name=\"GLMEffects\"><Effect Text=\"Height\" Class=\"false\"/><Effect Text=\"Sex\" Class=\"true\"/>"
 			+ "<Effect Text=\"Group\" Class=\"true\"/><Effect Text=\"Sex*Group\" Class=\"true\"/></Property>";
-
-		static string P(string name, string value)
-		{
-			return "<Property Name=\"" + name + "\" Value=\"" + value + "\"/>";
-		}
-
-		static string G(string name, string inner)
-		{
-			return "<Property Name=\"" + name + "\">" + inner + "</Property>";
-		}
 
 		/// <summary>A post hoc test of the task's own class in its settings group.</summary>
 		static string Test(string settings, string type, string inner)
@@ -46,7 +37,7 @@ namespace GARRETRA.EG.Tasks.LinearModels.Tests
 
 		static string Run(LinearModelsModel task, string state)
 		{
-			return TaskHost.Run(task, new CsvConsumer(new CsvData("FIT.csv", new StringReader(Csv))), state).Replace("\r\n", "\n");
+			return Host.Run(task, Data("FIT.csv", Csv), state).Replace("\r\n", "\n");
 		}
 
 		[Fact]
@@ -87,7 +78,7 @@ namespace GARRETRA.EG.Tasks.LinearModels.Tests
 				+ "<m_arrayMeans><m_arrayMeans_0><m_arrayEffectIDs><e Value=\"12\"/></m_arrayEffectIDs><m_lMethod Value=\"9\"/><m_lHovtest Value=\"2\"/><m_bDeponly Value=\"1\"/></m_arrayMeans_0></m_arrayMeans>"
 				+ "<m_fSumOfSquares Value=\"6\"/><m_fConfLimitsOpts Value=\"4\"/><m_strConfidenceLevel Value=\"90\"/><m_lMeansSEBars Value=\"2\"/><m_lPredLimits Value=\"1\"/>"
 				+ "</LinearModelsTask>";
-			ISASTask task = TaskHost.Connect(new LinearModelsModel(), new CsvConsumer(new CsvData("FIT.csv", new StringReader(Csv))));
+			ISASTask task = TaskHost.Connect(new LinearModelsModel(), Data("FIT.csv", Csv));
 			task.XmlState = TaskHost.Migrate(task, pre3);
 
 			string expected = Run(LSMeans + Test("MeansEffectsSettings", "MeansEffectsPropertyGroup", G("ClassEffectsCategory", P("Effects", "Group"))
@@ -123,7 +114,7 @@ namespace GARRETRA.EG.Tasks.LinearModels.Tests
 		{
 			string pre3 = "<LinearModelsTask><m_listDepVars><m_listDepVars_0><m_strVarname Value=\"Weight\"/></m_listDepVars_0></m_listDepVars>"
 				+ "<m_listEffects>" + OldEffect(0, "Height", 0) + "</m_listEffects>" + flags + "</LinearModelsTask>";
-			ISASTask task = TaskHost.Connect(new LinearModelsModel(), new CsvConsumer(new CsvData("FIT.csv", new StringReader(Csv))));
+			ISASTask task = TaskHost.Connect(new LinearModelsModel(), Data("FIT.csv", Csv));
 			task.XmlState = TaskHost.Migrate(task, pre3);
 
 			Assert.Contains(piece, TaskHost.Print(task).Replace("\r\n", "\n"));

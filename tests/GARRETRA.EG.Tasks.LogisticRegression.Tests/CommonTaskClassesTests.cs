@@ -5,6 +5,7 @@ using GARRETRA.EG.Tasks.CommonTaskClasses;
 using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.Shared.AddIns;
 using Xunit;
+using static GARRETRA.EG.Tasks.Host;
 
 namespace GARRETRA.EG.Tasks.LogisticRegression.Tests
 {
@@ -35,7 +36,7 @@ namespace GARRETRA.EG.Tasks.LogisticRegression.Tests
 		static LinearTask Connect(string csv)
 		{
 			LinearTask task = new LinearTask();
-			TaskHost.Connect(task, new CsvConsumer(new CsvData("series", new StringReader(csv))));
+			TaskHost.Connect(task, Data("series", csv));
 			return task;
 		}
 

@@ -4,6 +4,7 @@ using EGHost;
 using GARRETRA.EG.Tasks.LogisticRegression;
 using GARRETRA.Shared.AddIns;
 using Xunit;
+using static GARRETRA.EG.Tasks.Host;
 
 namespace GARRETRA.EG.Tasks.LogisticRegression.Tests
 {
@@ -15,7 +16,7 @@ namespace GARRETRA.EG.Tasks.LogisticRegression.Tests
 		/// <summary>Connects the task to the CSV data, as the host does, and restores the state.</summary>
 		static ISASTask Task(string csv, string xmlState)
 		{
-			ISASTask task = TaskHost.Connect(new LogisticRegressionModel(), new CsvConsumer(new CsvData("logit", new StringReader(csv))));
+			ISASTask task = TaskHost.Connect(new LogisticRegressionModel(), Data("logit", csv));
 			task.XmlState = xmlState;
 			return task;
 		}
@@ -33,16 +34,6 @@ namespace GARRETRA.EG.Tasks.LogisticRegression.Tests
 				+ "<Role Name=\"RoleCLASS\"><Variable Name=\"grp\"/></Role></Roles><Properties>"
 				+ "<Property Name=\"GLMEffects\"><Effect Text=\"x1\" Class=\"false\"/><Effect Text=\"x2\" Class=\"false\"/><Effect Text=\"grp\" Class=\"true\"/></Property>"
 				+ properties + "</Properties></TaskState>";
-		}
-
-		static string P(string name, string value)
-		{
-			return "<Property Name=\"" + name + "\" Value=\"" + value + "\"/>";
-		}
-
-		static string G(string name, params string[] members)
-		{
-			return "<Property Name=\"" + name + "\">" + string.Concat(members) + "</Property>";
 		}
 
 		const string Options = "<Property Name=\"Properties_ModelSelectionMethod\" Value=\"STEPWISE\"/>"
@@ -68,7 +59,7 @@ namespace GARRETRA.EG.Tasks.LogisticRegression.Tests
 				+ "<m_strSLE_1 Value=\"0.05\"/><m_strSLS_1 Value=\"0.05\"/><m_lSelectionMethod Value=\"3\"/><m_lCLPARM Value=\"2\"/>"
 				+ "<m_lLinkFunction Value=\"2\"/><m_fModelOptions Value=\"64\"/><m_strPProb Value=\"0.3\"/><m_strPProb Value=\"0.5\"/>"
 				+ "<m_lPredictionsOptions Value=\"32\"/></LogisticRegression>";
-			ISASTask task = TaskHost.Connect(new LogisticRegressionModel(), new CsvConsumer(new CsvData("logit", new StringReader(Binary))));
+			ISASTask task = TaskHost.Connect(new LogisticRegressionModel(), Data("logit", Binary));
 
 			task.XmlState = TaskHost.Migrate(task, pre3);
 

@@ -5,6 +5,7 @@ using GARRETRA.EG.Tasks.MixedModels;
 using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.Shared.AddIns;
 using Xunit;
+using static GARRETRA.EG.Tasks.Host;
 
 namespace GARRETRA.EG.Tasks.MixedModels.Tests
 {
@@ -24,20 +25,10 @@ namespace GARRETRA.EG.Tasks.MixedModels.Tests
 			+ "<Property Name=\"PropSubjectGroup\"><Property Name=\"PropRepeatedSubjectEffect\"><Effect Text=\"Subject\" Class=\"true\"/></Property></Property>"
 			+ "<Property Name=\"PropCovariates\"><Property Name=\"PropCovariatesOptions\" Value=\"AR_1_\"/></Property></Property>";
 
-		static CsvConsumer Data()
-		{
-			return new CsvConsumer(new CsvData("TRIAL.csv", new StringReader(Csv)));
-		}
-
-		static string State(string roles, string properties)
-		{
-			return "<TaskState Version=\"4.0\"><Roles>" + roles + "</Roles><Properties>" + properties + "</Properties></TaskState>";
-		}
-
 		/// <summary>What EGHost prints for the state over the data (line ends as \n).</summary>
 		static string Run(string properties, MixedModels task)
 		{
-			return TaskHost.Run(task, Data(), State(Roles, properties)).Replace("\r\n", "\n");
+			return Host.Run(task, Data("TRIAL.csv", Csv), State(Roles, properties, "4.0")).Replace("\r\n", "\n");
 		}
 
 		[Fact]
@@ -89,16 +80,16 @@ namespace GARRETRA.EG.Tasks.MixedModels.Tests
 				+ "<m_listEffects_1><m_strEffect Value=\"Subject\"/><m_bIsClassEffect Value=\"1\"/><m_lEffectID Value=\"8\"/></m_listEffects_1></m_listEffects>"
 				+ "<m_arrayRandom><m_arrayRandom_0><m_arrayEffectIDs><m_arrayEffectIDs_0 Value=\"8\"/></m_arrayEffectIDs><m_bG Value=\"1\"/></m_arrayRandom_0></m_arrayRandom>"
 				+ "<m_lEstMethod Value=\"1\"/><m_lDF Value=\"3\"/><m_fHypothesisType Value=\"5\"/><m_bSolution Value=\"1\"/></MixedModelsTask>";
-			ISASTask task = TaskHost.Connect(new MixedModels(), Data());
+			ISASTask task = TaskHost.Connect(new MixedModels(), Data("TRIAL.csv", Csv));
 			task.XmlState = TaskHost.Migrate(task, pre3);
 
 			string roles = "<Role Name=\"RoleDEP\"><Variable Name=\"Score\"/></Role><Role Name=\"RoleCLASS\"><Variable Name=\"Treatment\"/><Variable Name=\"Subject\"/></Role>";
-			string expected = TaskHost.Run(new MixedModels(), Data(), State(roles,
+			string expected = Host.Run(new MixedModels(), Data("TRIAL.csv", Csv), State(roles,
 				"<Property Name=\"GLMEffects\"><Effect Text=\"Treatment\" Class=\"true\"/><Effect Text=\"Subject\" Class=\"true\"/></Property>"
 				+ RandomSubject.Replace("</Property></Property></Property></Property>", "</Property></Property><Property Name=\"PropGMatrixOptions\"><Property Name=\"PropG\" Value=\"true\"/></Property></Property></Property>")
 				+ "<Property Name=\"PropMethod\" Value=\"ML\"/><Property Name=\"PropDDFM\" Value=\"SATTERTH\"/>"
 				+ "<Property Name=\"HypothesisGroup\"><Property Name=\"HType1\" Value=\"true\"/><Property Name=\"HType3\" Value=\"true\"/></Property>"
-				+ "<Property Name=\"PropModelOptionsGroup\"><Property Name=\"ShowParameterEstimates\" Value=\"true\"/></Property>")).Replace("\r\n", "\n");
+				+ "<Property Name=\"PropModelOptionsGroup\"><Property Name=\"ShowParameterEstimates\" Value=\"true\"/></Property>", "4.0")).Replace("\r\n", "\n");
 			Assert.Contains("\tMETHOD=ML\n", expected);
 			Assert.Contains("\t\tHTYPE=1\t3\n\t\tSOLUTION\tDDFM=SATTERTH\n;\nRANDOM Subject /   TYPE=VC G;\n", expected);
 			Assert.Equal(expected, TaskHost.Print(task).Replace("\r\n", "\n"));
@@ -112,7 +103,7 @@ namespace GARRETRA.EG.Tasks.MixedModels.Tests
 			string saved = task.XmlState;
 
 			Assert.Contains("<TaskState Version=\"4.0\"", saved);
-			Assert.Equal(code, TaskHost.Run(new MixedModels(), Data(), saved).Replace("\r\n", "\n"));
+			Assert.Equal(code, Host.Run(new MixedModels(), Data("TRIAL.csv", Csv), saved).Replace("\r\n", "\n"));
 		}
 
 		[Theory]

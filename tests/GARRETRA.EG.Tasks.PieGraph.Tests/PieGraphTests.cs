@@ -6,6 +6,7 @@ using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.EG.Tasks.TaskSDK.SmartControls;
 using GARRETRA.Shared.AddIns;
 using Xunit;
+using static GARRETRA.EG.Tasks.Host;
 
 namespace GARRETRA.EG.Tasks.PieGraph.Tests
 {
@@ -13,21 +14,11 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 	{
 		const string Csv = "Region,Product,Sales\nEast,Shoes,120.5\nWest,Shoes,80\nEast,Hats,45\nWest,Hats,60.25\n";
 
-		static CsvConsumer Data()
-		{
-			return new CsvConsumer(new CsvData("sales.csv", new StringReader(Csv)));
-		}
-
-		static string Role(string name, string column)
-		{
-			return "<Role Name=\"" + name + "\"><Variable Name=\"" + column + "\"/></Role>";
-		}
-
 		[Fact]
 		public void WithNoChartVariableTheTaskDoesNotRun()
 		{
 			PieGraphModel model = new PieGraphModel();
-			TaskHost.Run(model, Data(), "<TaskState Version=\"3.0\"><Roles><Role Name=\"RoleSUM\"><Variable Name=\"Sales\"/></Role></Roles></TaskState>");
+			Host.Run(model, Data("sales.csv", Csv), "<TaskState Version=\"3.0\"><Roles><Role Name=\"RoleSUM\"><Variable Name=\"Sales\"/></Role></Roles></TaskState>");
 			bool valid;
 			string reason;
 			model.GARRETRACodeValidity(out valid, out reason);
@@ -36,16 +27,11 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 			Assert.Contains("Chart", reason);
 		}
 
-		static string Prop(string name, string value)
-		{
-			return "<Property Name=\"" + name + "\" Value=\"" + value + "\"/>";
-		}
-
 		/// <summary>Runs a new pie task on the table with the state, as EGHost does, and returns what it prints.</summary>
 		static string Run(string roles, string properties)
 		{
-			return TaskHost.Run(new PieGraphModel(), Data(),
-				"<TaskState Version=\"3.0\"><Roles>" + roles + "</Roles><Properties>" + properties + "</Properties></TaskState>").Replace("\r\n", "\n");
+			return Host.Run(new PieGraphModel(), Data("sales.csv", Csv),
+				State(roles, properties)).Replace("\r\n", "\n");
 		}
 
 		const string Chart = "<Role Name=\"RoleCHART\"><Variable Name=\"Product\"/></Role>";
@@ -53,7 +39,7 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 		[Fact]
 		public void PrintsThePieOfACharacterColumnSummingANumericOneWithTheStatisticChosen()
 		{
-			string code = Run(Chart + Role("RoleSUM", "Sales"), Prop("PropStatistics", "MEAN") + Prop("PropDimension", "false"));
+			string code = Run(Chart + Role("RoleSUM", "Sales"), P("PropStatistics", "MEAN") + P("PropDimension", "false"));
 
 			Assert.Contains("PROC GCHART DATA =WORK.sales\n;\n\tPIE\t Product /\n \tSUMVAR=Sales\n\tTYPE=MEAN\n\tSLICE=OUTSIDE\n\tPERCENT=NONE\n\tVALUE=OUTSIDE\n\tOTHER=4\n;\n", code);
 		}
@@ -64,12 +50,12 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 			string pre3 = "<PieGraph><m_tChartVars Value=\"Product\"/><m_tSumVar Value=\"Sales\"/><m_ll2D Value=\"1\"/>"
 				+ "<m_lChartType Value=\"25410\"/><m_tGroupVar Value=\"Region\"/><m_lPieName Value=\"0\"/><m_lPiePercent Value=\"2\"/>"
 				+ "<m_lPieStatF Value=\"0\"/><m_lChartOther Value=\"7\"/><m_strChartOtherLabel Value=\"Rest\"/></PieGraph>";
-			ISASTask task = TaskHost.Connect(new PieGraphModel(), Data());
+			ISASTask task = TaskHost.Connect(new PieGraphModel(), Data("sales.csv", Csv));
 			task.XmlState = TaskHost.Migrate(task, pre3);
 
-			string now = Run(Chart + Role("RoleSUM", "Sales") + Role("RoleGROUP", "Region"), Prop("PropStatistics", "SUM") + Prop("PropDimension", "false")
-				+ Prop("PropPieType", "GROUP") + Prop("PropSliceName", "ONSLICE") + Prop("PropSlicePercentage", "ARROWSLICE")
-				+ Prop("PropSliceStatVal", "NOSLICE") + Prop("PropOtherNumber", "7") + Prop("PropOtherLabel", "Rest"));
+			string now = Run(Chart + Role("RoleSUM", "Sales") + Role("RoleGROUP", "Region"), P("PropStatistics", "SUM") + P("PropDimension", "false")
+				+ P("PropPieType", "GROUP") + P("PropSliceName", "ONSLICE") + P("PropSlicePercentage", "ARROWSLICE")
+				+ P("PropSliceStatVal", "NOSLICE") + P("PropOtherNumber", "7") + P("PropOtherLabel", "Rest"));
 			Assert.Equal(now, TaskHost.Print(task).Replace("\r\n", "\n"));
 			Assert.Contains("\tGROUP=Region\n\tTYPE=SUM\n\tSLICE=INSIDE\n\tPERCENT=ARROW\n\tVALUE=NONE\n\tOTHER=7\n\tOTHERLABEL='Rest'\n", now);
 		}
@@ -82,7 +68,7 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 			string pre3 = "<PieGraph><m_tChartVars Value=\"Product\"/><m_bLegend Value=\"1\"/><m_lLegendFrame Value=\"2\"/><m_lLegendFrameColor Value=\"255\"/>"
 				+ "<m_lLegendBackColor Value=\"65280\"/><m_lLegendBlockColor Value=\"255\"/><m_lLegendShadowColor Value=\"16711680\"/>"
 				+ "<m_lBarCriteria Value=\"2\"/><m_lBarLevels Value=\"6\"/></PieGraph>";
-			ISASTask task = TaskHost.Connect(new PieGraphModel(), Data());
+			ISASTask task = TaskHost.Connect(new PieGraphModel(), Data("sales.csv", Csv));
 			task.XmlState = TaskHost.Migrate(task, pre3);
 			string code = TaskHost.Print(task).Replace("\r\n", "\n");
 
@@ -94,8 +80,8 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 		public void ThePieLayoutPanelShowsTheOtherSlicesLabelOfTheState()
 		{
 			PieGraphModel task = new PieGraphModel();
-			TaskHost.Connect(task, Data()).XmlState = "<TaskState Version=\"3.0\"><Roles>" + Chart + "</Roles><Properties>"
-				+ Prop("PropOtherLabel", "Rest") + "</Properties></TaskState>";
+			TaskHost.Connect(task, Data("sales.csv", Csv)).XmlState = "<TaskState Version=\"3.0\"><Roles>" + Chart + "</Roles><Properties>"
+				+ P("PropOtherLabel", "Rest") + "</Properties></TaskState>";
 			PieLayout panel = new PieLayout();
 			panel.Model = task;
 			Assert.Equal("Rest", panel.Controls.Find("_OtherEdit", true)[0].Controls[0].Text);
@@ -105,7 +91,7 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 		public void WithNoSavedStateTheDisplayPageGivesTheRoles()
 		{
 			PieGraphModel task = new PieGraphModel();
-			TaskHost.Connect(task, Data());
+			TaskHost.Connect(task, Data("sales.csv", Csv));
 			task.EnsureViews();
 			TaskView view = task.Views.ActiveView;
 			using (TaskDialog dialog = new TaskDialog(task, view))
@@ -117,22 +103,13 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 			}
 		}
 
-		/// <summary>On the roles page, gives the column to the role as a user does: the role, the column, then ">".</summary>
-		static void Give(Control page, string role, string column)
-		{
-			ListBox roles = (ListBox)page.Controls[5], columns = (ListBox)page.Controls[1];
-			roles.SelectedIndex = roles.FindString(role);
-			columns.SelectedIndex = columns.FindStringExact(column);
-			((Button)page.Controls[2]).PerformClick();
-		}
-
 		// EGHost -view:wizard: the wizard opens on the state (its column to chart), and a column
 		// chosen on its Assign variables page fills the role and is printed and saved.
 		[Fact]
 		public void TheWizardViewOpensOnTheStateAndASliceSizeChosenOnItsPageIsPrintedAndSaved()
 		{
-			ISASTask task = TaskHost.Connect(new PieGraphModel(), Data());
-			task.XmlState = "<TaskState Version=\"3.0\"><Properties>" + Prop("Properties_ColumnToChartVar_Wiz", "Product") + "</Properties></TaskState>";
+			ISASTask task = TaskHost.Connect(new PieGraphModel(), Data("sales.csv", Csv));
+			task.XmlState = "<TaskState Version=\"3.0\"><Properties>" + P("Properties_ColumnToChartVar_Wiz", "Product") + "</Properties></TaskState>";
 			TaskHost.ChooseView(task, true);
 			string seen = null;
 			Timer timer = new Timer();
@@ -141,7 +118,7 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 			{
 				foreach (Form wizard in Application.OpenForms)
 				{
-					Button next = (Button)Find(wizard, b => b is Button && b.Text.Replace("&", "") == "Next >");
+					Button next = Find<Button>(wizard, "Next >");
 					if (next == null)
 						continue;
 					timer.Stop();
@@ -151,7 +128,7 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 					for (int i = 0; i < size.Items.Count; i++)
 						if (size.Items[i].ToString() == "Sales")
 							size.SelectedIndex = i;
-					((Button)Find(wizard, b => b is Button && b.Text.Replace("&", "") == "Finish")).PerformClick();
+					Find<Button>(wizard, "Finish").PerformClick();
 					return;
 				}
 			};
@@ -161,26 +138,7 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 			Assert.Equal("Product", seen);
 			string code = TaskHost.Print(task).Replace("\r\n", "\n");
 			Assert.Contains("\tPIE3D\t Product /\n \tSUMVAR=Sales\n\tTYPE=SUM\n", code);
-			Assert.Equal(code, TaskHost.Run(new PieGraphModel(), Data(), task.XmlState).Replace("\r\n", "\n"));
-		}
-
-		static Control Find(Control parent, System.Predicate<Control> match)
-		{
-			foreach (Control c in parent.Controls)
-			{
-				if (match(c))
-					return c;
-				Control found = Find(c, match);
-				if (found != null)
-					return found;
-			}
-			return null;
-		}
-
-		static ComboBox Combo(Control parent, string property)
-		{
-			Control smart = Find(parent, c => c is GARRETRAComboBox && ((GARRETRAComboBox)c).Property != null && ((GARRETRAComboBox)c).Property.Name == property);
-			return (ComboBox)Find(smart, c => c is ComboBox);
+			Assert.Equal(code, Host.Run(new PieGraphModel(), Data("sales.csv", Csv), task.XmlState).Replace("\r\n", "\n"));
 		}
 
 		// Choosing a stacked pie in the dialog turns the legend on; its statement holds the number
@@ -189,7 +147,7 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 		public void AStackedPieChosenTurnsTheLegendOnWithItsLayoutOnlyWhenChosen()
 		{
 			PieGraphModel task = new PieGraphModel();
-			ISASTask host = TaskHost.Connect(task, Data());
+			ISASTask host = TaskHost.Connect(task, Data("sales.csv", Csv));
 			host.XmlState = "<TaskState Version=\"3.0\"><Roles>" + Chart + Role("RoleSTACK", "Region") + "</Roles></TaskState>";
 			PropertyOptionList type = task.GetPropertyOptionList("PropPieType");
 			type.Value = type.Options["STACKED"];
@@ -213,8 +171,8 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 		public void TheStatisticFollowsTheSummedColumn(string before, bool add, string after)
 		{
 			PieGraphModel task = new PieGraphModel();
-			TaskHost.Connect(task, Data()).XmlState = "<TaskState Version=\"3.0\"><Roles>" + Chart + (add ? "" : Role("RoleSUM", "Sales"))
-				+ "</Roles><Properties>" + Prop("PropStatistics", before) + "</Properties></TaskState>";
+			TaskHost.Connect(task, Data("sales.csv", Csv)).XmlState = "<TaskState Version=\"3.0\"><Roles>" + Chart + (add ? "" : Role("RoleSUM", "Sales"))
+				+ "</Roles><Properties>" + P("PropStatistics", before) + "</Properties></TaskState>";
 			Role sum = task.State.Roles["RoleSUM"];
 			if (add)
 				sum.Variables.Add(task.ActiveData.Columns["Sales"]);

@@ -6,6 +6,7 @@ using GARRETRA.EG.Tasks.PrincipalComponents;
 using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.Shared.AddIns;
 using Xunit;
+using static GARRETRA.EG.Tasks.Host;
 
 namespace GARRETRA.EG.Tasks.PrincipalComponents.Tests
 {
@@ -17,16 +18,6 @@ namespace GARRETRA.EG.Tasks.PrincipalComponents.Tests
 
 		const string FourVars = "<Role Name=\"RoleVAR\"><Variable Name=\"SepalLength\"/><Variable Name=\"SepalWidth\"/>"
 			+ "<Variable Name=\"PetalLength\"/><Variable Name=\"PetalWidth\"/></Role>";
-
-		static CsvConsumer Data()
-		{
-			return new CsvConsumer(new CsvData("IRIS.csv", new StringReader(Csv)));
-		}
-
-		static string State(string roles, string properties)
-		{
-			return "<TaskState Version=\"3.0\"><Roles>" + roles + "</Roles><Properties>" + properties + "</Properties></TaskState>";
-		}
 
 		static string P(string name, string value)
 		{
@@ -41,7 +32,7 @@ namespace GARRETRA.EG.Tasks.PrincipalComponents.Tests
 
 		static string Run(string state, PrincipalComponentsModel task)
 		{
-			return TaskHost.Run(task, Data(), state).Replace("\r\n", "\n");
+			return Host.Run(task, Data("IRIS.csv", Csv), state).Replace("\r\n", "\n");
 		}
 
 		static readonly string PlotsOn = P("NumPrincipalComponentsToBeComputed", "2") + P("AnalysisType", "Covariances")
@@ -81,7 +72,7 @@ namespace GARRETRA.EG.Tasks.PrincipalComponents.Tests
 				+ "<m_str_prefix Value=\"Prin\"/><m_bStandardize Value=\"1\"/><m_b_scree_plot Value=\"1\"/><m_b_positive_eigenvalues Value=\"1\"/>"
 				+ "<m_b_princomp_plot Value=\"1\"/><m_str_dimension_one Value=\"1\"/><m_str_dimension_two Value=\"2\"/><m_str_var_id Value=\"Species\"/>"
 				+ "</PrinCompTask>";
-			ISASTask task = TaskHost.Connect(new PrincipalComponentsModel(), Data());
+			ISASTask task = TaskHost.Connect(new PrincipalComponentsModel(), Data("IRIS.csv", Csv));
 			task.XmlState = TaskHost.Migrate(task, pre3);
 
 			string expected = Run(PlotsOn + P("VarianceOfDivisor", "N") + P("StandardizeCompScores", "true") + P("ScreePlotType", "_PositiveEigenvalues"));
@@ -138,7 +129,7 @@ namespace GARRETRA.EG.Tasks.PrincipalComponents.Tests
 				+ "<m_listVARVars_1><m_strVarname Value=\"PetalLength\"/></m_listVARVars_1></m_listVARVars>"
 				+ "<m_bNoint Value=\"" + noint + "\"/><m_iVariance Value=\"" + variance + "\"/>"
 				+ "<m_bCovariance Value=\"" + covariance + "\"/></PrinCompTask>";
-			ISASTask task = TaskHost.Connect(new PrincipalComponentsModel(), Data());
+			ISASTask task = TaskHost.Connect(new PrincipalComponentsModel(), Data("IRIS.csv", Csv));
 			task.XmlState = TaskHost.Migrate(task, pre3);
 			string code = TaskHost.Print(task).Replace("\r\n", "\n");
 
@@ -167,7 +158,7 @@ namespace GARRETRA.EG.Tasks.PrincipalComponents.Tests
 		public void PrefixLongerThan26CharactersIsRefused()
 		{
 			PrincipalComponentsModel task = new PrincipalComponentsModel();
-			TaskHost.Run(task, Data(), null);
+			Host.Run(task, Data("IRIS.csv", Csv), null);
 			PropertyString prefix = task.GetPropertyString("Properties_PrefixString");
 
 			prefix.Value = new string('P', 26);

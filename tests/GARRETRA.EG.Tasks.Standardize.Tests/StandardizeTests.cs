@@ -4,6 +4,7 @@ using EGHost;
 using GARRETRA.EG.Tasks.Standardize;
 using GARRETRA.Shared.AddIns;
 using Xunit;
+using static GARRETRA.EG.Tasks.Host;
 
 namespace GARRETRA.EG.Tasks.Standardize.Tests
 {
@@ -11,7 +12,7 @@ namespace GARRETRA.EG.Tasks.Standardize.Tests
 	{
 		static CsvConsumer ClassData()
 		{
-			return new CsvConsumer(new CsvData("CLASS.csv", new StringReader("Name,Height,Weight,Age\nAnn,60.5,90,12\nBob,70,150,14\nCid,65,120,12\n")));
+			return Data("CLASS.csv", "Name,Height,Weight,Age\nAnn,60.5,90,12\nBob,70,150,14\nCid,65,120,12\n");
 		}
 
 		/// <summary>Connects a new task to the data and restores the state, as the host does.</summary>

@@ -7,6 +7,7 @@ using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.EG.Tasks.TaskSDK.SmartControls;
 using GARRETRA.Shared.AddIns;
 using Xunit;
+using static GARRETRA.EG.Tasks.Host;
 
 namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 {
@@ -16,11 +17,6 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 			+ "Audi,Sedan,Europe,220,24\nFord,Truck,USA,260,17\nHonda,Sedan,Asia,160,30\nToyota,SUV,Asia,240,20\n";
 
 		const string Vars = "<Role Name=\"RoleVAR\"><Variable Name=\"Horsepower\"/><Variable Name=\"MPG\"/></Role>";
-
-		static CsvConsumer Data()
-		{
-			return new CsvConsumer(new CsvData("CARS.csv", new StringReader(Csv)));
-		}
 
 		static string State(string classVars, string properties)
 		{
@@ -35,14 +31,9 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 			return "<TaskState Version=\"3.1\"><Roles>" + roles + "</Roles><Properties>" + properties + "</Properties></TaskState>";
 		}
 
-		static string P(string name, string value)
-		{
-			return "<Property Name=\"" + name + "\" Value=\"" + value + "\"/>";
-		}
-
 		static string Run(string state, SummaryStatisticsModel task)
 		{
-			return TaskHost.Run(task, Data(), state).Replace("\r\n", "\n");
+			return Host.Run(task, Data("CARS.csv", Csv), state).Replace("\r\n", "\n");
 		}
 
 		static string Run(string state)
@@ -75,7 +66,7 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 				+ "</m_listMeansClassVars_0></m_listMeansClassVars><m_strFreqVar Value=\"\"/><m_fStatistics Value=\"528704\"/>"
 				+ "<m_bHistPlot Value=\"1\"/><m_bBoxPlot Value=\"0\"/><m_bNoPrint Value=\"0\"/><m_iWays Value=\"0\"/><m_iMaxdec Value=\"9\"/>"
 				+ "<m_bQMethodP2 Value=\"0\"/><m_strAlpha Value=\"0.05\"/></MeansTask>";
-			ISASTask task = TaskHost.Connect(new SummaryStatisticsModel(), Data());
+			ISASTask task = TaskHost.Connect(new SummaryStatisticsModel(), Data("CARS.csv", Csv));
 			task.XmlState = TaskHost.Migrate(task, pre3);
 
 			Assert.Equal(Run(Chosen), TaskHost.Print(task).Replace("\r\n", "\n"));
@@ -87,7 +78,7 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 			string pre3 = "<MeansTask><m_listVARVars><m_listVARVars_0><m_strVarname Value=\"MPG\"/></m_listVARVars_0></m_listVARVars><m_fStatistics Value=\"528704\"/>"
 				+ "<m_mapCodeStatements><s><m_lResID Value=\"10202\"/><m_aryCodePieces><m_aryCodePieces_1><m_lstrCode Value=\"NOLABELS\"/><m_strLabel Value=\"\"/>"
 				+ "</m_aryCodePieces_1></m_aryCodePieces></s></m_mapCodeStatements></MeansTask>";
-			ISASTask task = TaskHost.Connect(new SummaryStatisticsModel(), Data());
+			ISASTask task = TaskHost.Connect(new SummaryStatisticsModel(), Data("CARS.csv", Csv));
 			task.XmlState = TaskHost.Migrate(task, pre3);
 
 			Assert.Contains("\tMEDIAN\nNOLABELS\n\t;\n", TaskHost.Print(task).Replace("\r\n", "\n"));
@@ -120,7 +111,7 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 		[Fact]
 		public void ThePanelsViewOpensOnTheStateAndABoxPlotTickedOnItsPlotsPanelIsPrintedAndSaved()
 		{
-			ISASTask task = TaskHost.Connect(new SummaryStatisticsModel(), Data());
+			ISASTask task = TaskHost.Connect(new SummaryStatisticsModel(), Data("CARS.csv", Csv));
 			task.XmlState = Chosen;
 			TaskHost.ChooseView(task, false);
 			string seen = null;
@@ -134,11 +125,11 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 					if (dialog == null)
 						continue;
 					timer.Stop();
-					dialog.SelectPanel(5);
-					CheckBox histogram = (CheckBox)Find(dialog, "Histogram"), box = (CheckBox)Find(dialog, "Box");
+					ShowPanel(dialog, 5);
+					CheckBox histogram = Find<CheckBox>(dialog, "Histogram"), box = Find<CheckBox>(dialog, "Box");
 					seen = histogram.Checked + " " + box.Checked;
 					box.Checked = true;
-					((Button)Find(dialog, "Run")).PerformClick();
+					Find<Button>(dialog, "Run").PerformClick();
 					return;
 				}
 			};
@@ -152,19 +143,6 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 			Assert.Equal(code, Run(task.XmlState));
 		}
 
-		static Control Find(Control parent, string text)
-		{
-			foreach (Control c in parent.Controls)
-			{
-				if ((c is Button || c is CheckBox) && c.Text.Replace("&", "") == text)
-					return c;
-				Control found = Find(c, text);
-				if (found != null)
-					return found;
-			}
-			return null;
-		}
-
 		[Theory]
 		[InlineData("2", "CLASS Type /\tORDER=FORMATTED;")]
 		[InlineData("33", "CLASS Type /\tORDER=DATA DESCENDING;")]
@@ -175,7 +153,7 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 			string pre3 = "<MeansTask><m_listVARVars><m_listVARVars_0><m_strVarname Value=\"MPG\"/></m_listVARVars_0></m_listVARVars>"
 				+ "<m_listMeansClassVars><m_listMeansClassVars_0><m_strVarname Value=\"Type\"/><m_fOptions Value=\"" + flags + "\"/>"
 				+ "</m_listMeansClassVars_0></m_listMeansClassVars></MeansTask>";
-			ISASTask task = TaskHost.Connect(new SummaryStatisticsModel(), Data());
+			ISASTask task = TaskHost.Connect(new SummaryStatisticsModel(), Data("CARS.csv", Csv));
 			task.XmlState = TaskHost.Migrate(task, pre3);
 
 			Assert.Contains("\t" + statement + "\n", TaskHost.Print(task).Replace("\r\n", "\n"));

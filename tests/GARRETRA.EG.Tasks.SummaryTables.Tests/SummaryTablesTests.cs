@@ -5,17 +5,13 @@ using EGHost;
 using GARRETRA.EG.Tasks.SummaryTables;
 using GARRETRA.Shared.AddIns;
 using Xunit;
+using static GARRETRA.EG.Tasks.Host;
 
 namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 {
 	public class SummaryTablesTests
 	{
 		const string Csv = "Region,Product,Year,Sales\nEast,Apple,2020,10\nEast,Pear,2021,12\nWest,Apple,2020,7\nWest,Pear,2021,9\n";
-
-		static CsvConsumer Data()
-		{
-			return new CsvConsumer(new CsvData("SALES.csv", new StringReader(Csv)));
-		}
 
 		static string Role(string name, string vars)
 		{
@@ -38,7 +34,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 			{
 				foreach (Form wizard in Application.OpenForms)
 				{
-					Button finish = Find(wizard, "Finish");
+					Button finish = Find<Button>(wizard, "Finish");
 					if (finish == null)
 						continue;
 					timer.Stop();
@@ -50,19 +46,6 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 			return task.Show(null);
 		}
 
-		static Button Find(Control parent, string text)
-		{
-			foreach (Control c in parent.Controls)
-			{
-				if (c is Button && c.Text.Replace("&", "") == text)
-					return (Button)c;
-				Button b = Find(c, text);
-				if (b != null)
-					return b;
-			}
-			return null;
-		}
-
 		static string Print(ISASTask task)
 		{
 			return TaskHost.Print(task).Replace("\r\n", "\n");
@@ -71,7 +54,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 		[Fact]
 		public void RowAndColumnClassesWithAnAnalysisVariablePrintTabulateWithTheirTable()
 		{
-			ISASTask task = TaskHost.Connect(new SummaryTablesModel(), Data());
+			ISASTask task = TaskHost.Connect(new SummaryTablesModel(), Data("SALES.csv", Csv));
 			task.XmlState = Layout;
 			Assert.Equal(ShowResult.RunNow, ShowAndFinish(task));
 			string code = Print(task);
@@ -82,13 +65,13 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 			Assert.True(code.IndexOf("CLASS Product") < code.IndexOf("TABLE") && code.IndexOf("TABLE") < code.IndexOf("RUN;"));
 
 			// The saved state keeps the table: printed again without the dialog, it is the same program.
-			Assert.Equal(code, Print(Restore(TaskHost.Connect(new SummaryTablesModel(), Data()), task.XmlState)));
+			Assert.Equal(code, Print(Restore(TaskHost.Connect(new SummaryTablesModel(), Data("SALES.csv", Csv)), task.XmlState)));
 		}
 
 		[Fact]
 		public void InThePanelsViewTheTableTypedOnItsPanelIsPrintedAndSaved()
 		{
-			ISASTask task = TaskHost.Connect(new SummaryTablesModel(), Data());
+			ISASTask task = TaskHost.Connect(new SummaryTablesModel(), Data("SALES.csv", Csv));
 			task.XmlState = Layout;
 			TaskHost.ChooseView(task, false);
 			bool offBefore = false;
@@ -102,17 +85,17 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 					if (dialog == null)
 						continue;
 					timer.Stop();
-					Button run = Find(dialog, "Run");
+					Button run = Find<Button>(dialog, "Run");
 					offBefore = !run.Enabled;
 					// The CLASS role's Region, sorted by its data order on the roles panel.
 					Select(List(dialog, "CLASS (2)"), "CLASS (2)");
 					Select(List(dialog, "Product", "Year"), "Region");
 					Select(List(dialog, "Unformatted"), "Data");
-					dialog.SelectPanel(1);
-					TextBox table = FindText(dialog);
+					ShowPanel(dialog, 1);
+					TextBox table = Find<TextBox>(dialog, t => t.Multiline);
 					table.Focus();
 					table.Text = "Region, Product*Sales*Mean";
-					dialog.SelectPanel(2);
+					ShowPanel(dialog, 2);
 					run.PerformClick();
 					return;
 				}
@@ -123,7 +106,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 			Assert.True(offBefore);
 			string code = Print(task);
 			Assert.Contains("\tCLASS Region /\tORDER=DATA MISSING;\n\tCLASS Product /\tORDER=UNFORMATTED MISSING;\n\tTABLE Region, Product*Sales*Mean \t\t;\n", code);
-			Assert.Equal(code, Print(Restore(TaskHost.Connect(new SummaryTablesModel(), Data()), task.XmlState)));
+			Assert.Equal(code, Print(Restore(TaskHost.Connect(new SummaryTablesModel(), Data("SALES.csv", Csv)), task.XmlState)));
 		}
 
 		/// <summary>The list (or combo box) holding the first item and not the second.</summary>
@@ -155,17 +138,6 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 			list.SelectedIndex = IndexOf(list, text);
 		}
 
-		static TextBox FindText(Control parent)
-		{
-			foreach (Control c in parent.Controls)
-			{
-				TextBox t = c as TextBox ?? FindText(c);
-				if (t != null && t.Multiline)
-					return t;
-			}
-			return null;
-		}
-
 		static ISASTask Restore(ISASTask task, string state)
 		{
 			task.XmlState = state;
@@ -177,7 +149,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 		{
 			string state = Layout.Replace("<Role Name=\"RoleCLASS\"><Variable Name=\"Region\"/>", "<Role Name=\"RoleCLASS\"><Variable Name=\"Region\">"
 				+ "<Property Name=\"ClassLevel\"><Property Name=\"SortBy\" Value=\"Formatted\"/><Property Name=\"Order\" Value=\"false\"/></Property></Variable>");
-			string code = Print(Restore(TaskHost.Connect(new SummaryTablesModel(), Data()), state));
+			string code = Print(Restore(TaskHost.Connect(new SummaryTablesModel(), Data("SALES.csv", Csv)), state));
 
 			Assert.Contains("\tCLASS Region /\tORDER=FORMATTED DESCENDING MISSING;\n", code);
 		}
@@ -192,7 +164,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 				+ "<m_listClassVars_1><m_strVarname Value=\"Product\"/><m_fOptions Value=\"0\"/></m_listClassVars_1>"
 				+ "<m_listClassVars_2><m_strVarname Value=\"Year\"/><m_fOptions Value=\"2\"/></m_listClassVars_2></m_listClassVars>"
 				+ "<m_strTableStatement Value=\"" + table + "\"/><m_strTabulateOptions Value=\"\"/></TabulateTask>";
-			ISASTask task = TaskHost.Connect(new SummaryTablesModel(), Data());
+			ISASTask task = TaskHost.Connect(new SummaryTablesModel(), Data("SALES.csv", Csv));
 			task.XmlState = TaskHost.Migrate(task, pre3);
 			string code = Print(task);
 
@@ -203,7 +175,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 				+ "<Variable Name=\"Product\">" + string.Format(classLevel, "Unformatted", "true", "false", "true") + "</Variable>"
 				+ "<Variable Name=\"Year\">" + string.Format(classLevel, "Formatted", "true", "false", "true") + "</Variable></Role>"
 				+ Role("RolePageBY", "Year") + "</Roles><Properties><Property Name=\"TabMo\"><PropTabulate Ver=\"1.0.0\" TST=\"" + table + "\"/></Property></Properties></TaskState>";
-			Assert.Equal(Print(Restore(TaskHost.Connect(new SummaryTablesModel(), Data()), state)), code);
+			Assert.Equal(Print(Restore(TaskHost.Connect(new SummaryTablesModel(), Data("SALES.csv", Csv)), state)), code);
 			Assert.Contains("\tCLASS Region /\tORDER=DATA MISSING MLF;\n\tCLASS Product /\tORDER=UNFORMATTED;\n\tCLASS Year /\tORDER=FORMATTED;\n", code);
 			Assert.Contains("\tTABLE " + table + " \t\t;\n", code);
 		}

@@ -5,6 +5,7 @@ using EGHost;
 using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.Shared.AddIns;
 using Xunit;
+using static GARRETRA.EG.Tasks.Host;
 
 namespace GARRETRA.EG.Tasks.TaskSDK.Tests
 {
@@ -89,7 +90,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK.Tests
 		static SampleModel Connected()
 		{
 			SampleModel model = new SampleModel();
-			((ISASTaskAddIn)model).Connect(new CsvConsumer(new CsvData("CLASS.csv", new StringReader("Name,Height,Weight\nAnn,60,90\nBob,70,150\n"))));
+			((ISASTaskAddIn)model).Connect(Data("CLASS.csv", "Name,Height,Weight\nAnn,60,90\nBob,70,150\n"));
 			model.State.Roles["RoleVAR"].Variables.Add(model.ActiveData.Columns["Height"]);
 			model.State.Roles["RoleVAR"].Variables.Add(model.ActiveData.Columns["Weight"]);
 			return model;
@@ -160,7 +161,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK.Tests
 
 			SampleModel restored = new SampleModel();
 			((ISASTask)restored).XmlState = xml;
-			((ISASTaskAddIn)restored).Connect(new CsvConsumer(new CsvData("CLASS.csv", new StringReader("Name,Height,Weight\nAnn,60,90\n"))));
+			((ISASTaskAddIn)restored).Connect(Data("CLASS.csv", "Name,Height,Weight\nAnn,60,90\n"));
 
 			Assert.Equal(xml, restored.XmlState);
 			Assert.Equal(((ISASTask)model).GarretraCode, ((ISASTask)restored).GarretraCode);
@@ -225,7 +226,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK.Tests
 			Assert.False(model.State.Roles["RoleTimeID_Year"].Enabled);
 			model.State.Roles["RoleTimeID_Month"].Variables.Add(model.ActiveData.Columns["Height"]);
 			SampleModel restored = new SampleModel();
-			TaskHost.Run(restored, new CsvConsumer(new CsvData("CLASS.csv", new StringReader("Name,Height,Weight\nAnn,60,90\n"))), model.XmlState);
+			Host.Run(restored, Data("CLASS.csv", "Name,Height,Weight\nAnn,60,90\n"), model.XmlState);
 			Assert.Equal("Height", restored.State.Roles["RoleTimeID_Month"].Variables[0].Name);
 		}
 
