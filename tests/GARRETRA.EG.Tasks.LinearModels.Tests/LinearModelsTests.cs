@@ -94,16 +94,17 @@ namespace GARRETRA.EG.Tasks.LinearModels.Tests
 		[Theory]
 		[InlineData("ObservedMeans", "3", "\tSYMBOL1 VALUE=DOT INTERPOL=STD3MJT;\n\tTITLE2 'Means of \"Weight\" by Sex';\n\tPLOT Weight*Sex / FRAME\n", "STDERR OUT=")]
 		[InlineData("ObservedMeans", "1", "\tPLOT Weight*Sex=Group / FRAME\n", "PROC GPLOT DATA=WORK.TMP3")]
-		[InlineData("PredictedMeans", "2", "\tLSMEANS Sex Group Sex*Group / STDERR OUT=WORK.TMP3TempTableLSMeans;\n\tRUN;", "INTERPOL=STD")]
-		[InlineData("PredictedMeans", "2", "\t_mean_ = LSMEAN - 2*STDERR; OUTPUT;\n\t_mean_ = LSMEAN + 2*STDERR; OUTPUT;\nRUN;\n\nPROC GPLOT DATA=WORK.TMP3TempTableLSMeans\n", "OUTPUT OUT=")]
+		[InlineData("PredictedMeans", "2", "\tLSMEANS Sex Group Sex*Group / STDERR OUT=WORK.TMP3TempTableLSMeans;\n\tRUN;|\t_mean_ = LSMEAN - 2*STDERR; OUTPUT;\n\t_mean_ = LSMEAN + 2*STDERR; OUTPUT;\nRUN;\n\nPROC GPLOT DATA=WORK.TMP3TempTableLSMeans\n", "INTERPOL=STD|OUTPUT OUT=")]
 		[InlineData("PredictedMeans", "1", "\tWHERE MISSING(Sex) AND NOT MISSING(Group);\n\tSYMBOL1 VALUE=NONE INTERPOL=HILOCTJ;\n", "PLOT Weight*")]
 		public void MeansPlotsDrawObservedOrLeastSquaresMeansWithTheirBars(string what, string height, string present, string absent)
 		{
 			string code = Run(G("MeansPlotsGroup", P("WhatToPlot", what) + P("DependentMeansForMainEffects", "true")
 				+ P("DependentMeansForTwoWayEffects", "true") + P("StandardErrorBarHeight", height)));
 
-			Assert.Contains(present, code);
-			Assert.DoesNotContain(absent, code);
+			foreach (string piece in present.Split('|'))
+				Assert.Contains(piece, code);
+			foreach (string piece in absent.Split('|'))
+				Assert.DoesNotContain(piece, code);
 		}
 
 		[Theory]

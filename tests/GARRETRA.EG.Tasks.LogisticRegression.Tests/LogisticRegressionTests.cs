@@ -110,8 +110,7 @@ namespace GARRETRA.EG.Tasks.LogisticRegression.Tests
 
 		// The prediction rules: where predictions go, when the procedure prints, what is shown.
 		[Theory]
-		[InlineData("true", "true", "true", "\r\n\tOUTPUT OUT=WORK.PREDLogRegPredictionslogit\r\n\t\tPREDPROBS=INDIVIDUAL;\r\n", "NOPRINT")]
-		[InlineData("true", "true", "true", "TITLE1 \"Predictions\";\r\nPROC PRINT DATA=WORK.PREDLogRegPredictionslogit\r\n\tLABEL\r\n\t;\r\nRUN;", "TMP2TempTablePredictions")]
+		[InlineData("true", "true", "true", "\r\n\tOUTPUT OUT=WORK.PREDLogRegPredictionslogit\r\n\t\tPREDPROBS=INDIVIDUAL;\r\n|TITLE1 \"Predictions\";\r\nPROC PRINT DATA=WORK.PREDLogRegPredictionslogit\r\n\tLABEL\r\n\t;\r\nRUN;", "NOPRINT|TMP2TempTablePredictions")]
 		[InlineData("true", "false", "true", "\r\n\tOUTPUT OUT=WORK.TMP2TempTablePredictions\r\n\t\tPREDPROBS=INDIVIDUAL;\r\n", "PREDLogRegPredictions")]
 		[InlineData("true", "true", "false", "PROC LOGISTIC DATA=WORK.logit\r\n\tNOPRINT\r\n", "PROC PRINT")]
 		[InlineData("false", "true", "true", "PROC LOGISTIC", "OUTPUT OUT=")]
@@ -120,8 +119,10 @@ namespace GARRETRA.EG.Tasks.LogisticRegression.Tests
 			string code = Program(Binary, G("PredictionsGroup", P("Properties_OriginalSample", originalSample),
 				P("Properties_SavePredictions", save), P("Properties_DisplayOutput", display), P("Properties_ShowPredictions", "true")));
 
-			Assert.Contains(expected, code);
-			Assert.DoesNotContain(absent, code);
+			foreach (string piece in expected.Split('|'))
+				Assert.Contains(piece, code);
+			foreach (string piece in absent.Split('|'))
+				Assert.DoesNotContain(piece, code);
 		}
 
 		[Fact]

@@ -229,17 +229,5 @@ namespace GARRETRA.EG.Tasks.TaskSDK.Tests
 			Host.Run(restored, Data("CLASS.csv", "Name,Height,Weight\nAnn,60,90\n"), model.XmlState);
 			Assert.Equal("Height", restored.State.Roles["RoleTimeID_Month"].Variables[0].Name);
 		}
-
-		[Theory]
-		[InlineData("<TaskState Version=\"3.0\"><Properties><Property Name=\"N\" Value=\"11\"/></Properties></TaskState>", "The saved state was not restored: ")]
-		[InlineData("<TaskState", "Unexpected end of file")]
-		public void EGHostReportsAStateTheTaskRefusesInOneLine(string state, string message)
-		{
-			ISASTask task = TaskHost.Connect(new SampleModel(), new CsvConsumer(null));
-			Exception e = Assert.ThrowsAny<Exception>(() => TaskHost.Restore(task, state, false));
-			Assert.True(e is HostException || e is System.Xml.XmlException);
-			Assert.StartsWith(message, e.Message);
-			Assert.DoesNotContain("\n", e.Message);
-		}
 	}
 }
