@@ -1,6 +1,4 @@
 using System;
-using System.IO;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using EGHost;
 using GARRETRA.EG.Tasks.ARIMAForecasting;

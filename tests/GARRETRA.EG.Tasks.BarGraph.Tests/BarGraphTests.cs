@@ -1,4 +1,3 @@
-using System.IO;
 using System.Windows.Forms;
 using EGHost;
 using GARRETRA.EG.Tasks.BarGraph;
@@ -182,28 +181,16 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 			task.XmlState = "<TaskState Version=\"3.0\"><Properties>" + P("Properties_BarsVar_Wiz", "Region") + "</Properties></TaskState>";
 			TaskHost.ChooseView(task, true);
 			string seen = null;
-			Timer timer = new Timer();
-			timer.Interval = 200;
-			timer.Tick += delegate
+			Assert.Equal(ShowResult.RunNow, Show(task, "Next >", (wizard, next) =>
 			{
-				foreach (Form wizard in Application.OpenForms)
-				{
-					Button next = Find<Button>(wizard, "Next >");
-					if (next == null)
-						continue;
-					timer.Stop();
-					next.PerformClick();
-					seen = Combo(wizard, "Properties_BarsVar_Wiz").Text;
-					ComboBox height = Combo(wizard, "Properties_BarHeightOrLengthVar_Wiz");
-					for (int i = 0; i < height.Items.Count; i++)
-						if (height.Items[i].ToString() == "Sales")
-							height.SelectedIndex = i;
-					Find<Button>(wizard, "Finish").PerformClick();
-					return;
-				}
-			};
-			timer.Start();
-			Assert.Equal(ShowResult.RunNow, task.Show(null));
+				next.PerformClick();
+				seen = Combo(wizard, "Properties_BarsVar_Wiz").Text;
+				ComboBox height = Combo(wizard, "Properties_BarHeightOrLengthVar_Wiz");
+				for (int i = 0; i < height.Items.Count; i++)
+					if (height.Items[i].ToString() == "Sales")
+						height.SelectedIndex = i;
+				Find<Button>(wizard, "Finish").PerformClick();
+			}));
 
 			Assert.Equal("Region", seen);
 			string code = TaskHost.Print(task).Replace("\r\n", "\n");

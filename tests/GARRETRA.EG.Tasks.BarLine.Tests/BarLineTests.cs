@@ -1,4 +1,3 @@
-using System.IO;
 using EGHost;
 using GARRETRA.EG.Tasks.BarLine;
 using GARRETRA.EG.Tasks.TaskSDK;

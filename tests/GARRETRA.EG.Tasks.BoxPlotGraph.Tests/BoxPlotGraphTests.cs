@@ -1,4 +1,3 @@
-using System.IO;
 using EGHost;
 using GARRETRA.EG.Tasks.BaseGraph;
 using GARRETRA.EG.Tasks.BoxPlotGraph;

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using EGHost;
 using GARRETRA.EG.Tasks.CommonTaskClasses;
 using GARRETRA.EG.Tasks.TaskSDK;

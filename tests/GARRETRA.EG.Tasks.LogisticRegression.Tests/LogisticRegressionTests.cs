@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using EGHost;
 using GARRETRA.EG.Tasks.LogisticRegression;
 using GARRETRA.Shared.AddIns;

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Windows.Forms;
 using EGHost;
 using GARRETRA.EG.Tasks.PieGraph;
@@ -112,28 +111,16 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 			task.XmlState = "<TaskState Version=\"3.0\"><Properties>" + P("Properties_ColumnToChartVar_Wiz", "Product") + "</Properties></TaskState>";
 			TaskHost.ChooseView(task, true);
 			string seen = null;
-			Timer timer = new Timer();
-			timer.Interval = 200;
-			timer.Tick += delegate
+			Assert.Equal(ShowResult.RunNow, Show(task, "Next >", (wizard, next) =>
 			{
-				foreach (Form wizard in Application.OpenForms)
-				{
-					Button next = Find<Button>(wizard, "Next >");
-					if (next == null)
-						continue;
-					timer.Stop();
-					next.PerformClick();
-					seen = Combo(wizard, "Properties_ColumnToChartVar_Wiz").Text;
-					ComboBox size = Combo(wizard, "Properties_SliceSizeVar_Wiz");
-					for (int i = 0; i < size.Items.Count; i++)
-						if (size.Items[i].ToString() == "Sales")
-							size.SelectedIndex = i;
-					Find<Button>(wizard, "Finish").PerformClick();
-					return;
-				}
-			};
-			timer.Start();
-			Assert.Equal(ShowResult.RunNow, task.Show(null));
+				next.PerformClick();
+				seen = Combo(wizard, "Properties_ColumnToChartVar_Wiz").Text;
+				ComboBox size = Combo(wizard, "Properties_SliceSizeVar_Wiz");
+				for (int i = 0; i < size.Items.Count; i++)
+					if (size.Items[i].ToString() == "Sales")
+						size.SelectedIndex = i;
+				Find<Button>(wizard, "Finish").PerformClick();
+			}));
 
 			Assert.Equal("Product", seen);
 			string code = TaskHost.Print(task).Replace("\r\n", "\n");

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using EGHost;
 using GARRETRA.EG.Tasks.Standardize;
 using GARRETRA.Shared.AddIns;

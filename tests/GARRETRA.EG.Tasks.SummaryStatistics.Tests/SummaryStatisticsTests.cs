@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
 using EGHost;
 using GARRETRA.EG.Tasks.SummaryStatistics;
@@ -115,26 +114,14 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 			task.XmlState = Chosen;
 			TaskHost.ChooseView(task, false);
 			string seen = null;
-			Timer timer = new Timer();
-			timer.Interval = 200;
-			timer.Tick += delegate
+			Assert.Equal(ShowResult.RunNow, Show(task, "Run", (dialog, run) =>
 			{
-				foreach (Form form in Application.OpenForms)
-				{
-					TaskDialog dialog = form as TaskDialog;
-					if (dialog == null)
-						continue;
-					timer.Stop();
-					ShowPanel(dialog, 5);
-					CheckBox histogram = Find<CheckBox>(dialog, "Histogram"), box = Find<CheckBox>(dialog, "Box");
-					seen = histogram.Checked + " " + box.Checked;
-					box.Checked = true;
-					Find<Button>(dialog, "Run").PerformClick();
-					return;
-				}
-			};
-			timer.Start();
-			Assert.Equal(ShowResult.RunNow, task.Show(null));
+				ShowPanel(dialog, 5);
+				CheckBox histogram = Find<CheckBox>(dialog, "Histogram"), box = Find<CheckBox>(dialog, "Box");
+				seen = histogram.Checked + " " + box.Checked;
+				box.Checked = true;
+				run.PerformClick();
+			}));
 
 			Assert.Equal("True False", seen);
 			string code = TaskHost.Print(task).Replace("\r\n", "\n");

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Windows.Forms;
 using EGHost;
 using GARRETRA.EG.Tasks.SummaryTables;
@@ -25,27 +23,6 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 		static readonly string Layout = "<TaskState Version=\"3.0\"><Roles>" + Role("RoleVAR", "Sales=Mean") + Role("RoleRow", "Region")
 			+ Role("RoleColumn", "Product") + Role("RoleCLASS", "Region Product") + "</Roles></TaskState>";
 
-		/// <summary>Opens the task's dialog as EGHost -show does and presses Finish on it.</summary>
-		static ShowResult ShowAndFinish(ISASTask task)
-		{
-			Timer timer = new Timer();
-			timer.Interval = 200;
-			timer.Tick += delegate
-			{
-				foreach (Form wizard in Application.OpenForms)
-				{
-					Button finish = Find<Button>(wizard, "Finish");
-					if (finish == null)
-						continue;
-					timer.Stop();
-					finish.PerformClick();
-					return;
-				}
-			};
-			timer.Start();
-			return task.Show(null);
-		}
-
 		static string Print(ISASTask task)
 		{
 			return TaskHost.Print(task).Replace("\r\n", "\n");
@@ -56,7 +33,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 		{
 			ISASTask task = TaskHost.Connect(new SummaryTablesModel(), Data("SALES.csv", Csv));
 			task.XmlState = Layout;
-			Assert.Equal(ShowResult.RunNow, ShowAndFinish(task));
+			Assert.Equal(ShowResult.RunNow, Show(task, "Finish", (wizard, finish) => finish.PerformClick()));
 			string code = Print(task);
 
 			Assert.Contains("PROC TABULATE\nDATA=WORK.SALES\n", code);
@@ -75,33 +52,20 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 			task.XmlState = Layout;
 			TaskHost.ChooseView(task, false);
 			bool offBefore = false;
-			Timer timer = new Timer();
-			timer.Interval = 200;
-			timer.Tick += delegate
+			Assert.Equal(ShowResult.RunNow, Show(task, "Run", (dialog, run) =>
 			{
-				foreach (Form form in Application.OpenForms)
-				{
-					GARRETRA.EG.Tasks.TaskSDK.TaskDialog dialog = form as GARRETRA.EG.Tasks.TaskSDK.TaskDialog;
-					if (dialog == null)
-						continue;
-					timer.Stop();
-					Button run = Find<Button>(dialog, "Run");
-					offBefore = !run.Enabled;
-					// The CLASS role's Region, sorted by its data order on the roles panel.
-					Select(List(dialog, "CLASS (2)"), "CLASS (2)");
-					Select(List(dialog, "Product", "Year"), "Region");
-					Select(List(dialog, "Unformatted"), "Data");
-					ShowPanel(dialog, 1);
-					TextBox table = Find<TextBox>(dialog, t => t.Multiline);
-					table.Focus();
-					table.Text = "Region, Product*Sales*Mean";
-					ShowPanel(dialog, 2);
-					run.PerformClick();
-					return;
-				}
-			};
-			timer.Start();
-			Assert.Equal(ShowResult.RunNow, task.Show(null));
+				offBefore = !run.Enabled;
+				// The CLASS role's Region, sorted by its data order on the roles panel.
+				Select(List(dialog, "CLASS (2)"), "CLASS (2)");
+				Select(List(dialog, "Product", "Year"), "Region");
+				Select(List(dialog, "Unformatted"), "Data");
+				ShowPanel(dialog, 1);
+				TextBox table = Find<TextBox>(dialog, t => t.Multiline);
+				table.Focus();
+				table.Text = "Region, Product*Sales*Mean";
+				ShowPanel(dialog, 2);
+				run.PerformClick();
+			}));
 
 			Assert.True(offBefore);
 			string code = Print(task);

@@ -82,6 +82,27 @@ namespace GARRETRA.EG.Tasks
 			return Find<ComboBox>(Find<GARRETRAComboBox>(parent, c => c.Property != null && c.Property.Name == property));
 		}
 
+		/// <summary>Shows the task as EGHost -show does; once a window with the button opens, the user's steps run on it.</summary>
+		public static ShowResult Show(ISASTask task, string button, Action<Form, Button> steps)
+		{
+			Timer timer = new Timer();
+			timer.Interval = 200;
+			timer.Tick += delegate
+			{
+				foreach (Form form in Application.OpenForms)
+				{
+					Button found = Find<Button>(form, button);
+					if (found == null)
+						continue;
+					timer.Stop();
+					steps(form, found);
+					return;
+				}
+			};
+			timer.Start();
+			return task.Show(null);
+		}
+
 		/// <summary>Shows each panel of the dialog as a user does, through its list; the panels' titles.</summary>
 		public static string ShowEach(TaskDialog dialog, TaskView view)
 		{
