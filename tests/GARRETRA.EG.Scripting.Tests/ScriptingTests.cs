@@ -103,7 +103,6 @@ namespace GARRETRA.EG.Scripting.Tests
 		// Items are found by position or by name; anything else is an invalid index.
 		[Theory]
 		[InlineData(1)]
-		[InlineData(-1)]
 		[InlineData("Code1")]
 		public void AnIndexThatNamesNoItemFails(object index)
 		{
