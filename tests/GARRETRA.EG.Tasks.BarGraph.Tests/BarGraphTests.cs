@@ -18,9 +18,7 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 		{
 			BarGraphModel model = new BarGraphModel();
 			Host.Run(model, Data("sales.csv", Csv), "<TaskState Version=\"3.0\"><Roles><Role Name=\"RoleSUM\"><Variable Name=\"Sales\"/></Role></Roles></TaskState>");
-			bool valid;
-			string reason;
-			model.GARRETRACodeValidity(out valid, out reason);
+			bool valid = Valid(model, out string reason);
 
 			Assert.False(valid);
 			Assert.Contains("Chart", reason);

@@ -25,9 +25,7 @@ namespace GARRETRA.EG.Tasks.BarLine.Tests
 		{
 			BarLineModel model = new BarLineModel();
 			Host.Run(model, Data("sales.csv", Csv), "<TaskState Version=\"3.0\"><Roles><Role Name=\"RoleBARSUM\"><Variable Name=\"Units\"/></Role></Roles></TaskState>");
-			bool valid;
-			string reason;
-			model.GARRETRACodeValidity(out valid, out reason);
+			bool valid = Valid(model, out string reason);
 
 			Assert.False(valid);
 			Assert.Contains("Chart", reason);

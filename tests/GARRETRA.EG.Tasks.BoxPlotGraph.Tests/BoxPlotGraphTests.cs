@@ -26,9 +26,7 @@ namespace GARRETRA.EG.Tasks.BoxPlotGraph.Tests
 		{
 			BoxPlotGraphModel model = new BoxPlotGraphModel();
 			Host.Run(model, Data("stocks.csv", Csv), "<TaskState Version=\"3.0\"><Roles><Role Name=\"RoleHORIZONTAL\"><Variable Name=\"Month\"/></Role></Roles></TaskState>");
-			bool valid;
-			string reason;
-			model.GARRETRACodeValidity(out valid, out reason);
+			bool valid = Valid(model, out string reason);
 
 			Assert.False(valid);
 			Assert.Contains("Vertical", reason);

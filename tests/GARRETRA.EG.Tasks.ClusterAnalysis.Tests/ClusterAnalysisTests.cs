@@ -147,9 +147,7 @@ namespace GARRETRA.EG.Tasks.ClusterAnalysis.Tests
 			ClusterAnalysisModel task = new ClusterAnalysisModel();
 			Run(ThreeVarsAndId, P("Properties_ClusterMethod", method) + P("NOPRINT", print) + NoPlots
 				+ P("Properties_CreateTree", "false") + P("Properties_CreateOutTreeData", outTree), task);
-			bool isValid;
-			string reason;
-			task.GARRETRACodeValidity(out isValid, out reason);
+			bool isValid = Valid(task, out string reason);
 			Assert.Equal(valid, isValid);
 		}
 	}

@@ -169,9 +169,7 @@ namespace GARRETRA.EG.Tasks.Correlations.Tests
 		{
 			CorrelationsModel model = new CorrelationsModel();
 			Host.Run(model, Data("cars", Csv), State(Roles("Horsepower Weight", "", ""), "Properties_ShowResults=" + show, "Properties_SaveOutputData=" + save));
-			bool isValid;
-			string reason;
-			model.GARRETRACodeValidity(out isValid, out reason);
+			bool isValid = Valid(model, out string reason);
 			Assert.Equal(valid, isValid);
 			Assert.Equal(valid ? null : "Show results or save output data (or both).", isValid ? null : reason);
 		}

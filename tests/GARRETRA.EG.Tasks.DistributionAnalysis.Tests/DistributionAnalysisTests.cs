@@ -120,9 +120,7 @@ namespace GARRETRA.EG.Tasks.DistributionAnalysis.Tests
 			string roles = var.Length > 0 ? Role("RoleVAR", var) : Role("RoleVAR", "Height") + Role("RoleWEIGHT", "Weight");
 			string props = P(option, "true") + (option == "PropNoPrint" ? P("PropBoxplot", "false") : "");
 			Host.Run(model, Data("kids.csv", Csv), State(roles, props));
-			bool valid;
-			string why;
-			model.GARRETRACodeValidity(out valid, out why);
+			bool valid = Valid(model, out string why);
 			Assert.Equal(reason.Length == 0, valid);
 			Assert.Equal(reason, why);
 		}

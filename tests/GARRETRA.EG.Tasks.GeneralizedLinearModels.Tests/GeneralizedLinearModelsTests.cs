@@ -140,10 +140,7 @@ namespace GARRETRA.EG.Tasks.GeneralizedLinearModels.Tests
 			if (emptyRole.Length > 0)
 				state = state.Replace("<Variable Name=\"age\"/>", "").Replace("<Variable Name=\"car\"/>", "");
 			Host.Run(model, Data("claims", Claims), state);
-			bool valid;
-			string why;
-
-			model.GARRETRACodeValidity(out valid, out why);
+			bool valid = Valid(model, out string why);
 
 			Assert.False(valid);
 			Assert.Equal(reason, why);

@@ -126,9 +126,7 @@ namespace GARRETRA.EG.Tasks.MixedModels.Tests
 		{
 			MixedModels task = new MixedModels();
 			Run(Fixed + "<Property Name=\"PropRepeatedEffectsGroup\"><Property Name=\"ClassEffectsCategory\">" + classEffects + "</Property></Property>", task);
-			bool isValid;
-			string reason;
-			task.GARRETRACodeValidity(out isValid, out reason);
+			bool isValid = Valid(task, out string reason);
 			Assert.Equal(valid, isValid);
 		}
 	}

@@ -145,9 +145,7 @@ namespace GARRETRA.EG.Tasks.PrincipalComponents.Tests
 			PrincipalComponentsModel task = new PrincipalComponentsModel();
 			Run(State(FourVars, (suppress.Length > 0 ? "<Property Name=\"" + suppress + "\" Value=\"true\"/>" : "")
 				+ P("CreateStaticsTable", saveStatistics ? "true" : "false")), task);
-			bool isValid;
-			string reason;
-			task.GARRETRACodeValidity(out isValid, out reason);
+			bool isValid = Valid(task, out string reason);
 			Assert.Equal(valid, isValid);
 			if (!valid)
 				Assert.Contains("no result", reason);

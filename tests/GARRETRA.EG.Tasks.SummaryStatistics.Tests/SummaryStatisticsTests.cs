@@ -174,9 +174,7 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 			SummaryStatisticsModel task = new SummaryStatisticsModel();
 			Run(State("Type Origin", P("BasicStats", stats) + P("Plots", plots) + P("show", show)
 				+ (ways.Length > 0 ? P("ways", "Specify") + P("specifyWays", ways) : "")), task);
-			bool isValid;
-			string why;
-			task.GARRETRACodeValidity(out isValid, out why);
+			bool isValid = Valid(task, out string why);
 
 			Assert.Equal(reason == null, isValid);
 			if (reason != null)

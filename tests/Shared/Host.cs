@@ -29,6 +29,14 @@ namespace GARRETRA.EG.Tasks
 			return TaskHost.Print(task);
 		}
 
+		/// <summary>Whether the task's code can run (GARRETRACodeValidity), and why not.</summary>
+		public static bool Valid(TaskModel task, out string reason)
+		{
+			bool valid;
+			task.GARRETRACodeValidity(out valid, out reason);
+			return valid;
+		}
+
 		public static string State(string roles, string properties, string version = "3.0")
 		{
 			return "<TaskState Version=\"" + version + "\"><Roles>" + roles + "</Roles><Properties>" + properties + "</Properties></TaskState>";
