@@ -1,9 +1,8 @@
-using System;
-using System.IO;
 using EGHost;
 using GARRETRA.EG.Tasks.LogisticRegression;
 using GARRETRA.Shared.AddIns;
 using Xunit;
+using static GARRETRA.EG.Tasks.Host;
 
 namespace GARRETRA.EG.Tasks.LogisticRegression.Tests
 {
@@ -15,7 +14,7 @@ namespace GARRETRA.EG.Tasks.LogisticRegression.Tests
 		/// <summary>Connects the task to the CSV data, as the host does, and restores the state.</summary>
 		static ISASTask Task(string csv, string xmlState)
 		{
-			ISASTask task = TaskHost.Connect(new LogisticRegressionModel(), new CsvConsumer(new CsvData("logit", new StringReader(csv))));
+			ISASTask task = TaskHost.Connect(new LogisticRegressionModel(), Data("logit", csv));
 			task.XmlState = xmlState;
 			return task;
 		}
@@ -33,16 +32,6 @@ namespace GARRETRA.EG.Tasks.LogisticRegression.Tests
 				+ "<Role Name=\"RoleCLASS\"><Variable Name=\"grp\"/></Role></Roles><Properties>"
 				+ "<Property Name=\"GLMEffects\"><Effect Text=\"x1\" Class=\"false\"/><Effect Text=\"x2\" Class=\"false\"/><Effect Text=\"grp\" Class=\"true\"/></Property>"
 				+ properties + "</Properties></TaskState>";
-		}
-
-		static string P(string name, string value)
-		{
-			return "<Property Name=\"" + name + "\" Value=\"" + value + "\"/>";
-		}
-
-		static string G(string name, params string[] members)
-		{
-			return "<Property Name=\"" + name + "\">" + string.Concat(members) + "</Property>";
 		}
 
 		const string Options = "<Property Name=\"Properties_ModelSelectionMethod\" Value=\"STEPWISE\"/>"
@@ -68,7 +57,7 @@ namespace GARRETRA.EG.Tasks.LogisticRegression.Tests
 				+ "<m_strSLE_1 Value=\"0.05\"/><m_strSLS_1 Value=\"0.05\"/><m_lSelectionMethod Value=\"3\"/><m_lCLPARM Value=\"2\"/>"
 				+ "<m_lLinkFunction Value=\"2\"/><m_fModelOptions Value=\"64\"/><m_strPProb Value=\"0.3\"/><m_strPProb Value=\"0.5\"/>"
 				+ "<m_lPredictionsOptions Value=\"32\"/></LogisticRegression>";
-			ISASTask task = TaskHost.Connect(new LogisticRegressionModel(), new CsvConsumer(new CsvData("logit", new StringReader(Binary))));
+			ISASTask task = TaskHost.Connect(new LogisticRegressionModel(), Data("logit", Binary));
 
 			task.XmlState = TaskHost.Migrate(task, pre3);
 
@@ -119,8 +108,7 @@ namespace GARRETRA.EG.Tasks.LogisticRegression.Tests
 
 		// The prediction rules: where predictions go, when the procedure prints, what is shown.
 		[Theory]
-		[InlineData("true", "true", "true", "\r\n\tOUTPUT OUT=WORK.PREDLogRegPredictionslogit\r\n\t\tPREDPROBS=INDIVIDUAL;\r\n", "NOPRINT")]
-		[InlineData("true", "true", "true", "TITLE1 \"Predictions\";\r\nPROC PRINT DATA=WORK.PREDLogRegPredictionslogit\r\n\tLABEL\r\n\t;\r\nRUN;", "TMP2TempTablePredictions")]
+		[InlineData("true", "true", "true", "\r\n\tOUTPUT OUT=WORK.PREDLogRegPredictionslogit\r\n\t\tPREDPROBS=INDIVIDUAL;\r\n|TITLE1 \"Predictions\";\r\nPROC PRINT DATA=WORK.PREDLogRegPredictionslogit\r\n\tLABEL\r\n\t;\r\nRUN;", "NOPRINT|TMP2TempTablePredictions")]
 		[InlineData("true", "false", "true", "\r\n\tOUTPUT OUT=WORK.TMP2TempTablePredictions\r\n\t\tPREDPROBS=INDIVIDUAL;\r\n", "PREDLogRegPredictions")]
 		[InlineData("true", "true", "false", "PROC LOGISTIC DATA=WORK.logit\r\n\tNOPRINT\r\n", "PROC PRINT")]
 		[InlineData("false", "true", "true", "PROC LOGISTIC", "OUTPUT OUT=")]
@@ -129,8 +117,10 @@ namespace GARRETRA.EG.Tasks.LogisticRegression.Tests
 			string code = Program(Binary, G("PredictionsGroup", P("Properties_OriginalSample", originalSample),
 				P("Properties_SavePredictions", save), P("Properties_DisplayOutput", display), P("Properties_ShowPredictions", "true")));
 
-			Assert.Contains(expected, code);
-			Assert.DoesNotContain(absent, code);
+			foreach (string piece in expected.Split('|'))
+				Assert.Contains(piece, code);
+			foreach (string piece in absent.Split('|'))
+				Assert.DoesNotContain(piece, code);
 		}
 
 		[Fact]

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
 using EGHost;
 using GARRETRA.EG.Tasks.SummaryStatistics;
@@ -7,6 +6,7 @@ using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.EG.Tasks.TaskSDK.SmartControls;
 using GARRETRA.Shared.AddIns;
 using Xunit;
+using static GARRETRA.EG.Tasks.Host;
 
 namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 {
@@ -16,11 +16,6 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 			+ "Audi,Sedan,Europe,220,24\nFord,Truck,USA,260,17\nHonda,Sedan,Asia,160,30\nToyota,SUV,Asia,240,20\n";
 
 		const string Vars = "<Role Name=\"RoleVAR\"><Variable Name=\"Horsepower\"/><Variable Name=\"MPG\"/></Role>";
-
-		static CsvConsumer Data()
-		{
-			return new CsvConsumer(new CsvData("CARS.csv", new StringReader(Csv)));
-		}
 
 		static string State(string classVars, string properties)
 		{
@@ -35,14 +30,9 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 			return "<TaskState Version=\"3.1\"><Roles>" + roles + "</Roles><Properties>" + properties + "</Properties></TaskState>";
 		}
 
-		static string P(string name, string value)
-		{
-			return "<Property Name=\"" + name + "\" Value=\"" + value + "\"/>";
-		}
-
 		static string Run(string state, SummaryStatisticsModel task)
 		{
-			return TaskHost.Run(task, Data(), state).Replace("\r\n", "\n");
+			return Host.Run(task, Data("CARS.csv", Csv), state).Replace("\r\n", "\n");
 		}
 
 		static string Run(string state)
@@ -75,7 +65,7 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 				+ "</m_listMeansClassVars_0></m_listMeansClassVars><m_strFreqVar Value=\"\"/><m_fStatistics Value=\"528704\"/>"
 				+ "<m_bHistPlot Value=\"1\"/><m_bBoxPlot Value=\"0\"/><m_bNoPrint Value=\"0\"/><m_iWays Value=\"0\"/><m_iMaxdec Value=\"9\"/>"
 				+ "<m_bQMethodP2 Value=\"0\"/><m_strAlpha Value=\"0.05\"/></MeansTask>";
-			ISASTask task = TaskHost.Connect(new SummaryStatisticsModel(), Data());
+			ISASTask task = TaskHost.Connect(new SummaryStatisticsModel(), Data("CARS.csv", Csv));
 			task.XmlState = TaskHost.Migrate(task, pre3);
 
 			Assert.Equal(Run(Chosen), TaskHost.Print(task).Replace("\r\n", "\n"));
@@ -87,7 +77,7 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 			string pre3 = "<MeansTask><m_listVARVars><m_listVARVars_0><m_strVarname Value=\"MPG\"/></m_listVARVars_0></m_listVARVars><m_fStatistics Value=\"528704\"/>"
 				+ "<m_mapCodeStatements><s><m_lResID Value=\"10202\"/><m_aryCodePieces><m_aryCodePieces_1><m_lstrCode Value=\"NOLABELS\"/><m_strLabel Value=\"\"/>"
 				+ "</m_aryCodePieces_1></m_aryCodePieces></s></m_mapCodeStatements></MeansTask>";
-			ISASTask task = TaskHost.Connect(new SummaryStatisticsModel(), Data());
+			ISASTask task = TaskHost.Connect(new SummaryStatisticsModel(), Data("CARS.csv", Csv));
 			task.XmlState = TaskHost.Migrate(task, pre3);
 
 			Assert.Contains("\tMEDIAN\nNOLABELS\n\t;\n", TaskHost.Print(task).Replace("\r\n", "\n"));
@@ -120,49 +110,24 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 		[Fact]
 		public void ThePanelsViewOpensOnTheStateAndABoxPlotTickedOnItsPlotsPanelIsPrintedAndSaved()
 		{
-			ISASTask task = TaskHost.Connect(new SummaryStatisticsModel(), Data());
+			ISASTask task = TaskHost.Connect(new SummaryStatisticsModel(), Data("CARS.csv", Csv));
 			task.XmlState = Chosen;
 			TaskHost.ChooseView(task, false);
 			string seen = null;
-			Timer timer = new Timer();
-			timer.Interval = 200;
-			timer.Tick += delegate
+			Assert.Equal(ShowResult.RunNow, Show(task, "Run", (dialog, run) =>
 			{
-				foreach (Form form in Application.OpenForms)
-				{
-					TaskDialog dialog = form as TaskDialog;
-					if (dialog == null)
-						continue;
-					timer.Stop();
-					dialog.SelectPanel(5);
-					CheckBox histogram = (CheckBox)Find(dialog, "Histogram"), box = (CheckBox)Find(dialog, "Box");
-					seen = histogram.Checked + " " + box.Checked;
-					box.Checked = true;
-					((Button)Find(dialog, "Run")).PerformClick();
-					return;
-				}
-			};
-			timer.Start();
-			Assert.Equal(ShowResult.RunNow, task.Show(null));
+				ShowPanel(dialog, 5);
+				CheckBox histogram = Find<CheckBox>(dialog, "Histogram"), box = Find<CheckBox>(dialog, "Box");
+				seen = histogram.Checked + " " + box.Checked;
+				box.Checked = true;
+				run.PerformClick();
+			}));
 
 			Assert.Equal("True False", seen);
 			string code = TaskHost.Print(task).Replace("\r\n", "\n");
 			Assert.Contains("PROC UNIVARIATE", code);
 			Assert.Contains("SYMBOL1 INTERPOL=BOX VALUE=CIRCLE;\nPROC GPLOT DATA=WORK.SORTTempTableSorted NOCACHE\t;\n\tPLOT Horsepower * Type / NOLEGEND;\n", code);
 			Assert.Equal(code, Run(task.XmlState));
-		}
-
-		static Control Find(Control parent, string text)
-		{
-			foreach (Control c in parent.Controls)
-			{
-				if ((c is Button || c is CheckBox) && c.Text.Replace("&", "") == text)
-					return c;
-				Control found = Find(c, text);
-				if (found != null)
-					return found;
-			}
-			return null;
 		}
 
 		[Theory]
@@ -175,7 +140,7 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 			string pre3 = "<MeansTask><m_listVARVars><m_listVARVars_0><m_strVarname Value=\"MPG\"/></m_listVARVars_0></m_listVARVars>"
 				+ "<m_listMeansClassVars><m_listMeansClassVars_0><m_strVarname Value=\"Type\"/><m_fOptions Value=\"" + flags + "\"/>"
 				+ "</m_listMeansClassVars_0></m_listMeansClassVars></MeansTask>";
-			ISASTask task = TaskHost.Connect(new SummaryStatisticsModel(), Data());
+			ISASTask task = TaskHost.Connect(new SummaryStatisticsModel(), Data("CARS.csv", Csv));
 			task.XmlState = TaskHost.Migrate(task, pre3);
 
 			Assert.Contains("\t" + statement + "\n", TaskHost.Print(task).Replace("\r\n", "\n"));
@@ -209,9 +174,7 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 			SummaryStatisticsModel task = new SummaryStatisticsModel();
 			Run(State("Type Origin", P("BasicStats", stats) + P("Plots", plots) + P("show", show)
 				+ (ways.Length > 0 ? P("ways", "Specify") + P("specifyWays", ways) : "")), task);
-			bool isValid;
-			string why;
-			task.GARRETRACodeValidity(out isValid, out why);
+			bool isValid = Valid(task, out string why);
 
 			Assert.Equal(reason == null, isValid);
 			if (reason != null)

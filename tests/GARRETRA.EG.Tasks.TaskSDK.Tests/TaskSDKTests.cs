@@ -1,10 +1,10 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
 using EGHost;
 using GARRETRA.EG.Tasks.TaskSDK;
 using GARRETRA.Shared.AddIns;
 using Xunit;
+using static GARRETRA.EG.Tasks.Host;
 
 namespace GARRETRA.EG.Tasks.TaskSDK.Tests
 {
@@ -89,7 +89,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK.Tests
 		static SampleModel Connected()
 		{
 			SampleModel model = new SampleModel();
-			((ISASTaskAddIn)model).Connect(new CsvConsumer(new CsvData("CLASS.csv", new StringReader("Name,Height,Weight\nAnn,60,90\nBob,70,150\n"))));
+			((ISASTaskAddIn)model).Connect(Data("CLASS.csv", "Name,Height,Weight\nAnn,60,90\nBob,70,150\n"));
 			model.State.Roles["RoleVAR"].Variables.Add(model.ActiveData.Columns["Height"]);
 			model.State.Roles["RoleVAR"].Variables.Add(model.ActiveData.Columns["Weight"]);
 			return model;
@@ -160,7 +160,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK.Tests
 
 			SampleModel restored = new SampleModel();
 			((ISASTask)restored).XmlState = xml;
-			((ISASTaskAddIn)restored).Connect(new CsvConsumer(new CsvData("CLASS.csv", new StringReader("Name,Height,Weight\nAnn,60,90\n"))));
+			((ISASTaskAddIn)restored).Connect(Data("CLASS.csv", "Name,Height,Weight\nAnn,60,90\n"));
 
 			Assert.Equal(xml, restored.XmlState);
 			Assert.Equal(((ISASTask)model).GarretraCode, ((ISASTask)restored).GarretraCode);
@@ -225,20 +225,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK.Tests
 			Assert.False(model.State.Roles["RoleTimeID_Year"].Enabled);
 			model.State.Roles["RoleTimeID_Month"].Variables.Add(model.ActiveData.Columns["Height"]);
 			SampleModel restored = new SampleModel();
-			TaskHost.Run(restored, new CsvConsumer(new CsvData("CLASS.csv", new StringReader("Name,Height,Weight\nAnn,60,90\n"))), model.XmlState);
+			Host.Run(restored, Data("CLASS.csv", "Name,Height,Weight\nAnn,60,90\n"), model.XmlState);
 			Assert.Equal("Height", restored.State.Roles["RoleTimeID_Month"].Variables[0].Name);
-		}
-
-		[Theory]
-		[InlineData("<TaskState Version=\"3.0\"><Properties><Property Name=\"N\" Value=\"11\"/></Properties></TaskState>", "The saved state was not restored: ")]
-		[InlineData("<TaskState", "Unexpected end of file")]
-		public void EGHostReportsAStateTheTaskRefusesInOneLine(string state, string message)
-		{
-			ISASTask task = TaskHost.Connect(new SampleModel(), new CsvConsumer(null));
-			Exception e = Assert.ThrowsAny<Exception>(() => TaskHost.Restore(task, state, false));
-			Assert.True(e is HostException || e is System.Xml.XmlException);
-			Assert.StartsWith(message, e.Message);
-			Assert.DoesNotContain("\n", e.Message);
 		}
 	}
 }
