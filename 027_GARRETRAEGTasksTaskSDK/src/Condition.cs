@@ -24,9 +24,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	/// members of each variable's properties, holds for every / for no variable of the role),
 	/// <c>.typeIs(TYPE)</c>, and any property or method of the object (<c>.maxWays</c>,
 	/// <c>.isAutomatic</c>, <c>.anyClassEffectWayIs(2)</c>...);</item>
-	/// <item>operators <c>! &amp; | = != &gt; &gt;= &lt; &lt;=</c> (also <c>&amp;&amp; || ==</c>
-	/// and the words <c>and or not</c>), parentheses, literals <c>true</c>, <c>false</c> and
-	/// numbers.</item>
+	/// <item>operators <c>! &amp; | = != &gt; &gt;= &lt; &lt;=</c>, parentheses, literals
+	/// <c>true</c>, <c>false</c> and numbers.</item>
 	/// </list>
 	/// References are resolved each time the value is read, so they may name objects that are
 	/// defined later; a name that the state does not hold reads as false.
@@ -531,19 +530,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				return false;
 			}
 
-			private bool AcceptWord(string word)
-			{
-				SkipSpace();
-				int end = _pos + word.Length;
-				if (end <= _text.Length && string.Compare(_text, _pos, word, 0, word.Length, true) == 0
-					&& (end == _text.Length || !IsWordChar(_text[end])))
-				{
-					_pos = end;
-					return true;
-				}
-				return false;
-			}
-
 			private static bool IsWordChar(char c)
 			{
 				return char.IsLetterOrDigit(c) || c == '_';
@@ -552,7 +538,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			private Node ParseOr()
 			{
 				Node left = ParseAnd();
-				while (Accept("||") || Accept("|") || AcceptWord("or"))
+				while (Accept("|"))
 				{
 					OrNode node = new OrNode();
 					node.Left = left;
@@ -565,7 +551,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			private Node ParseAnd()
 			{
 				Node left = ParseNot();
-				while (Accept("&&") || Accept("&") || AcceptWord("and"))
+				while (Accept("&"))
 				{
 					AndNode node = new AndNode();
 					node.Left = left;
@@ -580,7 +566,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				SkipSpace();
 				if (_pos + 1 < _text.Length && _text[_pos] == '!' && _text[_pos + 1] == '=')
 					throw Error("missing operand");
-				if (Accept("!") || AcceptWord("not"))
+				if (Accept("!"))
 				{
 					NotNode node = new NotNode();
 					node.Operand = ParseNot();
@@ -592,14 +578,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			private Node ParseCompare()
 			{
 				Node left = ParsePrimary();
-				string[] ops = { "!=", "<>", ">=", "<=", "==", "=", ">", "<" };
+				string[] ops = { "!=", ">=", "<=", "=", ">", "<" };
 				foreach (string op in ops)
 				{
 					if (Accept(op))
 					{
 						CompareNode node = new CompareNode();
 						node.Left = left;
-						node.Op = op == "==" ? "=" : (op == "<>" ? "!=" : op);
+						node.Op = op;
 						node.Right = ParsePrimary();
 						return node;
 					}

@@ -272,11 +272,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return (Variable)Find(name); }
 		}
 
-		public bool ContainsKey(string name)
-		{
-			return Contains(name);
-		}
-
 		private bool _invalidDeserialized = false;
 
 		/// <summary>True when the last saved state named variables of this collection that the data lacks.</summary>
@@ -889,17 +884,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 	/// </summary>
 	public class VariableProperties : PropertyGroup
 	{
-		private string	_varName;
 		private bool	_showParenthesis = false;
 
 		public VariableProperties(string name, string varName, TaskModel model) : base(name, model)
 		{
-			_varName = varName;
-		}
-
-		public string VarName
-		{
-			get { return _varName; }
 		}
 
 		/// <summary>Writes the code in parentheses.</summary>

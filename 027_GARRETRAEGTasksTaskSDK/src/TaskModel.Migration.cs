@@ -142,11 +142,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			AddListToRole(node, roleName, false);
 		}
 
-		public void XmlNodeToClassRole(XmlNode node, string roleName, bool sortOrder)
-		{
-			AddListToRole(node, roleName, sortOrder);
-		}
-
 		/// <summary>An old list of classification variables into a role; each one's option flags (its second value) go into the list.</summary>
 		public void XmlNodeToClassRole(XmlNode node, string roleName, ClassRoleOptionList options)
 		{
@@ -240,11 +235,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public void XmlNodeValueToPropertyBool(PropertyGroup group, string name, XmlNode node)
 		{
 			Props(group).GetPropertyBool(name).Value = FlagValue(NodeValue(node));
-		}
-
-		public void XmlNodeValueToInversePropertyBool(string name, XmlNode node)
-		{
-			XmlNodeValueToInversePropertyBool(null, name, node);
 		}
 
 		public void XmlNodeValueToInversePropertyBool(PropertyGroup group, string name, XmlNode node)

@@ -269,22 +269,15 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public class XmlVersionInfo
 		{
 			private int _major;
-			private int _minor;
 
-			public XmlVersionInfo(int major, int minor)
+			public XmlVersionInfo(int major)
 			{
 				_major = major;
-				_minor = minor;
 			}
 
 			public int Major
 			{
 				get { return _major; }
-			}
-
-			public int Minor
-			{
-				get { return _minor; }
 			}
 		}
 
@@ -457,8 +450,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		public void ReadXml(XmlNode root)
 		{
 			string version = root.Attributes["Version"] != null ? root.Attributes["Version"].Value : "0.0";
-			string[] parts = version.Split('.');
-			_lastXmlVersionSet = new XmlVersionInfo(int.Parse(parts[0]), parts.Length > 1 ? int.Parse(parts[1]) : 0);
+			_lastXmlVersionSet = new XmlVersionInfo(int.Parse(version.Split('.')[0]));
 
 			XmlNode node = root["Variables"];
 			if (node != null)

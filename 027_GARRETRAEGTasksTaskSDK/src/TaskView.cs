@@ -122,11 +122,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			_roleControls[role.Name] = control;
 		}
 
-		public void SetPropertyControlForRoleVariables(Role role, Control control, bool showAlways)
-		{
-			SetPropertyControlForRoleVariables(role, control);
-		}
-
 		/// <summary>The control shown for the variables of the role, the pseudo variable the role may hold included.</summary>
 		public void SetPropertyControlForRoleVariables(Role role, Variable pseudoVariable, Control control)
 		{
