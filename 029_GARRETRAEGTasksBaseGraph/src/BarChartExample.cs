@@ -49,15 +49,15 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 		private bool m_TickMarks = true;
 		private bool m_ReferenceLines = false;
 
-		public EBarType BarType						{ get { return m_BarType; } set { m_BarType = value; Build(); } }
-		public EOrientation Orientation				{ get { return m_Orientation; } set { m_Orientation = value; Build(); } }
-		public EColorByType StyleBy					{ get { return m_StyleBy; } set { m_StyleBy = value; Build(); } }
+		public EBarType BarType						{ set { m_BarType = value; Build(); } }
+		public EOrientation Orientation				{ set { m_Orientation = value; Build(); } }
+		public EColorByType StyleBy					{ set { m_StyleBy = value; Build(); } }
 		/// <summary>The statistic the bars stand for (Sum, Mean, Frequency, ...), named on the response axis.</summary>
-		public string LabelStatistic				{ get { return m_LabelStatistic; } set { m_LabelStatistic = value == null ? string.Empty : value; Build(); } }
-		public int BarSpace							{ get { return m_BarSpace; } set { m_BarSpace = Math.Max(0, value); Build(); } }
-		public int BarWidth							{ get { return m_BarWidth; } set { m_BarWidth = Math.Max(1, value); Build(); } }
+		public string LabelStatistic				{ set { m_LabelStatistic = value == null ? string.Empty : value; Build(); } }
+		public int BarSpace							{ set { m_BarSpace = Math.Max(0, value); Build(); } }
+		public int BarWidth							{ set { m_BarWidth = Math.Max(1, value); Build(); } }
 		/// <summary>One colour for every bar (a colour name or CXrrggbb); empty for the scheme's.</summary>
-		public string BarColor						{ get { return m_BarColor; } set { m_BarColor = value == null ? string.Empty : value; Build(); } }
+		public string BarColor						{ set { m_BarColor = value == null ? string.Empty : value; Build(); } }
 
 		public void SetOutlineColor(string color)
 		{

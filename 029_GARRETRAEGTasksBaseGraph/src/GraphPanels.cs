@@ -172,12 +172,6 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			get { return Properties.GetPropertyGroup("PropLinePlotsSymbolGroup"); }
 		}
 
-		/// <summary>The number of the SYMBOL statement that draws the variable (0 until numbered).</summary>
-		public int SymbolNumber
-		{
-			get { return m_SymbolNumber; }
-		}
-
 		public bool ContainsPropLinePlotsGroup(string name)
 		{
 			return SymbolGroup.Properties.Contains(name);

@@ -25,12 +25,12 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 		private bool m_MatchSliceColors = false;
 		private bool m_Donut = false;
 
-		public ELabelPosition SliceNamePosition			{ get { return m_NamePosition; } set { m_NamePosition = value; Build(); } }
-		public ELabelPosition SlicePercentPosition		{ get { return m_PercentPosition; } set { m_PercentPosition = value; Build(); } }
-		public ELabelPosition SliceStatisticPosition	{ get { return m_StatisticPosition; } set { m_StatisticPosition = value; Build(); } }
+		public ELabelPosition SliceNamePosition			{ set { m_NamePosition = value; Build(); } }
+		public ELabelPosition SlicePercentPosition		{ set { m_PercentPosition = value; Build(); } }
+		public ELabelPosition SliceStatisticPosition	{ set { m_StatisticPosition = value; Build(); } }
 		/// <summary>True draws the slice texts in their slice's colour.</summary>
-		public bool MatchSliceColors					{ get { return m_MatchSliceColors; } set { m_MatchSliceColors = value; Build(); } }
-		public bool Donut								{ get { return m_Donut; } set { m_Donut = value; Build(); } }
+		public bool MatchSliceColors					{ set { m_MatchSliceColors = value; Build(); } }
+		public bool Donut								{ set { m_Donut = value; Build(); } }
 
 		protected override void DrawChart(Graphics g, Rectangle area)
 		{
