@@ -686,6 +686,27 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return _effects; }
 		}
 
+		/// <summary>The most variables crossed in one effect (0 when there are no effects).</summary>
+		public int MaxWays
+		{
+			get
+			{
+				int max = 0;
+				foreach (Effect e in _effects)
+					max = Math.Max(max, e.Ways);
+				return max;
+			}
+		}
+
+		/// <summary>True when an effect of classification variables crosses that many.</summary>
+		public bool AnyClassEffectWayIs(int ways)
+		{
+			foreach (Effect e in _effects)
+				if (e.IsClassEffect && e.Ways == ways)
+					return true;
+			return false;
+		}
+
 		/// <summary>The help topic of the effects' editor.</summary>
 		public int HelpID
 		{
