@@ -292,18 +292,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 	/// Radio buttons for a choice: the two texts of a PropertyBool (TrueDescription,
 	/// FalseDescription), or the options of a PropertyOptionList.
 	/// </summary>
-	public class GARRETRARadioButtonGroup : SmartUserControl
+	public class GARRETRARadioButtonGroup : GARRETRAHeadedGroup
 	{
-		private bool	_autoEnableDisable = true;
-		private bool	_checked = true;
-		private string	_subLabel = string.Empty;
-		private bool	_showImages = false;
 		private bool	_showBorder = true;
-		private bool	_showCheckbox = false;
 		private PictureBoxSizeMode _imageSizeMode = PictureBoxSizeMode.Normal;
-		private TaskStateObject _checkBoxProperty;
 		private Label	_label = new Label();
-		private CheckBox _check = new CheckBox();
 		private FlowLayoutPanel _buttons = new FlowLayoutPanel();
 
 		public GARRETRARadioButtonGroup()
@@ -315,36 +308,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			_buttons.WrapContents = false;
 			_check.Dock = DockStyle.Top;
 			_check.Height = 20;
-			_check.Visible = false;
-			_check.CheckedChanged += new EventHandler(Check_CheckedChanged);
 			Controls.Add(_buttons);
 			Controls.Add(_label);
 			Controls.Add(_check);
 			Size = new Size(300, 100);
-		}
-
-		public bool AutoEnableDisable
-		{
-			get { return _autoEnableDisable; }
-			set { _autoEnableDisable = value; }
-		}
-
-		public bool Checked
-		{
-			get { return _checked; }
-			set { _checked = value; }
-		}
-
-		public string SubLabel
-		{
-			get { return _subLabel; }
-			set { _subLabel = value == null ? string.Empty : value; }
-		}
-
-		public bool ShowImages
-		{
-			get { return _showImages; }
-			set { _showImages = value; }
 		}
 
 		public bool ShowBorder
@@ -359,29 +326,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			set { _imageSizeMode = value; }
 		}
 
-		/// <summary>True heads the buttons with a check box bound to CheckBoxProperty; the buttons are enabled while it is checked.</summary>
-		public bool ShowCheckbox
+		/// <summary>With ShowCheckbox the check box heads the buttons; they are enabled while it is checked.</summary>
+		protected override void ShowCheckboxChanged()
 		{
-			get { return _showCheckbox; }
-			set
-			{
-				_showCheckbox = value;
-				_check.Visible = value;
-				_label.Visible = !value;
-			}
-		}
-
-		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public TaskStateObject CheckBoxProperty
-		{
-			get { return _checkBoxProperty; }
-			set
-			{
-				_checkBoxProperty = value;
-				if (value != null && !value.Description.IsEmpty)
-					_check.Text = value.Description.Value;
-				ShowEnabled(Property == null || Property.Enabled);
-			}
+			_label.Visible = !ShowCheckbox;
 		}
 
 		[Browsable(true)]
@@ -398,8 +346,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 
 		protected override void ShowEnabled(bool enabled)
 		{
-			PropertyBool check = _checkBoxProperty as PropertyBool;
-			if (!_showCheckbox || check == null)
+			PropertyBool check = CheckBoxProperty as PropertyBool;
+			if (!ShowCheckbox || check == null)
 			{
 				base.ShowEnabled(enabled);
 				return;
@@ -407,15 +355,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			_check.Enabled = check.Enabled;
 			_check.Checked = check.Value;
 			_buttons.Enabled = enabled && check.Enabled && check.Value;
-		}
-
-		private void Check_CheckedChanged(object sender, EventArgs e)
-		{
-			PropertyBool check = _checkBoxProperty as PropertyBool;
-			if (check == null || check.Value == _check.Checked)
-				return;
-			check.Value = _check.Checked;
-			ShowEnabled(Property == null || Property.Enabled);
 		}
 
 		/// <summary>Controls placed in the group (options of a choice) show above its buttons.</summary>

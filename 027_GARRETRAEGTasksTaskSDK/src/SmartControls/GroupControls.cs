@@ -7,12 +7,10 @@ using System.Windows.Forms;
 namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 {
 	/// <summary>
-	/// A frame of check boxes, one for each PropertyBool of the PropertyGroup it is bound to (the
-	/// group's description is its heading); each box follows its property's condition. With
-	/// ShowCheckbox the heading is a check box bound to CheckBoxProperty, and the boxes and the
-	/// controls placed in the group are enabled while it is checked.
+	/// What the check box and radio button groups share: their design-time settings and, with
+	/// ShowCheckbox, a heading check box bound to CheckBoxProperty.
 	/// </summary>
-	public class GARRETRACheckBoxGroup : SmartUserControl
+	public abstract class GARRETRAHeadedGroup : SmartUserControl
 	{
 		private bool	_autoEnableDisable = true;
 		private bool	_checked = true;
@@ -20,28 +18,15 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		private bool	_showImages = false;
 		private bool	_showCheckbox = false;
 		private TaskStateObject _checkBoxProperty;
-		private GroupBox _frame = new GroupBox();
-		private FlowLayoutPanel _boxes = new FlowLayoutPanel();
-		private CheckBox _check = new CheckBox();
+		protected CheckBox _check = new CheckBox();
 
 		/// <summary>Raised when the user checks or clears the heading's check box.</summary>
 		public event EventHandler CheckBoxCheckedChanged;
 
-		public GARRETRACheckBoxGroup()
+		protected GARRETRAHeadedGroup()
 		{
-			_boxes.Dock = DockStyle.Fill;
-			_boxes.FlowDirection = FlowDirection.TopDown;
-			_boxes.WrapContents = false;
-			_boxes.AutoScroll = true;
-			_frame.Dock = DockStyle.Fill;
-			_frame.Controls.Add(_boxes);
-			_check.AutoSize = true;
-			_check.Location = new Point(6, 0);
 			_check.Visible = false;
 			_check.CheckedChanged += new EventHandler(Check_CheckedChanged);
-			Controls.Add(_check);
-			Controls.Add(_frame);
-			Size = new Size(300, 120);
 		}
 
 		public bool AutoEnableDisable
@@ -71,8 +56,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		public bool ShowCheckbox
 		{
 			get { return _showCheckbox; }
-			set { _showCheckbox = value; _check.Visible = value; ShowText(Text); ShowEnabled(Property == null || Property.Enabled); }
+			set { _showCheckbox = value; _check.Visible = value; ShowCheckboxChanged(); }
 		}
+
+		/// <summary>Shows the heading as ShowCheckbox now asks.</summary>
+		protected abstract void ShowCheckboxChanged();
 
 		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public TaskStateObject CheckBoxProperty
@@ -87,19 +75,64 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			}
 		}
 
+		private void Check_CheckedChanged(object sender, EventArgs e)
+		{
+			PropertyBool check = _checkBoxProperty as PropertyBool;
+			if (check == null || check.Value == _check.Checked)
+				return;
+			check.Value = _check.Checked;
+			ShowEnabled(Property == null || Property.Enabled);
+			if (CheckBoxCheckedChanged != null)
+				CheckBoxCheckedChanged(this, EventArgs.Empty);
+		}
+	}
+
+
+	/// <summary>
+	/// A frame of check boxes, one for each PropertyBool of the PropertyGroup it is bound to (the
+	/// group's description is its heading); each box follows its property's condition. With
+	/// ShowCheckbox the heading is a check box bound to CheckBoxProperty, and the boxes and the
+	/// controls placed in the group are enabled while it is checked.
+	/// </summary>
+	public class GARRETRACheckBoxGroup : GARRETRAHeadedGroup
+	{
+		private GroupBox _frame = new GroupBox();
+		private FlowLayoutPanel _boxes = new FlowLayoutPanel();
+
+		public GARRETRACheckBoxGroup()
+		{
+			_boxes.Dock = DockStyle.Fill;
+			_boxes.FlowDirection = FlowDirection.TopDown;
+			_boxes.WrapContents = false;
+			_boxes.AutoScroll = true;
+			_frame.Dock = DockStyle.Fill;
+			_frame.Controls.Add(_boxes);
+			_check.AutoSize = true;
+			_check.Location = new Point(6, 0);
+			Controls.Add(_check);
+			Controls.Add(_frame);
+			Size = new Size(300, 120);
+		}
+
+		protected override void ShowCheckboxChanged()
+		{
+			ShowText(Text);
+			ShowEnabled(Property == null || Property.Enabled);
+		}
+
 		[Browsable(true)]
 		public override string Text
 		{
-			get { return _showCheckbox ? _check.Text : _frame.Text; }
+			get { return ShowCheckbox ? _check.Text : _frame.Text; }
 			set { ShowText(value); }
 		}
 
 		protected override void ShowText(string text)
 		{
-			if (_showCheckbox)
+			if (ShowCheckbox)
 			{
 				// The heading names the check box's own property once that has a description.
-				if (_checkBoxProperty == null || _checkBoxProperty.Description.IsEmpty)
+				if (CheckBoxProperty == null || CheckBoxProperty.Description.IsEmpty)
 					_check.Text = text;
 				_frame.Text = string.Empty;
 			}
@@ -117,8 +150,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 
 		protected override void ShowEnabled(bool enabled)
 		{
-			PropertyBool check = _checkBoxProperty as PropertyBool;
-			if (!_showCheckbox || check == null)
+			PropertyBool check = CheckBoxProperty as PropertyBool;
+			if (!ShowCheckbox || check == null)
 			{
 				base.ShowEnabled(enabled);
 				return;
@@ -132,17 +165,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 				if (c != _check)
 					c.Enabled = enabled && check.Enabled && check.Value && (bound == null || bound.Property == null || bound.Property.Enabled);
 			}
-		}
-
-		private void Check_CheckedChanged(object sender, EventArgs e)
-		{
-			PropertyBool check = _checkBoxProperty as PropertyBool;
-			if (check == null || check.Value == _check.Checked)
-				return;
-			check.Value = _check.Checked;
-			ShowEnabled(Property == null || Property.Enabled);
-			if (CheckBoxCheckedChanged != null)
-				CheckBoxCheckedChanged(this, EventArgs.Empty);
 		}
 
 		/// <summary>Makes a box per member the first time, then lets each box show its own value.</summary>
