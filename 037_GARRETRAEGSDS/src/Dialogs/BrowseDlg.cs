@@ -1,4 +1,3 @@
-using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using GARRETRA.EG.SDS.Model;
@@ -16,35 +15,10 @@ namespace GARRETRA.EG.SDS.Dialogs
 
 		public BrowseDlg(Server server)
 		{
-			this.Text = "Browse " + server.Name;
-			this.ClientSize = new Size(360, 400);
-			this.StartPosition = FormStartPosition.CenterParent;
-			this.MinimizeBox = false;
-			this.MaximizeBox = false;
-			this.ShowInTaskbar = false;
-
 			tvFiles = new TreeView();
-			tvFiles.Dock = DockStyle.Fill;
 			tvFiles.HideSelection = false;
 			tvFiles.BeforeExpand += new TreeViewCancelEventHandler(this.tvFiles_BeforeExpand);
-
-			FlowLayoutPanel buttons = new FlowLayoutPanel();
-			buttons.FlowDirection = FlowDirection.RightToLeft;
-			buttons.Dock = DockStyle.Bottom;
-			buttons.Height = 36;
-			Button cancel = new Button();
-			cancel.Text = "Cancel";
-			cancel.DialogResult = DialogResult.Cancel;
-			Button ok = new Button();
-			ok.Text = "OK";
-			ok.DialogResult = DialogResult.OK;
-			buttons.Controls.Add(cancel);
-			buttons.Controls.Add(ok);
-
-			this.Controls.Add(tvFiles);
-			this.Controls.Add(buttons);
-			this.AcceptButton = ok;
-			this.CancelButton = cancel;
+			GARRETRA.EG.SDS.Views.BrowserDialog.Frame(this, "Browse " + server.Name, tvFiles);
 		}
 
 		public string DisplayType

@@ -16,16 +16,21 @@ namespace GARRETRA.EG.SDS.Views
 
 		public BrowserDialog(OMFolder root, View.eFilter filter, string selectedPath)
 		{
-			this.Text = "Browse";
-			this.ClientSize = new Size(360, 400);
-			this.StartPosition = FormStartPosition.CenterParent;
-			this.MinimizeBox = false;
-			this.MaximizeBox = false;
-			this.ShowInTaskbar = false;
-
 			m_view = new View(root, filter);
-			m_view.Dock = DockStyle.Fill;
 			m_view.Select(selectedPath);
+			Frame(this, "Browse", m_view);
+		}
+
+		/// <summary>Lays a picking dialog out: its title, the body filling it and the OK/Cancel bar under it.</summary>
+		internal static void Frame(Form dialog, string title, Control body)
+		{
+			dialog.Text = title;
+			dialog.ClientSize = new Size(360, 400);
+			dialog.StartPosition = FormStartPosition.CenterParent;
+			dialog.MinimizeBox = false;
+			dialog.MaximizeBox = false;
+			dialog.ShowInTaskbar = false;
+			body.Dock = DockStyle.Fill;
 
 			FlowLayoutPanel buttons = new FlowLayoutPanel();
 			buttons.FlowDirection = FlowDirection.RightToLeft;
@@ -40,10 +45,10 @@ namespace GARRETRA.EG.SDS.Views
 			buttons.Controls.Add(cancel);
 			buttons.Controls.Add(ok);
 
-			this.Controls.Add(m_view);
-			this.Controls.Add(buttons);
-			this.AcceptButton = ok;
-			this.CancelButton = cancel;
+			dialog.Controls.Add(body);
+			dialog.Controls.Add(buttons);
+			dialog.AcceptButton = ok;
+			dialog.CancelButton = cancel;
 		}
 
 		protected override void OnFormClosing(FormClosingEventArgs e)
