@@ -10,8 +10,8 @@ using GARRETRAStoredProcess;
 
 namespace GARRETRA
 {
-	public enum StreamOpenMode { StreamOpenModeForReading, StreamOpenModeForWriting, StreamOpenModeForAppending }
-	public enum FileServiceListFilesMode { FileServiceListFilesModeFile, FileServiceListFilesModeDirectory }
+	public enum StreamOpenMode { StreamOpenModeForReading, StreamOpenModeForWriting }
+	public enum FileServiceListFilesMode { FileServiceListFilesModeFile }
 	public enum FileServiceTypeCategory { FileServiceTypeCategoryFile, FileServiceTypeCategoryDirectory }
 
 	public class Workspace : GARRETRA.Interop.GARRETRA.IWorkspace
@@ -176,12 +176,10 @@ namespace GARRETRA
 		string[] m_lines;
 		int m_pos;
 		StringBuilder m_out;
-		StreamOpenMode m_mode;
 
 		internal TextStream(string local, StreamOpenMode mode)
 		{
 			m_local = local;
-			m_mode = mode;
 			if (mode == StreamOpenMode.StreamOpenModeForReading)
 				m_lines = File.ReadAllLines(local);
 			else
@@ -207,10 +205,7 @@ namespace GARRETRA
 		{
 			if (m_out == null)
 				return;
-			if (m_mode == StreamOpenMode.StreamOpenModeForAppending)
-				File.AppendAllText(m_local, m_out.ToString());
-			else
-				File.WriteAllText(m_local, m_out.ToString());
+			File.WriteAllText(m_local, m_out.ToString());
 			m_out = null;
 		}
 	}
@@ -229,7 +224,7 @@ namespace GARRETRA
 			string local = Settings.LocalPath(directory);
 			List<string> files = new List<string>();
 			if (Directory.Exists(local))
-				files.AddRange(mode == FileServiceListFilesMode.FileServiceListFilesModeFile ? Directory.GetFiles(local) : Directory.GetDirectories(local));
+				files.AddRange(Directory.GetFiles(local));
 			int n = files.Count;
 			string[] nm = new string[n], ty = new string[n], en = new string[n];
 			FileServiceTypeCategory[] ca = new FileServiceTypeCategory[n];

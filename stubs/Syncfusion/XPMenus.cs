@@ -17,9 +17,9 @@ namespace Syncfusion.Windows.Forms.Tools
 
 namespace Syncfusion.Windows.Forms.Tools.XPMenus
 {
-	public enum PaintStyle { Default, ImageAndText, TextOnly, ImageOnly }
+	public enum PaintStyle { Default }
 
-	public enum ParentBarItemStyle { Default, DropDown }
+	public enum ParentBarItemStyle { Default }
 
 	/// <summary>A menu entry: text, image, shortcut, state and a Click event.</summary>
 	public class MenuItemBase : Component

@@ -7,9 +7,9 @@ using System.IO.Compression;
 
 namespace Xceed.Compression
 {
-	public enum CompressionMethod { Stored, Deflated, Deflated64 }
+	public enum CompressionMethod { Deflated64 }
 
-	public enum CompressionLevel { None, Lowest, Normal, Highest }
+	public enum CompressionLevel { Highest }
 
 	public static class QuickCompression
 	{
@@ -17,9 +17,7 @@ namespace Xceed.Compression
 		{
 			using (MemoryStream output = new MemoryStream())
 			{
-				System.IO.Compression.CompressionLevel dotnetLevel = level == CompressionLevel.Highest || level == CompressionLevel.Normal
-					? System.IO.Compression.CompressionLevel.Optimal : System.IO.Compression.CompressionLevel.Fastest;
-				using (DeflateStream deflate = new DeflateStream(output, dotnetLevel, true))
+				using (DeflateStream deflate = new DeflateStream(output, System.IO.Compression.CompressionLevel.Optimal, true))
 					deflate.Write(buffer, offset, count);
 				return output.ToArray();
 			}
