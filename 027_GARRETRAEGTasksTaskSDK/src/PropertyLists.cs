@@ -686,7 +686,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return _effects; }
 		}
 
-		/// <summary>The most variables crossed in one effect (0 when there are no effects).</summary>
+		/// <summary>The most variables crossed in one effect (0 when there are no effects); 012's conditions read it by name, as anyClassEffectWayIs below.</summary>
 		public int MaxWays
 		{
 			get
