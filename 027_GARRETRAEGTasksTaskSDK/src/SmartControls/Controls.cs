@@ -295,7 +295,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 	public class GARRETRARadioButtonGroup : GARRETRAHeadedGroup
 	{
 		private bool	_showBorder = true;
-		private PictureBoxSizeMode _imageSizeMode = PictureBoxSizeMode.Normal;
 		private Label	_label = new Label();
 		private FlowLayoutPanel _buttons = new FlowLayoutPanel();
 
@@ -320,11 +319,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			set { _showBorder = value; BorderStyle = value ? BorderStyle.FixedSingle : BorderStyle.None; }
 		}
 
-		public PictureBoxSizeMode ImageSizeMode
-		{
-			get { return _imageSizeMode; }
-			set { _imageSizeMode = value; }
-		}
+		public PictureBoxSizeMode ImageSizeMode { get; set; }
 
 		/// <summary>With ShowCheckbox the check box heads the buttons; they are enabled while it is checked.</summary>
 		protected override void ShowCheckboxChanged()

@@ -12,10 +12,6 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 	/// </summary>
 	public abstract class GARRETRAHeadedGroup : SmartUserControl
 	{
-		private bool	_autoEnableDisable = true;
-		private bool	_checked = true;
-		private string	_subLabel = string.Empty;
-		private bool	_showImages = false;
 		private bool	_showCheckbox = false;
 		private TaskStateObject _checkBoxProperty;
 		protected CheckBox _check = new CheckBox();
@@ -29,29 +25,10 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			_check.CheckedChanged += new EventHandler(Check_CheckedChanged);
 		}
 
-		public bool AutoEnableDisable
-		{
-			get { return _autoEnableDisable; }
-			set { _autoEnableDisable = value; }
-		}
-
-		public bool Checked
-		{
-			get { return _checked; }
-			set { _checked = value; }
-		}
-
-		public string SubLabel
-		{
-			get { return _subLabel; }
-			set { _subLabel = value == null ? string.Empty : value; }
-		}
-
-		public bool ShowImages
-		{
-			get { return _showImages; }
-			set { _showImages = value; }
-		}
+		public bool AutoEnableDisable { get; set; } = true;
+		public bool Checked { get; set; } = true;
+		public string SubLabel { get; set; }
+		public bool ShowImages { get; set; }
 
 		public bool ShowCheckbox
 		{
