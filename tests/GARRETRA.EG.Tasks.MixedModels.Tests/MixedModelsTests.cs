@@ -42,6 +42,15 @@ namespace GARRETRA.EG.Tasks.MixedModels.Tests
 			Assert.DoesNotContain("REPEATED", Run(Fixed + RandomSubject, new MixedModels()));
 		}
 
+		// The means plots stand under conditions that read the model's effects by name (maxWays).
+		[Fact]
+		public void AMainEffectsMeansPlotOfAModelWithAnEffectIsDrawn()
+		{
+			string code = Run(Fixed + "<Property Name=\"MeansPlotsGroup\"><Property Name=\"PropMainEffectsGroup\"><Property Name=\"PropMainObsMeans\" Value=\"true\"/></Property></Property>", new MixedModels());
+
+			Assert.Contains("\tPLOT Score*Treatment=1 / FRAME", code);
+		}
+
 		[Fact]
 		public void ConfidenceLimitsOfRandomEffectsAndLSMeansWriteTheirAlpha()
 		{
