@@ -140,6 +140,13 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			string[] names = { "DEFAULT", "SPRING", "FALL", "SOUTHWEST", "BEACH", "MIAMI99", "BRIGHT", "GREYSCALE", "COMMERCE", "FINANCE", "INDUSTRY", "INTERNATIONAL" };
 			for (int i = 0; i < names.Length; i++)
 				scheme.Options.Add(names[i], "", BaseText("PropScheme." + (i + 1)));
+			// The picture schemes, when their pictures are there or an old state that names one is migrated.
+			if (ChartScheme.DoesSchemesDirectoryExist(this) || MigratingTaskMode)
+			{
+				string[] pictures = { "BRICK", "GRANITE", "MEDICAL", "LEATHER", "COFFEE", "BRICKSM", "GRANITESM", "MEDICALSM", "LEATHERSM", "COFFEESM" };
+				for (int i = 0; i < pictures.Length; i++)
+					scheme.Options.Add(pictures[i], "", BaseText("PropScheme." + (names.Length + i + 1)));
+			}
 			scheme.Value = scheme.Options["DEFAULT"];
 			scheme.StateChanged += new StateChangedEventHandler(Scheme_Changed);
 			State.Properties.Add(scheme);

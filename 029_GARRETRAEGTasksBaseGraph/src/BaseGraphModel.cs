@@ -205,11 +205,15 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			group.Properties.Add(Flag("Prop" + axis + "ReverseAxis", group, false, reverseCode, null, "AxisReverse.Description"));
 			group.Properties.Add(Option(new PropertyColor("Prop" + axis + "AxisColor", group), "COLOR", "AxisColor.Description"));
 
-			// A solid line is the axis's own style, so it writes no code.
+			// A solid line is the axis's own style, so it writes no code. The old states' styles
+			// keep their line codes: no line (0), dots (34), dots and dashes (41).
 			PropertyOptionList style = Option(new PropertyOptionList("Prop" + axis + "AxisStyle", group), "STYLE", "AxisStyle.Description");
 			style.Options.Add("SOLID", "", BaseText("LineStyle.Solid"));
 			style.Options.Add("DASHED", "2", BaseText("LineStyle.Dashed"));
 			style.Options.Add("DOTTED", "3", BaseText("LineStyle.Dotted"));
+			style.Options.Add("NONE", "0", BaseText("LineStyle.None"));
+			style.Options.Add("DOTS", "34", BaseText("LineStyle.Dots"));
+			style.Options.Add("DOTS_DASHES", "41", BaseText("LineStyle.DotsDashes"));
 			style.Value = style.Options["SOLID"];
 			group.Properties.Add(style);
 
@@ -274,16 +278,17 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			State.Properties.Add(Flag("Prop" + axis + "MajorTicks", null, true, null, "MAJOR=NONE", "MajorTicks.Description"));
 			MinorTicksPropertyGroup major = new MinorTicksPropertyGroup("Prop" + axis + "MajorTicksGroup", this, "MAJOR");
 			major.Description.ID = BaseText("MajorTicksGroup.Description");
-			// Whether the ticks stand at the values given (USE) or where the graph puts them.
+			// Whether the ticks stand at the values given (USE, or SPECIFY as old states name it) or where the graph puts them.
 			PropertyOptionList tickOption = Option(new PropertyOptionList("Prop" + axis + "TickOption", major), string.Empty, "TickOption.Description");
 			tickOption.Options.Add("AUTOMATIC", "", BaseText("TickOption.Auto"));
 			tickOption.Options.Add("USE", "", BaseText("TickOption.Use"));
 			tickOption.Options.Add("LOG", "", BaseText("TickOption.Log"));
+			tickOption.Options.Add("SPECIFY", "", BaseText("TickOption.Specify"));
 			tickOption.Value = tickOption.Options["AUTOMATIC"];
 			major.Properties.Add(tickOption);
 			PropertyUserItemList values = Option(new PropertyUserItemList("Prop" + axis + "SpecifyValue", major), "ORDER", "TickValues.Description");
 			values.ShowParenthesis = true;
-			values.Condition.SetExpression("pGroup:Prop" + axis + "MajorTicksGroup.pOpList:Prop" + axis + "TickOption.USE", this);
+			values.Condition.SetExpression("pGroup:Prop" + axis + "MajorTicksGroup.pOpList:Prop" + axis + "TickOption.USE | pGroup:Prop" + axis + "MajorTicksGroup.pOpList:Prop" + axis + "TickOption.SPECIFY", this);
 			major.Properties.Add(values);
 			// The number of major ticks (0: as the graph places them) and their colour: MAJOR=(NUMBER=n COLOR=c).
 			PropertyInt count = Option(new PropertyInt("Prop" + axis + "MajorTicksCount", major), "NUMBER", "MajorTicksCount.Description");
@@ -360,6 +365,8 @@ namespace GARRETRA.EG.Tasks.BaseGraph
 			style.Options.Add("SOLID", "1", BaseText("LineStyle.Solid"));
 			style.Options.Add("DASHED", "2", BaseText("LineStyle.Dashed"));
 			style.Options.Add("DOTTED", "3", BaseText("LineStyle.Dotted"));
+			style.Options.Add("DOTS", "34", BaseText("LineStyle.Dots"));
+			style.Options.Add("DOTS_DASHED", "41", BaseText("LineStyle.DotsDashes"));
 			style.Value = style.Options["DEFAULT"];
 			group.Properties.Add(style);
 			group.Condition.SetExpression("pBool:Prop" + axis + "SpecifyLineRef", this);

@@ -59,12 +59,14 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 			Assert.Equal(Run(Roles, Grouped2D), TaskHost.Print(task).Replace("\r\n", "\n"));
 		}
 
-		// The old ticks' number, colours and log scale and the legend's block frame and colours
-		// land in the base graph's members and write their code.
+		// The old ticks' number, colours and log scale (or values specified), the axis and
+		// reference line styles and the legend's block frame and colours land in the base
+		// graph's members and write their code.
 		[Fact]
 		public void AnOldStatesTicksAndLegendFrameMigrate()
 		{
-			string pre3 = "<BarTask><m_lChartType Value=\"24620\"/><m_tChartVars Value=\"Product\"/><m_tSubgroupVar Value=\"Year\"/><m_bLegend Value=\"1\"/>"
+			string styles = "<m_lVaxisStyle Value=\"34\"/><m_lHaxisStyle Value=\"0\"/><m_lHrefType Value=\"1\"/><m_strHRef Value=\"12\"/><m_lHrefStyle Value=\"41\"/>";
+			string pre3 = "<BarTask><m_lChartType Value=\"24620\"/><m_tChartVars Value=\"Product\"/><m_tSubgroupVar Value=\"Year\"/><m_bLegend Value=\"1\"/>" + styles
 				+ "<m_lVaxisMajorTicks Value=\"2\"/><m_lVaxisMajorTicksNum Value=\"5\"/><m_lVaxisMajorTicksColor Value=\"255\"/><m_lVaxisMinorTicksColor Value=\"255\"/>"
 				+ "<m_lVaxisLog Value=\"0\"/><m_lVaxisLogBase Value=\"1\"/><m_lVaxisLogStyle Value=\"1\"/><m_lLegendFrame Value=\"1\"/><m_lLegendFrameColor Value=\"255\"/>"
 				+ "<m_lLegendBackColor Value=\"65280\"/><m_lLegendBlockColor Value=\"16711680\"/><m_lLegendShadowColor Value=\"255\"/></BarTask>";
@@ -74,6 +76,14 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 
 			Assert.Contains("\tMAJOR=(NUMBER=5 COLOR=CXFF0000)\n\tLOGBASE=2\n\tLOGSTYLE=POWER\n\tMINOR=(NUMBER=1 COLOR=CXFF0000)\n", code);
 			Assert.Contains("\tFRAME\n\tCFRAME=CXFF0000\n\tCBACK=CX00FF00\n\tCBLOCK=CX0000FF\n;\n", code);
+			Assert.Contains("Axis1\n\tSTYLE=34\n", code);
+			Assert.Contains("Axis2\n\tSTYLE=0\n", code);
+			Assert.Contains("\tLREF=41\n\tREF=12\n", code);
+
+			task = TaskHost.Connect(new BarGraphModel(), Data("sales.csv", Csv));
+			task.XmlState = TaskHost.Migrate(task, "<BarTask><m_lChartType Value=\"24620\"/><m_tChartVars Value=\"Product\"/>"
+				+ "<m_lVaxisMajorTicks Value=\"3\"/><m_strVTick Value=\"0\"/><m_strVTick Value=\"20\"/></BarTask>");
+			Assert.Contains("\tORDER=(0 20)\n", TaskHost.Print(task).Replace("\r\n", "\n"));
 		}
 
 		[Fact]

@@ -57,20 +57,34 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 			Assert.Contains("\tGROUP=Region\n\tTYPE=SUM\n\tSLICE=INSIDE\n\tPERCENT=ARROW\n\tVALUE=NONE\n\tOTHER=7\n\tOTHERLABEL='Rest'\n", now);
 		}
 
-		// The old legend's shadow frame and colours and the number of slices entered migrate
-		// into the base graph's members and write their code.
+		// The old legend's shadow frame and colours, the number of slices entered and a picture
+		// scheme (offered where the schemes folder is) migrate into the base graph's members and
+		// write their code.
 		[Fact]
 		public void AnOldStatesLegendFrameAndNumberOfSlicesMigrate()
 		{
 			string pre3 = "<PieGraph><m_tChartVars Value=\"Product\"/><m_bLegend Value=\"1\"/><m_lLegendFrame Value=\"2\"/><m_lLegendFrameColor Value=\"255\"/>"
 				+ "<m_lLegendBackColor Value=\"65280\"/><m_lLegendBlockColor Value=\"255\"/><m_lLegendShadowColor Value=\"16711680\"/>"
-				+ "<m_lBarCriteria Value=\"2\"/><m_lBarLevels Value=\"6\"/></PieGraph>";
-			ISASTask task = TaskHost.Connect(new PieGraphModel(), Data("sales.csv", Csv));
-			task.XmlState = TaskHost.Migrate(task, pre3);
-			string code = TaskHost.Print(task).Replace("\r\n", "\n");
+				+ "<m_lBarCriteria Value=\"2\"/><m_lBarLevels Value=\"6\"/><m_lScheme Value=\"13\"/></PieGraph>";
+			string schemes = BaseGraph.ChartScheme.SchemesDirectory;
+			bool made = !System.IO.Directory.Exists(schemes);
+			System.IO.Directory.CreateDirectory(schemes);
+			string code;
+			try
+			{
+				ISASTask task = TaskHost.Connect(new PieGraphModel(), Data("sales.csv", Csv));
+				task.XmlState = TaskHost.Migrate(task, pre3);
+				code = TaskHost.Print(task).Replace("\r\n", "\n");
+			}
+			finally
+			{
+				if (made)
+					System.IO.Directory.Delete(schemes);
+			}
 
 			Assert.Contains("\tFRAME\n\tCFRAME=CXFF0000\n\tCBACK=CX00FF00\n\tCSHADOW=CX0000FF\n;\n", code);
 			Assert.Contains("\tLEVELS=6\n", code);
+			Assert.Contains("granite.gif\";\n", code);
 		}
 
 		[Fact]
