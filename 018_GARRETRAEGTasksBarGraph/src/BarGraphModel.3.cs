@@ -1243,7 +1243,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 								schemeType.Value = schemeType.Options["MEDICALSM"];
 								break;
 							case 20:
-								schemeType.Value = schemeType.Options["LEATRHERSM"];
+								schemeType.Value = schemeType.Options["LEATHERSM"];
 								break;
 							case 21:
 								schemeType.Value = schemeType.Options["COFFEESM"];

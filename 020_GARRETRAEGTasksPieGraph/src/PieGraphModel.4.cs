@@ -103,7 +103,7 @@ namespace GARRETRA.EG.Tasks.PieGraph {
 			const string cstrPropertyListTypeBRICKSM	= "BRICKSM";
 			const string cstrPropertyListTypeGRANITESM	= "GRANITESM";
 			const string cstrPropertyListTypeMEDICALSM	= "MEDICALSM";
-			const string cstrPropertyListTypeLEATRHERSM	= "LEATRHERSM";
+			const string cstrPropertyListTypeLEATRHERSM	= "LEATHERSM";
 			const string cstrPropertyListTypeCOFFEESM	= "COFFEESM";
 
 			const string PropertyLegendLabelText		= "PropLegendLabel";
@@ -635,8 +635,6 @@ namespace GARRETRA.EG.Tasks.PieGraph {
 								listPropertyScheme.Value = listPropertyScheme.Options[cstrPropertyListTypeMEDICALSM];
 								break;
 							case 20: // LEATHERSM
-								// The option key keeps the spelling LEATRHERSM, so the constant
-								// must match the option list exactly.
 								listPropertyScheme.Value = listPropertyScheme.Options[cstrPropertyListTypeLEATRHERSM];
 								break;
 							case 21: // COFFEESM

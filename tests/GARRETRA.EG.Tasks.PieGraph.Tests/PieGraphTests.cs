@@ -65,7 +65,7 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 		{
 			string pre3 = "<PieGraph><m_tChartVars Value=\"Product\"/><m_bLegend Value=\"1\"/><m_lLegendFrame Value=\"2\"/><m_lLegendFrameColor Value=\"255\"/>"
 				+ "<m_lLegendBackColor Value=\"65280\"/><m_lLegendBlockColor Value=\"255\"/><m_lLegendShadowColor Value=\"16711680\"/>"
-				+ "<m_lBarCriteria Value=\"2\"/><m_lBarLevels Value=\"6\"/><m_lScheme Value=\"13\"/></PieGraph>";
+				+ "<m_lBarCriteria Value=\"2\"/><m_lBarLevels Value=\"6\"/><m_lScheme Value=\"20\"/></PieGraph>";
 			string schemes = BaseGraph.ChartScheme.SchemesDirectory;
 			bool made = !System.IO.Directory.Exists(schemes);
 			System.IO.Directory.CreateDirectory(schemes);
@@ -84,7 +84,7 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 
 			Assert.Contains("\tFRAME\n\tCFRAME=CXFF0000\n\tCBACK=CX00FF00\n\tCSHADOW=CX0000FF\n;\n", code);
 			Assert.Contains("\tLEVELS=6\n", code);
-			Assert.Contains("granite.gif\";\n", code);
+			Assert.Contains("leathersm.gif\";\n", code);
 		}
 
 		[Fact]
