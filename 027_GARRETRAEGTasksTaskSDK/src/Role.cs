@@ -680,7 +680,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		/// <summary>True when the column fits the role's type.</summary>
 		public bool Accepts(Variable variable)
 		{
-			if (_prohibitedVariables.Contains(variable.Name))
+			if (_prohibitedVariables.Contains(variable))
 				return false;
 			switch (_type)
 			{
