@@ -94,6 +94,30 @@ namespace GARRETRA.EG.StoredProcesses.Tests
 			Assert.Contains("/* changed */", File.ReadAllText(source));
 		}
 
+		[Fact]
+		public void WizardFinishedBeforeTheOutputOptionsPageSavesAStreamingStoredProcess()
+		{
+			object result = null;
+			bool finished = false;
+			RunOnSta(() =>
+			{
+				StoredProcessManager manager = new StoredProcessManager();
+				manager.Code = Code;
+				manager.Name = "Class listing";
+				result = Drive(() => manager.ShowDialog(), form =>
+				{
+					// Finish on the parameters page, once the location and server are set.
+					if (form.GetType().Name != "StoredProcessWizard" || form.GetType().GetProperty("ActivePage").GetValue(form, null).GetType().Name != "Parameters")
+						return WizardStep(form);
+					if (!finished)
+						form.BeginInvoke((MethodInvoker)((Button)Field(form, "m_FinishBtn")).PerformClick);
+					return finished = true;
+				});
+			});
+			Assert.Equal(EStoredProcessManagerResult.Finish, result);
+			Assert.Contains("ReportType=\"SPResultsStream\"", File.ReadAllText(Path.Combine(m_dir, "metadata.xml")));
+		}
+
 		/// <summary>Shows a page of the property sheet as choosing it in the list does.</summary>
 		private static object Show(Form sheet, string page)
 		{

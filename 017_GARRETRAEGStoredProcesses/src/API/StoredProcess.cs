@@ -22,6 +22,9 @@ namespace GARRETRA.EG.StoredProcesses.API
 		public StoredProcess()
 			: base()
 		{
+			// A new stored process streams its output until the Output options page picks
+			// another result; Finish and the manager's saved defaults read Result before then.
+			Result = new GARRETRA.BI.StoredProcess.Results.Stream();
 		}
 
 		/// <summary>
