@@ -154,10 +154,10 @@ namespace GARRETRA.EG.Tasks.PieGraph
 			propGroupedLayout.TrueDescription.ID = new ResourceID("PropGroupedLayout.TrueDescription", BaseGraphTaskTranslate) ;
 			propGroupedLayout.FalseDescription.ID = new ResourceID("PropGroupedLayout.FalseDescription", BaseGraphTaskTranslate) ;
 			propGroupedLayout.Value = true ;
-			// True emits "ACROSS" and false emits "DOWN". No option name is set, so only the
-			// keyword itself is written.
-			propGroupedLayout.TrueCode = "ACROSS" ;
-			propGroupedLayout.FalseCode = "DOWN" ;
+			// True emits "ACROSS=" and false emits "DOWN=". No option name is set, so only the
+			// keyword and its equals sign are written; the number follows it with no tab.
+			propGroupedLayout.TrueCode = "ACROSS=" ;
+			propGroupedLayout.FalseCode = "DOWN=" ;
 			propGroupedLayout.TabCount = 0 ;
 			propGroupedLayout.AppendCRLFWhenFalse = false ;
 			propGroupedLayout.AppendCRLFWhenTrue = false ;
@@ -177,6 +177,7 @@ namespace GARRETRA.EG.Tasks.PieGraph
 			propNumberGroup.Min = 1 ;
 			propNumberGroup.Max = 10 ;
 			propNumberGroup.GARRETRAOption = "" ;
+			propNumberGroup.TabCount = 0 ;
 			propNumberGroup.Validation = PropertyNumericBase.ValidationType.IntLongValue ;
 			// This uses the same condition as the across/down flag at 138, so both appear and
 			// disappear together.

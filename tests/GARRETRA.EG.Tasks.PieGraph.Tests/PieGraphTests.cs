@@ -41,6 +41,15 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 			Assert.Contains("PROC GCHART DATA =WORK.sales\n;\n\tPIE\t Product /\n \tSUMVAR=Sales\n\tTYPE=MEAN\n\tSLICE=OUTSIDE\n\tPERCENT=NONE\n\tVALUE=OUTSIDE\n\tOTHER=4\n;\n", code);
 		}
 
+		// Grouped pies laid out down the page print the number as the statement takes it.
+		[Fact]
+		public void GroupedPiesPrintTheirLayoutWithItsNumber()
+		{
+			string code = Run(Chart + Role("RoleGROUP", "Region"), P("PropPieType", "GROUP") + P("PropGroupedLayout", "false") + P("PropNumberAcrossDown", "3"));
+
+			Assert.Contains("\tOTHER=4\nDOWN=3\n;\n", code);
+		}
+
 		[Fact]
 		public void AnOldStateMigratesToTheStatePrintingTheSameProgram()
 		{
