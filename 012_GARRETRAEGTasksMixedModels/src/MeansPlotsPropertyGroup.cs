@@ -544,13 +544,17 @@ namespace GARRETRA.EG.Tasks.MixedModels
 
         /// <summary>
         /// Sets the base-class symbol index and color and then returns fragment 1, so it depends on
-        /// that fragment reading SymbolIndex and SymbolColor.
+        /// that fragment reading SymbolIndex and SymbolColor. It then puts back SYMBOL1 with no
+        /// color, so the next plot starts at SYMBOL1.
         /// </summary>
         protected string IterativePlotCode(int i, string color, PropertyCodeFragment pFrag)
         {
             SymbolIndex = i;
             SymbolColor = color;
-            return pFrag.GARRETRACode(1);
+            string code = pFrag.GARRETRACode(1);
+            SymbolIndex = 1;
+            SymbolColor = string.Empty;
+            return code;
         }
 
         public override string AnyPlotsGeneratedConditionalSyntax

@@ -51,6 +51,19 @@ namespace GARRETRA.EG.Tasks.MixedModels.Tests
 			Assert.Contains("\tPLOT Score*Treatment=1 / FRAME", code);
 		}
 
+		// With the least-squares means plot of a two-way effect written before it, the observed
+		// means plot still starts at SYMBOL1 (then 2 to 10).
+		[Fact]
+		public void EachTwoWayMeansPlotStartsAtTheFirstSymbol()
+		{
+			string code = Run("<Property Name=\"GLMEffects\"><Effect Text=\"Treatment*Time\" Class=\"true\"/></Property>"
+				+ "<Property Name=\"MeansPlotsGroup\"><Property Name=\"PropTwoWayEffectsGroup\"><Property Name=\"PropTwoWayObsMeans\" Value=\"true\"/>"
+				+ "<Property Name=\"PropTwoWayPredMeans\" Value=\"true\"/></Property></Property>", new MixedModels());
+
+			Assert.Equal(2, Count(code, "\tSYMBOL1 "));
+			Assert.Equal(2, Count(code, "\tSYMBOL10 "));
+		}
+
 		[Fact]
 		public void ConfidenceLimitsOfRandomEffectsAndLSMeansWriteTheirAlpha()
 		{
