@@ -747,7 +747,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		/// <summary>The user's code of the custom code piece of that name, after a blank; or nothing.</summary>
 		private string UserCode(string piece)
 		{
-			CustomCodePiece cc = _allowCustomCode && Model != null ? Model.State.CustomCode[piece + Name] : null;
+			CustomCodePiece cc = Model != null && Model.State.CustomCode.Contains(piece + Name) ? Model.State.CustomCode[piece + Name] : null;
 			return cc != null && cc.UserCode.Trim().Length > 0 ? " " + cc.UserCode.Trim() : string.Empty;
 		}
 

@@ -203,9 +203,19 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return (CustomCodePiece)base[index]; }
 		}
 
+		/// <summary>
+		/// The piece of that name. A role's piece (CC_Role_, CC_RoleInOptions_) is held for the role
+		/// it names even when the role offers no custom code: an old state's code for it lands there.
+		/// </summary>
 		public new CustomCodePiece this[string name]
 		{
-			get { return (CustomCodePiece)Find(name); }
+			get
+			{
+				foreach (string prefix in new string[] { "CC_Role_", "CC_RoleInOptions_" })
+					if (Find(name) == null && Model != null && name.StartsWith(prefix) && Model.State.Roles[name.Substring(prefix.Length)] != null)
+						Add(new CustomCodePiece(name, Model));
+				return (CustomCodePiece)Find(name);
+			}
 		}
 	}
 

@@ -143,5 +143,19 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 			Assert.Contains("\tCLASS Region /\tORDER=DATA MISSING MLF;\n\tCLASS Product /\tORDER=UNFORMATTED;\n\tCLASS Year /\tORDER=FORMATTED;\n", code);
 			Assert.Contains("\tTABLE " + table + " \t\t;\n", code);
 		}
+
+		[Fact]
+		public void OldVarStatementCustomCodeMigratesOntoTheVarStatement()
+		{
+			string pre3 = "<TabulateTask><m_listVARVars><m_listVARVars_0><m_strVarname Value=\"Sales\"/></m_listVARVars_0></m_listVARVars>"
+				+ "<m_strTableStatement Value=\"Sales*Mean\"/><m_mapCodeStatements><m_mapCodeStatements_0><m_lResID Value=\"8007\"/><m_aryCodePieces>"
+				+ "<m_aryCodePieces_0><m_lstrCode Value=\"Year\"/><m_strLabel Value=\"\"/></m_aryCodePieces_0></m_aryCodePieces></m_mapCodeStatements_0></m_mapCodeStatements></TabulateTask>";
+			ISASTask task = TaskHost.Connect(new SummaryTablesModel(), Data("SALES.csv", Csv));
+			task.XmlState = TaskHost.Migrate(task, pre3);
+			string code = Print(task);
+
+			Assert.Contains("\tVAR Sales Year;\n", code);
+			Assert.Equal(code, Print(Restore(TaskHost.Connect(new SummaryTablesModel(), Data("SALES.csv", Csv)), task.XmlState)));
+		}
 	}
 }
