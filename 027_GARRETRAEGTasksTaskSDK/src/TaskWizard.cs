@@ -30,13 +30,18 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			get { return _view; }
 		}
 
-		/// <summary>The task; setting it gives it to every page and names the wizard after it.</summary>
+		/// <summary>
+		/// The task; setting it gives it to every page and names the wizard after it. Finish is off
+		/// while the task's code is not valid, the reason above the buttons (as Run in TaskDialog).
+		/// </summary>
 		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public TaskModel Model
 		{
 			get { return _model; }
 			set
 			{
+				if (_model != null)
+					_model.StateChanged -= new StateChangedEventHandler(Model_StateChanged);
 				_model = value;
 				if (value != null)
 					Text = value.WizardName;
@@ -46,7 +51,24 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 					if (page != null)
 						page.Model = value;
 				}
+				if (value != null)
+				{
+					value.StateChanged += new StateChangedEventHandler(Model_StateChanged);
+					Model_StateChanged(value, null);
+				}
 			}
+		}
+
+		private void Model_StateChanged(object sender, StateChangedEventArgs e)
+		{
+			bool valid;
+			string reason;
+			_model.GARRETRACodeValidity(out valid, out reason);
+			if (valid)
+				EnableButtons(eButtons.Finish);
+			else
+				DisableButtons(eButtons.Finish);
+			m_HelpBox.Text = valid ? string.Empty : reason;
 		}
 
 		/// <summary>The wizard grows to hold its largest page before the first page shows.</summary>

@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using EGHost;
 using GARRETRA.EG.Tasks.SummaryTables;
+using GARRETRA.EG.Tasks.TaskSDK.SmartControls;
 using GARRETRA.Shared.AddIns;
 using Xunit;
 using static GARRETRA.EG.Tasks.Host;
@@ -43,6 +44,54 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 
 			// The saved state keeps the table: printed again without the dialog, it is the same program.
 			Assert.Equal(code, Print(Restore(TaskHost.Connect(new SummaryTablesModel(), Data("SALES.csv", Csv)), task.XmlState)));
+		}
+
+		[Fact]
+		public void FromNothingTheWizardsRoleButtonsOfferTheColumnsThatMakeTheTable()
+		{
+			ISASTask task = TaskHost.Connect(new SummaryTablesModel(), Data("SALES.csv", Csv));
+			Assert.Equal(ShowResult.RunNow, Show(task, "Finish", (wizard, finish) =>
+			{
+				Button next = Find<Button>(wizard, "Next >");
+				next.PerformClick();
+				Pick(wizard, "_Vars", "Sales");
+				next.PerformClick();
+				Pick(wizard, "_Rows", "Region");
+				Pick(wizard, "_Columns", "Product");
+				finish.PerformClick();
+			}));
+
+			Assert.Contains("\tVAR Sales;\n\tCLASS Region /\tORDER=UNFORMATTED MISSING;\n\tCLASS Product /\tORDER=UNFORMATTED MISSING;\n\tTABLE \n\t\t/* ROW Statement */\n\t\tRegion", Print(task));
+		}
+
+		/// <summary>On the wizard's page, the role box's ">" then the column in the list it offers.</summary>
+		static void Pick(Control page, string role, string column)
+		{
+			Button add = Find<Button>(Find<RoleControl>(page, role), ">");
+			add.PerformClick();
+			foreach (ToolStripItem item in add.ContextMenuStrip.Items)
+				if (item.Text == column)
+					item.PerformClick();
+		}
+
+		[Fact]
+		public void TheWizardHoldsFinishBackWithTheTasksReasonWhileItsCodeIsNotValid()
+		{
+			SummaryTablesModel model = new SummaryTablesModel();
+			ISASTask task = TaskHost.Connect(model, Data("SALES.csv", Csv));
+			bool on = true;
+			string shown = null;
+			Assert.Equal(ShowResult.Canceled, Show(task, "Finish", (wizard, finish) =>
+			{
+				on = finish.Enabled;
+				shown = Find<Label>(wizard, "m_HelpBox").Text;
+				Find<Button>(wizard, "Cancel").PerformClick();
+			}));
+
+			string reason;
+			Assert.False(Valid(model, out reason));
+			Assert.False(on);
+			Assert.Equal(reason, shown);
 		}
 
 		[Fact]

@@ -63,6 +63,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		private Button		_add = new Button();
 		private Button		_remove = new Button();
 		private AvailableVariablesControl _available;
+		private ContextMenuStrip _columns = new ContextMenuStrip();
 		private bool		_showHint = false;
 		private bool		_displayVariableProperties = true;
 		private TaskStateObject	_order;
@@ -235,9 +236,25 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		private void Add_Click(object sender, EventArgs e)
 		{
 			Role role = Role;
+			if (role != null && _available == null && _standAlone)
+			{
+				// With no page list to answer to, the button offers the data's columns that the role takes.
+				_add.ContextMenuStrip = _columns;
+				_columns.Items.Clear();
+				foreach (Variable v in role.Model.ActiveData.Columns)
+					if (role.Accepts(v))
+						_columns.Items.Add(v.ToString(), null, delegate { Add(role, new Variable[] { v }); });
+				_columns.Show(_add, new Point(_add.Width, 0));
+				return;
+			}
 			if (role == null || _available == null)
 				return;
-			foreach (Variable v in _available.SelectedVariables)
+			Add(role, _available.SelectedVariables);
+		}
+
+		private void Add(Role role, Variable[] variables)
+		{
+			foreach (Variable v in variables)
 			{
 				if ((role.MaxNumVars > 0 && role.Variables.Count >= role.MaxNumVars) || !role.Accepts(v))
 					continue;
