@@ -115,9 +115,9 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting
 		private string GetStartingTimeInterval() 
 		{
 			Role role = State.Roles["RoleTimeID"];
-			// A starting interval exists only for a DateTime-class time ID. Any other class, or no
+			// A starting interval exists only for a new (pseudo) time ID. Any other class, or no
 			// time ID at all, yields an empty string.
-			if(role.Variables.Count > 0 && role.Variables[0].Class == Variable.VariableClasses.DateTime) 
+			if(role.Variables.Count > 0 && role.Variables[0].Class == Variable.VariableClasses.Pseudo) 
 			{
 				string strName = role.Variables[0].Name;
 				PropertyGroup pg = role.VariableProperties[strName];

@@ -444,6 +444,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 					r.Type = Role.RoleTypes.Numeric;
 					r.MaxNumVars = 1;
 					r.Condition.Expression = "false";
+					if (State.Variables["NewTimeID"] != null)
+						r.ProhibitedVariables.Add(State.Variables["NewTimeID"]);
 					State.Roles.Add(r);
 				}
 			}

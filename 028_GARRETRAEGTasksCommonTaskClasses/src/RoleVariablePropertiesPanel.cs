@@ -29,6 +29,8 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 			_properties.FlowDirection = FlowDirection.TopDown;
 			_properties.WrapContents = false;
 			_properties.AutoScroll = true;
+			// Laid out again once shown: a layout made while it is filled, before it has a window, shows no scroll bar.
+			_properties.HandleCreated += delegate { _properties.PerformLayout(); };
 			Controls.Add(_properties);
 			Controls.Add(_variables);
 			Model = model;
@@ -103,7 +105,8 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 				if (p is PropertyOptionList || (p is PropertyBool && !((PropertyBool)p).TrueDescription.IsEmpty))
 				{
 					control = new GARRETRARadioButtonGroup();
-					control.Height = 80;
+					// As tall as its options: the heading and a row of 24 px for each (80 for two).
+					control.Height = p is PropertyOptionList ? 32 + 24 * ((PropertyOptionList)p).Options.Count : 80;
 				}
 				else if (p is PropertyBool)
 					control = new GARRETRACheckBox();

@@ -161,6 +161,14 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting.Tests
 			}
 		}
 
+		[Fact]
+		public void TheForecastOfANewTimeIDMadeFromAStartDateNamesItsInterval()
+		{
+			string state = State(false, "PerformEstimationStep=true", "PerformForecastStep=true").Replace("<Variable Name=\"Month\"/>", "<Variable Name=\"NewTimeID\"><Property Name=\"PropTimeIDName\" Value=\"Period\"/>"
+				+ "<Property Name=\"PropStartingGroup\"><Property Name=\"PropTimeIDInterval\" Value=\"QUARTERLY\"/></Property></Variable>");
+			Assert.Contains("\t\tID=Period\n\t\tINTERVAL=QTR\n", Run(state));
+		}
+
 		[Theory]
 		[InlineData("DifferencingLags=1 12", "\t\tVAR=Sales(1,12)\n")]
 		[InlineData("DifferencingLags=1 to 3", "\t\tVAR=Sales(1,2,3)\n")]

@@ -150,7 +150,11 @@ namespace GARRETRA.EG.Tasks.BasicForecasting.Tests
 				lists[2].SelectedIndex = 0;
 				page.Controls.OfType<Button>().First(b => b.Text == "<").PerformClick();
 				Give(page, "Time ID", "NewTimeID");
-				Assert.IsType<CommonTaskClasses.TimeIDPropertyPanel>(page.Controls[page.Controls.Count - 1].Controls[0]);
+				Control panel = page.Controls[page.Controls.Count - 1].Controls[0];
+				Assert.IsType<CommonTaskClasses.TimeIDPropertyPanel>(panel);
+				RadioButton units = Find<RadioButton>(panel, "Number of units");	// the last interval, in a group as tall as its options, in an area that scrolls
+				Assert.True(units.Bottom <= units.Parent.Height && ((ScrollableControl)panel.Controls[0]).VerticalScroll.Visible);
+				Assert.Equal(-1, Give(page, model.State.Roles["RoleTimeID_Year"].Label, "NewTimeID"));
 				Assert.Contains("DATA WORK.TMP1TempTableNewTimeID;\r\n\tSET WORK.sales;\r\n\tDate = INTNX('MONTH', ", TaskHost.Print(model));
 			}
 		}
