@@ -48,29 +48,13 @@ namespace GARRETRA.EG.SDS.SEGExplorer.Tests
 			throw new TimeoutException(typeof(T).Name + " did not open");
 		}
 
+		// One App.Main run for both: under Mono, Application.Run on a second UI thread of the
+		// process need not return after its main form closes.
 		[Fact]
-		public void MainFormListsTheDefinedServersWithTheirLibraries()
-		{
-			string[] listed = null;
-			OnUIThread(delegate ()
-			{
-				using (MainForm form = new MainForm(true))
-				{
-					form.Show();
-					Application.DoEvents();
-					TreeView tree = (TreeView)form.Controls["tvServers"];
-					listed = tree.Nodes.Cast<TreeNode>()
-						.Select(n => n.Text + ":" + string.Join(",", n.Nodes.Cast<TreeNode>().Select(l => l.Text)))
-						.ToArray();
-				}
-			});
-			Assert.Equal(new[] { "Alpha:WORK,SALES", "Beta:" }, listed);
-		}
-
-		[Fact]
-		public void AnExceptionOnTheUIThreadReachesErrorMessageBox()
+		public void MainFormListsTheDefinedServersAndAnExceptionOnTheUIThreadReachesErrorMessageBox()
 		{
 			MethodInfo main = typeof(App).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+			string[] listed = null;
 			string shown = null;
 			Thread waiter = new Thread(delegate ()
 			{
@@ -93,7 +77,13 @@ namespace GARRETRA.EG.SDS.SEGExplorer.Tests
 					}));
 					while (Application.OpenForms.OfType<ErrorMessageBox>().Any())
 						Thread.Sleep(100);
-					mainForm.Invoke(new MethodInvoker(mainForm.Close));
+					mainForm.Invoke(new MethodInvoker(delegate
+					{
+						listed = ((TreeView)mainForm.Controls["tvServers"]).Nodes.Cast<TreeNode>()
+							.Select(n => n.Text + ":" + string.Join(",", n.Nodes.Cast<TreeNode>().Select(l => l.Text)))
+							.ToArray();
+						mainForm.Close();
+					}));
 				}
 				catch (Exception e)
 				{
@@ -103,6 +93,7 @@ namespace GARRETRA.EG.SDS.SEGExplorer.Tests
 			waiter.Start();
 			OnUIThread(delegate { main.Invoke(null, null); });
 			Assert.True(waiter.Join(60000));
+			Assert.Equal(new[] { "Alpha:WORK,SALES", "Beta:" }, listed);
 			Assert.Equal("GARRETRA Enterprise Guide Explorer|System.InvalidOperationException: thrown on the UI thread|thrown on the UI thread|OK", shown);
 		}
 	}
