@@ -450,6 +450,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			// Classification variables get their order and missing-value options unless the task says otherwise.
 			if (name == "RoleCLASS")
 				_variablePropertiesType = typeof(ClassVariableProperties);
+			// The analysis roles need one variable at least (a task sets 0 on those it makes optional).
+			if (name == "RoleVAR" || name == "RoleDEP" || name == "RoleINDEP")
+				_minNumVars = 1;
 		}
 
 		/// <summary>A role made from a standard role (RoleVAR, RoleDEP, ...): its keyword, and one variable at least for the analysis roles.</summary>

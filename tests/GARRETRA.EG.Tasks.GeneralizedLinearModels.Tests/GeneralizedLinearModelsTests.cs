@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using EGHost;
 using GARRETRA.EG.Tasks.GeneralizedLinearModels;
@@ -111,6 +112,24 @@ namespace GARRETRA.EG.Tasks.GeneralizedLinearModels.Tests
 			}
 		}
 
+		[Fact]
+		public void TheModelPageListsTheVariablesGivenToTheRolesOnItsFirstVisit()
+		{
+			GeneralizedLinearModelsModel model = new GeneralizedLinearModelsModel();
+			TaskHost.Connect(model, Data("claims", Claims));
+			model.EnsureViews();
+			TaskView view = model.Views.ActiveView;
+			using (TaskDialog dialog = new TaskDialog(model, view))
+			{
+				dialog.Show();
+				Give(view.Panels[0], "Quantitative", "age");
+				Give(view.Panels[0], "CLASS", "car");
+				ShowPanel(dialog, 1);
+				ListBox variables = Find<ListBox>(Find<Control>(view.Panels[1], "glmModelCtl"));
+				Assert.Equal(new[] { "age", "car" }, variables.Items.Cast<Variable>().Select(v => v.Name));
+			}
+		}
+
 		// Where the procedure's output goes: the predictions table when predictions of the data
 		// are saved, else the plots' temporary table; the plots and the printed predictions read it.
 		[Theory]
@@ -128,17 +147,18 @@ namespace GARRETRA.EG.Tasks.GeneralizedLinearModels.Tests
 			Assert.DoesNotContain(absent, code);
 		}
 
-		// A model without intercept needs a variable and an effect; each LSMEANS test needs an effect.
+		// The model needs a dependent variable; without intercept, a variable and an effect; each LSMEANS test needs an effect.
 		[Theory]
-		[InlineData("", "", "RoleINDEP", "A model without intercept needs an independent or a classification variable.")]
+		[InlineData("", "", "claims", "The role Dependent variable needs at least 1 variable(s).")]
+		[InlineData("", "", "age car", "A model without intercept needs an independent or a classification variable.")]
 		[InlineData("<Property Name=\"GLMEffects\"/>", "", "", "A model without intercept needs at least one effect.")]
 		[InlineData("", Test + "</Property></Property>", "", "Choose an effect for each LSMEANS test.")]
-		public void InvalidSetupsAreRefused(string effects, string lsmeans, string emptyRole, string reason)
+		public void InvalidSetupsAreRefused(string effects, string lsmeans, string removed, string reason)
 		{
 			GeneralizedLinearModelsModel model = new GeneralizedLinearModelsModel();
 			string state = State("", effects + P("PropIncludeIntercept", lsmeans.Length > 0 ? "true" : "false") + lsmeans);
-			if (emptyRole.Length > 0)
-				state = state.Replace("<Variable Name=\"age\"/>", "").Replace("<Variable Name=\"car\"/>", "");
+			foreach (string column in removed.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+				state = state.Replace("<Variable Name=\"" + column + "\"/>", "");
 			Host.Run(model, Data("claims", Claims), state);
 			bool valid = Valid(model, out string why);
 

@@ -105,6 +105,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 				ShowProperty();
 		}
 
+		/// <summary>And the first time: the panel is then made, and its visibility does not change.</summary>
+		protected override void OnCreateControl()
+		{
+			base.OnCreateControl();
+			ShowProperty();
+		}
+
 		private bool IsClass(Variable v)
 		{
 			return _classRole != null && _classRole.Variables.Contains(v);
