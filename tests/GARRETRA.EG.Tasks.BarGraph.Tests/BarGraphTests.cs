@@ -206,5 +206,27 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 			Assert.Equal(code, Host.Run(new BarGraphModel(), Data("sales.csv", Csv), task.XmlState).Replace("\r\n", "\n"));
 		}
 
+		// Stacking turned on in the wizard stacks by the variable its list shows; the appearance
+		// page opens on it, and Finish prints and saves it.
+		[Fact]
+		public void StackingTurnedOnInTheWizardIsPrintedAndSaved()
+		{
+			ISASTask task = TaskHost.Connect(new BarGraphModel(), Data("sales.csv", Csv));
+			TaskHost.ChooseView(task, true);
+			string stack = null;
+			Assert.Equal(ShowResult.RunNow, Show(task, "Next >", (wizard, next) =>
+			{
+				next.PerformClick();
+				Find<CheckBox>(wizard, "Enable stack by variable").Checked = true;
+				stack = Combo(wizard, "Properties_StackByVar_Wiz").Text;
+				next.PerformClick();
+				next.PerformClick();
+				Find<Button>(wizard, "Finish").PerformClick();
+			}));
+
+			string code = TaskHost.Print(task).Replace("\r\n", "\n");
+			Assert.Contains("\tSUBGROUP=" + stack + "\n", code);
+			Assert.Equal(code, Host.Run(new BarGraphModel(), Data("sales.csv", Csv), task.XmlState).Replace("\r\n", "\n"));
+		}
 	}
 }

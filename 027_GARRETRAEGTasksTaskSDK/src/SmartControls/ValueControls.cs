@@ -86,6 +86,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			}
 			if (_combo.SelectedIndex < 0 && p.NullSelectionIsValid)
 				_combo.SelectedIndex = 0;
+			else if (_combo.SelectedIndex < 0 && _combo.Items.Count > 0)
+			{
+				// With no empty entry the list always shows one of its options: the first is
+				// chosen, as a user would, and selected in the list.
+				_combo.SelectedIndex = 0;
+				p.Value = ((Entry)_combo.Items[0]).Option;
+			}
 		}
 
 		private void Combo_SelectedIndexChanged(object sender, EventArgs e)
