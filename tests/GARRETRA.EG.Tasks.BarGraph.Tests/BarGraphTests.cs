@@ -60,12 +60,12 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 		}
 
 		// The old ticks' number, colours and log scale (or values specified), the axis and
-		// reference line styles and the legend's block frame and colours land in the base
-		// graph's members and write their code.
+		// reference line styles, the legend's block frame and colours and a picture scheme (its
+		// pictures shipped beside the task) land in the base graph's members and write their code.
 		[Fact]
 		public void AnOldStatesTicksAndLegendFrameMigrate()
 		{
-			string styles = "<m_lVaxisStyle Value=\"34\"/><m_lHaxisStyle Value=\"0\"/><m_lHrefType Value=\"1\"/><m_strHRef Value=\"12\"/><m_lHrefStyle Value=\"41\"/>";
+			string styles = "<m_lVaxisStyle Value=\"34\"/><m_lHaxisStyle Value=\"0\"/><m_lHrefType Value=\"1\"/><m_strHRef Value=\"12\"/><m_lHrefStyle Value=\"41\"/><m_lScheme Value=\"20\"/>";
 			string pre3 = "<BarTask><m_lChartType Value=\"24620\"/><m_tChartVars Value=\"Product\"/><m_tSubgroupVar Value=\"Year\"/><m_bLegend Value=\"1\"/>" + styles
 				+ "<m_lVaxisMajorTicks Value=\"2\"/><m_lVaxisMajorTicksNum Value=\"5\"/><m_lVaxisMajorTicksColor Value=\"255\"/><m_lVaxisMinorTicksColor Value=\"255\"/>"
 				+ "<m_lVaxisLog Value=\"0\"/><m_lVaxisLogBase Value=\"1\"/><m_lVaxisLogStyle Value=\"1\"/><m_lLegendFrame Value=\"1\"/><m_lLegendFrameColor Value=\"255\"/>"
@@ -79,6 +79,8 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 			Assert.Contains("Axis1\n\tSTYLE=34\n", code);
 			Assert.Contains("Axis2\n\tSTYLE=0\n", code);
 			Assert.Contains("\tLREF=41\n\tREF=12\n", code);
+			Assert.Contains("GOPTIONS COLORS=(CX8B4513 ", code);
+			Assert.True(System.IO.File.Exists(System.Text.RegularExpressions.Regex.Match(code, "PATTERN1 IMAGE=\"(.*leathersm\\.gif)\";").Groups[1].Value));
 
 			task = TaskHost.Connect(new BarGraphModel(), Data("sales.csv", Csv));
 			task.XmlState = TaskHost.Migrate(task, "<BarTask><m_lChartType Value=\"24620\"/><m_tChartVars Value=\"Product\"/>"

@@ -58,7 +58,7 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 		}
 
 		// The old legend's shadow frame and colours, the number of slices entered and a picture
-		// scheme (offered where the schemes folder is) migrate into the base graph's members and
+		// scheme (its folder shipped beside the task) migrate into the base graph's members and
 		// write their code.
 		[Fact]
 		public void AnOldStatesLegendFrameAndNumberOfSlicesMigrate()
@@ -66,21 +66,9 @@ namespace GARRETRA.EG.Tasks.PieGraph.Tests
 			string pre3 = "<PieGraph><m_tChartVars Value=\"Product\"/><m_bLegend Value=\"1\"/><m_lLegendFrame Value=\"2\"/><m_lLegendFrameColor Value=\"255\"/>"
 				+ "<m_lLegendBackColor Value=\"65280\"/><m_lLegendBlockColor Value=\"255\"/><m_lLegendShadowColor Value=\"16711680\"/>"
 				+ "<m_lBarCriteria Value=\"2\"/><m_lBarLevels Value=\"6\"/><m_lScheme Value=\"20\"/></PieGraph>";
-			string schemes = BaseGraph.ChartScheme.SchemesDirectory;
-			bool made = !System.IO.Directory.Exists(schemes);
-			System.IO.Directory.CreateDirectory(schemes);
-			string code;
-			try
-			{
-				ISASTask task = TaskHost.Connect(new PieGraphModel(), Data("sales.csv", Csv));
-				task.XmlState = TaskHost.Migrate(task, pre3);
-				code = TaskHost.Print(task).Replace("\r\n", "\n");
-			}
-			finally
-			{
-				if (made)
-					System.IO.Directory.Delete(schemes);
-			}
+			ISASTask task = TaskHost.Connect(new PieGraphModel(), Data("sales.csv", Csv));
+			task.XmlState = TaskHost.Migrate(task, pre3);
+			string code = TaskHost.Print(task).Replace("\r\n", "\n");
 
 			Assert.Contains("\tFRAME\n\tCFRAME=CXFF0000\n\tCBACK=CX00FF00\n\tCSHADOW=CX0000FF\n;\n", code);
 			Assert.Contains("\tLEVELS=6\n", code);
