@@ -211,10 +211,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		{
 			get
 			{
-				foreach (string prefix in new string[] { "CC_Role_", "CC_RoleInOptions_" })
-					if (Find(name) == null && Model != null && name.StartsWith(prefix) && Model.State.Roles[name.Substring(prefix.Length)] != null)
-						Add(new CustomCodePiece(name, Model));
-				return (CustomCodePiece)Find(name);
+				CustomCodePiece piece = (CustomCodePiece)Find(name);
+				string role = name.StartsWith("CC_Role_") ? name.Substring("CC_Role_".Length)
+					: name.StartsWith("CC_RoleInOptions_") ? name.Substring("CC_RoleInOptions_".Length) : null;
+				if (piece == null && role != null && Model != null && Model.State.Roles[role] != null)
+					Add(piece = new CustomCodePiece(name, Model));
+				return piece;
 			}
 		}
 	}
