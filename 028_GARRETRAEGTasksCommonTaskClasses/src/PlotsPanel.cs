@@ -189,6 +189,8 @@ namespace GARRETRA.EG.Tasks.CommonTaskClasses
 			_layout.WrapContents = false;
 			_layout.AutoScroll = true;
 			_layout.Padding = new Padding(8);
+			// Laid out again once shown: a layout made while it is filled, before it has a window, shows no scroll bar.
+			_layout.HandleCreated += delegate { _layout.PerformLayout(); };
 			Controls.Add(_layout);
 			foreach (string name in _names)
 				AddControl(Model.State.Properties[name], _layout);

@@ -128,6 +128,22 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting.Tests
 		}
 
 		[Fact]
+		public void TheForecastingOptionsPageScrollsToItsConfidenceLevelOnItsFirstVisit()
+		{
+			ARIMAForecastingModel model = new ARIMAForecastingModel();
+			Host.Run(model, Data("sales", Csv), State(false, "PerformForecastStep=true"));
+			model.EnsureViews();
+			TaskView view = model.Views.ActiveView;
+			using (TaskDialog dialog = new TaskDialog(model, view))
+			{
+				dialog.Show();	// the page gets its window on its first visit
+				ShowPanel(dialog, 12);
+				Assert.Equal("Forecasting options", view.Panels[12].Title);
+				Assert.True(((ScrollableControl)view.Panels[12].Controls[0]).VerticalScroll.Visible);
+			}
+		}
+
+		[Fact]
 		public void TheRolesPageGivesTheNewTimeIDWithItsPanelAndRunMakesItUnderTheTitleGiven()
 		{
 			ARIMAForecastingModel model = new ARIMAForecastingModel();
