@@ -113,7 +113,7 @@ namespace GARRETRA.EG.Tasks.GeneralizedLinearModels.Tests
 		}
 
 		[Fact]
-		public void TheModelPageListsTheVariablesGivenToTheRolesOnItsFirstVisit()
+		public void TheModelPageListsTheRolesCurrentVariablesOnEachVisit()
 		{
 			GeneralizedLinearModelsModel model = new GeneralizedLinearModelsModel();
 			TaskHost.Connect(model, Data("claims", Claims));
@@ -127,6 +127,15 @@ namespace GARRETRA.EG.Tasks.GeneralizedLinearModels.Tests
 				ShowPanel(dialog, 1);
 				ListBox variables = Find<ListBox>(Find<Control>(view.Panels[1], "glmModelCtl"));
 				Assert.Equal(new[] { "age", "car" }, variables.Items.Cast<Variable>().Select(v => v.Name));
+
+				ShowPanel(dialog, 0);	// back to the roles: exposure given, car taken away
+				Give(view.Panels[0], "Quantitative", "exposure");
+				ListBox[] lists = view.Panels[0].Controls.OfType<ListBox>().ToArray();
+				lists[1].SelectedIndex = lists[1].FindString("CLASS");
+				lists[2].SelectedIndex = lists[2].FindStringExact("car");
+				Find<Button>(view.Panels[0], "<").PerformClick();
+				ShowPanel(dialog, 1);
+				Assert.Equal(new[] { "age", "exposure" }, variables.Items.Cast<Variable>().Select(v => v.Name));
 			}
 		}
 

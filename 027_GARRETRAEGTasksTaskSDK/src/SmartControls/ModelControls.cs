@@ -97,19 +97,19 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 					_effects.Items.Add(effect);
 		}
 
-		/// <summary>Shows the roles' variables again each time the panel is put up.</summary>
-		protected override void OnVisibleChanged(EventArgs e)
+		/// <summary>Shows the roles' variables each time the panel is put up, the first time too: the dialog
+		/// then puts the panel in (its parent changes; its visibility does not).</summary>
+		protected override void OnParentChanged(EventArgs e)
 		{
-			base.OnVisibleChanged(e);
-			if (Visible)
-				ShowProperty();
+			base.OnParentChanged(e);
+			if (Parent != null)
+				Parent.ParentChanged += new EventHandler(Panel_ParentChanged);
 		}
 
-		/// <summary>And the first time: the panel is then made, and its visibility does not change.</summary>
-		protected override void OnCreateControl()
+		private void Panel_ParentChanged(object sender, EventArgs e)
 		{
-			base.OnCreateControl();
-			ShowProperty();
+			if (((Control)sender).Parent != null)
+				ShowProperty();
 		}
 
 		private bool IsClass(Variable v)
