@@ -238,8 +238,9 @@ namespace GARRETRA.EG.Tasks.BarGraph
 			if(!pIsWizard.Value)
 				return;
 
-			// Runs on XML state changes or direct null-event calls, not on list selection changes.
-			if(e==null || e.EventType == EventTypes.ETYPE_XMLSTATECHANGED)
+			// Runs when the box is ticked or unticked (or its saved value restored) and on direct
+			// null-event calls.
+			if(e==null || e.EventType == EventTypes.PropertyValueChanged)
 			{
 				PropertyBool pGroup = this.GetPropertyBool("Properties_EnableGroupByVar_Wiz");
 				if(pGroup == null)
@@ -364,7 +365,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 			if(!pIsWizard.Value)
 				return;
 
-			if(e==null || e.EventType == EventTypes.ETYPE_XMLSTATECHANGED)
+			if(e==null || e.EventType == EventTypes.PropertyValueChanged)
 			{
 				PropertyBool pDepth = this.GetPropertyBool("Properties_EnableDepthVar_Wiz");
 				if(pDepth == null)

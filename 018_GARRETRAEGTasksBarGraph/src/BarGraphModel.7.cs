@@ -31,8 +31,8 @@ namespace GARRETRA.EG.Tasks.BarGraph
                 return;
 
             // A null event means a direct call from other code, which must always run the sync.
-            // Otherwise only a change in enabled state triggers it, not every value change.
-            if ( e == null || e.EventType == StateChangedEventType.EnabledChanged )
+            // Otherwise a pick in the list triggers it.
+            if ( e == null || e.EventType == StateChangedEventType.SelectionChanged )
             {
                 PropertyBool bDepthVar = this.GetPropertyBool("Properties_EnableDepthVar_Wiz");
                 if (bDepthVar == null || !bDepthVar.Value)
@@ -81,7 +81,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
                 return;
 
             // This handler reacts to the checkbox value itself. The stack-variable handler below
-            // reacts to enabled-state changes instead.
+            // reacts to a pick in its list instead.
             if ( e == null || e.EventType == StateChangedEventType.ValueChanged )
             {
                 PropertyBool bStackVar = this.GetPropertyBool("Properties_EnableStackByVar_Wiz");
@@ -193,7 +193,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 
             // The variable is only assigned while stacking is enabled, so RoleSTACK is never
             // filled while the chart type is unstacked.
-            if ( e == null || e.EventType == StateChangedEventType.EnabledChanged )
+            if ( e == null || e.EventType == StateChangedEventType.SelectionChanged )
             {
                 PropertyBool bStackVar = this.GetPropertyBool("Properties_EnableStackByVar_Wiz");
                 if (bStackVar == null || !bStackVar.Value)
@@ -338,9 +338,8 @@ namespace GARRETRA.EG.Tasks.BarGraph
             if (!isWizard.Value)
                 return;
 
-            // Like the depth handler, this runs on enabled-state changes or a direct call, not on
-            // every pick in the list.
-            if ( e == null || e.EventType == StateChangedEventType.EnabledChanged )
+            // Like the depth handler, this runs on a pick in the list or a direct call.
+            if ( e == null || e.EventType == StateChangedEventType.SelectionChanged )
             {
                 PropertyOptionList oBarType = State.Properties["PropBarType"] as
                         PropertyOptionList;
@@ -592,8 +591,10 @@ namespace GARRETRA.EG.Tasks.BarGraph
                             heightOrWidthVar.Options.Add("FREQUENCY", "", new ResourceID("PropBarHeightOrLengthVarWiz.Frequency", BarGraphModel.TaskTranslate),
                                                         imageData);
                             // FREQUENCY is made the selected value only when it is first created,
-                            // so a later choice survives switching views.
-                            heightOrWidthVar.Value = heightOrWidthVar.Options["FREQUENCY"];
+                            // so a later choice survives switching views, and only with no
+                            // analysis variable, so a restored state keeps its own and its statistic.
+                            if (State.Roles["RoleSUM"].Variables.Count == 0)
+                                heightOrWidthVar.Value = heightOrWidthVar.Options["FREQUENCY"];
                         }
                         if (heightOrWidthVar.Options["CUMULATIVEFREQUENCY"] == null)
                         {

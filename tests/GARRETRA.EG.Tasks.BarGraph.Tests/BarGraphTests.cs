@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using System.Windows.Forms;
 using EGHost;
 using GARRETRA.EG.Tasks.BarGraph;
@@ -228,6 +230,44 @@ namespace GARRETRA.EG.Tasks.BarGraph.Tests
 
 			string code = TaskHost.Print(task).Replace("\r\n", "\n");
 			Assert.Contains("\tSUBGROUP=" + stack + "\n", code);
+			Assert.Equal(code, Host.Run(new BarGraphModel(), Data("sales.csv", Csv), task.XmlState).Replace("\r\n", "\n"));
+		}
+
+		// Group by, stack by a column picked in its list (not the first) and the mean chosen in
+		// the wizard are printed by Finish, and the saved state prints them again.
+		[Fact]
+		public void GroupStackAndMeanChosenInTheWizardArePrintedAndRestored()
+		{
+			ISASTask task = TaskHost.Connect(new BarGraphModel(), Data("sales.csv", Csv));
+			TaskHost.ChooseView(task, true);
+			Action<ComboBox, string> Pick = (combo, text) => combo.SelectedIndex = combo.FindStringExact(text);
+			Assert.Equal(ShowResult.RunNow, Show(task, "Next >", (wizard, next) =>
+			{
+				next.PerformClick();
+				Pick(Combo(wizard, "Properties_BarHeightOrLengthVar_Wiz"), "Sales");
+				Find<CheckBox>(wizard, "Enable group by variable").Checked = true;
+				Pick(Combo(wizard, "Properties_GroupByVar_Wiz"), "Product");
+				Find<CheckBox>(wizard, "Enable stack by variable").Checked = true;
+				Pick(Combo(wizard, "Properties_StackByVar_Wiz"), "Year");
+				Timer popup = new Timer { Interval = 200 };
+				popup.Tick += delegate
+				{
+					Form stats = Application.OpenForms.Cast<Form>().FirstOrDefault(f => Find<RadioButton>(f, "Average") != null);
+					if (stats == null)
+						return;
+					popup.Stop();
+					Find<RadioButton>(stats, "Average").Checked = true;
+					Find<Button>(stats, "OK").PerformClick();
+				};
+				popup.Start();
+				Find<Button>(wizard, "Statistic...").PerformClick();
+				Find<Button>(wizard, "Finish").PerformClick();
+			}));
+
+			string code = TaskHost.Print(task).Replace("\r\n", "\n");
+			Assert.Contains("\tGROUP=Product\n", code);
+			Assert.Contains("\tSUBGROUP=Year\n", code);
+			Assert.Contains("\tTYPE=MEAN\n", code);
 			Assert.Equal(code, Host.Run(new BarGraphModel(), Data("sales.csv", Csv), task.XmlState).Replace("\r\n", "\n"));
 		}
 	}
