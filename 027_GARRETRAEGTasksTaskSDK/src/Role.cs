@@ -928,6 +928,41 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 				return "(" + code + ")";
 			return code[0] == '=' ? code : " " + code;
 		}
+
+		/// <summary>
+		/// Properties a role control fills get one set of choices per set saved, whose like-named
+		/// members are read in turn.
+		/// </summary>
+		public override void ReadXmlState(XmlNode node)
+		{
+			SmartControls.IRoleControlVariableProperties filled = this as SmartControls.IRoleControlVariableProperties;
+			if (filled == null || node.SelectSingleNode("Property") == null)
+			{
+				base.ReadXmlState(node);
+				return;
+			}
+			Properties.Clear();
+			ArrayList read = new ArrayList();
+			foreach (XmlNode child in node.SelectNodes("Property"))
+			{
+				if (Unread(child.Attributes["Name"].Value, read) == null)
+					filled.OnAdditionalVarAdded();
+				Property p = Unread(child.Attributes["Name"].Value, read);
+				if (p != null)
+				{
+					read.Add(p);
+					p.ReadXmlState(child);
+				}
+			}
+		}
+
+		private Property Unread(string name, ArrayList read)
+		{
+			foreach (Property p in Properties)
+				if (p.Name == name && !read.Contains(p))
+					return p;
+			return null;
+		}
 	}
 
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using EGHost;
 using GARRETRA.EG.Tasks.SummaryTables;
@@ -62,6 +63,96 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 			}));
 
 			Assert.Contains("\tVAR Sales;\n\tCLASS Region /\tORDER=UNFORMATTED MISSING;\n\tCLASS Product /\tORDER=UNFORMATTED MISSING;\n\tTABLE \n\t\t/* ROW Statement */\n\t\tRegion", Print(task));
+		}
+
+		[Fact]
+		public void EachAnalysisVariableEntryOfTheWizardTakesTheStatisticPickedForIt()
+		{
+			ISASTask task = TaskHost.Connect(new SummaryTablesModel(), Data("SALES.csv", Csv));
+			string shown = null;
+			Assert.Equal(ShowResult.RunNow, Show(task, "Finish", (wizard, finish) =>
+			{
+				Button next = Find<Button>(wizard, "Next >");
+				next.PerformClick();
+				next.PerformClick();
+				Pick(wizard, "_Rows", "Region");
+				Find<Button>(wizard, "< Back").PerformClick();
+				Pick(wizard, "_Vars", "Sales");
+				Pick(wizard, "_Vars", "Sales");
+				Statistic(wizard, 0, "Mean");
+				Statistic(wizard, 1, "Maximum");
+				shown = Entries(wizard);
+				finish.PerformClick();
+			}));
+
+			Assert.Equal("Sales (Mean)|Sales (Maximum)", shown);
+			Assert.Contains("Region \n\t\tall = 'Total'  ,\n\t\t/* COLUMN Statement */\n\t\t(Sales * Mean Sales * Max )", Print(task));
+		}
+
+		[Fact]
+		public void AnAnalysisVariableEntryTakenAwayLeavesTheTableAndCancelPutsItBack()
+		{
+			ISASTask task = TaskHost.Connect(new SummaryTablesModel(), Data("SALES.csv", Csv));
+			task.XmlState = Layout;
+			string shown = null;
+			Assert.Equal(ShowResult.RunNow, Show(task, "Finish", (wizard, finish) =>
+			{
+				Find<Button>(wizard, "Next >").PerformClick();
+				Pick(wizard, "_Vars", "Year");
+				Pick(wizard, "_Vars", "Year");
+				Pick(wizard, "_Vars", "Year");
+				Statistic(wizard, 2, "Mean");
+				Remove(wizard, 1);
+				Remove(wizard, 0);
+				shown = Entries(wizard);
+				finish.PerformClick();
+			}));
+
+			string code = Print(task), before = task.XmlState;
+			Assert.Equal("Year (Mean)|Year (Sum)", shown);
+			Assert.Contains("\tVAR Year;\n", code);
+			Assert.Contains("Product *(Year * Mean Year * Sum )", code);
+			Assert.DoesNotContain("Sales", code);
+
+			// Opened again (on the analysis variables) and cancelled with its entry gone, EGHost puts the state from before back.
+			Assert.Equal(ShowResult.Canceled, Show(task, "Cancel", (wizard, cancel) =>
+			{
+				Remove(wizard, 0);
+				cancel.PerformClick();
+			}));
+			task.XmlState = before;
+			Assert.Equal(code, Print(task));
+		}
+
+		/// <summary>The analysis variables' entries, apart by "|".</summary>
+		static string Entries(Control page)
+		{
+			return string.Join("|", Find<ListBox>(Find<RoleControl>(page, "_Vars")).Items.Cast<object>());
+		}
+
+		/// <summary>The analysis variables' list with that entry alone chosen.</summary>
+		static ListBox Choose(Control page, int entry)
+		{
+			ListBox list = Find<ListBox>(Find<RoleControl>(page, "_Vars"));
+			list.ClearSelected();
+			list.SelectedIndex = entry;
+			return list;
+		}
+
+		/// <summary>The entry chosen, then the statistic in its menu.</summary>
+		static void Statistic(Control page, int entry, string statistic)
+		{
+			ListBox list = Choose(page, entry);
+			list.ContextMenuStrip.Show(list, System.Drawing.Point.Empty);
+			foreach (ToolStripItem item in list.ContextMenuStrip.Items)
+				if (item.Text == statistic)
+					item.PerformClick();
+		}
+
+		/// <summary>The entry chosen, then "<".</summary>
+		static void Remove(Control page, int entry)
+		{
+			Find<Button>(Choose(page, entry).Parent, "<").PerformClick();
 		}
 
 		/// <summary>On the wizard's page, the role box's ">" then the column in the list it offers.</summary>

@@ -17,7 +17,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 	/// The order of the variable-and-statistic pairs of a role whose variable properties are
 	/// IRoleControlVariableProperties. Its one member (Properties[0], "Paths") holds the pairs as
 	/// "variable\index" lines, the index counting the variable's option lists; the statistic of a
-	/// pair is the option that list has selected. Pairs of the role not yet listed join at the end.
+	/// pair is the option that list has selected. Pairs of the role not yet listed join at the end;
+	/// pairs whose variable or list the role no longer has leave.
 	/// </summary>
 	public class OrderGroup : PropertyGroup
 	{
@@ -71,7 +72,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			return lists;
 		}
 
-		/// <summary>Lists at the end each pair of the role that the order lacks.</summary>
+		/// <summary>Drops the pairs that no longer resolve and lists at the end each pair of the role that the order lacks.</summary>
 		private ArrayList Current()
 		{
 			ArrayList paths = Paths;
@@ -79,6 +80,11 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			if (role == null)
 				return paths;
 			int count = paths.Count;
+			string variable;
+			for (int i = count - 1; i >= 0; i--)
+				if (ListOf((string)paths[i], out variable) == null)
+					paths.RemoveAt(i);
+			int kept = paths.Count;
 			foreach (Variable v in role.Variables)
 			{
 				PropertyGroup group = role.VariableProperties[v.Name];
@@ -92,7 +98,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 						paths.Add(path);
 				}
 			}
-			if (paths.Count != count)
+			if (paths.Count != count || kept != count)
 				Paths = paths;
 			return paths;
 		}
@@ -105,22 +111,52 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		/// <summary>The variable and statistic of a pair; false when the pair no longer resolves.</summary>
 		public bool GetVarStatAt(int index, out string variable, out string statistic)
 		{
-			string path = (string)Current()[index];
+			PropertyOptionList stat = GetStatListAt(index, out variable);
+			statistic = stat != null && stat.Value != null ? stat.Value.Name : string.Empty;
+			return statistic.Length > 0;
+		}
+
+		/// <summary>The variable of a pair and the option list that holds its statistic; null when the pair no longer resolves.</summary>
+		public PropertyOptionList GetStatListAt(int index, out string variable)
+		{
+			return ListOf((string)Current()[index], out variable);
+		}
+
+		private PropertyOptionList ListOf(string path, out string variable)
+		{
 			int slash = path.LastIndexOf('\\');
 			variable = slash < 0 ? path : path.Substring(0, slash);
-			statistic = string.Empty;
 			int which;
 			Role role = FilledRole;
 			if (slash < 0 || role == null || !role.Variables.Contains(variable) || !int.TryParse(path.Substring(slash + 1), out which))
-				return false;
+				return null;
 			ArrayList lists = OptionLists(role.VariableProperties[variable]);
-			if (which >= lists.Count)
-				return false;
-			PropertyOptionList stat = (PropertyOptionList)lists[which];
-			if (stat.Value == null)
-				return false;
-			statistic = stat.Value.Name;
-			return true;
+			return which < lists.Count ? (PropertyOptionList)lists[which] : null;
+		}
+
+		/// <summary>
+		/// Takes a pair away with its option list, the variable's later pairs moving down one; the
+		/// variable leaves the role with its last pair.
+		/// </summary>
+		public void RemoveVarStatAt(int index)
+		{
+			string variable;
+			PropertyOptionList stat = GetStatListAt(index, out variable);
+			Role role = FilledRole;
+			ArrayList lists = OptionLists(role.VariableProperties[variable]);
+			if (lists.Count < 2)
+			{
+				role.Variables.Remove(variable);
+				return;
+			}
+			ArrayList paths = Current();
+			paths.RemoveAt(index);
+			for (int i = 0; i < paths.Count; i++)
+				for (int k = lists.IndexOf(stat) + 1; k < lists.Count; k++)
+					if ((string)paths[i] == variable + "\\" + k)
+						paths[i] = variable + "\\" + (k - 1);
+			role.VariableProperties[variable].Properties.Remove(stat);
+			Paths = paths;
 		}
 
 		public void RemoveVarStatPathAt(int index)

@@ -64,6 +64,8 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		private Button		_remove = new Button();
 		private AvailableVariablesControl _available;
 		private ContextMenuStrip _columns = new ContextMenuStrip();
+		private ContextMenuStrip _statistics = new ContextMenuStrip();
+		private ArrayList	_pairs = new ArrayList();
 		private bool		_showHint = false;
 		private bool		_displayVariableProperties = true;
 		private TaskStateObject	_order;
@@ -83,6 +85,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			_list.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top | AnchorStyles.Bottom;
 			_list.IntegralHeight = false;
 			_list.SelectionMode = SelectionMode.MultiExtended;
+			_list.ContextMenuStrip = _statistics;
+			_list.MouseDown += new MouseEventHandler(List_MouseDown);
+			_statistics.Opening += new CancelEventHandler(Statistics_Opening);
 			_hint.SetBounds(36, 24, 160, 40);
 			_hint.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
 			_hint.ForeColor = SystemColors.GrayText;
@@ -162,7 +167,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			set { _add.Text = value; }
 		}
 
-		/// <summary>Whether the role offers a page of its variables' properties (none is shown here).</summary>
+		/// <summary>Whether each entry names its pair's statistic (with an Order), which its menu changes.</summary>
 		public bool DisplayVariableProperties
 		{
 			get { return _displayVariableProperties; }
@@ -203,6 +208,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 		protected override void ShowProperty()
 		{
 			_list.Items.Clear();
+			_pairs.Clear();
 			Role role = Role;
 			if (role == null)
 				return;
@@ -211,12 +217,16 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			OrderGroup order = _order as OrderGroup;
 			if (_displayVariableProperties && order != null)
 			{
-				// The variables in the order of their pairs.
+				// The variables in the order of their pairs, each with its statistic.
 				for (int i = 0; i < order.VarStatCount; i++)
 				{
-					string variable, statistic;
-					if (order.GetVarStatAt(i, out variable, out statistic) && role.Variables.Contains(variable))
-						_list.Items.Add(role.Variables[variable]);
+					string variable;
+					PropertyOptionList stat = order.GetStatListAt(i, out variable);
+					if (stat != null && stat.Value != null)
+					{
+						_list.Items.Add(role.Variables[variable] + " (" + OptionText(stat.Value) + ")");
+						_pairs.Add(i);
+					}
 				}
 			}
 			else
@@ -225,6 +235,40 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 					_list.Items.Add(v);
 			}
 			ShowHint();
+		}
+
+		/// <summary>An option as the SDK's lists show it: its description, else its name.</summary>
+		private static string OptionText(Option o)
+		{
+			return o.Description.IsEmpty ? o.Name : o.Description.Value;
+		}
+
+		/// <summary>A right click chooses the entry under the pointer, whose statistics the menu then offers.</summary>
+		private void List_MouseDown(object sender, MouseEventArgs e)
+		{
+			int index = _list.IndexFromPoint(e.Location);
+			if (e.Button == MouseButtons.Right && index >= 0 && !_list.GetSelected(index))
+			{
+				_list.ClearSelected();
+				_list.SelectedIndex = index;
+			}
+		}
+
+		/// <summary>The statistics of the chosen entry's pair, its own checked; the one picked becomes the pair's.</summary>
+		private void Statistics_Opening(object sender, CancelEventArgs e)
+		{
+			_statistics.Items.Clear();
+			string variable;
+			PropertyOptionList stat = _pairs.Count > 0 && _list.SelectedIndices.Count == 1 ? ((OrderGroup)_order).GetStatListAt((int)_pairs[_list.SelectedIndex], out variable) : null;
+			if (stat != null)
+				foreach (Option o in stat.Options)
+					((ToolStripMenuItem)_statistics.Items.Add(OptionText(o), null, delegate
+					{
+						// The role tells the task too: a pair added here has no handler of the task's own.
+						Update(delegate { stat.Value = o; Role.RaiseStateChanged(new StateChangedEventArgs(Role, EventTypes.RoleVarPropertiesChanged)); }, null);
+						ShowProperty();
+					})).Checked = o.Selected;
+			e.Cancel = _statistics.Items.Count == 0;
 		}
 
 		private void ShowHint()
@@ -276,6 +320,17 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			Role role = Role;
 			if (role == null)
 				return;
+			if (_pairs.Count > 0)
+			{
+				// An entry takes its pair away, the last first so that the others keep their places.
+				for (int i = _list.SelectedIndices.Count - 1; i >= 0; i--)
+				{
+					int pair = (int)_pairs[_list.SelectedIndices[i]];
+					Update(delegate { ((OrderGroup)_order).RemoveVarStatAt(pair); }, null);
+				}
+				ShowProperty();
+				return;
+			}
 			Variable[] selected = new Variable[_list.SelectedItems.Count];
 			_list.SelectedItems.CopyTo(selected, 0);
 			foreach (Variable v in selected)
