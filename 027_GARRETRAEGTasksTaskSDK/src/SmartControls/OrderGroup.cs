@@ -151,10 +151,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK.SmartControls
 			}
 			ArrayList paths = Current();
 			paths.RemoveAt(index);
-			for (int i = 0; i < paths.Count; i++)
-				for (int k = lists.IndexOf(stat) + 1; k < lists.Count; k++)
-					if ((string)paths[i] == variable + "\\" + k)
-						paths[i] = variable + "\\" + (k - 1);
+			// Current lists every pair of the variable, so each later one is there to move down.
+			for (int k = lists.IndexOf(stat) + 1; k < lists.Count; k++)
+				paths[paths.IndexOf(variable + "\\" + k)] = variable + "\\" + (k - 1);
 			role.VariableProperties[variable].Properties.Remove(stat);
 			Paths = paths;
 		}
