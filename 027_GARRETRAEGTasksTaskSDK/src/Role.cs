@@ -436,7 +436,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		private bool				_useSortHow = false;
 		private bool				_clearWhenDisabled = false;
 		private bool				_suppressWithoutProperties = false;
-		private ArrayList			_excludeRoles = new ArrayList();
+		private ExclusionList		_excludeRoles = new ExclusionList();
 		private ArrayList			_prohibitedVariables = new ArrayList();
 		private Variable.VariableClasses _acceptableClasses = Variable.VariableClasses.Measure;
 		private Type				_variablePropertiesType;
@@ -453,6 +453,9 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			// The analysis roles need one variable at least (a task sets 0 on those it makes optional).
 			if (name == "RoleVAR" || name == "RoleDEP" || name == "RoleINDEP")
 				_minNumVars = 1;
+			// The standard analysis role takes numeric columns unless the task sets its type.
+			if (name == "RoleVAR")
+				_type = RoleTypes.Numeric;
 		}
 
 		/// <summary>A role made from a standard role (RoleVAR, RoleDEP, ...): its keyword, and one variable at least for the analysis roles.</summary>
@@ -601,10 +604,36 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			set { _clearWhenDisabled = value; }
 		}
 
-		/// <summary>Roles whose variables this role does not accept.</summary>
+		/// <summary>
+		/// Roles whose variables this role does not accept: by default every other role of the task.
+		/// Remove lifts the exclusion of one role (also before that role is made); Add names one.
+		/// </summary>
 		public ArrayList ExcludeRoles
 		{
 			get { return _excludeRoles; }
+		}
+
+		private class ExclusionList : ArrayList
+		{
+			internal readonly ArrayList Lifted = new ArrayList();
+
+			public override int Add(object value)
+			{
+				Lifted.Remove(value);
+				return base.Add(value);
+			}
+
+			public override void Remove(object obj)
+			{
+				base.Remove(obj);
+				Lifted.Add(obj);
+			}
+		}
+
+		/// <summary>True when this role refuses the variables that the other role holds.</summary>
+		public bool Excludes(Role other)
+		{
+			return other != this && !_excludeRoles.Lifted.Contains(other.Name);
 		}
 
 		public ArrayList ProhibitedVariables
@@ -680,11 +709,14 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return code.Length > 0 ? code + " " : string.Empty;
 		}
 
-		/// <summary>True when the column fits the role's type.</summary>
+		/// <summary>True when the column fits the role's type and sits in no role that this role excludes or that excludes it.</summary>
 		public bool Accepts(Variable variable)
 		{
 			if (_prohibitedVariables.Contains(variable))
 				return false;
+			foreach (Role other in Model.State.Roles)
+				if (other.Variables.Contains(variable.Name) && (Excludes(other) || other.Excludes(this)))
+					return false;
 			switch (_type)
 			{
 				case RoleTypes.Numeric:
