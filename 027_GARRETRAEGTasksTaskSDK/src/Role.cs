@@ -709,13 +709,13 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			return code.Length > 0 ? code + " " : string.Empty;
 		}
 
-		/// <summary>True when the column fits the role's type and sits in no role that this role excludes or that excludes it.</summary>
+		/// <summary>True when the column fits the role's type and sits in no enabled role that this role excludes or that excludes it.</summary>
 		public bool Accepts(Variable variable)
 		{
 			if (_prohibitedVariables.Contains(variable))
 				return false;
 			foreach (Role other in Model.State.Roles)
-				if (other.Variables.Contains(variable.Name) && (Excludes(other) || other.Excludes(this)))
+				if (other.Enabled && other.Variables.Contains(variable.Name) && (Excludes(other) || other.Excludes(this)))
 					return false;
 			switch (_type)
 			{

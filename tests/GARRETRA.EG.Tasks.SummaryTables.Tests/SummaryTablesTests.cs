@@ -166,6 +166,53 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 		}
 
 		[Fact]
+		public void TheWizardOffersNeitherAClassColumnNorACharacterColumnAsAnAnalysisVariable()
+		{
+			ISASTask task = TaskHost.Connect(new SummaryTablesModel(), Data("SALES.csv", Csv));
+			string offered = null;
+			Assert.Equal(ShowResult.RunNow, Show(task, "Finish", (wizard, finish) =>
+			{
+				Button next = Find<Button>(wizard, "Next >");
+				next.PerformClick();
+				next.PerformClick();
+				Pick(wizard, "_Columns", "Region");
+				Find<Button>(wizard, "< Back").PerformClick();
+				Button add = Find<Button>(Find<RoleControl>(wizard, "_Vars"), ">");
+				add.PerformClick();
+				offered = string.Join("|", add.ContextMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Text));
+				add.ContextMenuStrip.Close();
+				Pick(wizard, "_Vars", "Sales");
+				finish.PerformClick();
+			}));
+
+			Assert.Equal("Year|Sales", offered);
+			Assert.Contains("\tVAR Sales;\n\tCLASS Region /", Print(task));
+		}
+
+		[Fact]
+		public void OnTheRolesPageAClassColumnCanBeAPageButNotAnAnalysisVariable()
+		{
+			SummaryTablesModel model = new SummaryTablesModel();
+			ISASTask task = TaskHost.Connect(model, Data("SALES.csv", Csv));
+			task.XmlState = Layout;
+			TaskHost.ChooseView(task, false);
+			string pages = null, vars = null;
+			Assert.Equal(ShowResult.Canceled, Show(task, "Cancel", (dialog, cancel) =>
+			{
+				// Region is in CLASS and in the row role, which this view hides.
+				Control page = List(dialog, "CLASS (2)").Parent;
+				Give(page, "Roles page by", "Region");
+				Give(page, "Roles variable", "Region");
+				pages = model.State.Roles["RolePageBY"].Variables.GetVars();
+				vars = model.State.Roles["RoleVAR"].Variables.GetVars();
+				cancel.PerformClick();
+			}));
+
+			Assert.Equal("Region", pages);
+			Assert.Equal("Sales", vars);
+		}
+
+		[Fact]
 		public void TheWizardHoldsFinishBackWithTheTasksReasonWhileItsCodeIsNotValid()
 		{
 			SummaryTablesModel model = new SummaryTablesModel();

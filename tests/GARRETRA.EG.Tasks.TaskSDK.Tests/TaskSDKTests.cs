@@ -143,6 +143,22 @@ namespace GARRETRA.EG.Tasks.TaskSDK.Tests
 		}
 
 		[Fact]
+		public void ARoleRefusesAColumnThatARoleItExcludesOrThatExcludesItHolds()
+		{
+			SampleModel model = Connected();
+			Role var = model.State.Roles["RoleVAR"], by = model.State.Roles["RoleBY"];
+			Variable height = model.ActiveData.Columns["Height"];
+			Assert.False(var.Accepts(model.ActiveData.Columns["Name"]));	// the standard RoleVAR takes numeric columns
+			Assert.False(by.Accepts(height));	// by default every other role is excluded
+			by.ExcludeRoles.Remove("RoleVAR");
+			Assert.False(by.Accepts(height));	// RoleVAR still excludes RoleBY
+			var.ExcludeRoles.Remove("RoleBY");
+			Assert.True(by.Accepts(height));
+			var.ExcludeRoles.Add("RoleBY");
+			Assert.False(by.Accepts(height));
+		}
+
+		[Fact]
 		public void XmlStateRestoresTheWholeState()
 		{
 			SampleModel model = Connected();
