@@ -245,6 +245,8 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting {
               pseudoVarTimeId.Value = false;
             }
           }
+          // Without the new time ID its date part roles are off: their columns count against no other role.
+          TimeIDProperties.UpdateDateRoles(this);
           break;
       }
     }

@@ -185,6 +185,35 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting.Tests
 			Assert.Contains("\t\tID=Period\n\t\tINTERVAL=QTR\n", Run(state));
 		}
 
+		[Fact]
+		public void OnceTheNewTimeIDMadeFromDatePartsIsTakenAwayTheRolesPageGivesAPartColumnAsTheTimeID()
+		{
+			ARIMAForecastingModel model = new ARIMAForecastingModel();
+			Host.Run(model, Data("sales", "Year,Mon,Sales\n2020,1,100\n2020,2,104\n2020,3,103\n"), State(false).Replace("<Variable Name=\"Month\"/>",
+				"<Variable Name=\"NewTimeID\"><Property Name=\"PropTimeIDMethod\" Value=\"EXISTING_DATE\"/><Property Name=\"PropExistingGroup\">"
+				+ "<Property Name=\"PropTimeIDDateParts\" Value=\"YM\"/></Property></Variable></Role><Role Name=\"RoleTimeID_Year\"><Variable Name=\"Year\"/>"));
+			model.EnsureViews();
+			TaskView view = model.Views.ActiveView;
+			using (TaskDialog dialog = new TaskDialog(model, view))
+			using (Timer ok = new Timer())
+			{
+				dialog.Show();	// buttons click only when shown
+				ok.Tick += delegate	// closes the task's note that Year is not a date column
+				{
+					foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+						if (f != dialog)
+							f.Close();
+				};
+				ok.Start();
+				Control page = view.Panels[0];
+				((ListBox)page.Controls[5]).SelectedIndex = 1;	// the time ID role
+				((ListBox)page.Controls[6]).SelectedIndex = 0;	// the new time ID
+				Find<Button>(page, "<").PerformClick();
+				Give(page, "Time ID", "Year");
+				Assert.True(model.State.Roles["RoleTimeID"].Variables.Contains("Year"));
+			}
+		}
+
 		[Theory]
 		[InlineData("DifferencingLags=1 12", "\t\tVAR=Sales(1,12)\n")]
 		[InlineData("DifferencingLags=1 to 3", "\t\tVAR=Sales(1,2,3)\n")]

@@ -160,6 +160,36 @@ namespace GARRETRA.EG.Tasks.BasicForecasting.Tests
 		}
 
 		[Fact]
+		public void OnceTheNewTimeIDMadeFromDatePartsIsTakenAwayTheRolesPageGivesAPartColumnAsTheTimeID()
+		{
+			BasicForecastingModel model = new BasicForecastingModel();
+			Host.Run(model, Data("sales", "Year,Mon,Sales\n2020,1,100\n2020,2,104\n2020,3,103\n"),
+				State("<Variable Name=\"NewTimeID\"><Property Name=\"PropTimeIDMethod\" Value=\"EXISTING_DATE\"/><Property Name=\"PropExistingGroup\">"
+				+ "<Property Name=\"PropTimeIDDateParts\" Value=\"YM\"/></Property></Variable></Role><Role Name=\"RoleTimeID_Year\"><Variable Name=\"Year\"/>", false, "PropPseudoVarTimeId=true"));
+			model.EnsureViews();
+			TaskView view = model.Views.ActiveView;
+			using (TaskDialog dialog = new TaskDialog(model, view))
+			using (Timer ok = new Timer())
+			{
+				dialog.Show();	// buttons click only when shown
+				ok.Tick += delegate	// closes the task's note that Year is not a date column
+				{
+					foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+						if (f != dialog)
+							f.Close();
+				};
+				ok.Start();
+				Control page = view.Panels[0];
+				ListBox[] lists = page.Controls.OfType<ListBox>().ToArray();
+				lists[1].SelectedIndex = lists[1].FindString("Time ID");
+				lists[2].SelectedIndex = 0;	// the new time ID
+				page.Controls.OfType<Button>().First(b => b.Text == "<").PerformClick();
+				Give(page, "Time ID", "Year");
+				Assert.True(model.State.Roles["RoleTimeID"].Variables.Contains("Year"));
+			}
+		}
+
+		[Fact]
 		public void WithoutATimeIDTheFirstDateColumnIsTaken()
 		{
 			string code = Host.Run(new BasicForecastingModel(), Data("sales", Csv),

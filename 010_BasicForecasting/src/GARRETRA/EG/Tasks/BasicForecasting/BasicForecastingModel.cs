@@ -4992,6 +4992,8 @@ public class BasicForecastingModel : TaskModel
                         propPseudoVarTimeId.Value = false;
                     }
                 }
+                // Without the new time ID its date part roles are off: their columns count against no other role.
+                CommonTaskClasses.TimeIDProperties.UpdateDateRoles(this);
                 break;
         }
     } //protected void RoleTimeID_Changed(object sender, StateChangedEventArgs e)
