@@ -92,9 +92,11 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 			roleCLASS.VariablePropertiesType		= typeof(ClassRoleVariableProperties);
 			roleCLASS.AppendSemicolon				= true;
 			roleCLASS.AppendSlash					= true;
-			// CLASS and the page role each take the other out of their excluded roles so that one
-			// variable can be in both.
+			// CLASS and the page, row and column roles each take the other out of their excluded
+			// roles so that one variable can be in both.
 			roleCLASS.ExcludeRoles.Remove("RolePageBY");
+			roleCLASS.ExcludeRoles.Remove("RoleRow");
+			roleCLASS.ExcludeRoles.Remove("RoleColumn");
 			roleCLASS.StateChanged				   += this.OnRoleStateChanged;
 			roleCLASS.AllowCustomCode				= true;
 			base.State.Roles.Add(roleCLASS);			

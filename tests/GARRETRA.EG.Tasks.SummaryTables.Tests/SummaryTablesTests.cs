@@ -213,6 +213,25 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 		}
 
 		[Fact]
+		public void TheWizardPutsAClassColumnThatIsOnNoAxisInTheRows()
+		{
+			ISASTask task = TaskHost.Connect(new SummaryTablesModel(), Data("SALES.csv", Csv));
+			// Region is a class column (given on the roles page) in neither the rows nor the columns.
+			task.XmlState = "<TaskState Version=\"3.0\"><Roles>" + Role("RoleVAR", "Sales=Mean") + Role("RoleColumn", "Product")
+				+ Role("RoleCLASS", "Region Product") + "</Roles></TaskState>";
+			Assert.Equal(ShowResult.RunNow, Show(task, "Finish", (wizard, finish) =>
+			{
+				Button next = Find<Button>(wizard, "Next >");
+				next.PerformClick();
+				next.PerformClick();
+				Pick(wizard, "_Rows", "Region");
+				finish.PerformClick();
+			}));
+
+			Assert.Contains("/* ROW Statement */\n\t\tRegion \n\t\tall = 'Total'  ,\n\t\t/* COLUMN Statement */\n\t\tProduct *(Sales * Mean )", Print(task));
+		}
+
+		[Fact]
 		public void TheWizardHoldsFinishBackWithTheTasksReasonWhileItsCodeIsNotValid()
 		{
 			SummaryTablesModel model = new SummaryTablesModel();
