@@ -195,16 +195,8 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting.Tests
 			model.EnsureViews();
 			TaskView view = model.Views.ActiveView;
 			using (TaskDialog dialog = new TaskDialog(model, view))
-			using (Timer ok = new Timer())
+			using (ShowAnsweringNotes(dialog))	// the task's note that Year is not a date column
 			{
-				dialog.Show();	// buttons click only when shown
-				ok.Tick += delegate	// closes the task's note that Year is not a date column
-				{
-					foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
-						if (f != dialog)
-							f.Close();
-				};
-				ok.Start();
 				Control page = view.Panels[0];
 				((ListBox)page.Controls[5]).SelectedIndex = 1;	// the time ID role
 				((ListBox)page.Controls[6]).SelectedIndex = 0;	// the new time ID

@@ -169,16 +169,8 @@ namespace GARRETRA.EG.Tasks.BasicForecasting.Tests
 			model.EnsureViews();
 			TaskView view = model.Views.ActiveView;
 			using (TaskDialog dialog = new TaskDialog(model, view))
-			using (Timer ok = new Timer())
+			using (ShowAnsweringNotes(dialog))	// the task's note that Year is not a date column
 			{
-				dialog.Show();	// buttons click only when shown
-				ok.Tick += delegate	// closes the task's note that Year is not a date column
-				{
-					foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
-						if (f != dialog)
-							f.Close();
-				};
-				ok.Start();
 				Control page = view.Panels[0];
 				ListBox[] lists = page.Controls.OfType<ListBox>().ToArray();
 				lists[1].SelectedIndex = lists[1].FindString("Time ID");

@@ -129,6 +129,21 @@ namespace GARRETRA.EG.Tasks
 			dialog.Controls.OfType<ListBox>().First().SelectedIndex = index;
 		}
 
+		/// <summary>Shows the dialog (buttons click only when shown) and closes each other window it opens, as a user answers a task's note.</summary>
+		public static Timer ShowAnsweringNotes(Form dialog)
+		{
+			dialog.Show();
+			Timer ok = new Timer();
+			ok.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+					if (f != dialog)
+						f.Close();
+			};
+			ok.Start();
+			return ok;
+		}
+
 		/// <summary>On the roles page, gives the column to the role as a user does (the role, the column, then ">"); the column's place in the list.</summary>
 		public static int Give(Control page, string role, string column)
 		{
