@@ -631,7 +631,7 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		}
 
 		/// <summary>True when this role refuses the variables that the other role holds.</summary>
-		public bool Excludes(Role other)
+		private bool Excludes(Role other)
 		{
 			return other != this && !_excludeRoles.Lifted.Contains(other.Name);
 		}
