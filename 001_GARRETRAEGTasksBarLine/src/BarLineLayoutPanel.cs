@@ -216,6 +216,7 @@ namespace GARRETRA.EG.Tasks.BarLine
             this._BarSizeCB.TabIndex = ((int)(resources.GetObject("_BarSizeCB.TabIndex")));
             this._BarSizeCB.Text = resources.GetString("_BarSizeCB.Text");
             this._BarSizeCB.Visible = ((bool)(resources.GetObject("_BarSizeCB.Visible")));
+            this._BarSizeCB.PropertyUpdated += new GARRETRA.EG.Tasks.TaskSDK.SmartControls.PropertyUpdatedEventHandler(this._BarSizeCB_PropertyUpdated);
             // 
             // _BarWidthUpDown
             // 
@@ -325,7 +326,7 @@ namespace GARRETRA.EG.Tasks.BarLine
 				if (propBool.Value)
 				{
                     TaskStateObject obj = Model.State.Properties["PropBarOutlineColor"]; //just a sanity check
-					outlineColor = (_BarOutlineColorSelector.Property as PropertyColor).Value.ToString();
+					outlineColor = GARRETRAColorSelector.GetColorGARRETRAName((_BarOutlineColorSelector.Property as PropertyColor).Value);
 				
 					propBool = Model.State.Properties["PropSpecifyOutlineColor"] as PropertyBool;
 					if (propBool.Value)
