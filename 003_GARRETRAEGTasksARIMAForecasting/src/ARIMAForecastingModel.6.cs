@@ -28,15 +28,22 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting
             // exception rather than a message box.
             xmlDoc.LoadXml(XMLPre3);
             string serverName = string.Empty;
-            // First pass over the top-level children only collects the server name, which the
-            // output data set names in the second pass depend on; this keeps migration independent
-            // of where m_strDMServer sits in the file.
+            // First pass over the top-level children and the children of "base" only collects the
+            // server name, which the output data set names in the second pass depend on; this keeps
+            // migration independent of where m_strDMServer sits in the file.
             foreach (XmlNode node in xmlDoc.FirstChild.ChildNodes)
             {
                 switch (node.Name)
                 {
                     case "m_strDMServer":
                         serverName = node.Attributes.GetNamedItem("Value").Value;
+                        break;
+                    case "base":
+                        foreach (XmlNode baseNode in node.ChildNodes)
+                        {
+                            if (baseNode.Name == "m_strDMServer")
+                                serverName = baseNode.Attributes.GetNamedItem("Value").Value;
+                        }
                         break;
                 }
             }
