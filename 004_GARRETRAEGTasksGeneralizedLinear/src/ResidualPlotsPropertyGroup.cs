@@ -153,7 +153,8 @@ namespace GARRETRA.EG.Tasks.GeneralizedLinearModels
 					VariableCollection independentPlusRegressionVars = new VariableCollection();
 					independentPlusRegressionVars.AllowedEvents.Clear();
 					independentPlusRegressionVars.Add(Model.State.Roles["RoleINDEP"].Variables);
-					independentPlusRegressionVars.Add(Model.State.Roles["RoleCLASS"].Variables);
+					if (Model.State.Roles.Contains("RoleCLASS"))
+						independentPlusRegressionVars.Add(Model.State.Roles["RoleCLASS"].Variables);
 
 					if (Model.GetPropertyBoolValue(ssppg, "Properties_DevVsIndep"))
 					{
@@ -209,7 +210,8 @@ namespace GARRETRA.EG.Tasks.GeneralizedLinearModels
 					VariableCollection independentPlusRegressionVars = new VariableCollection();
 					independentPlusRegressionVars.AllowedEvents.Clear();
 					independentPlusRegressionVars.Add(Model.State.Roles["RoleINDEP"].Variables);
-					independentPlusRegressionVars.Add(Model.State.Roles["RoleCLASS"].Variables);
+					if (Model.State.Roles.Contains("RoleCLASS"))
+						independentPlusRegressionVars.Add(Model.State.Roles["RoleCLASS"].Variables);
 
 					if (Model.GetPropertyBoolValue(ssppg, "Properties_PearsonVsIndep"))
 					{
