@@ -120,12 +120,14 @@ namespace GARRETRA.EG.Tasks.BoxPlotGraph
 			State.Properties.Add(PropPlot2Code);
 
 			PropertyCodeFragment PropPlot2Code2 = new PropertyCodeFragment("PropPlot2Code2", this);
-			PropPlot2Code.Fragments[1].Code = "{0}";
-			PropPlot2Code.Fragments[1].Parameters[0] = new Parameter(GetPropertyBool("PropTicksOff"), "GARRETRACode");
-			PropPlot2Code.Fragments[1].Code="{0}";
-			PropPlot2Code.Fragments[1].Parameters[0] = new Parameter(GetPropertyGroup("PropVerticalRightRefLinesGroup"), "GARRETRACode");
-			PropPlot2Code.Fragments[1].Code="{0}";
-			PropPlot2Code.Fragments[1].Parameters[0] = new Parameter(GetPropertyBool("PropShowLegend"), "GARRETRACode");
+			PropPlot2Code2.Fragments[0].Code = "{0}";
+			PropPlot2Code2.Fragments[0].Parameters[0] = new Parameter(GetPropertyBool("PropTicksOff"), "GARRETRACode");
+			PropPlot2Code2.Fragments[1].Code="{0}";
+			PropPlot2Code2.Fragments[1].Parameters[0] = new Parameter(GetPropertyGroup("PropVerticalRightRefLinesGroup"), "GARRETRACode");
+			PropPlot2Code2.Fragments[2].Code="{0}";
+			PropPlot2Code2.Fragments[2].Parameters[0] = new Parameter(GetPropertyBool("PropShowLegend"), "GARRETRACode");
+			PropPlot2Code2.Condition.SetExpression("roleCount:RoleRIGHT>0", this);
+			State.Properties.Add(PropPlot2Code2);
 
             #endregion
             #region Axis1, Axis2 and Axis3
