@@ -334,9 +334,6 @@ namespace GARRETRA.EG.Tasks.BoxPlotGraph
 				code.Append(prop["PropTicksOff"].GARRETRACode());
 				code.Append(prop["PropVerticalRightRefLinesGroup"].GARRETRACode());
 				code.Append(prop["PropVerticalRightRefValue"].GARRETRACode());
-				// The left vertical reference value is repeated inside the plot2 options, in
-				// addition to the right axis reference values.
-				code.Append(prop["PropVerticalRefValue"].GARRETRACode());
 			}
 			code.Append(prop["PropPlot2Code"].GARRETRACode(1));
 			code.Append(CC["InPlot2"].Code);
