@@ -134,6 +134,7 @@ namespace GARRETRA.EG.Tasks.BoxPlotGraph {
 				case EventTypes.Set:
 					Role VertRole = sender as Role;
 
+					if (VertRole.Variables.Count > 0)
 					switch (VertRole.Variables[0].Group) {
 						case Variable.Groups.Num:
 							RefLinesList.ListType = PropertyUserItemList.ListTypes.NumberValues;
