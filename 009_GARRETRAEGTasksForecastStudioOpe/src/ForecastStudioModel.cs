@@ -660,7 +660,7 @@ namespace GARRETRA.EG.Tasks.ForecastStudioOpen
 
 			// Add the project name.
 			sbResultXml.Append("<Project name=\"");
-			sbResultXml.Append(pstringName.Value);
+			sbResultXml.Append(System.Security.SecurityElement.Escape(pstringName.Value));
 			sbResultXml.Append("\"/>");
 
 			// Add the selected output objects.
