@@ -390,9 +390,9 @@ namespace GARRETRA.EG.Tasks.ForecastStudioOpen {
             return ptr;
         }
         /// <summary>
-        /// Rebuilds the tree from the stored property group. A group that holds "leaves" is read as
-        /// leaves only, so any "node" subgroups beside it are not shown; otherwise every property
-        /// is taken to be a subgroup named "node0", "node1" and so on.
+        /// Rebuilds the tree from the stored property group. A group that holds "leaves" places its
+        /// "node" subgroups at their stored positions and fills the rest with leaves; otherwise every
+        /// property is taken to be a subgroup named "node0", "node1" and so on.
         /// </summary>
         private void LoadTreeFromGroup(TreeNode node, PropertyGroup grp)
         {
@@ -400,10 +400,21 @@ namespace GARRETRA.EG.Tasks.ForecastStudioOpen {
             {
                 PropertyOptionList list = grp.Properties.GetPropertyOptionList("leaves");
 
-                TreeNode[] nodes = new TreeNode[list.Options.Count];
-                for (int i = 0; i < list.Options.Count; i++)
+                int total = grp.Properties.Count - 1 + list.Options.Count;
+                TreeNode[] nodes = new TreeNode[total];
+                int leaf = 0;
+                for (int i = 0; i < total; i++)
                 {
-                    nodes[i] = new TreeNode(list.Options[i].Name);
+                    if (grp.Properties.Contains("node" + i))
+                    {
+                        PropertyGroup subgroup = grp.Properties.GetPropertyGroup("node" + i);
+                        nodes[i] = new TreeNode(subgroup.Description.ToString());
+                        LoadTreeFromGroup(nodes[i], subgroup);
+                    }
+                    else
+                    {
+                        nodes[i] = new TreeNode(list.Options[leaf++].Name);
+                    }
                 }
                 node.Nodes.AddRange(nodes);
             }
