@@ -4922,7 +4922,7 @@ public class BasicForecastingModel : TaskModel
                 //If a new time id is being added, turn that bool
                 //on, otherwise off
 
-                if (rn.Variables[0].Class == Variable.VariableClasses.Pseudo)
+                if ((e as RoleChangedEventArgs).Variable.Class == Variable.VariableClasses.Pseudo)
                 {
                     // New ID chosen.
                     propPseudoVarTimeId.Value = true;
@@ -4955,7 +4955,7 @@ public class BasicForecastingModel : TaskModel
                     EGMessageBox.Show(text, caption);
                 }
 
-                if (rn.Variables[0].Class == Variable.VariableClasses.Pseudo)
+                if (var.Class == Variable.VariableClasses.Pseudo)
                 {
                     // Flag set after the dialog.
                     propPseudoVarTimeId.Value = true;
