@@ -381,11 +381,21 @@ namespace GARRETRA.EG.Tasks.MixedModels
                         // The multiplier here is always 1, whatever StandardErrorBarHeight is set
                         // to.
                         sb.Append("DATA WORK._LSM;\r\n");
-                        // LENGTH comes before SET so that effect is declared 19 characters wide
+                        // LENGTH comes before SET so that effect is declared at least 19
+                        // characters wide, and wide enough for the longest class-only effect name,
                         // before the input data defines it. The WHERE UPCASE(effect) filters in
-                        // case 4 compare against this column, so an effect name longer than 19
-                        // characters would be cut short and would match nothing.
-                        sb.Append("\tLENGTH effect $ 19;\r\n");
+                        // case 4 compare against this column, so no effect name is cut short.
+                        int effectLength = 19;
+                        PropertyGLMEffects pLenEffects = Model.State.Properties["GLMEffects"] as PropertyGLMEffects;
+                        for (int i = 0; i < pLenEffects.Effects.Count; i++)
+                        {
+                            if (pLenEffects.Effects[i].ClassOnly)
+                            {
+                                effectLength = Math.Max(effectLength, pLenEffects.Effects[i].ToDisplayString().Length);
+                                effectLength = Math.Max(effectLength, pLenEffects.Effects[i].ToCodeString().Length);
+                            }
+                        }
+                        sb.AppendFormat("\tLENGTH effect $ {0};\r\n", effectLength);
                         sb.Append("\tSET WORK._LSM;\r\n");
                         // lsmean is dropped from the written rows but can still be assigned in the
                         // step. It holds the original estimate, so both OUTPUT rows that follow
@@ -505,8 +515,8 @@ namespace GARRETRA.EG.Tasks.MixedModels
                                         sb.AppendFormat("\tLABEL estimate = \"{0}\";\r\n", VarXCodeLabel);
                                         // The display string of the effect is used as the filter
                                         // key, so it has to match how the effect column names the
-                                        // crossed effect. It is also subject to the 19-character
-                                        // length set in case 3.
+                                        // crossed effect. The length set in case 3 is wide enough
+                                        // to hold it.
                                         sb.AppendFormat("\tWHERE UPCASE(effect) = \"{0}\";\r\n", effectsDisplayString.ToUpper());
                                         sb.Append( Model.State.CustomCode["Plots_Before_MeansPLOT"].Code ); // Before Means PLOT Statement    
                                         sb.AppendFormat("\tPLOT estimate * {0} = {1} /\r\n", Model.State.Variables[peffects.Effects[i].GetCrossedVariableAt(0)].CodeStringForStatement,
