@@ -223,6 +223,10 @@ namespace GARRETRA.EG.Tasks.MixedModels
             // from the last index down to the first so that each removal leaves the earlier
             // indexes in place.
             PropertyGroup propPerVarGroup = this.Properties["PropPerVarGroup"] as PropertyGroup;
+            if (propPerVarGroup == null)
+            {
+                return;
+            }
             for (int i = propPerVarGroup.Properties.Count - 1; i >= 0; i--)
             {
                 propPerVarGroup.Properties.RemoveAt(i);
