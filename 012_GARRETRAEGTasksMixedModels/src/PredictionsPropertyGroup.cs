@@ -427,7 +427,7 @@ namespace GARRETRA.EG.Tasks.MixedModels
         Dataset datasetByName2 = this.Model.State.OutputData["OutDatasets_TempPredOut"];
         if (null == (object)datasetByName2)
           return string.Empty;
-        return "dsOutP1.ShortName()+dsOutP2.ShortName()";
+        return datasetByName1.ShortName + datasetByName2.ShortName;
       }
       return string.Empty;
     }
@@ -448,7 +448,7 @@ namespace GARRETRA.EG.Tasks.MixedModels
         Dataset datasetByName2 = this.Model.State.OutputData["OutDatasets_TempPredMeansOut"];
         if (null == (object)datasetByName2)
           return string.Empty;
-        return "dsOutP1.ShortName()+dsOutP2.ShortName()";
+        return datasetByName1.ShortName + datasetByName2.ShortName;
       }
       return string.Empty;
     }
