@@ -158,13 +158,18 @@ namespace GARRETRA.EG.Tasks.MixedModels
                         }
                   }
 
-                  // The random-residual pass does not reset VarX, Y or Z or the predicted-plot
-                  // labels, so it keeps whatever values the first pass left behind.
+                  // The random-residual pass resets VarX, Y and Z and the predicted-plot
+                  // labels for every dependent variable, as the first pass does.
                   pg = GetPropertyGroup("PropRandomResidualPlots");
                   foreach (Variable role in Model.State.Roles["RoleDEP"].Variables)
                   {
                         string dispVar = role.DisplayStringQuoted;
                         string codeVar = role.CodeStringForLiteralQuoted;
+                        VarXForCodeStatement = "RESID";
+                        VarYForCodeStatement = "PRED";
+                        VarZForCodeStatement = "1";
+                        VarXCodeLabel = String.Format(Model.TaskString("ResidualPlotX"), codeVar);
+                        VarYCodeLabel = String.Format(templateResidualPredPlot, codeVar);
 
                         if (Model.GetPropertyBoolValue(pg, "PropRandResVsPred"))
                         {
