@@ -167,8 +167,12 @@ namespace GARRETRA.CommandLine
 					}
 				}
 			}
-			// A switch still waiting for a value when the tokens run out is not added and is not
-			// reported as an error.
+			// A switch still waiting for a value when the tokens run out is reported as an error.
+			if(bOk && prevState == ParserStates.WantValue) 
+			{
+				m_ParseError = string.Format("No value supplied for argument \"{0}\".",valArg.Name);
+				bOk = false;
+			}
 			if(!bOk) 
 			{
 				// On failure the partly built result is discarded, so callers get either the full
