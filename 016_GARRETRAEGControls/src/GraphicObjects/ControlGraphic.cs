@@ -208,6 +208,20 @@ namespace GARRETRA.EG.Controls.GraphicObjects
 			}
 		}
 
+		// A hidden graphic is not drawn, so its control is hidden when the graphic is.
+		public override bool Visible
+		{
+			get { return base.Visible; }
+			set
+			{
+				base.Visible = value;
+				if (!value && m_Control != null)
+				{
+					m_Control.Visible = false;
+				}
+			}
+		}
+
 		protected override void ReadSerializationString(XmlNode xNode)
 		{
 		}

@@ -230,7 +230,7 @@ namespace GARRETRA.EG.Controls.GraphicObjects
 			set { m_Border = value; }
 		}
 
-		public bool Visible
+		public virtual bool Visible
 		{
 			get { return m_Visible; }
 			set { m_Visible = value; }
