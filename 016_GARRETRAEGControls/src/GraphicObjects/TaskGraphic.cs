@@ -246,9 +246,8 @@ namespace GARRETRA.EG.Controls.GraphicObjects {
 				xWriter.WriteElementString(REMOVABLE_TAG, XmlConvert.ToString(this.m_Removable));
 				xWriter.WriteElementString(CHILD_TAG, XmlConvert.ToString(this.m_Child));
 				xWriter.WriteElementString(SELECTED_TAG, XmlConvert.ToString(this.m_Selected));											
-				// The label text is written without a null check, so a task with no label throws
-				// here.
-				xWriter.WriteElementString(LABEL_TAG, this.m_Label.Text);
+				// A task with no label writes an empty label element.
+				xWriter.WriteElementString(LABEL_TAG, (this.m_Label == null) ? string.Empty : this.m_Label.Text);
 				string val = string.Empty;
 				// A Tag that is not a string gives null from the as cast, so it is saved as an
 				// empty string.
