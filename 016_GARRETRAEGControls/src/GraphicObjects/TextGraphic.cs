@@ -303,9 +303,8 @@ namespace GARRETRA.EG.Controls.GraphicObjects
 			int w = 0;
 			int h = 0;
 			int x = X;
-			// Without an owner the default y is below the current box, so each call moves the item
-			// down by its own height.
-			int y = Y+Height;
+			// Without an owner the item keeps its current position.
+			int y = Y;
 
 			if (AutoSize)
 			{
