@@ -752,18 +752,18 @@ goptions &GOPT &_GOPTIONS;
 				headerUI.Append(c_crlf);
 				// Chart Height and Width
 				bool blankLine = false;
-				if(ServerSideGARRETRACode.ToUpper().IndexOf("_EGCHARTWIDTH") != -1 )
+				if(code.ToUpper().IndexOf("_EGCHARTWIDTH") != -1 )
 				{
 					headerUI.Append("%LET _EGCHARTWIDTH=640;" + c_crlf);
 					blankLine = true;
 				}
-				if(ServerSideGARRETRACode.ToUpper().IndexOf("_EGCHARTHEIGHT") != -1)
+				if(code.ToUpper().IndexOf("_EGCHARTHEIGHT") != -1)
 				{
 					headerUI.Append("%LET _EGCHARTHEIGHT=480;" + c_crlf);
 					blankLine = true;
 				}				
 
-				if(ServerSideGARRETRACode.ToUpper().IndexOf("_EGSERVERNAME") != -1)
+				if(code.ToUpper().IndexOf("_EGSERVERNAME") != -1)
 				{
 					string logicalServer = GARRETRA.EG.StoredProcesses.UI.SR.GetString("Unknown");
 					if(base.LogicalServer != null)
@@ -775,7 +775,7 @@ goptions &GOPT &_GOPTIONS;
 					blankLine = true;
 				}
 
-				if(ServerSideGARRETRACode.ToUpper().IndexOf("_SASSERVERNAME") != -1)
+				if(code.ToUpper().IndexOf("_SASSERVERNAME") != -1)
 				{
 					string logicalServer = GARRETRA.EG.StoredProcesses.UI.SR.GetString("Unknown");
 					if(base.LogicalServer != null)
