@@ -161,8 +161,7 @@ namespace GARRETRA.EG.StoredProcesses.Misc
 				// reads lines in the local encoding.
 				sb.Append(@"{" + string.Format(rtfCode, ci.TextInfo.ANSICodePage.ToString()));
 				sb.Append(rtfColor);
-				// Lines are appended raw; braces or backslashes in code are read as RTF control
-				// text.
+				// Braces and backslashes in each line are escaped so they appear as literal text.
 				for ( int x = 0 ; x < results.GetNonBlankLines() ; x++ ) 
 				{
 					switch (results.GetStatusLine(x))
@@ -181,7 +180,7 @@ namespace GARRETRA.EG.StoredProcesses.Misc
 							sb.Append(cBlack);
 							break;
 					}
-					sb.Append(results.GetLine(x));
+					sb.Append(results.GetLine(x).Replace(@"\", @"\\").Replace("{", @"\{").Replace("}", @"\}"));
 					sb.Append(cParagraph);
 				}
 				sb.Append(@"}");
