@@ -219,6 +219,7 @@ namespace GARRETRA.EG.StoredProcesses.UI
             this.richTextBoxCodeB.Visible = ((bool)(resources.GetObject("richTextBoxCodeB.Visible")));
             this.richTextBoxCodeB.WordWrap = ((bool)(resources.GetObject("richTextBoxCodeB.WordWrap")));
             this.richTextBoxCodeB.ZoomFactor = ((float)(resources.GetObject("richTextBoxCodeB.ZoomFactor")));
+            this.richTextBoxCodeB.VScrollEvent += new System.EventHandler(this.richTextBoxCodeB_VScrollEvent);
             // 
             // lblCodeBdescription
             // 
