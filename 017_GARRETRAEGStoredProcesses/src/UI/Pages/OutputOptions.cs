@@ -106,7 +106,7 @@ namespace GARRETRA.EG.StoredProcesses.UI.Pages
                 // result is replaced with a temporary package so that no disabled option stays
                 // selected.
                 btnStreaming.Enabled = false; 
-                if (m_commonApp.Result.GetType().ToString() == "GARRETRA.BI.StoredProcess.Results.Stream")
+                if (m_commonApp.Result != null && m_commonApp.Result.GetType().ToString() == "GARRETRA.BI.StoredProcess.Results.Stream")
                 {
                     m_commonApp.Result = new GARRETRA.BI.StoredProcess.Results.TransientPackage();
                 }
