@@ -564,6 +564,9 @@ namespace GARRETRA.EG.StoredProcesses.UI.Pages
 							for (int i=0; i < tlvParameters.SelectedIndices.Count; i++)
 							{
 								ParameterGroup grp = (ParameterGroup) tlvParameters.SelectedItems[i].Tag;
+								// The top-level group has no parent and is never removed.
+								if (grp.Parent == null)
+									continue;
 								// Task parameters anywhere under the group are deselected in the
 								// task before the group goes.
 								deselectGroupParameters(grp);
