@@ -75,7 +75,7 @@ namespace GARRETRA.EG.StoredProcesses.UI.Pages
             float emSize = 8.25F;
             try
             {
-                emSize = float.Parse(SR.GetString("SummaryPageMonospaceFontEmSize"));
+                emSize = float.Parse(SR.GetString("SummaryPageMonospaceFontEmSize"), System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (ArgumentNullException)
             {
