@@ -172,7 +172,10 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
                 }
                 catch (System.Exception ex)
                 {
-                    this.marshallExceptionsToMainThread(ex);
+                    if (this.IsHandleCreated && Thread.CurrentThread == this.m_workerThread)
+                    {
+                        this.marshallExceptionsToMainThread(ex);
+                    }
                 }
                 finally
                 {
@@ -222,7 +225,10 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
                 }
                 catch (System.Exception ex)
                 {
-                    this.marshallExceptionsToMainThread(ex);
+                    if (this.IsHandleCreated && Thread.CurrentThread == this.m_workerThread)
+                    {
+                        this.marshallExceptionsToMainThread(ex);
+                    }
                 }
             }
             catch (System.Exception)
