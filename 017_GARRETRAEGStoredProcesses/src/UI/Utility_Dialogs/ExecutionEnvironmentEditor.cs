@@ -46,6 +46,7 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
 		MDSourceCodeDirectory			m_archiveDirectory = null;
 		MDLogicalServer					m_archiveLogicalServer = null;
 		string							m_archiveGARRETRACodeName = null;
+		BI.StoredProcess.Results.Stream	m_archiveStreamResult = null;
 
 		// Requires special care to ignore initial events.
 		//
@@ -154,6 +155,8 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
 			// cancelled edit would persist.
 			m_commonApp.LogicalServer = m_archiveLogicalServer;
 			m_commonApp.SourceCodeFileName = m_archiveGARRETRACodeName;
+			if (m_archiveStreamResult != null)
+				m_commonApp.Result = m_archiveStreamResult;
 		}
 
 
@@ -247,6 +250,8 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
                 // TransientPackage. Other result types and other servers are left as they are.
                 if ((m_commonApp.LogicalServer != null) && (m_commonApp.LogicalServer.ServerGUID == "440196D4-90F0-11D0-9F41-00A024BB830C") && (m_commonApp.Result is BI.StoredProcess.Results.Stream))
                 {
+                    if (m_archiveStreamResult == null)
+                        m_archiveStreamResult = m_commonApp.Result as BI.StoredProcess.Results.Stream;
                     m_commonApp.Result = new BI.StoredProcess.Results.TransientPackage();
                 }
 			}
