@@ -25,6 +25,7 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
 			try
 			{
 				m_commonApp.BeginUpdate();
+				bool isNew = IsNewParameter;
 
 				// The name is lowercased before the clash check, so that check and the hashtable
 				// key both use the lowercased text. Spaces are still present at this point,
@@ -262,7 +263,7 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
 				}
 
 				// Validation runs after the constraints are written, so the default is checked
-				// against the new limits. On failure the parameter is removed from its group and
+				// against the new limits. On failure a new parameter is removed from its group and
 				// its name from the table, m_parameter becomes null, and false is returned.
 				if ( m_parameter.DefaultValue != null && m_parameter.DefaultValue.Length > 0 )
 				{
@@ -270,12 +271,16 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
 					m_parameter.ValidateValue( m_parameter.DefaultValue, out validationErrors );
 					if ( validationErrors != null && validationErrors.Length > 0 )
 					{
-						m_parameterGroup.Parameters.Remove( m_parameter );
-						if (m_parametersHashtable.Contains(m_parameter.GarretraVariableName))
-						{                            							
-							m_parametersHashtable.Remove(m_parameter.GarretraVariableName);
+						if ( isNew )
+						{
+							ParameterGroup ownerGroup = ( m_parameter.Parent as ParameterGroup ) ?? m_parameterGroup;
+							ownerGroup.Parameters.Remove( m_parameter );
+							if (m_parametersHashtable.Contains(m_parameter.GarretraVariableName))
+							{                            							
+								m_parametersHashtable.Remove(m_parameter.GarretraVariableName);
+							}
+							m_parameter = null;
 						}
-						m_parameter = null;
 						string strMsg = SR.GetString("There were errors validating the default value of");
 						StringBuilder sb = new StringBuilder();
 						sb.Append ( SR.GetString("The following errors were detected while validatin") );
@@ -565,7 +570,7 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
                     {
                         param = param.Replace("&", "");
                     }
-                    if ("ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz_".IndexOf(param.Substring(0, 1)) == -1)
+                    if (param.Length == 0 || "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz_".IndexOf(param.Substring(0, 1)) == -1)
                     {
                         // Text after '&' that does not start a name is skipped by moving one
                         // character on.
