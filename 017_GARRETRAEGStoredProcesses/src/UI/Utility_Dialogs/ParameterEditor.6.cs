@@ -516,8 +516,8 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
                 {
                     // Only reached with a non-empty caller message when a parse or sign check
                     // failed, because each failed comparison clears it. The message is then
-                    // formatted with the raw text alone, so only placeholder {0} is filled.
-                    errorMsg = String.Format(errorMessage, textBox.Text);
+                    // formatted with the raw text as {0} and the bound as {1}.
+                    errorMsg = String.Format(errorMessage, textBox.Text, compareTo);
                 }
 
                 if (suppressErrorMessages == false)
