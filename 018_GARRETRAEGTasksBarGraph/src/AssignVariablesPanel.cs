@@ -1283,9 +1283,8 @@ namespace GARRETRA.EG.Tasks.BarGraph
 					this.AVPanelExampleBarLayoutGARRETRAGraph.ShowDataLabels(propShowStats.Value);
 				}
 
-				// This reads propShowStats outside the null check above, so the property has to
-				// exist whenever the panel is visible.
-				if (propShowStats.Value == true)
+				// Data label statistics are applied only when the property exists and is set.
+				if (propShowStats != null && propShowStats.Value == true)
 				{
 					DataLabelsComboBox_SelectedIndexChanged(null, null);
 				}
@@ -1619,11 +1618,9 @@ namespace GARRETRA.EG.Tasks.BarGraph
 						LegendComboBox_SelectedIndexChanged(null, null) ;
 
 						GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList stackByVarList = (GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList)(Model.GetPropertyOptionList("Properties_StackByVar_Wiz"));
-						if (stackByVarList != null)
+						if ((stackByVarList != null) && (stackByVarList.SelectedIndex >= 0))
 						{
-							// Unlike the other handlers, this indexes with SelectedIndex without
-							// checking for -1, so a stack-by item must be selected when stacking
-							// is enabled.
+							// The legend text is set only when a stack-by item is selected.
 							GARRETRA.EG.Tasks.TaskSDK.Variable variableName = (GARRETRA.EG.Tasks.TaskSDK.Variable)(((stackByVarList.Options[stackByVarList.SelectedIndex]) as GARRETRA.EG.Tasks.TaskSDK.TaskStateObject).RelatedObject);
 
 							if (variableName != null)
@@ -1670,11 +1667,10 @@ namespace GARRETRA.EG.Tasks.BarGraph
 			//This affects a visible item, naming of the variables list
 
 			GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList propStackByVar = (GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList)(Model.GetPropertyOptionList("Properties_StackByVar_Wiz")) ;
-			if (propStackByVar != null)
+			if ((propStackByVar != null) && (propStackByVar.SelectedIndex >= 0))
 			{
 				
-				// SelectedIndex is not checked, so this handler needs a selection whenever the
-				// stack-by property exists.
+				// The legend text is set only when a stack-by item is selected.
 				GARRETRA.EG.Tasks.TaskSDK.Variable	variableName = (GARRETRA.EG.Tasks.TaskSDK.Variable)(((propStackByVar.Options[propStackByVar.SelectedIndex]) as GARRETRA.EG.Tasks.TaskSDK.TaskStateObject).RelatedObject);
 
 				if (variableName != null)
