@@ -247,7 +247,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 					PropType.Value == PropType.Options["INTERLEAVED"] || 
 					PropType.Value == PropType.Options["GROUPED_HORIZONTAL"] || 
 					PropType.Value == PropType.Options["GROUPSTACKED_HORIZONTAL"] || 
-					PropType.Value == PropType.Options["GROUPEDCOLOREDHORIZONTAL"] ||
+					PropType.Value == PropType.Options["GROUPEDCOLORED_HORIZONTAL"] ||
 					PropType.Value == PropType.Options["GROUPEDGROUPED_HORIZONTAL"])
 				{
 					GroupAxis.Hidden = false;
