@@ -184,7 +184,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
     {
       base.OnModelChanged (e);
 
-      PropertyCollection props = this.Model.State.Properties;
+      PropertyCollection props = this.Model != null ? this.Model.State.Properties : null;
       SortBarsGarretraRadioButtonGroup.Property  = this.Model != null ? props["PropBarOrder"] : null;
     }
 
@@ -197,6 +197,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
       PropertyOptionList numBergListProp = numBarsGroup.GetPropertyOptionList ("PropNumberBars");
 
 
+      DiscreteRadioButton.CheckedChanged -= new System.EventHandler(this.DiscreteRadioButton_CheckedChanged);
       // The reverse of the mapping in the handler: a false PropSpecifyNumberBars shows Continuous.
       if (!specifyProp.Value) 
 
@@ -209,13 +210,14 @@ namespace GARRETRA.EG.Tasks.BarGraph
         DiscreteRadioButton.Checked   = true;
         ContinuousRadioButton.Checked = false;
       }
+      DiscreteRadioButton.CheckedChanged += new System.EventHandler(this.DiscreteRadioButton_CheckedChanged);
     }
 
     /// <summary>
     /// Only the discrete button has a handler, but both buttons share the group box, so checking
-    /// Continuous unchecks Discrete and this still runs. The handler also runs when
-    /// UpdateRadioButtonsFromModelProperties sets Checked, which writes the value back to the
-    /// model.
+    /// Continuous unchecks Discrete and this still runs. The handler is detached while
+    /// UpdateRadioButtonsFromModelProperties sets Checked, so loading from the model does not
+    /// write back to the model.
     /// </summary>
     private void DiscreteRadioButton_CheckedChanged(object sender, System.EventArgs e)
     {
