@@ -681,9 +681,9 @@ namespace GARRETRA.EG.Tasks.BarGraph
             else {
                 BarHeightOrLengthPictureBox.Image = _IconImages.Images[0];
                 BarsPictureBox.Image = _IconImages.Images[10];
-                GroupByPictureBox.Image = _IconImages.Images[6];
-                DepthPictureBox.Image = _IconImages.Images[7];
-                StackByPictureBox.Image = _IconImages.Images[8];
+                GroupByPictureBox.Image = _IconImages.Images[5];
+                DepthPictureBox.Image = _IconImages.Images[6];
+                StackByPictureBox.Image = _IconImages.Images[7];
                 BarHeightOrLengthGarretraLabel.Text = Model.Translatable.GetString("BarHeight.Label");
                 BarHeightOrLengthGarretraLabel.AccessibleName = Model.Translatable.GetString("BarHeight.Label");
                 BarHeightOrLengthValueTextBox.AccessibleName = Model.Translatable.GetString("BarHeightLabelValue.text");
