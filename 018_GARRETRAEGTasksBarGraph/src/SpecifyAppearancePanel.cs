@@ -719,6 +719,11 @@ namespace GARRETRA.EG.Tasks.BarGraph
 				ColorBarsByComboBox.SelectedItem = TaskTranslate.GetString("PropColorBarsBy_Wiz.STACKINGVARIABLE");
 			}
 
+			if (ColorBarsByComboBox.SelectedItem == null)
+			{
+				ColorBarsByComboBox.SelectedItem = TaskTranslate.GetString("PropColorBarsBy_Wiz.ALLBARSTHESAME");
+			}
+
 			// This handler runs only for user selections, so it is called here to push the
 			// restored selection into the property, the preview colouring and PropShowLegend.
 			ColorBarsByComboBox.Select(0, 0);
@@ -851,10 +856,8 @@ namespace GARRETRA.EG.Tasks.BarGraph
 				PropertyOptionList stackbyProp = this.Model.GetPropertyOptionList("Properties_StackByVar_Wiz");
 
 				Variable legendVar;
-				if (stackbyProp != null)
+				if (stackbyProp != null && stackbyProp.SelectedIndex >= 0)
 				{
-					// This assumes SelectedIndex is valid. Unlike the option lists below, there is
-					// no check for a value of -1.
 					legendVar = stackbyProp.Options[stackbyProp.SelectedIndex].RelatedObject as Variable;
 					if (legendVar != null)
 					{
@@ -972,9 +975,9 @@ namespace GARRETRA.EG.Tasks.BarGraph
 			else
 			{
 				// When no axis variable colours the bars, the legend text comes from the stacking
-				// variable. Here, too, SelectedIndex is used without a range check.
+				// variable.
 				PropertyOptionList stackVarProp = this.Model.GetPropertyOptionList("Properties_StackByVar_Wiz");
-				if (stackVarProp != null)
+				if (stackVarProp != null && stackVarProp.SelectedIndex >= 0)
 				{
 					Variable legendVar = stackVarProp.Options[stackVarProp.SelectedIndex].RelatedObject as Variable;
 					if ((legendVar != null) && (legendVar.DisplayString.Length > 0))
@@ -1315,7 +1318,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 			{
 				PropertyOptionList stackByProp = this.Model.GetPropertyOptionList("Properties_StackByVar_Wiz");
 
-				if (stackByProp != null)
+				if (stackByProp != null && stackByProp.SelectedIndex >= 0)
 				{
 					Variable legendVar = stackByProp.Options[stackByProp.SelectedIndex].RelatedObject as Variable;
 					if ((legendVar != null) && (legendVar.DisplayString.Length > 0))
