@@ -75,7 +75,7 @@ namespace GARRETRA.EG.Tasks.PrincipalComponents
 		public void ProcessPre3TaskStateXML(string XMLPre3, ref string GUID3, out string XML3)
 		{
 			string serverName = string.Empty;
-			bool noIntercept = true;
+			bool noIntercept = false;
 
 			EnablePre3TaskMigration();
 			Connect((GARRETRA.Shared.AddIns.ISASTaskConsumer)null);
@@ -85,12 +85,19 @@ namespace GARRETRA.EG.Tasks.PrincipalComponents
 			doc.XmlResolver = null;
 			doc.LoadXml(XMLPre3);
 
-			// The first pass collects only the server name. The second pass needs it for output
-			// data set names, whatever order the nodes appear in.
+			// The first pass collects the server name and the no-intercept flag. The second pass
+			// needs them for output data set names and the analysis type, whatever order the
+			// nodes appear in.
 			foreach (XmlNode node in doc.FirstChild.ChildNodes)
 			{
 				if (node.Name == "m_strDMServer")
 					serverName = node.Attributes.GetNamedItem("Value").Value;
+				else if (node.Name == "m_bNoint")
+				{
+					int nointValue;
+					if (int.TryParse(node.Attributes.GetNamedItem("Value").Value, NumberStyles.Integer, NumberFormatInfo.InvariantInfo, out nointValue))
+						noIntercept = nointValue != 0;
+				}
 			}
 
 			// Each node is migrated on its own. A failure shows a message for that node and the
@@ -290,10 +297,8 @@ namespace GARRETRA.EG.Tasks.PrincipalComponents
 						}
 
 						case "m_bNoint":
-							// noIntercept starts as true and is read when m_bCovariance is
-							// handled. If m_bNoint appears after m_bCovariance in the saved state,
-							// the analysis type has already been chosen as if no intercept were
-							// set.
+							// noIntercept starts as false, is already set by the first pass and
+							// is read when m_bCovariance is handled, whatever the node order.
 							noIntercept = Convert.ToInt32(node.Attributes.GetNamedItem("Value").Value, NumberFormatInfo.InvariantInfo) != 0;
 							break;
 
