@@ -43,6 +43,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 		{
 			if( disposing )
 			{
+				SummaryTablesModel.PreviewEvent -= new SummaryTablesModel.PreviewEventHandler(SummaryTablesModel_PreviewEvent);
 				if(components != null)
 					components.Dispose();
 			}
