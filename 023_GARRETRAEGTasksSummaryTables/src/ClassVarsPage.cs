@@ -36,7 +36,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 			InitializeComponent();
 
             // The handler is attached to a static event on SummaryTablesModel, so every page
-            // instance stays subscribed and keeps receiving previews.
+            // instance stays subscribed and keeps receiving previews until it is disposed.
             SummaryTablesModel.PreviewEvent += new SummaryTablesModel.PreviewEventHandler(SummaryTablesModel_PreviewEvent);
 
             _Columns.RoleIcon = Images.GetIcon(Images.IMAGEID.COORDS_COLROLE, 16, 16);
@@ -51,6 +51,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
         {
             if (disposing)
             {
+                SummaryTablesModel.PreviewEvent -= new SummaryTablesModel.PreviewEventHandler(SummaryTablesModel_PreviewEvent);
                 if (components != null)
                 {
                     components.Dispose();
