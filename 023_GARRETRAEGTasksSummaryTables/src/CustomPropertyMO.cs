@@ -40,9 +40,8 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 			pOpList.Options.Add("Formatted", "FORMATTED", new ResourceID("SortBy_Formatted.Description", model.Translatable));
 			pOpList.Options.Add("Descending", "FREQ", new ResourceID("SortBy_Descending.Description", model.Translatable));
 			pOpList.Options.Add("Unformatted", "UNFORMATTED", new ResourceID("SortBy_Unformatted.Description", model.Translatable));
-			// The default sort option is found by a translated label, so a resource string that
-			// differs from the option's key leaves no matching default.
-			pOpList.Value = pOpList.Options[ SummaryTablesModel._Translatable.GetString("SortBy_Unformatted.Label")];
+			// The default sort option is found by its key, independent of the UI culture.
+			pOpList.Value = pOpList.Options["Unformatted"];
 
 			pOpList.GARRETRAOption = "ORDER";
 			pOpList.ShowGARRETRAOption = true;
