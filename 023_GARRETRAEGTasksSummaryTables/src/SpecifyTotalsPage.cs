@@ -30,7 +30,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 			// This call is required by the Windows Form Designer.
 			InitializeComponent();
 			// PreviewEvent is static on SummaryTablesModel, so the handler subscribes once per
-			// page instance and is never removed in Dispose; the event keeps this page reachable.
+			// page instance and is removed in Dispose so the event does not keep this page reachable.
 			SummaryTablesModel.PreviewEvent+=new SummaryTablesModel.PreviewEventHandler(this.SummaryTablesModel_PreviewEvent);
 
 		}
@@ -42,6 +42,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 		{
 			if (disposing)
 			{
+				SummaryTablesModel.PreviewEvent-=new SummaryTablesModel.PreviewEventHandler(this.SummaryTablesModel_PreviewEvent);
 				if (components != null)
 				{
 					components.Dispose();
