@@ -1842,17 +1842,26 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 					if(index > 0)
 					{
 						token = token.Substring(index).TrimStart(null);
-						// These index accesses assume text follows "F" and "="; a '*' at the very
-						// end of the buffer would throw here.
-						if(token[0] == '=')
+						// A "*F" at the end crosses with a variable F; a "*F=" at the end names no format.
+						if(token.Length > 0 && token[0] == '=')
 						{
 							token = token.Substring(1).TrimStart(null);
+							if(token.Length == 0)
+							{
+								nextPos = 0;
+								return(TABLETOKEN.Unknown);
+							}
 							if(token[0] != '"' && token[0] != '\'' && token[0] != '{')
 							{
 								nextPos = dimension.Length - token.Length;
 								return(TABLETOKEN.Format);
 							}
 						}
+					}
+					else if(token.Length == 0)
+					{
+						nextPos = 0;
+						return(TABLETOKEN.Unknown);
 					}
 					else if(token[0] == '{')
 					{
@@ -2132,6 +2141,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 
 				if((GRItemTypes & GRTLPIT.AnyPageStat) != 0) pageStatPresent = true;
 
+				if(item != this.RootColumn && item != this.RootRow && item != this.RootPage) return(false);
 				this.RecalcTreeDepthAndWidthInfo(item);
 				item = this.TableTree.GetNextSiblingItem(item);
 			}
@@ -2429,7 +2439,8 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 							return(false);
 						}
 						parenCount = 0;
-						return(true);
+						if(!topLevel) return(true);
+						break;
 					case TABLETOKEN.EndOfStatement:
 						if(SquareParen)
 						{
@@ -2725,7 +2736,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 									ti.Format += token + ".";
 									// Also rejects a format with no name and no '$', which would
 									// produce just ".".
-									if(dimension[0] != '.' || ti.Format[0] == '.')
+									if(dimension.Length == 0 || dimension[0] != '.' || ti.Format[0] == '.')
 									{
 										this.TableParsingErrorMessage = "Expected a period to terminate the format name for a dimension item at:\n\r\t" + dimension;
 										return(false);
@@ -2781,9 +2792,9 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 											return(false);
 										}
 										dimension = dimension.Substring(1).TrimStart(null);
-										// Unlike the other keyword checks, this comparison is
-										// case-sensitive, so lower-case "style" inside *{ } fails.
-										if(String.Compare(stringStore, "STYLE") == 0 || String.Compare(stringStore, "S") == 0)
+										// As with the other keyword checks, this comparison
+										// ignores case.
+										if(String.Compare(stringStore, "STYLE", true) == 0 || String.Compare(stringStore, "S", true) == 0)
 										{
 											if(dimension[0] != '{')
 											{
@@ -2857,7 +2868,8 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 						if(!SquareParen && !topLevel) return(true);
 						break;
 					default:
-						throw(new Exception("An unknown token type was encountered at: " + dimension));
+						this.TableParsingErrorMessage = "An unknown token type was encountered at: " + dimension;
+						return(false);
 				}
 			}
 		}
