@@ -585,6 +585,10 @@ namespace GARRETRA.EG.Scripting
                 {
                     m_cServer = e.Resource.ResourceName;
                     UserPassCredentials uipwc = (UserPassCredentials)e.Credentials;
+                    if (uipwc == null)
+                    {
+                        return true;
+                    }
                     m_cUserName = uipwc.UserName;
                     m_cPassword = uipwc.Password;
                     return true;
@@ -698,6 +702,8 @@ namespace GARRETRA.EG.Scripting
                 lock (objGetCredFileLock)
                 {
                     XmlTextReader xtr = new XmlTextReader(new FileStream(CredentialsFile, System.IO.FileMode.Open));
+                    try
+                    {
                     xtr.XmlResolver = null;
 
                     while (xtr.Read())
@@ -732,7 +738,11 @@ namespace GARRETRA.EG.Scripting
                         }
                     }
 
-                    xtr.Close();
+                    }
+                    finally
+                    {
+                        xtr.Close();
+                    }
                 }
 
             }
@@ -741,6 +751,14 @@ namespace GARRETRA.EG.Scripting
                 ret = CredentialReturns.FILENOTFOUND;
             }
             catch (FileNotFoundException)
+            {
+                ret = CredentialReturns.FILENOTFOUND;
+            }
+            catch (XmlException)
+            {
+                ret = CredentialReturns.FILENOTFOUND;
+            }
+            catch (FormatException)
             {
                 ret = CredentialReturns.FILENOTFOUND;
             }
@@ -943,17 +961,17 @@ namespace GARRETRA.EG.Scripting
 					{
 						_broker.Dispose();
 					}
-				}
 
-				// resolve failed credentials list
-				WriteCredentialsFailedFile();
+					// resolve failed credentials list
+					WriteCredentialsFailedFile();
+				}
 			}
 			_disposed = true;
 		}
 
 		~Application()
 		{
-			Dispose(true);
+			Dispose(false);
 		}
 
 		#endregion
