@@ -110,7 +110,11 @@ namespace GARRETRA.EG.Scripting
 				// The existing wrapper is rebound rather than replaced, so script references to it
 				// remain valid.
 				GARRETRA.EG.ProjectElements.Log newLog = Project.EGProject.GetElement(subEl.LogID) as GARRETRA.EG.ProjectElements.Log;
-				if (_log == null)
+				if (newLog == null)
+				{
+					_log = null;
+				}
+				else if (_log == null)
 				{
 					_log = new Log(this, newLog);
 				}
