@@ -358,7 +358,16 @@ namespace GARRETRA.BI.StoredProcess.DesignTime
                 if (value == true)
                 {
                     m_parmHash = new ParameterHash();
-                    LoadParameterHash(m_parameterGroupDT, m_parmHash);
+                    try
+                    {
+                        LoadParameterHash(m_parameterGroupDT, m_parmHash);
+                    }
+                    catch
+                    {
+                        UnloadParameterHash(m_parameterGroupDT);
+                        m_parmHash = null;
+                        throw;
+                    }
                 }
                 else
                 {
