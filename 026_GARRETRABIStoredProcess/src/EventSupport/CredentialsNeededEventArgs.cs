@@ -77,9 +77,9 @@ namespace GARRETRA.BI.StoredProcess.EventSupport
 			{
 				get
 				{
-					// A zero status falls back to the COM exception's ErrorCode. That relies on
-					// Error being set whenever m_status is 0.
-					if (m_status == 0)
+					// A zero status falls back to the COM exception's ErrorCode. With no
+					// exception recorded, zero is returned.
+					if (m_status == 0 && Error != null)
 						return Error.ErrorCode;
 					else
 						return m_status;
