@@ -556,6 +556,7 @@ namespace GARRETRA.BI.StoredProcess
 	    output.Append(BuildFormTags());
 
 	    // find the special parameters (_odsdest,_debug,etc)
+	    m_specials.Clear();
 	    SpecialNames selected = SpecialNames.none;
 	    Stack stk = new Stack();
 	    ParameterGroupBase pg = GetParameterGroupBase(m_sp);
@@ -1759,7 +1760,7 @@ namespace GARRETRA.BI.StoredProcess
 		    	    output.Append(eol + "// Validation critera for form element named \"" + name + "\"" + eol);
 		            output.Append("var " + formEle + " = new Object();" + eol);
 		    	    output.Append(formEle + ".elementName = \"" + p.GarretraVariableName + "\";" + eol);
-		    	    output.Append(formEle + ".description = \"" + QuoteHTML(p.Description) + "\";" + eol);
+		    	    output.Append(formEle + ".description = \"" + QuoteScript(QuoteHTML(p.Description)) + "\";" + eol);
 		    	    output.Append(formEle + ".groupName = \"" + QuoteHTML(groupName) + "\";" + eol);
 		            // Types carries older spellings as aliases; the first declared name of the value is its own.
 		            output.Append(formEle + ".metaType = \"" + Array.Find(typeof(Types).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static), f => (Types)f.GetValue(null) == p.Type).Name + "\";" + eol);
@@ -2064,6 +2065,16 @@ namespace GARRETRA.BI.StoredProcess
             str = str.Replace("\"", "&quot;");
         }
 	    return str;
+    }
+
+    /** Escapes backslashes and line breaks for use inside a
+	  * double-quoted script string
+	  */
+    private String QuoteScript(String str)
+    {
+        if (str == null)
+            return str;
+        return str.Replace("\\", "\\\\").Replace("\r", "\\r").Replace("\n", "\\n");
     }
 
 
