@@ -987,6 +987,7 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 					"<ParentTree/>" +
 					"<SoftwareComponents/>" +
 					"<SubTrees/>" +
+					"<Members/>" +
 					"</Tree>" +
 					"<SoftwareComponent Name=\"\" ClassIdentifier=\"\" />" +
 					"</Templates>";
