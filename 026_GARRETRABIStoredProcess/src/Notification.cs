@@ -151,6 +151,7 @@ namespace GARRETRA.BI.StoredProcess
 						&& invokeTarget.GetHashCode() != hashCode) {
 						Notification_Changed -= (NotificationEventHandler)Notification_Changed.GetInvocationList()[i];
 						nRefs--;
+						i--;
 					}
 				}
 			}
