@@ -179,8 +179,7 @@ namespace GARRETRA.BI.StoredProcess.Parameters.DesignTime
       }
       set
       {
-        // A null value skips the whole body, so the stored name stays as it was and no event is
-        // raised.
+        // A null value skips validation and unsets the stored name in the else branch below.
         if (value != null)
         {
           // Surrounding whitespace is trimmed before validation, so " Abc " is checked as "Abc".
@@ -195,6 +194,21 @@ namespace GARRETRA.BI.StoredProcess.Parameters.DesignTime
           {
             // Names are stored in lower case, so "MyVar" and "myvar" become the same stored name.
             m_garretraVariableName = stripped.ToLower();
+          }
+          finally
+          {
+            OwningSP.Unlock();
+          }
+
+          this.OwningSP.FirePropertyChangeEvent(
+              "GarretraVariableName", this, GARRETRA.BI.StoredProcess.DesignTime.PropertyChangedEventArgs.ChangeAction.Modify, -1, "");
+        }
+        else
+        {
+          OwningSP.Lock();
+          try
+          {
+            m_garretraVariableName = null;
           }
           finally
           {
