@@ -51,10 +51,10 @@ namespace GARRETRA.BI.StoredProcess.Parameters.DesignTime
           value.m_parent = m_parent;
           if (index >= 0 && index < m_parameter.Count)
           {
-            // A replacement is accepted only when the hash exists and does not already contain the
-            // new parameter's variable name. Putting back a parameter with the same name as the
-            // one it replaces is therefore refused.
-            if (m_parmHash != null && !m_parmHash.Contains(value.m_garretraVariableName))
+            // A replacement is accepted when there is no hash, when the hash does not already
+            // contain the new parameter's variable name, or when that name is the one being replaced.
+            if (m_parmHash == null || !m_parmHash.Contains(value.m_garretraVariableName) ||
+                object.Equals(value.m_garretraVariableName, ((Parameter)m_parameter[index]).m_garretraVariableName))
             {
               m_parameter[index] = value;
               m_parent.OwningSP.FirePropertyChangeEvent(
