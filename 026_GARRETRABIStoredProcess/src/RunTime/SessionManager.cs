@@ -141,11 +141,11 @@ namespace GARRETRA.BI.StoredProcess.RunTime
             SessionManager.ServerInfo serverInfo            = null;
             GARRETRAStoredProcess.StoredProcessServer stpServer = null;
 
-            if( SessionLocks.Contains( sessionId ) )
+            Mutex sessionMutex  = (Mutex)SessionLocks[sessionId];
+            if( sessionMutex != null )
             {
                 // Wait for the current holder of the session to unlock, then release at once. This
                 // only waits for the holder to finish and keeps no lock.
-                Mutex sessionMutex  = (Mutex)SessionLocks[sessionId];
                 sessionMutex.WaitOne();
                 sessionMutex.ReleaseMutex();
             }
@@ -273,9 +273,9 @@ namespace GARRETRA.BI.StoredProcess.RunTime
         public static void RemoveSession( string sessionId )
         {
             // Let any current holder of the session finish before the session is removed.
-            if( SessionLocks.Contains( sessionId ) )
+            Mutex sessionMutex  = (Mutex)SessionLocks[sessionId];
+            if( sessionMutex != null )
             {
-                Mutex sessionMutex  = (Mutex)SessionLocks[sessionId];
                 sessionMutex.WaitOne();
                 sessionMutex.ReleaseMutex();
             }
