@@ -216,12 +216,14 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                     }
                     catch (COMException ex)
                     {
-                        // When the handler declines, the loop goes on to another attempt until the
-                        // 1000-attempt limit.
+                        // A handler that declines ends the retries by rethrowing the original
+                        // COM error.
                         if (FireCredentialsEventAndTryAgain(cne, ex))
                         {
                             continue;
                         }
+                        else
+                            throw;
                     }
                 }
 
@@ -306,10 +308,13 @@ namespace GARRETRA.BI.StoredProcess.RunTime
             }
             else if (m_logicalServer.ServerGUID == "15931E31-667F-11D5-8804-00C04F35AC8C")
             {
-                // With a session id the server comes from the session manager and m_servertype
-                // stays Unconnected.
+                // With a session id the server comes from the session manager instead of a new
+                // connection.
                 if (m_sessionId != "")
+                {
                     m_stp = SessionManager.ServerFromSessionId(m_sessionId);
+                    m_servertype = ServerType.StoredProcess;
+                }
                 else
                 {
                     m_stp = GetSTP();
@@ -463,7 +468,6 @@ namespace GARRETRA.BI.StoredProcess.RunTime
         public Execution Execute(string sessionId)
         {
             m_sessionId = sessionId;
-            m_executionContext = new Execution(sessionId, this);
             // A stored process named "replay" always returns its output as the _WEBOUT stream,
             // overriding any Result already set.
             if (Name == "replay")
@@ -472,6 +476,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                 r.Name = "_WEBOUT";
                 this.Result = r;
             }
+            m_executionContext = new Execution(sessionId, this);
 
             m_executionThread = new Thread(new ThreadStart(m_executionContext.Execute));
             // A background thread does not keep the process alive if the caller exits without
@@ -532,9 +537,9 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                 if (m_parent.Result is GARRETRA.BI.StoredProcess.Results.Stream)
                 {
                     GARRETRA.BI.StoredProcess.Results.Stream res = (GARRETRA.BI.StoredProcess.Results.Stream)m_parent.Result;
-                    // The Stream result's name joins the parent's reader list; Add throws if that
-                    // name is already registered, for example on a second Execute.
-                    m_parent.m_readerStreams.Add(res.Name, res.MultiPass);
+                    // The Stream result's name joins the parent's reader list, replacing any entry
+                    // already registered, for example on a second Execute.
+                    m_parent.m_readerStreams[res.Name] = res.MultiPass;
                 }
 
                 // Streams are created only on a stored-process server; on a workspace the
@@ -746,6 +751,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
             {
                 LanguageService l = null;
                 StoredProcessService stps = null;
+                bool sessionLocked = false;
 
                 try
                 {
@@ -756,6 +762,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                         // The session is locked for the whole run so no other caller uses the same
                         // server session at once.
                         SessionManager.LockSession(m_parent.m_stpContext.SessionID);
+                        sessionLocked = true;
                         string bufferKeepSession = null;
                         m_parent.m_stpContext.Execute(ref bufferKeepSession);
                         // examine buffer.  
@@ -772,6 +779,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
 
                             int timeout = Convert.ToInt32(((string[])r)[0].Trim());
                             TimeSpan ts = new TimeSpan(0, 0, timeout);
+                            sessionLocked = false;
                             SessionManager.UnlockSession(m_parent.m_stpContext.SessionID, ts, m_parent.m_stp);
                             // Marks the server object as held by the session manager so Dispose
                             // does not release it.
@@ -779,6 +787,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                         }
                         else
                         {
+                            sessionLocked = false;
                             SessionManager.UnlockSession(m_parent.m_stpContext.SessionID);
                             m_parent.m_sessionKept = false;
                         }
@@ -837,6 +846,8 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                 }
                 finally
                 {
+                    if (sessionLocked)
+                        SessionManager.UnlockSession(m_parent.m_stpContext.SessionID);
                     // The completion event is raised on the background thread after the final
                     // status is set.
                     if (m_parent.ExecutionComplete != null)
