@@ -308,7 +308,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
             // Only properties whose names start with "HTTP:", in any letter case, become headers.
             // The five-character prefix is stripped, so "HTTP:Content-Type" becomes
             // "Content-Type".
-            for (int idx = propNames.GetLowerBound(0); idx < propNames.Length; idx++)
+            for (int idx = propNames.GetLowerBound(0); idx <= propNames.GetUpperBound(0); idx++)
             {
                 string key = (string)propNames.GetValue(idx);
                 if (key.ToUpper().StartsWith("HTTP:") == true)
