@@ -196,12 +196,13 @@ namespace GARRETRA.BI.StoredProcess.SupportClasses
                                             // that is missing on either side.
                                             foreach (object key in ht1.Keys)
                                             {
+                                                string entryKey = string.Format("{0}[{1}]", thisPropertyName, key);
                                                 if (!ht2.Contains(key))
                                                 {
                                                     if (results == null)
                                                         return false;
                                                     retVal = false;
-                                                    results.Add(thisPropertyName, new DeepCompareResults(DeepCompare.EDifferenceCodes.Hashtable_Key_Mismatch, key, string.Empty));
+                                                    results.Add(entryKey, new DeepCompareResults(DeepCompare.EDifferenceCodes.Hashtable_Key_Mismatch, key, string.Empty));
                                                 }
                                                 else
                                                 {
@@ -209,7 +210,7 @@ namespace GARRETRA.BI.StoredProcess.SupportClasses
                                                     object htValue2 = ht2[key];
                                                     // Comparable entry values use CompareTo. Other entry
                                                     // values are compared property by property under the
-                                                    // same path.
+                                                    // entry's path.
                                                     if (htValue1 is IComparable)
                                                     {
                                                         if (((IComparable)htValue1).CompareTo(htValue2 as IComparable) != 0)
@@ -217,15 +218,15 @@ namespace GARRETRA.BI.StoredProcess.SupportClasses
                                                             if (results == null)
                                                                 return false;
                                                             retVal = false;
-                                                            results.Add(thisPropertyName, new DeepCompareResults(DeepCompare.EDifferenceCodes.Hashtable_Value_Mismatch, htValue1, htValue2));
+                                                            results.Add(entryKey, new DeepCompareResults(DeepCompare.EDifferenceCodes.Hashtable_Value_Mismatch, htValue1, htValue2));
                                                         }
                                                     }
-                                                    else if (this.deepCompareObjects(htValue1, htValue2, ref results, thisPropertyName) == false)
+                                                    else if (this.deepCompareObjects(htValue1, htValue2, ref results, entryKey) == false)
                                                     {
                                                         if (results == null)
                                                             return false;
                                                         retVal = false;
-                                                        results.Add(thisPropertyName, new DeepCompareResults(DeepCompare.EDifferenceCodes.Hashtable_Value_Mismatch, htValue1, htValue2));
+                                                        results.Add(entryKey, new DeepCompareResults(DeepCompare.EDifferenceCodes.Hashtable_Value_Mismatch, htValue1, htValue2));
                                                     }
                                                 }
                                             }
