@@ -324,9 +324,19 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 		/// <summary>The names of the variables as written in a statement, separated by spaces.</summary>
 		public string GetVars()
 		{
+			return GetVars(' ');
+		}
+
+		/// <summary>The names of the variables as written in a statement, separated by the given character.</summary>
+		public string GetVars(char separator)
+		{
 			StringBuilder s = new StringBuilder();
 			foreach (Variable v in this)
-				s.Append(s.Length > 0 ? " " : "").Append(v.CodeStringForStatement);
+			{
+				if (s.Length > 0)
+					s.Append(separator);
+				s.Append(v.CodeStringForStatement);
+			}
 			return s.ToString();
 		}
 
