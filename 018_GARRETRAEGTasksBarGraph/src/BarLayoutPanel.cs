@@ -465,7 +465,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 				if(prop2D.Value) 
 				{
 					TaskStateObject barOutline = (TaskStateObject)this.Model.State.Properties["PropBarOutlineColor"];
-					string colorName = ((PropertyColor) this._BarOutlineColorSelector.Property).Value.ToString();
+					string colorName = GARRETRA.SharedUI.Controls.GARRETRAColorSelector.GetColorGARRETRAName(((PropertyColor) this._BarOutlineColorSelector.Property).Value);
 					this._BarLayoutGARRETRAGraph.SetOutlineColor(colorName);
 				}
 
