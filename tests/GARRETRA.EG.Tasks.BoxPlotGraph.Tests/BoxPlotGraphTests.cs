@@ -86,6 +86,18 @@ namespace GARRETRA.EG.Tasks.BoxPlotGraph.Tests
 				Assert.DoesNotContain(piece, code);
 		}
 
+		// The right-axis PLOT2 statement overlays its variables and takes only the right axis's
+		// reference lines, not the left one's.
+		[Fact]
+		public void RightAxisPlotOverlaysWithoutTheLeftReferenceLines()
+		{
+			string code = Run(ThreeAxes, P("PropVerticalSpecifyLineRef", "true") + P("PropVerticalRefValue", "5 7"));
+			string plot2 = code.Substring(code.IndexOf("PLOT2"));
+
+			Assert.Contains("OVERLAY", plot2);
+			Assert.DoesNotContain("HREF", plot2);
+		}
+
 		// Without a right-axis variable its axis statement is left out, its minor ticks too.
 		[Fact]
 		public void NoRightAxisVariableWritesNothingOfItsAxis()
