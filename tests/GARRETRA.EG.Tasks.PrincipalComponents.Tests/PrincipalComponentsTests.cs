@@ -136,6 +136,24 @@ namespace GARRETRA.EG.Tasks.PrincipalComponents.Tests
 			Assert.Contains(matrix, code);
 		}
 
+		// An old state without the no-intercept flag, or with it after the covariance flag, keeps
+		// the intercept.
+		[Theory]
+		[InlineData("")]
+		[InlineData("<m_bNoint Value=\"0\"/>")]
+		public void MigrationKeepsTheInterceptWhateverTheFlagsOrder(string noint)
+		{
+			string pre3 = "<PrinCompTask><m_listVARVars><m_listVARVars_0><m_strVarname Value=\"SepalLength\"/></m_listVARVars_0>"
+				+ "<m_listVARVars_1><m_strVarname Value=\"PetalLength\"/></m_listVARVars_1></m_listVARVars>"
+				+ "<m_bCovariance Value=\"1\"/>" + noint + "</PrinCompTask>";
+			ISASTask task = TaskHost.Connect(new PrincipalComponentsModel(), Data("IRIS.csv", Csv));
+			task.XmlState = TaskHost.Migrate(task, pre3);
+			string code = TaskHost.Print(task).Replace("\r\n", "\n");
+
+			Assert.Contains("WORK.IRIS\n\tCOV\n", code);
+			Assert.DoesNotContain("NOINT", code);
+		}
+
 		[Theory]
 		[InlineData(false, false, "Properties_SuppressReport")]
 		[InlineData(true, true, "Properties_SuppressReport")]
