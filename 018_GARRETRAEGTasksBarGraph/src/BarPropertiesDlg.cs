@@ -194,7 +194,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 
       
       PropertyGroup numBarsGroup = Model.GetPropertyGroup ("PropNumberBarsGroup");
-      PropertyOptionList numBergListProp = numBarsGroup.GetPropertyOptionList ("PropNumberBars");
+      PropertyOptionList numBarsListProp = numBarsGroup.GetPropertyOptionList ("PropNumberBars");
 
 
       DiscreteRadioButton.CheckedChanged -= new System.EventHandler(this.DiscreteRadioButton_CheckedChanged);
@@ -224,7 +224,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
       PropertyBool specifyProp = Model.GetPropertyBool ("PropSpecifyNumberBars");  
       
       PropertyGroup  numBarsGroup    = Model.GetPropertyGroup ("PropNumberBarsGroup");
-      PropertyOptionList numBergListProp = numBarsGroup.GetPropertyOptionList ("PropNumberBars");
+      PropertyOptionList numBarsListProp = numBarsGroup.GetPropertyOptionList ("PropNumberBars");
 
       // 	Save changes to the model
       if (((RadioButton)sender).Checked) 
@@ -233,7 +233,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
         specifyProp.Value  = true;
         // This needs PropNumberBars to have at least one option; choosing Discrete resets it to
         // the first option each time.
-        numBergListProp.Value  = numBergListProp.Options[0]; // Default to the first option.
+        numBarsListProp.Value  = numBarsListProp.Options[0]; // Default to the first option.
       } 
 	  else 
 	  {
