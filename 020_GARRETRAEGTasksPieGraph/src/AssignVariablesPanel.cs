@@ -950,16 +950,16 @@ namespace GARRETRA.EG.Tasks.PieGraph
         {
             if (this.Model == null)
                 return;
-            PropertyOptionList PropGap = this.Model.GetPropertyOptionList("Properties_SliceSizeVar_Wiz");
-            if (PropGap != null && PropGap.SelectedIndex >= 0)
+            PropertyOptionList sliceSizeVarProp = this.Model.GetPropertyOptionList("Properties_SliceSizeVar_Wiz");
+            if (sliceSizeVarProp != null && sliceSizeVarProp.SelectedIndex >= 0)
             {
-                Variable var = (Variable)PropGap.Options[PropGap.SelectedIndex].RelatedObject;
+                Variable var = (Variable)sliceSizeVarProp.Options[sliceSizeVarProp.SelectedIndex].RelatedObject;
                 if (var != null)
                 {
                     if (var.DisplayString.Length == 0)
                     {
                         PropertyOptionList propStats = this.Model.GetPropertyOptionList("PropStatistics");
-                        if (PropGap.Value == PropGap.Options["PERCENTAGE"])
+                        if (sliceSizeVarProp.Value == sliceSizeVarProp.Options["PERCENTAGE"])
                             propStats.Value = propStats.Options["PERCENTAGE"];
                         else
                             propStats.Value = propStats.Options["FREQUENCY"];
@@ -968,7 +968,7 @@ namespace GARRETRA.EG.Tasks.PieGraph
 
                 // Frequency and percentage slices have no analysis column, so the statistic button
                 // is disabled for them.
-                if ((PropGap.Value == PropGap.Options["FREQUENCY"]) || (PropGap.Value == PropGap.Options["PERCENTAGE"]) )
+                if ((sliceSizeVarProp.Value == sliceSizeVarProp.Options["FREQUENCY"]) || (sliceSizeVarProp.Value == sliceSizeVarProp.Options["PERCENTAGE"]) )
                     StatisticGarretraImagePushButton.Enabled = false;
                 else
                     StatisticGarretraImagePushButton.Enabled = true;
@@ -1021,10 +1021,10 @@ namespace GARRETRA.EG.Tasks.PieGraph
         /// </summary>
         private void ColumnToChartVar_PropertyUpdated(object sender, PropertyUpdatedEventArgs e)
         {
-            PropertyOptionList PropGap = this.Model.GetPropertyOptionList("Properties_ColumnToChartVar_Wiz");
-            if (PropGap != null && PropGap.SelectedIndex >= 0)
+            PropertyOptionList columnToChartVarProp = this.Model.GetPropertyOptionList("Properties_ColumnToChartVar_Wiz");
+            if (columnToChartVarProp != null && columnToChartVarProp.SelectedIndex >= 0)
             {
-                Variable var = (Variable)PropGap.Options[PropGap.SelectedIndex].RelatedObject;
+                Variable var = (Variable)columnToChartVarProp.Options[columnToChartVarProp.SelectedIndex].RelatedObject;
                 if (var != null)
                 {
                     if (var.DisplayString.Length != 0)
@@ -1080,10 +1080,10 @@ namespace GARRETRA.EG.Tasks.PieGraph
                 AVPanelPieChartExample.ShowLegend(showLegendProp.Value);
                 if (showLegendProp.Value)
                 {
-                    PropertyOptionList PropGap = this.Model.GetPropertyOptionList("Properties_ColumnToChartVar_Wiz");
-                    if (PropGap != null && PropGap.SelectedIndex >= 0)
+                    PropertyOptionList columnToChartVarProp = this.Model.GetPropertyOptionList("Properties_ColumnToChartVar_Wiz");
+                    if (columnToChartVarProp != null && columnToChartVarProp.SelectedIndex >= 0)
                     {
-                        Variable var = (Variable)PropGap.Options[PropGap.SelectedIndex].RelatedObject;
+                        Variable var = (Variable)columnToChartVarProp.Options[columnToChartVarProp.SelectedIndex].RelatedObject;
                         if (var != null)
                         {
                             if (var.DisplayString.Length != 0)
