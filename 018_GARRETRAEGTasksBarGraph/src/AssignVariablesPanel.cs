@@ -849,7 +849,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
             {   
                 // The cast assumes the model defines this property. If it returned null, the
                 // unsubscribe would throw.
-                GARRETRA.EG.Tasks.TaskSDK.PropertyBool temp_bool = (GARRETRA.EG.Tasks.TaskSDK.PropertyBool)Model.GetPropertyBool("Properties_HorizontalChart_Wiz");
+                GARRETRA.EG.Tasks.TaskSDK.PropertyBool temp_bool = Model.GetPropertyBool("Properties_HorizontalChart_Wiz");
                 temp_bool.StateChanged -= new TaskSDK.StateChangedEventHandler(BarOrientation_Changed_Wiz);
             }
         }
@@ -866,7 +866,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
             {
                 GARRETRA.EG.Tasks.TaskSDK.PropertyCollection properties = Model.State.Properties;
                 
-                GARRETRA.EG.Tasks.TaskSDK.PropertyBool temp_bool = (GARRETRA.EG.Tasks.TaskSDK.PropertyBool)Model.GetPropertyBool("Properties_HorizontalChart_Wiz");
+                GARRETRA.EG.Tasks.TaskSDK.PropertyBool temp_bool = Model.GetPropertyBool("Properties_HorizontalChart_Wiz");
                 
                 HorizontalBarChartGarretraCheckBox.Property = temp_bool;
                 // Subscribing here pairs with the unsubscribe in OnModelChanging. Each model
@@ -956,7 +956,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 					if (roleBY.Variables.Count == 0)
 					{
 					// Nothing assigned
-						GARRETRA.EG.Tasks.TaskSDK.PropertyBool propBool = (GARRETRA.EG.Tasks.TaskSDK.PropertyBool)Model.GetPropertyBool("Properties_EnableChartByVar_Wiz");
+						GARRETRA.EG.Tasks.TaskSDK.PropertyBool propBool = Model.GetPropertyBool("Properties_EnableChartByVar_Wiz");
 					
 						propBool.Value = false ;
 						// This is called directly because setting the property value does not go
@@ -994,12 +994,12 @@ namespace GARRETRA.EG.Tasks.BarGraph
 		{
 			// Any orientation change swaps the icons and the height/length wording.
 			SetIconImagesForCurrentState() ;
-			GARRETRA.EG.Tasks.TaskSDK.PropertyBool propAdditionalStats = (GARRETRA.EG.Tasks.TaskSDK.PropertyBool)Model.GetPropertyBool("PropBarAdditionalStats") ;
+			GARRETRA.EG.Tasks.TaskSDK.PropertyBool propAdditionalStats = Model.GetPropertyBool("PropBarAdditionalStats") ;
 			if (propAdditionalStats != null)
 			{
 				// PropBarShowStats is kept equal to PropBarAdditionalStats whenever orientation
 				// changes, and only when both properties exist.
-				GARRETRA.EG.Tasks.TaskSDK.PropertyBool propAddStats = (GARRETRA.EG.Tasks.TaskSDK.PropertyBool)Model.GetPropertyBool("PropBarShowStats") ;
+				GARRETRA.EG.Tasks.TaskSDK.PropertyBool propAddStats = Model.GetPropertyBool("PropBarShowStats") ;
 				if (propAddStats != null)
 				{
 					propAddStats.Value = propAdditionalStats.Value ;
@@ -1059,7 +1059,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 				return;
 			}
 
-			GARRETRA.EG.Tasks.TaskSDK.PropertyBool temp_bool =  (GARRETRA.EG.Tasks.TaskSDK.PropertyBool)Model.GetPropertyBool("Properties_HorizontalChart_Wiz");
+			GARRETRA.EG.Tasks.TaskSDK.PropertyBool temp_bool =  Model.GetPropertyBool("Properties_HorizontalChart_Wiz");
 			// A true value means horizontal bars, so the label reads "length" rather than
 			// "height".
 			if (temp_bool.Value)
@@ -1190,7 +1190,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 			if (this._StatisticModalPopup.ShowDialog (this) == DialogResult.OK )
 			{
 				// Apply the changes from the clones to the actual Properties 
-				GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList propStatistic = (GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList)(Model.GetPropertyOptionList("PropBarStatistics")) ;
+				GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList propStatistic = Model.GetPropertyOptionList("PropBarStatistics") ;
 				if (propStatistic != null)
 				{
 					// The dialog offers only sum or mean. Any state other than sum checked is
@@ -1237,14 +1237,14 @@ namespace GARRETRA.EG.Tasks.BarGraph
 				HorizontalBarChartGarretraCheckBox_PropertyUpdated( null, null);
 
 				//Make sure we match the task in 2D vs 3D
-				GARRETRA.EG.Tasks.TaskSDK.PropertyBool propBool = (GARRETRA.EG.Tasks.TaskSDK.PropertyBool)(Model.GetPropertyBool("PropBar2D")) ;
+				GARRETRA.EG.Tasks.TaskSDK.PropertyBool propBool = Model.GetPropertyBool("PropBar2D") ;
 				if (propBool != null)
 				{
 					this.AVPanelExampleBarLayoutGARRETRAGraph.Is2D =   propBool.Value;
 				}
 
 				//Make sure we match the task in case of legend being True or False
-				GARRETRA.EG.Tasks.TaskSDK.PropertyBool propLegend = (GARRETRA.EG.Tasks.TaskSDK.PropertyBool)(Model.GetPropertyBool("PropShowLegend"));
+				GARRETRA.EG.Tasks.TaskSDK.PropertyBool propLegend = Model.GetPropertyBool("PropShowLegend");
 				if (propLegend != null)
 				{
 					this.AVPanelExampleBarLayoutGARRETRAGraph.ShowLegend(propLegend.Value);
@@ -1257,7 +1257,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 
 
 				//HorizontalMajorTicks
-				TaskSDK.PropertyBool propShowTicks = (GARRETRA.EG.Tasks.TaskSDK.PropertyBool)(Model.GetPropertyBool("PropHorizontalMajorTicks"));
+				TaskSDK.PropertyBool propShowTicks = Model.GetPropertyBool("PropHorizontalMajorTicks");
 				if (propShowTicks != null)
 				{
 					//the property True equates to showing Horizontal Major Ticks
@@ -1269,7 +1269,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 					this.AVPanelExampleBarLayoutGARRETRAGraph.ShowTickMarks(propShowTicks.Value);
 				}
 
-				TaskSDK.PropertyBool propShowReferenceLineTicks = (GARRETRA.EG.Tasks.TaskSDK.PropertyBool)(Model.GetPropertyBool("PropHorizontalSpecifyLineRef"));
+				TaskSDK.PropertyBool propShowReferenceLineTicks = Model.GetPropertyBool("PropHorizontalSpecifyLineRef");
 				if (propShowReferenceLineTicks != null)
 				{
 
@@ -1277,7 +1277,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 				}
 
 				// Show Data Labels or Not
-				GARRETRA.EG.Tasks.TaskSDK.PropertyBool propShowStats = (GARRETRA.EG.Tasks.TaskSDK.PropertyBool)Model.GetPropertyBool("PropBarAdditionalStats") ;
+				GARRETRA.EG.Tasks.TaskSDK.PropertyBool propShowStats = Model.GetPropertyBool("PropBarAdditionalStats") ;
 				if (propShowStats != null)
 				{
 					this.AVPanelExampleBarLayoutGARRETRAGraph.ShowDataLabels(propShowStats.Value);
@@ -1298,7 +1298,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 
 
 				//Handle Subgroup and StyleBy results.
-				TaskSDK.PropertyBool EnableStackByVar = (GARRETRA.EG.Tasks.TaskSDK.PropertyBool)(Model.GetPropertyBool("Properties_EnableStackByVar_Wiz")) ;
+				TaskSDK.PropertyBool EnableStackByVar = Model.GetPropertyBool("Properties_EnableStackByVar_Wiz") ;
 				// The subgroup flag is applied before the group-by step and the colour step, so
 				// that StyleBy, which comes later, has the last say on colouring and axis titles.
 				if (EnableStackByVar != null)
@@ -1313,7 +1313,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 
 				//But Style has right to override the label on the axis
 
-				TaskSDK.PropertyOptionList propColorBy = (GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList)(Model.GetPropertyOptionList("Properties_ColorBarsBy_Wiz")) ;
+				TaskSDK.PropertyOptionList propColorBy = Model.GetPropertyOptionList("Properties_ColorBarsBy_Wiz") ;
 				if (propColorBy != null)
 				{
 					if (propColorBy.Value == propColorBy.Options["ALLBARSTHESAME"])
@@ -1416,7 +1416,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 		private void BarHeightOrLengthGarretraComboBox_PropertyUpdated(object sender, GARRETRA.EG.Tasks.TaskSDK.SmartControls.PropertyUpdatedEventArgs e)
 		{
 			// Affects a visible item, needs to run
-			GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList propBarHeight = (GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList)(Model.GetPropertyOptionList("Properties_BarHeightOrLengthVar_Wiz"));
+			GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList propBarHeight = Model.GetPropertyOptionList("Properties_BarHeightOrLengthVar_Wiz");
 
 			if ((propBarHeight != null) && (propBarHeight.SelectedIndex >= 0) )
 			{
@@ -1481,7 +1481,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 		private void BarsGarretraComboBox_PropertyUpdated(object sender, GARRETRA.EG.Tasks.TaskSDK.SmartControls.PropertyUpdatedEventArgs e)
 		{
 			// Affects a visible item, needs to run
-			GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList propBarCategories = (GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList)(Model.GetPropertyOptionList("Properties_BarsVar_Wiz"));
+			GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList propBarCategories = Model.GetPropertyOptionList("Properties_BarsVar_Wiz");
 			
 			// SelectedIndex below 0 means nothing is chosen, and the category label is then left
 			// as it was.
@@ -1506,7 +1506,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 		{
 			//Visibile\Use property
 
-			GARRETRA.EG.Tasks.TaskSDK.PropertyBool propEnableGB = (GARRETRA.EG.Tasks.TaskSDK.PropertyBool)(Model.GetPropertyBool("Properties_EnableGroupByVar_Wiz")) ;
+			GARRETRA.EG.Tasks.TaskSDK.PropertyBool propEnableGB = Model.GetPropertyBool("Properties_EnableGroupByVar_Wiz") ;
 			if (propEnableGB != null)
 			{
 				this.AVPanelExampleBarLayoutGARRETRAGraph.SetGroupByVar( propEnableGB.Value );
@@ -1527,7 +1527,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 		{
 			//This affects a visible item, naming of the GroupBy variable, so it should run.
 
-			GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList propGroupByVarName = (GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList)(Model.GetPropertyOptionList("Properties_GroupByVar_Wiz"));
+			GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList propGroupByVarName = Model.GetPropertyOptionList("Properties_GroupByVar_Wiz");
 			if ( (propGroupByVarName != null) &&	(propGroupByVarName.SelectedIndex >= 0) )
 			{
 				GARRETRA.EG.Tasks.TaskSDK.Variable variableTitle = (GARRETRA.EG.Tasks.TaskSDK.Variable)(((propGroupByVarName.Options[propGroupByVarName.SelectedIndex]) as GARRETRA.EG.Tasks.TaskSDK.TaskStateObject).RelatedObject);
@@ -1547,7 +1547,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 			//This affects a visible item, naming of the series axis, so it should run
 			//assuming it is being enabled
 
-			GARRETRA.EG.Tasks.TaskSDK.PropertyBool propEnableDepth = (GARRETRA.EG.Tasks.TaskSDK.PropertyBool)(Model.GetPropertyBool("Properties_EnableDepthVar_Wiz")) ;
+			GARRETRA.EG.Tasks.TaskSDK.PropertyBool propEnableDepth = Model.GetPropertyBool("Properties_EnableDepthVar_Wiz") ;
 			if (propEnableDepth != null)
 			{
 				this.AVPanelExampleBarLayoutGARRETRAGraph.SetSeriesVar( propEnableDepth.Value );
@@ -1559,7 +1559,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 
 				//We are also handling the 2D\3D switch, so depth shows up, depending.
 
-				GARRETRA.EG.Tasks.TaskSDK.PropertyBool propBool = (GARRETRA.EG.Tasks.TaskSDK.PropertyBool)(Model.GetPropertyBool("PropBar2D")) ;
+				GARRETRA.EG.Tasks.TaskSDK.PropertyBool propBool = Model.GetPropertyBool("PropBar2D") ;
 				if (propBool != null)
 				{
 					this.AVPanelExampleBarLayoutGARRETRAGraph.Is2D =   propBool.Value;
@@ -1573,7 +1573,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 		{
 			// This affects a visible item; it's the series axis title
 
-			GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList propDepthVarTitleName = (GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList)(Model.GetPropertyOptionList("Properties_DepthVar_Wiz"));
+			GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList propDepthVarTitleName = Model.GetPropertyOptionList("Properties_DepthVar_Wiz");
 			if ( (propDepthVarTitleName != null) &&	(propDepthVarTitleName.SelectedIndex >= 0) )
 			{
 
@@ -1595,14 +1595,14 @@ namespace GARRETRA.EG.Tasks.BarGraph
 		{
 
 			// Changes visibility\use of the subgrouping on the graph
-			GARRETRA.EG.Tasks.TaskSDK.PropertyBool propEnableSubgroup = (GARRETRA.EG.Tasks.TaskSDK.PropertyBool)(Model.GetPropertyBool("Properties_EnableStackByVar_Wiz"));
+			GARRETRA.EG.Tasks.TaskSDK.PropertyBool propEnableSubgroup = Model.GetPropertyBool("Properties_EnableStackByVar_Wiz");
 
 			if (propEnableSubgroup != null)
 			{
 
 				this.AVPanelExampleBarLayoutGARRETRAGraph.SetSubgroupVar( propEnableSubgroup.Value );
 				
-				GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList propOptionListColorBy = (GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList)(Model.GetPropertyOptionList("Properties_ColorBarsBy_Wiz")) ;
+				GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList propOptionListColorBy = Model.GetPropertyOptionList("Properties_ColorBarsBy_Wiz") ;
 				if (propOptionListColorBy != null)
 				{
 					if (propEnableSubgroup.Value == true)
@@ -1610,14 +1610,14 @@ namespace GARRETRA.EG.Tasks.BarGraph
 						propOptionListColorBy.Value = propOptionListColorBy.Options["STACKINGVARIABLE"];
 
 						//Set A Label
-						GARRETRA.EG.Tasks.TaskSDK.PropertyBool propLegend = (GARRETRA.EG.Tasks.TaskSDK.PropertyBool)(Model.GetPropertyBool("PropShowLegend"));
+						GARRETRA.EG.Tasks.TaskSDK.PropertyBool propLegend = Model.GetPropertyBool("PropShowLegend");
 						if (propLegend != null)
 						{
 							this.AVPanelExampleBarLayoutGARRETRAGraph.ShowLegend(propLegend.Value);
 						}
 						LegendComboBox_SelectedIndexChanged(null, null) ;
 
-						GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList stackByVarList = (GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList)(Model.GetPropertyOptionList("Properties_StackByVar_Wiz"));
+						GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList stackByVarList = Model.GetPropertyOptionList("Properties_StackByVar_Wiz");
 						if ((stackByVarList != null) && (stackByVarList.SelectedIndex >= 0))
 						{
 							// The legend text is set only when a stack-by item is selected.
@@ -1666,7 +1666,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 
 			//This affects a visible item, naming of the variables list
 
-			GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList propStackByVar = (GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList)(Model.GetPropertyOptionList("Properties_StackByVar_Wiz")) ;
+			GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList propStackByVar = Model.GetPropertyOptionList("Properties_StackByVar_Wiz") ;
 			if ((propStackByVar != null) && (propStackByVar.SelectedIndex >= 0))
 			{
 				
@@ -1694,7 +1694,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 			// render visible\hidden status
 
 			GARRETRA.EG.Tasks.TaskSDK.Role	roleBY = Model.State.Roles["RoleBY"];
-			GARRETRA.EG.Tasks.TaskSDK.PropertyBool	propBool = (GARRETRA.EG.Tasks.TaskSDK.PropertyBool)Model.GetPropertyBool("Properties_EnableChartByVar_Wiz") ;
+			GARRETRA.EG.Tasks.TaskSDK.PropertyBool	propBool = Model.GetPropertyBool("Properties_EnableChartByVar_Wiz") ;
 
 			if (propBool != null)
 			{
@@ -1746,7 +1746,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
 				return;
 
 			//This affects a visible item
-			GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList propDataLabels = (GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList)Model.GetPropertyOptionList("PropAddStats") ;
+			GARRETRA.EG.Tasks.TaskSDK.PropertyOptionList propDataLabels = Model.GetPropertyOptionList("PropAddStats") ;
 			if (propDataLabels != null)
 			{// depending num index, we want to have SetDataLabel show a specified stat.
 				switch(propDataLabels.SelectedIndex)

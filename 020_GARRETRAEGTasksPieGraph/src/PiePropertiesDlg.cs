@@ -174,7 +174,7 @@ namespace GARRETRA.EG.Tasks.PieGraph
 		/// </summary>
 		public void UpdateRadioButtonsFromModelProperties()
 		{
-			PropertyBool PropSpecifyNumberParts = (PropertyBool) Model.GetPropertyBool("PropSpecifyNumberParts");
+			PropertyBool PropSpecifyNumberParts = Model.GetPropertyBool("PropSpecifyNumberParts");
 			if ( PropSpecifyNumberParts.Value == false )
 			{
 				this.DiscreteRadioButton.Checked = false;

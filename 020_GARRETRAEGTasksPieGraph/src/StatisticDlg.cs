@@ -154,7 +154,7 @@ namespace GARRETRA.EG.Tasks.PieGraph
 		public void UpdateRadioButtonsFromModelProperties()
 		{
 			// If the model has no PropStatistics list, both buttons keep whatever state they had.
-			PropertyOptionList aggMethod = (PropertyOptionList) Model.GetPropertyOptionList("PropStatistics");
+			PropertyOptionList aggMethod = Model.GetPropertyOptionList("PropStatistics");
 			if ( aggMethod != null )
 			{
 				// Only the SUM option checks Sum. Any other value checks Average.
