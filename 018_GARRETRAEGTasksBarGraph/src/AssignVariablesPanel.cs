@@ -849,8 +849,8 @@ namespace GARRETRA.EG.Tasks.BarGraph
             {   
                 // The cast assumes the model defines this property. If it returned null, the
                 // unsubscribe would throw.
-                GARRETRA.EG.Tasks.TaskSDK.PropertyBool temp_bool = Model.GetPropertyBool("Properties_HorizontalChart_Wiz");
-                temp_bool.StateChanged -= new TaskSDK.StateChangedEventHandler(BarOrientation_Changed_Wiz);
+                GARRETRA.EG.Tasks.TaskSDK.PropertyBool horizontalChartProp = Model.GetPropertyBool("Properties_HorizontalChart_Wiz");
+                horizontalChartProp.StateChanged -= new TaskSDK.StateChangedEventHandler(BarOrientation_Changed_Wiz);
             }
         }
 
@@ -866,12 +866,12 @@ namespace GARRETRA.EG.Tasks.BarGraph
             {
                 GARRETRA.EG.Tasks.TaskSDK.PropertyCollection properties = Model.State.Properties;
                 
-                GARRETRA.EG.Tasks.TaskSDK.PropertyBool temp_bool = Model.GetPropertyBool("Properties_HorizontalChart_Wiz");
+                GARRETRA.EG.Tasks.TaskSDK.PropertyBool horizontalChartProp = Model.GetPropertyBool("Properties_HorizontalChart_Wiz");
                 
-                HorizontalBarChartGarretraCheckBox.Property = temp_bool;
+                HorizontalBarChartGarretraCheckBox.Property = horizontalChartProp;
                 // Subscribing here pairs with the unsubscribe in OnModelChanging. Each model
                 // switch adds exactly one handler and removes one.
-                temp_bool.StateChanged += new TaskSDK.StateChangedEventHandler(BarOrientation_Changed_Wiz);
+                horizontalChartProp.StateChanged += new TaskSDK.StateChangedEventHandler(BarOrientation_Changed_Wiz);
                         
                 BarHeightOrLengthGarretraComboBox.Property = properties["Properties_BarHeightOrLengthVar_Wiz"] as TaskSDK.PropertyOptionList; 
                 BarsGarretraComboBox.Property = properties["Properties_BarsVar_Wiz"] as TaskSDK.PropertyOptionList;
@@ -1059,10 +1059,10 @@ namespace GARRETRA.EG.Tasks.BarGraph
 				return;
 			}
 
-			GARRETRA.EG.Tasks.TaskSDK.PropertyBool temp_bool =  Model.GetPropertyBool("Properties_HorizontalChart_Wiz");
+			GARRETRA.EG.Tasks.TaskSDK.PropertyBool horizontalChartProp =  Model.GetPropertyBool("Properties_HorizontalChart_Wiz");
 			// A true value means horizontal bars, so the label reads "length" rather than
 			// "height".
-			if (temp_bool.Value)
+			if (horizontalChartProp.Value)
 			{
 
 				BarHeightOrLengthPictureBox.Image = _IconImages.Images[1];//horz_frequency mean
