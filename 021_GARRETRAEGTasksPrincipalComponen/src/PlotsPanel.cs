@@ -439,7 +439,7 @@ namespace GARRETRA.EG.Tasks.PrincipalComponents
             PropertyCollection properties = Model.State.Properties;
 
             // The scree group needs two bindings: CheckBoxProperty turns the scree plot on or off
-            // as a plain bool, while Property holds which kind of scree plot is chosen.
+            // through its PropertyBool, while Property holds which kind of scree plot is chosen.
             this.CreateScreePlotRadioButtonGroup.CheckBoxProperty = properties.GetPropertyBool("Properties_ShowScreePlot");
             // Each key must match the stored option name exactly, and each value must be a
             // TaskStateObject for the cast to succeed.
