@@ -72,13 +72,13 @@ namespace GARRETRA.EG.Tasks.LinearModels
 
 		public override void DefineRoles()
 		{
-			State.Roles.Add(new Role("RoleDEP", (TaskModel)this));
+			State.Roles.Add(new Role("RoleDEP", this));
 			Role RoleDEP = State.Roles["RoleDEP"];
 			RoleDEP.Label = TaskString("RoleDEP.Description");
 			RoleDEP.MinNumVars = 1;
 			RoleDEP.MaxNumVars = 1;
 
-			Role RoleINDEP = new Role("RoleINDEP", (TaskModel)this);
+			Role RoleINDEP = new Role("RoleINDEP", this);
 			RoleINDEP.Label = TaskString("RoleINDEP.Description");
 			RoleINDEP.MinNumVars = 0;
 			// A maximum of 0, together with the minimum of 0, is passed to the role unchanged for
@@ -89,27 +89,27 @@ namespace GARRETRA.EG.Tasks.LinearModels
 			RoleINDEP.StateChanged += new StateChangedEventHandler(RoleStateChanged);
 			State.Roles.Add(RoleINDEP);
 
-			Role RoleCLASS = new Role("RoleCLASS", (TaskModel)this);               
+			Role RoleCLASS = new Role("RoleCLASS", this);               
 			RoleCLASS.IncludePropertiesCode = false;
 			RoleCLASS.OneStatementPerVariable = false;
 			RoleCLASS.VariablePropertiesType = null;
 			RoleCLASS.StateChanged += new StateChangedEventHandler(RoleStateChanged);
 			State.Roles.Add(RoleCLASS);
 
-			Role RoleBY= new Role("RoleBY", (TaskModel)this);
+			Role RoleBY= new Role("RoleBY", this);
 			// This BY condition always holds; Conditions[1] is set later from the plot settings.
 			RoleBY.Conditions[0].SetExpression("1 = 1", this);
 			State.Roles.Add(RoleBY);
 
-			State.Roles.Add(new Role("RoleFREQ", (TaskModel)this));
-			State.Roles.Add(new Role("RoleWEIGHT", (TaskModel)this));
+			State.Roles.Add(new Role("RoleFREQ", this));
+			State.Roles.Add(new Role("RoleWEIGHT", this));
 		}
 
 		public override void DefineProperties()
 		{
 			base.DefineProperties();
 
-			PropertyCodeFragment ProcGLM = new PropertyCodeFragment("ProcGLM", (TaskModel)this);
+			PropertyCodeFragment ProcGLM = new PropertyCodeFragment("ProcGLM", this);
 			ProcGLM.Fragments[0].Code = "PROC GLM DATA={0}\r\n";
 			ProcGLM.Fragments[0].Parameters[0] = new Parameter(CurrentInputData, "GARRETRACode");
 			ProcGLM.Fragments[1].Code = "\t;\r\n";
@@ -117,7 +117,7 @@ namespace GARRETRA.EG.Tasks.LinearModels
 			ProcGLM.Fragments[3].Code = "QUIT;\r\n\r\n";
 			State.Properties.Add(ProcGLM);
 
-			PropertyCodeFragment OutputStmtForPlot = new PropertyCodeFragment("OutputStmtForPlot", (TaskModel)this);
+			PropertyCodeFragment OutputStmtForPlot = new PropertyCodeFragment("OutputStmtForPlot", this);
 			OutputStmtForPlot.Fragments[0].Code = "\r\n" +
 				"\tOUTPUT OUT={0}\r\n" +
 				"\t\tPREDICTED={1} RESIDUAL={2} STUDENT={3}\r\n" +
@@ -144,7 +144,7 @@ namespace GARRETRA.EG.Tasks.LinearModels
 			OutputStmtForPlot.Fragments[0].Parameters[16] = new Parameter(State.Roles["RoleDEP"].Variables, "BuildOutVarnamesFromCount", "STDR");
 			State.Properties.Add(OutputStmtForPlot);
 
-			PropertyCodeFragment OutputStmtForPredict = new PropertyCodeFragment("OutputStmtForPredict", (TaskModel)this);
+			PropertyCodeFragment OutputStmtForPredict = new PropertyCodeFragment("OutputStmtForPredict", this);
 			OutputStmtForPredict.Fragments[0].Code = "\r\n\tOUTPUT OUT={0}";
 			OutputStmtForPredict.Fragments[0].Parameters[0] = new Parameter(CurrentInputData, "GARRETRACode", true);
 			OutputStmtForPredict.Fragments[1].Code = "\r\n\t\tPREDICTED={0}";
@@ -180,21 +180,21 @@ namespace GARRETRA.EG.Tasks.LinearModels
 			OutputStmtForPredict.Condition.SetExpression("pGroup:PredictionsGroup.pBool:Properties_OriginalSample | pGroup:PredictionsGroup.pBool:Properties_AdditionalData", this);
 			State.Properties.Add(OutputStmtForPredict);
 
-			PropertyCodeFragment additionalProcGLM = new PropertyCodeFragment("additionalProcGLM", (TaskModel)this);
+			PropertyCodeFragment additionalProcGLM = new PropertyCodeFragment("additionalProcGLM", this);
 			// Fragments of this codefragment will be added at run-time.
 			State.Properties.Add(additionalProcGLM);
 
-			PropertyGLMEffects GLMEffects = new PropertyGLMEffects("GLMEffects", (TaskModel)this);
+			PropertyGLMEffects GLMEffects = new PropertyGLMEffects("GLMEffects", this);
 			State.Properties.Add(GLMEffects);
 
-			PropertyCodeFragment ModelStmt = new PropertyCodeFragment("ModelStmt", (TaskModel)this);
+			PropertyCodeFragment ModelStmt = new PropertyCodeFragment("ModelStmt", this);
 			ModelStmt.Fragments[0].Code = "\tMODEL {0}={1}\t\t/\r\n";
 			ModelStmt.Fragments[0].Parameters[0] = new Parameter(State.Roles["RoleDEP"].Variables, "GetVars");
 			ModelStmt.Fragments[0].Parameters[1] = new Parameter(State.Properties["GLMEffects"], "GARRETRACode");
 			ModelStmt.Fragments[1].Code = "\t;\r\n";
 			State.Properties.Add(ModelStmt);
 
-			PropertyBool Intercept = new PropertyBool("Intercept", (TaskModel)this);
+			PropertyBool Intercept = new PropertyBool("Intercept", this);
 			Intercept.Description.ID = new ResourceID("Intercept.Description", TaskTranslate);
 			Intercept.TrueCode = "INTERCEPT";
 			Intercept.Value = false;
@@ -202,41 +202,41 @@ namespace GARRETRA.EG.Tasks.LinearModels
 			Intercept.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.ModelOptions", TaskTranslate);
 			State.Properties.Add(Intercept);
 
-			PropertyGroup SSGroup = new PropertyGroup("SSGroup", (TaskModel)this);
+			PropertyGroup SSGroup = new PropertyGroup("SSGroup", this);
 			SSGroup.Description.ID = new ResourceID("SSGroup.Description", TaskTranslate);
 			SSGroup.TabCount = 2;
 			SSGroup.MemberStoredProcessDescriptionsIncludeParent = true;
 			State.Properties.Add(SSGroup);
 
-			PropertyBool SS1 = new PropertyBool("SS1", (TaskModel)this);
+			PropertyBool SS1 = new PropertyBool("SS1", this);
 			SS1.Description.ID = new ResourceID("SS1.Description", TaskTranslate);
 			SS1.TrueCode = "SS1";
 			SS1.Value = true;
 			SS1.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.ModelOptions", TaskTranslate);
 			SSGroup.Properties.Add(SS1);
 
-			PropertyBool SS2 = new PropertyBool("SS2", (TaskModel)this);
+			PropertyBool SS2 = new PropertyBool("SS2", this);
 			SS2.Description.ID = new ResourceID("SS2.Description", TaskTranslate);
 			SS2.TrueCode = "SS2";
 			SS2.Value = false;
 			SS2.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.ModelOptions", TaskTranslate);
 			SSGroup.Properties.Add(SS2);
 
-			PropertyBool SS3 = new PropertyBool("SS3", (TaskModel)this);
+			PropertyBool SS3 = new PropertyBool("SS3", this);
 			SS3.Description.ID = new ResourceID("SS3.Description", TaskTranslate);
 			SS3.TrueCode = "SS3";
 			SS3.Value = true;
 			SS3.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.ModelOptions", TaskTranslate);
 			SSGroup.Properties.Add(SS3);
 
-			PropertyBool SS4 = new PropertyBool("SS4", (TaskModel)this);
+			PropertyBool SS4 = new PropertyBool("SS4", this);
 			SS4.Description.ID = new ResourceID("SS4.Description", TaskTranslate);
 			SS4.TrueCode = "SS4";
 			SS4.Value = false;
 			SS4.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.ModelOptions", TaskTranslate);
 			SSGroup.Properties.Add(SS4);
 
-			PropertyBool ShowParameterEstimates = new PropertyBool("ShowParameterEstimates", (TaskModel)this);
+			PropertyBool ShowParameterEstimates = new PropertyBool("ShowParameterEstimates", this);
 			ShowParameterEstimates.Description.ID = new ResourceID("ShowParameterEstimates.Description", TaskTranslate);
 			ShowParameterEstimates.TrueCode = "SOLUTION";
 			ShowParameterEstimates.Value = true;
@@ -245,7 +245,7 @@ namespace GARRETRA.EG.Tasks.LinearModels
 			ShowParameterEstimates.Parameterizable = false;
 			State.Properties.Add(ShowParameterEstimates);
 
-			PropertyBool CLPARM = new PropertyBool("CLPARM", (TaskModel)this);
+			PropertyBool CLPARM = new PropertyBool("CLPARM", this);
 			CLPARM.Description.ID = new ResourceID("CLPARM.Description", TaskTranslate);
 			CLPARM.TrueCode = "CLPARM";
 			CLPARM.Value = false;
@@ -254,7 +254,7 @@ namespace GARRETRA.EG.Tasks.LinearModels
 			CLPARM.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.ModelOptions", TaskTranslate);
 			State.Properties.Add(CLPARM);
 
-			PropertyConfidenceLevel ConfidenceLevel = new PropertyConfidenceLevel("ConfidenceLevel", (TaskModel)this);
+			PropertyConfidenceLevel ConfidenceLevel = new PropertyConfidenceLevel("ConfidenceLevel", this);
 			ConfidenceLevel.Description.ID = new ResourceID("PropConfidenceLevel.Description", TaskTranslate);
 			ConfidenceLevel.Values.Add(90);
 			ConfidenceLevel.Values.Add(95);
@@ -267,7 +267,7 @@ namespace GARRETRA.EG.Tasks.LinearModels
 			ConfidenceLevel.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.ModelOptions", TaskTranslate);
 			State.Properties.Add(ConfidenceLevel);
 
-			PropertyBool ShowGeneralEstimableFunctions = new PropertyBool("ShowGeneralEstimableFunctions", (TaskModel)this);
+			PropertyBool ShowGeneralEstimableFunctions = new PropertyBool("ShowGeneralEstimableFunctions", this);
 			ShowGeneralEstimableFunctions.Description.ID = new ResourceID("ShowGeneralEstimableFunctions.Description", TaskTranslate);
 			ShowGeneralEstimableFunctions.TrueCode = "E";
 			ShowGeneralEstimableFunctions.Value = false;
@@ -275,42 +275,42 @@ namespace GARRETRA.EG.Tasks.LinearModels
 			ShowGeneralEstimableFunctions.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.AdvancedOptions", TaskTranslate);
 			State.Properties.Add(ShowGeneralEstimableFunctions);
 
-			PropertyGroup EGroup = new PropertyGroup("EGroup", (TaskModel)this);
+			PropertyGroup EGroup = new PropertyGroup("EGroup", this);
 			EGroup.Description.ID = new ResourceID("EGroup.Description", TaskTranslate);
 			EGroup.TabCount = 2;
 			EGroup.MemberStoredProcessDescriptionsIncludeParent = true;
 			EGroup.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.AdvancedOptions", TaskTranslate);
 			State.Properties.Add(EGroup);
 
-			PropertyBool EType1 = new PropertyBool("EType1", (TaskModel)this);
+			PropertyBool EType1 = new PropertyBool("EType1", this);
 			EType1.Description.ID = new ResourceID("EType1.Description", TaskTranslate);
 			EType1.TrueCode = "E1";
 			EType1.Value = false;
 			EType1.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.AdvancedOptions", TaskTranslate);
 			EGroup.Properties.Add(EType1);
 
-			PropertyBool EType2 = new PropertyBool("EType2", (TaskModel)this);
+			PropertyBool EType2 = new PropertyBool("EType2", this);
 			EType2.Description.ID = new ResourceID("EType2.Description", TaskTranslate);
 			EType2.TrueCode = "E2";
 			EType2.Value = false;
 			EType2.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.AdvancedOptions", TaskTranslate);
 			EGroup.Properties.Add(EType2);
 
-			PropertyBool EType3 = new PropertyBool("EType3", (TaskModel)this);
+			PropertyBool EType3 = new PropertyBool("EType3", this);
 			EType3.Description.ID = new ResourceID("EType3.Description", TaskTranslate);
 			EType3.TrueCode = "E3";
 			EType3.Value = false;
 			EType3.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.AdvancedOptions", TaskTranslate);
 			EGroup.Properties.Add(EType3);
 
-			PropertyBool EType4 = new PropertyBool("EType4", (TaskModel)this);
+			PropertyBool EType4 = new PropertyBool("EType4", this);
 			EType4.Description.ID = new ResourceID("EType4.Description", TaskTranslate);
 			EType4.TrueCode = "E4";
 			EType4.Value = false;
 			EType4.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.AdvancedOptions", TaskTranslate);
 			EGroup.Properties.Add(EType4);
 
-			PropertyBool Aliasing = new PropertyBool("Aliasing", (TaskModel)this);
+			PropertyBool Aliasing = new PropertyBool("Aliasing", this);
 			Aliasing.Description.ID = new ResourceID("Aliasing.Description", TaskTranslate);
 			Aliasing.TrueCode = "ALIASING";
 			Aliasing.Value = false;
@@ -318,27 +318,27 @@ namespace GARRETRA.EG.Tasks.LinearModels
 			Aliasing.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.AdvancedOptions", TaskTranslate);
 			State.Properties.Add(Aliasing);
 
-			PropertyGroup MatricesToShow = new PropertyGroup("MatricesToShow", (TaskModel)this);
+			PropertyGroup MatricesToShow = new PropertyGroup("MatricesToShow", this);
 			MatricesToShow.Description.ID = new ResourceID("MatricesToShow.Description", TaskTranslate);
 			MatricesToShow.TabCount = 2;
 			MatricesToShow.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.AdvancedOptions", TaskTranslate);
 			State.Properties.Add(MatricesToShow);
 
-			PropertyBool XPX = new PropertyBool("XPX", (TaskModel)this);
+			PropertyBool XPX = new PropertyBool("XPX", this);
 			XPX.Description.ID = new ResourceID("XPX.Description", TaskTranslate);
 			XPX.TrueCode = "XPX";
 			XPX.Value = false;
 			XPX.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.AdvancedOptions", TaskTranslate);
 			MatricesToShow.Properties.Add(XPX);
 
-			PropertyBool Inverse = new PropertyBool("Inverse", (TaskModel)this);
+			PropertyBool Inverse = new PropertyBool("Inverse", this);
 			Inverse.Description.ID = new ResourceID("Inverse.Description", TaskTranslate);
 			Inverse.TrueCode = "INVERSE";
 			Inverse.Value = false;
 			Inverse.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.AdvancedOptions", TaskTranslate);
 			MatricesToShow.Properties.Add(Inverse);
 
-			PropertyDouble Zeta = new PropertyDouble("Zeta", (TaskModel)this);
+			PropertyDouble Zeta = new PropertyDouble("Zeta", this);
 			Zeta.Description.ID = new ResourceID("Zeta.Description", TaskTranslate);
 			Zeta.GARRETRAOption = "ZETA";
 			Zeta.ShowGARRETRAOption = true;
@@ -353,7 +353,7 @@ namespace GARRETRA.EG.Tasks.LinearModels
 			Zeta.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.AdvancedOptions", TaskTranslate);
 			State.Properties.Add(Zeta);
 
-			PropertyDouble Singular = new PropertyDouble("Singular", (TaskModel)this);
+			PropertyDouble Singular = new PropertyDouble("Singular", this);
 			Singular.Description.ID = new ResourceID("Singular.Description", TaskTranslate);
 			Singular.GARRETRAOption = "SINGULAR";
 			Singular.ShowGARRETRAOption = true;
@@ -365,7 +365,7 @@ namespace GARRETRA.EG.Tasks.LinearModels
 			Singular.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.AdvancedOptions", TaskTranslate);
 			State.Properties.Add(Singular);
 
-			PropertyBool Tolerance = new PropertyBool("Tolerance", (TaskModel)this);
+			PropertyBool Tolerance = new PropertyBool("Tolerance", this);
 			Tolerance.Description.ID = new ResourceID("Tolerance.Description", TaskTranslate);
 			Tolerance.TrueCode = "TOLERANCE";
 			Tolerance.Value = false;
@@ -373,26 +373,26 @@ namespace GARRETRA.EG.Tasks.LinearModels
 			Tolerance.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.AdvancedOptions", TaskTranslate);
 			State.Properties.Add(Tolerance);
 
-			PropertyGroup LSMeansEffectsSettings = new PropertyGroup("LSMeansEffectsSettings", (TaskModel)this);
+			PropertyGroup LSMeansEffectsSettings = new PropertyGroup("LSMeansEffectsSettings", this);
 			LSMeansEffectsSettings.TabCount = 1;
 			// LSMeans groups are created by the user, so loading XML replaces the set completely.
 			LSMeansEffectsSettings.Properties.RemoveExistingObjectsNotInXml = true;
 			LSMeansEffectsSettings.Properties.AddNewObjectsFoundInXml = true;
 			State.Properties.Add(LSMeansEffectsSettings);
 
-			PropertyGroup MeansEffectsSettings = new PropertyGroup("MeansEffectsSettings", (TaskModel)this);
+			PropertyGroup MeansEffectsSettings = new PropertyGroup("MeansEffectsSettings", this);
 			MeansEffectsSettings.TabCount = 1;
 			// Means groups are created by the user too, so loading XML replaces the set completely.
 			MeansEffectsSettings.Properties.RemoveExistingObjectsNotInXml = true;
 			MeansEffectsSettings.Properties.AddNewObjectsFoundInXml = true;
 			State.Properties.Add(MeansEffectsSettings);
 
-			PlotsPropertyGroups ProcGPlot = new PlotsPropertyGroups("ProcGPlot", (TaskModel)this);
+			PlotsPropertyGroups ProcGPlot = new PlotsPropertyGroups("ProcGPlot", this);
 			ProcGPlot.ByRole = State.Roles["RoleBY"];
 			ProcGPlot.ByRoleGARRETRACodeIndex = 1;
 			State.Properties.Add(ProcGPlot);
 
-			MeansPlotsPropertyGroup MeansPlotsGroup = new MeansPlotsPropertyGroup("MeansPlotsGroup", (TaskModel)this);
+			MeansPlotsPropertyGroup MeansPlotsGroup = new MeansPlotsPropertyGroup("MeansPlotsGroup", this);
 			MeansPlotsGroup.GLMEffects = GLMEffects;
 			MeansPlotsGroup.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.Plots/Means", TaskTranslate);
 			MeansPlotsGroup.SetStoredProcessCategoryOnMembers(MeansPlotsGroup.StoredProcessCategory);
@@ -400,7 +400,7 @@ namespace GARRETRA.EG.Tasks.LinearModels
 			ProcGPlot.AddPlotGroup("MeansPlotsGroup");
 			((PropertyBool)MeansPlotsGroup.GetPropertyBool("DisplayInformationalNote")).Value = true;
 
-			PredictedPlotsPropertyGroup PredictedPlotsGroup = new PredictedPlotsPropertyGroup("PredictedPlotsGroup", (TaskModel)this);
+			PredictedPlotsPropertyGroup PredictedPlotsGroup = new PredictedPlotsPropertyGroup("PredictedPlotsGroup", this);
 			((PropertyBool)PredictedPlotsGroup.GetPropertyBool("EnableShowLimits")).Value = false;
 			((PropertyOptionList)PredictedPlotsGroup.GetPropertyOptionList("Properties_ShowLimits")).HideWhenConditionFalse = true;
 			PredictedPlotsGroup.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.Plots/Predicted", TaskTranslate);
@@ -408,13 +408,13 @@ namespace GARRETRA.EG.Tasks.LinearModels
 			State.Properties.Add(PredictedPlotsGroup);
 			ProcGPlot.AddPlotGroup("PredictedPlotsGroup");
 
-			ResidualPlotsPropertyGroup ResidualPlotsGroup = new ResidualPlotsPropertyGroup("ResidualPlotsGroup", (TaskModel)this);
+			ResidualPlotsPropertyGroup ResidualPlotsGroup = new ResidualPlotsPropertyGroup("ResidualPlotsGroup", this);
 			ResidualPlotsGroup.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.Plots/Residual", TaskTranslate);
 			ResidualPlotsGroup.SetStoredProcessCategoryOnMembers(ResidualPlotsGroup.StoredProcessCategory);
 			State.Properties.Add(ResidualPlotsGroup);
 			ProcGPlot.AddPlotGroup("ResidualPlotsGroup");
 
-			InfluencePlotsPropertyGroup InfluencePlotsGroup = new InfluencePlotsPropertyGroup("InfluencePlotsGroup", (TaskModel)this);
+			InfluencePlotsPropertyGroup InfluencePlotsGroup = new InfluencePlotsPropertyGroup("InfluencePlotsGroup", this);
 			InfluencePlotsGroup.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.Plots/Influence", TaskTranslate);
 			InfluencePlotsGroup.SetStoredProcessCategoryOnMembers(InfluencePlotsGroup.StoredProcessCategory);
 			State.Properties.Add(InfluencePlotsGroup);
@@ -429,7 +429,7 @@ namespace GARRETRA.EG.Tasks.LinearModels
 			ProcGPlot.Condition.SetExpression(anyPlotsGeneratedConditional, this);
 			ProcGPlot.GPlotTitle.Condition.SetExpression(anyPlotsGeneratedConditional, this);
 
-			PredictionsPropertyGroup PredictionsGroup = new PredictionsPropertyGroup("PredictionsGroup", (TaskModel)this);
+			PredictionsPropertyGroup PredictionsGroup = new PredictionsPropertyGroup("PredictionsGroup", this);
 			PredictionsGroup.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.Predictions", TaskTranslate);
 			PredictionsGroup.SetStoredProcessCategoryOnMembers(PredictionsGroup.StoredProcessCategory);
 			State.Properties.Add(PredictionsGroup);
@@ -453,7 +453,7 @@ namespace GARRETRA.EG.Tasks.LinearModels
 		{
 			base.DefineTitles();
 
-			TitleSection TitleProcGLM = new TitleSection("TitleProcGLM", (TaskModel)this);
+			TitleSection TitleProcGLM = new TitleSection("TitleProcGLM", this);
 			TitleProcGLM.Description.ID = new ResourceID("TitleProcGLM_Description", TaskTranslate);
 			TitleProcGLM.TaskDefault.ID = new ResourceID("TitleProcGLM_Default", TaskTranslate);
 			TitleProcGLM.GARRETRAOption = "TITLE";
@@ -463,14 +463,14 @@ namespace GARRETRA.EG.Tasks.LinearModels
 			TitlePlots.TaskDefault.ID = new ResourceID("TitlePlots_Default", TaskTranslate);
 			State.Titles.Add(TitlePlots);
 
-			TitleSection TitlePredictions = new TitleSection("TitlePredictions", (TaskModel)this);
+			TitleSection TitlePredictions = new TitleSection("TitlePredictions", this);
 			TitlePredictions.Description.ID = new ResourceID("TitlePredictions_Description", TaskTranslate);
 			TitlePredictions.TaskDefault.ID = new ResourceID("TitlePredictions_Default", TaskTranslate);
 			TitlePredictions.Condition.SetExpression("pGroup:PredictionsGroup.pBool:Properties_DisplayOutput & pGroup:PredictionsGroup.pBool:Properties_ShowPredictions", this);
 			TitlePredictions.GARRETRAOption = "TITLE";
 			State.Titles.Add(TitlePredictions);
 
-			TitleSection Footnote = new TitleSection("Footnote", (TaskModel)this);
+			TitleSection Footnote = new TitleSection("Footnote", this);
 			Footnote.GlobalDefaultType = TitleSection.GlobalDefaultTypes.FootnoteDefaults;
 			Footnote.Description.ID = new ResourceID("DefaultFootnote_Description", TranslateSDK);
 			Footnote.GARRETRAOption = "FOOTNOTE";
@@ -481,34 +481,34 @@ namespace GARRETRA.EG.Tasks.LinearModels
 		{
 			base.DefineCustomCode();
 
-			CustomCodePiece CCBeforeProcGLM = new CustomCodePiece("BeforeProcGLM", (TaskModel)this);
+			CustomCodePiece CCBeforeProcGLM = new CustomCodePiece("BeforeProcGLM", this);
 			State.CustomCode.Add(CCBeforeProcGLM);
 
-			CustomCodePiece CCInProcGLMBeforeSemicolon = new CustomCodePiece("InProcGLMBeforeSemicolon", (TaskModel)this);
+			CustomCodePiece CCInProcGLMBeforeSemicolon = new CustomCodePiece("InProcGLMBeforeSemicolon", this);
 			State.CustomCode.Add(CCInProcGLMBeforeSemicolon);
 
-			CustomCodePiece CCBeforeModelStmt = new CustomCodePiece("BeforeModelStmt", (TaskModel)this);
+			CustomCodePiece CCBeforeModelStmt = new CustomCodePiece("BeforeModelStmt", this);
 			State.CustomCode.Add(CCBeforeModelStmt);
 
-			CustomCodePiece CCInModelStmtBeforeSemicolon = new CustomCodePiece("InModelStmtBeforeSemicolon", (TaskModel)this);
+			CustomCodePiece CCInModelStmtBeforeSemicolon = new CustomCodePiece("InModelStmtBeforeSemicolon", this);
 			State.CustomCode.Add(CCInModelStmtBeforeSemicolon);
 		}
 
 		public override void DefineOutputDatasets()
 		{
-			Dataset AdditionalDataToPredict = new Dataset("WithAdditionalDataToPredict", (TaskModel)this);
+			Dataset AdditionalDataToPredict = new Dataset("WithAdditionalDataToPredict", this);
 			AdditionalDataToPredict.RootName = "TMP0TempTableAddtnlPredictData";
 			AdditionalDataToPredict.ContainsUnusedVarsFromInput = true;
 			AdditionalDataToPredict.UnusedVarsNeeded = true;
 			AdditionalDataToPredict.Condition.SetExpression("pGroup:PredictionsGroup.pBool:Properties_AdditionalData", this);
 			State.OutputData.Add(AdditionalDataToPredict);
 
-			Dataset Sorted = new Dataset("Sorted", (TaskModel)this);
+			Dataset Sorted = new Dataset("Sorted", this);
 			Sorted.RootName = "SORTTempTableSorted";
 			Sorted.AutoName = true;
 			State.OutputData.Add(Sorted);
 
-			Dataset OutDatasets_TempPlotOut = new Dataset("OutDatasets_TempPlotOut", (TaskModel)this);
+			Dataset OutDatasets_TempPlotOut = new Dataset("OutDatasets_TempPlotOut", this);
 			OutDatasets_TempPlotOut.RootName = "TMP1TempTableForPlots";
 			State.OutputData.Add(OutDatasets_TempPlotOut);
 
@@ -521,13 +521,13 @@ namespace GARRETRA.EG.Tasks.LinearModels
 			OutDatasets_PredOut.Description.ID.Parameters[0] = new Parameter(ActiveData, "ShortName");
 			OutDatasets_PredOut.ContainsUnusedVarsFromInput = true;
 
-			Dataset OutDatasets_TempPredOut = new Dataset("OutDatasets_TempPredOut", (TaskModel)this);
+			Dataset OutDatasets_TempPredOut = new Dataset("OutDatasets_TempPredOut", this);
 			OutDatasets_TempPredOut.RootName = "TMP2TempTablePredicitons";
 			// The temporary predictions dataset is used only when predictions are not being saved.
 			OutDatasets_TempPredOut.Condition.SetExpression("!pGroup:PredictionsGroup.pBool:Properties_SavePredictions", this);			
 			State.OutputData.Add(OutDatasets_TempPredOut);
 
-			Dataset OutDatasets_TempLSMeansOut = new Dataset("OutDatasets_TempLSMeansOut", (TaskModel)this);
+			Dataset OutDatasets_TempLSMeansOut = new Dataset("OutDatasets_TempLSMeansOut", this);
 			OutDatasets_TempLSMeansOut.RootName = "TMP3TempTableLSMeans";
 			State.OutputData.Add(OutDatasets_TempLSMeansOut);
 			MeansPlotsPropertyGroup MeansPlotsGroup = (MeansPlotsPropertyGroup)GetPropertyGroup("MeansPlotsGroup");
@@ -2154,10 +2154,10 @@ namespace GARRETRA.EG.Tasks.LinearModels
 			stepCode.Append(CustomCode["InProcGLMBeforeSemicolon"].Code);
 			stepCode.Append(Properties["ProcGLM"].GARRETRACode(1));
 			
-			stepCode.Append(Roles["RoleCLASS"].GARRETRACode( (TaskModel)this ));
-			stepCode.Append(Roles["RoleBY"].GARRETRACode( (TaskModel)this ));
-			stepCode.Append(Roles["RoleFREQ"].GARRETRACode( (TaskModel)this ));
-			stepCode.Append(Roles["RoleWEIGHT"].GARRETRACode( (TaskModel)this ));
+			stepCode.Append(Roles["RoleCLASS"].GARRETRACode( this ));
+			stepCode.Append(Roles["RoleBY"].GARRETRACode( this ));
+			stepCode.Append(Roles["RoleFREQ"].GARRETRACode( this ));
+			stepCode.Append(Roles["RoleWEIGHT"].GARRETRACode( this ));
 
 			stepCode.Append(CustomCode["BeforeModelStmt"].Code);
 			stepCode.Append(Properties["ModelStmt"].GARRETRACode(0));
