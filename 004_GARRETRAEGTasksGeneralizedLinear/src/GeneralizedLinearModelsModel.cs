@@ -1268,20 +1268,18 @@ namespace GARRETRA.EG.Tasks.GeneralizedLinearModels
             ppgPredPlotting.SetStoredProcessCategoryOnMembers(ppgPredPlotting.StoredProcessCategory);
             this.State.Properties.Add(ppgPredPlotting);
 
-            PredictedPlotsPropertyGroup ppgPredPlotting2 = ppgPredPlotting as PredictedPlotsPropertyGroup;
-            ppgPredPlotting2.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.Plots/Predicted", TaskTranslate);
+            ppgPredPlotting.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.Plots/Predicted", TaskTranslate);
             ppgPlots.AddPlotGroup("PredictedPlotsGroup");
 
             ResidualPlotsPropertyGroup ppgResidualPlotting = new ResidualPlotsPropertyGroup("ResidualPlotsGroup", this);
             ppgResidualPlotting.StoredProcessCategory.ID = new ResourceID("storedProcessCategory.Plots/Residual", TaskTranslate);
             ppgResidualPlotting.SetStoredProcessCategoryOnMembers(ppgResidualPlotting.StoredProcessCategory);
             this.State.Properties.Add(ppgResidualPlotting);
-            ResidualPlotsPropertyGroup ppgResidualPlotting2 = ppgResidualPlotting as ResidualPlotsPropertyGroup;
-            ppgResidualPlotting2.GetPropertyBool("ShowVaxisStatement").Parameterizable = false;
+            ppgResidualPlotting.GetPropertyBool("ShowVaxisStatement").Parameterizable = false;
             PropertyGroup pgPearRPlotting;
-            pgPearRPlotting = ppgResidualPlotting2.GetPropertyGroup("Properties_PearsonResidualPlots");
+            pgPearRPlotting = ppgResidualPlotting.GetPropertyGroup("Properties_PearsonResidualPlots");
             PropertyGroup pgDevRPlotting;
-            pgDevRPlotting = ppgResidualPlotting2.GetPropertyGroup("Properties_PredictedResidualPlots");
+            pgDevRPlotting = ppgResidualPlotting.GetPropertyGroup("Properties_PredictedResidualPlots");
             pgDevRPlotting.GetPropertyBool("Properties_DevVsPred").StoredProcessDescription.ID = new ResourceID("Prediction_ResVsPred.StoredProcessDescription", TaskTranslate);
             pgDevRPlotting.GetPropertyBool("Properties_DevVsIndep").StoredProcessDescription.ID = new ResourceID("Prediction_ResVsInd.StoredProcessDescription", TaskTranslate);
             pgPearRPlotting.GetPropertyBool("Properties_PearsonVsPred").StoredProcessDescription.ID = new ResourceID("Pearson_ResVsPred.StoredProcessDescription", TaskTranslate);
