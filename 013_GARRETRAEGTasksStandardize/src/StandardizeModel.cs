@@ -236,7 +236,6 @@ namespace GARRETRA.EG.Tasks.Standardize
 			SAStabbedView.AddPanel(TaskView.StandardPanels.DataSourceSelect, 10530);
 
 			//---------------
-			// possible fix for STYL-Defect #95909
 			// include the custom role panel
 			SAStabbedView.SetPropertyControlForRoleVariables(State.Roles["RoleBY"], new ByPropertiesPanel(this));
 			// This task's custom columns panel
