@@ -2202,8 +2202,8 @@ namespace GARRETRA.EG.Tasks.LinearModels
 			task.Append(Properties["ProcGLM"].GARRETRACode(2)); 
 			task.Append(GetPropertyCodeFragment("additionalProcGLM").GARRETRACodeAll());
 						
-			// The prediction OUTPUT statement reads through slot 5. Slot 4, the permanent
-			// predictions, is never selected here.
+			// The prediction OUTPUT statement reads through slot 5; when predictions are saved, slot 5
+			// is disabled and the permanent predictions of slot 4 are read in its place.
 			CurrentInputData.State = 5;
 			task.Append(GetPropertyCodeFragment("OutputStmtForPredict").GARRETRACodeAll());
 			task.Append(Properties["ProcGLM"].GARRETRACode(3));
