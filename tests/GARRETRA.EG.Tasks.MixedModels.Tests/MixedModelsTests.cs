@@ -64,6 +64,31 @@ namespace GARRETRA.EG.Tasks.MixedModels.Tests
 			Assert.Equal(2, Count(code, "\tSYMBOL10 "));
 		}
 
+		// A two-way effect whose name is longer than 19 characters keeps its whole name in the
+		// effect column that the plot's WHERE compares with.
+		[Fact]
+		public void TheEffectColumnHoldsALongTwoWayEffectName()
+		{
+			string code = Host.Run(new MixedModels(), Data("TRIAL.csv", Csv.Replace("Treatment,Time", "TreatmentGroup,VisitNumber")),
+				State(Roles.Replace("\"Treatment\"", "\"TreatmentGroup\"").Replace("\"Time\"", "\"VisitNumber\""),
+				"<Property Name=\"GLMEffects\"><Effect Text=\"TreatmentGroup*VisitNumber\" Class=\"true\"/></Property>"
+				+ "<Property Name=\"MeansPlotsGroup\"><Property Name=\"PropTwoWayEffectsGroup\"><Property Name=\"PropTwoWayPredMeans\" Value=\"true\"/></Property></Property>", "4.0")).Replace("\r\n", "\n");
+
+			Assert.Contains("\tLENGTH effect $ 26;\n", code);
+			Assert.Contains("\tWHERE UPCASE(effect) = \"TREATMENTGROUP*VISITNUMBER\";\n", code);
+		}
+
+		// After the residual plots by variable, the random-effect residuals are still plotted
+		// against the predicted values.
+		[Fact]
+		public void TheRandomResidualPlotAfterTheResidualsByVariablePlotsThePredictedValues()
+		{
+			string code = Run(Fixed + "<Property Name=\"ResidualPlotsGroup\"><Property Name=\"PropResidualPlots\"><Property Name=\"PropResVsIndep\" Value=\"true\"/></Property>"
+				+ "<Property Name=\"PropRandomResidualPlots\"><Property Name=\"PropRandResVsPred\" Value=\"true\"/></Property></Property>", new MixedModels());
+
+			Assert.Contains("\tLABEL PRED='Predicted: \"Score\"';\n\tPLOT RESID*PRED=1 / VREF=0 FRAME\n", code);
+		}
+
 		[Fact]
 		public void ConfidenceLimitsOfRandomEffectsAndLSMeansWriteTheirAlpha()
 		{
