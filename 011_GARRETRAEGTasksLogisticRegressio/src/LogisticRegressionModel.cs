@@ -1781,8 +1781,8 @@ namespace GARRETRA.EG.Tasks.LogisticRegression
 				return;
 			
 			// With both sources on, the flag column is dropped from the appended tables. With only
-			// additional data, rows whose flag is set are kept and the original rows are filtered
-			// out. Without additional data, the options are cleared.
+			// additional data, rows whose flag is not set are kept: the flag marks the original rows,
+			// which are filtered out. Without additional data, the options are cleared.
 			if (bAdditionalData)
 			{		
 				if (MainSample)

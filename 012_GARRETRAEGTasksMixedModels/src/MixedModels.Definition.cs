@@ -1643,7 +1643,7 @@ namespace GARRETRA.EG.Tasks.MixedModels
 						// Remove the rows of the original input data....
 						PropertyString Vpropty = prop.GetPropertyString("Properties_AdditionalDataFlagName");
 						// Example: with a flag named ADDFLAG, this produces "WHERE=(NOT ADDFLAG)",
-						// keeping only rows where the flag is set.
+						// keeping only rows where the flag is not set.
 						string str_whereClauseString = "WHERE=(NOT " + Vpropty.Value + ")";
 
 						ds.Options = str_whereClauseString;
