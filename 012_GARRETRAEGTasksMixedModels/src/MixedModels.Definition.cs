@@ -444,19 +444,19 @@ namespace GARRETRA.EG.Tasks.MixedModels
 			#endregion Zeta Label
 
 			#region Zeta
-			PropertyDouble Zetaarea = new PropertyDouble("PropZeta", this);
-			Zetaarea.Description.ID = new ResourceID("PropZeta.Description", TaskTranslate);
+			PropertyDouble propZeta = new PropertyDouble("PropZeta", this);
+			propZeta.Description.ID = new ResourceID("PropZeta.Description", TaskTranslate);
 			// The ZETA default is 1E-8, which is one tenth of the SINGULAR default of 1E-7.
-			Zetaarea.Value = .00000001;
-			Zetaarea.GARRETRAOption = "ZETA";
-			Zetaarea.ShowGARRETRAOption = true;
-			Zetaarea.ShowEquals = true;
-			Zetaarea.TabCount = 3;
-			Zetaarea.Min = 0;
-			Zetaarea.Max = 1;
-			Zetaarea.Validation = PropertyNumericBase.ValidationType.SixDecimalPlaces;
-			Zetaarea.Condition.SetExpression("pGroup:PropAdvancedOptions.pBool:PropE3 & pBool:PropTuningParameters", this);
-			propAdvOptions.Properties.Add(Zetaarea);
+			propZeta.Value = .00000001;
+			propZeta.GARRETRAOption = "ZETA";
+			propZeta.ShowGARRETRAOption = true;
+			propZeta.ShowEquals = true;
+			propZeta.TabCount = 3;
+			propZeta.Min = 0;
+			propZeta.Max = 1;
+			propZeta.Validation = PropertyNumericBase.ValidationType.SixDecimalPlaces;
+			propZeta.Condition.SetExpression("pGroup:PropAdvancedOptions.pBool:PropE3 & pBool:PropTuningParameters", this);
+			propAdvOptions.Properties.Add(propZeta);
 			#endregion Zeta
 
 			#region Singluar
@@ -1627,8 +1627,8 @@ namespace GARRETRA.EG.Tasks.MixedModels
 				{
 					if(bDDEXISTS)
 					{
-						PropertyString Vpropty = prop.GetPropertyString("Properties_AdditionalDataFlagName");
-						string sOptionDrop1 = "DROP=" + Vpropty.Value;
+						PropertyString flagNameProp = prop.GetPropertyString("Properties_AdditionalDataFlagName");
+						string sOptionDrop1 = "DROP=" + flagNameProp.Value;
 						ds.Options = sOptionDrop1;
 						dst.Options = sOptionDrop1;
 						dsm.Options = sOptionDrop1;
@@ -1641,10 +1641,10 @@ namespace GARRETRA.EG.Tasks.MixedModels
 					if(bDDEXISTS)
 					{
 						// Remove the rows of the original input data....
-						PropertyString Vpropty = prop.GetPropertyString("Properties_AdditionalDataFlagName");
+						PropertyString flagNameProp = prop.GetPropertyString("Properties_AdditionalDataFlagName");
 						// Example: with a flag named ADDFLAG, this produces "WHERE=(NOT ADDFLAG)",
 						// keeping only rows where the flag is not set.
-						string str_whereClauseString = "WHERE=(NOT " + Vpropty.Value + ")";
+						string str_whereClauseString = "WHERE=(NOT " + flagNameProp.Value + ")";
 
 						ds.Options = str_whereClauseString;
 						dst.Options = str_whereClauseString;
