@@ -401,7 +401,7 @@ namespace GARRETRA.EG.Tasks.MixedModels
             // (100 - 95) / 100 = 0.05 and 99.5 becomes 0.005. The invariant format keeps the
             // decimal point a period whatever the machine culture, because a comma would break the
             // generated option.
-            double val = Convert.ToDouble((100.00 - (double)propDouble.Value) / 100.00, NumberFormatInfo.InvariantInfo);
+            double val = Convert.ToDouble((100.00 - propDouble.Value) / 100.00, NumberFormatInfo.InvariantInfo);
             ret.Append(val.ToString(NumberFormatInfo.InvariantInfo));
             return ret.ToString();
         }
