@@ -57,6 +57,25 @@ namespace GARRETRA.EG.Controls.Tests
 			return view;
 		}
 
+		// A control shown on the canvas is hidden with its graphic.
+		[Fact]
+		public void HidingAControlGraphicHidesItsControl()
+		{
+			TestView view = new TestView();
+			Button button = new Button();
+			ControlGraphic graphic = new ControlGraphic(60, 80, button, view);
+			view.DrawingObjects.Add(graphic);
+			using (Bitmap bmp = new Bitmap(500, 400))
+			using (Graphics g = Graphics.FromImage(bmp))
+			{
+				view.DrawingObjects.DrawObjects(g, 1f, false, 0);
+				Assert.True(button.Visible);
+				graphic.Visible = false;
+				view.DrawingObjects.DrawObjects(g, 1f, false, 0);
+			}
+			Assert.False(button.Visible);
+		}
+
 		private static ArrowGraphic ArrowBetween(GraphicObjectCollection shapes, GraphicObject from, GraphicObject to)
 		{
 			foreach (GraphicObject g in shapes)
