@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using GARRETRA.EG.DataAccess.Credentials;
 using GARRETRA.EG.ProjectElements;
 using GARRETRA.EG.Scripting;
 using GARRETRA.EG.SDS;
@@ -220,6 +221,30 @@ namespace GARRETRA.EG.Scripting.Tests
 			{
 				code.GraphImageFormat = value;
 				Assert.Equal(expected, code.GraphImageFormat);
+			}
+		}
+
+		// A server whose login is in the credentials file and also in the failed-credentials file
+		// (it failed before) is not logged in to with it again.
+		[Fact]
+		public void CredentialsThatFailedBeforeAreNotGivenAgain()
+		{
+			Type type = typeof(GARRETRA.EG.Scripting.Application);
+			BindingFlags flags = BindingFlags.Static | BindingFlags.NonPublic;
+			Type item = type.GetNestedType("CredentialsListItem", BindingFlags.NonPublic);
+			System.Collections.ArrayList known = (System.Collections.ArrayList)type.GetField("CredentialsList", flags).GetValue(null);
+			System.Collections.ArrayList failed = (System.Collections.ArrayList)type.GetField("CredentialsFailedList", flags).GetValue(null);
+			known.Add(Activator.CreateInstance(item, "Remote", "sam", "secret"));
+			failed.Add(Activator.CreateInstance(item, "Remote", "sam", "secret"));
+			try
+			{
+				Resource server = new Resource("Remote", "remote.example", ResourceType.Workspace, false);
+				Assert.Throws<CredentialException>(() => CredentialManager.GetCredentials(server));
+			}
+			finally
+			{
+				known.Clear();
+				failed.Clear();
 			}
 		}
 
