@@ -34,6 +34,7 @@ namespace GARRETRA.CommandLine.Tests
 		[InlineData(new[] { "-v", "-verbose" }, "Duplicate argument \"verbose\".")]
 		[InlineData(new[] { "-v=yes" }, "Invalid value \"yes\" passed to boolean argument \"verbose\".")]
 		[InlineData(new[] { "-out", "-v" }, "No value supplied for argument \"output\".")]
+		[InlineData(new[] { "-v", "-out" }, "No value supplied for argument \"output\".")]
 		public void RejectsBadCommandLines(string[] tokens, string error)
 		{
 			Parser parser = new Parser(Declared(), 1, false);
