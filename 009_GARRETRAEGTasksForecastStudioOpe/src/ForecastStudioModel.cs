@@ -94,7 +94,7 @@ namespace GARRETRA.EG.Tasks.ForecastStudioOpen
 			string strMessage = String.Empty;
 			PropertyString propName;
 
-			propName = State.Properties.GetPropertyString("propName") as PropertyString;
+			propName = State.Properties.GetPropertyString("propName");
   
 			try
 			{
@@ -593,11 +593,11 @@ namespace GARRETRA.EG.Tasks.ForecastStudioOpen
 
 			base.GARRETRACodeValidity (out isValid, out reason);
 
-			PropertyBool pbShowHierarchy = (PropertyBool)State.Properties.GetPropertyBool("propShowHierarchy");
-			PropertyOptionList polSeriesList = (PropertyOptionList)State.Properties.GetPropertyOptionList("propSeriesList");
-			PropertyOptionList polSeriesHierarchySelections = (PropertyOptionList)State.Properties.GetPropertyOptionList("propSeriesHierarchySelections");
-			PropertyOptionList polResultType = (PropertyOptionList)State.Properties.GetPropertyOptionList("polResultType");
-			PropertyBool pbLockedProject = (PropertyBool)State.Properties.GetPropertyBool("propLockedProject");
+			PropertyBool pbShowHierarchy = State.Properties.GetPropertyBool("propShowHierarchy");
+			PropertyOptionList polSeriesList = State.Properties.GetPropertyOptionList("propSeriesList");
+			PropertyOptionList polSeriesHierarchySelections = State.Properties.GetPropertyOptionList("propSeriesHierarchySelections");
+			PropertyOptionList polResultType = State.Properties.GetPropertyOptionList("polResultType");
+			PropertyBool pbLockedProject = State.Properties.GetPropertyBool("propLockedProject");
   
 			// Check that the model cannot be opened.
 			if (isValid && pbLockedProject.Value)
@@ -648,11 +648,11 @@ namespace GARRETRA.EG.Tasks.ForecastStudioOpen
 			// The capacity is only a starting size, and the builder grows past it if needed.
 			System.Text.StringBuilder sbResultXml = new StringBuilder(8192);
 
-			PropertyBool pbShowHierarchy = (PropertyBool)properties.GetPropertyBool("propShowHierarchy");
-			PropertyString pstringName = (PropertyString)properties.GetPropertyString("propName");
-			PropertyOptionList polSeriesList = (PropertyOptionList)properties.GetPropertyOptionList("propSeriesList");
-			PropertyOptionList polSeriesHierarchySelections = (PropertyOptionList)properties.GetPropertyOptionList("propSeriesHierarchySelections");
-			PropertyOptionList polResultType = (PropertyOptionList)properties.GetPropertyOptionList("polResultType");
+			PropertyBool pbShowHierarchy = properties.GetPropertyBool("propShowHierarchy");
+			PropertyString pstringName = properties.GetPropertyString("propName");
+			PropertyOptionList polSeriesList = properties.GetPropertyOptionList("propSeriesList");
+			PropertyOptionList polSeriesHierarchySelections = properties.GetPropertyOptionList("propSeriesHierarchySelections");
+			PropertyOptionList polResultType = properties.GetPropertyOptionList("polResultType");
 
 			// Begin the XML.
 			sbResultXml.Append("<?xml version=\"1.0\"?>\r\n");
