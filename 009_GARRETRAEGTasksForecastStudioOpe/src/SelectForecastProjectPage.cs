@@ -508,10 +508,10 @@ namespace GARRETRA.EG.Tasks.ForecastStudioOpen
             {
                 pSelectAll.Value = false;
                 pName.Value = listView1.SelectedItems[0].Text;
-                PropertyOptionList pli1 = Model.State.Properties.GetPropertyOptionList("propSeriesHierarchySelections");
-                pli1.Options.Clear();
-                PropertyOptionList pli2 = Model.State.Properties.GetPropertyOptionList("propSeriesList");
-                pli2.Options.Clear();
+                PropertyOptionList hierarchySelections = Model.State.Properties.GetPropertyOptionList("propSeriesHierarchySelections");
+                hierarchySelections.Options.Clear();
+                PropertyOptionList seriesList = Model.State.Properties.GetPropertyOptionList("propSeriesList");
+                seriesList.Options.Clear();
             }
 
             // Details are reloaded on a selection change only while the details panel is open;
