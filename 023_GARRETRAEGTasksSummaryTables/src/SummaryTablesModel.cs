@@ -873,16 +873,16 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 							switch(flags & 15)
 							{
 								case 1:
-									strSortBy							= _Translatable.GetString("SortBy_Data.Label");
+									strSortBy							= "Data";
 									break;
 								case 2:
-									strSortBy							= _Translatable.GetString("SortBy_Formatted.Label");
+									strSortBy							= "Formatted";
 									break;
 								case 4:
-									strSortBy							= _Translatable.GetString("SortBy_Descending.Label");
+									strSortBy							= "Descending";
 									break;
 								default:
-									strSortBy							= _Translatable.GetString("SortBy_Unformatted.Label");
+									strSortBy							= "Unformatted";
 									break;
 							}
 							PropertyOptionList polSortBy				= pgClassLevel.GetPropertyOptionList("SortBy");
