@@ -363,5 +363,25 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 			Assert.Contains("\tVAR Sales Year;\n", code);
 			Assert.Equal(code, Print(Restore(TaskHost.Connect(new SummaryTablesModel(), Data("SALES.csv", Csv)), task.XmlState)));
 		}
+
+		/// <summary>The wizard's table preview over a drawing surface, with Region and F as classes and Sales to analyse.</summary>
+		static TabulatePreview Preview()
+		{
+			TabulatePreview preview = new TabulatePreview(new Control());
+			preview.AddVariable("Region", VARTYPE.Character, TMVARTYPE.Classification, "", "");
+			preview.AddVariable("F", VARTYPE.Character, TMVARTYPE.Classification, "", "");
+			preview.AddVariable("Sales", VARTYPE.Numeric, TMVARTYPE.Independent, "", "");
+			return preview;
+		}
+
+		[Fact]
+		public void ThePreviewTurnsDownAMistypedTableAndThrowsNothing()
+		{
+			Assert.False(Preview().SetTableStatement("*Region"));
+			Assert.False(Preview().SetTableStatement("Region*Sales*f=8"));
+			Assert.False(Preview().SetTableStatement("Region }"));
+			Assert.False(Preview().SetTableStatement("Region*"));
+			Assert.True(Preview().SetTableStatement("Region*F"));
+		}
 	}
 }
