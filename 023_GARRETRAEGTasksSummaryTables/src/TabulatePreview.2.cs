@@ -2471,7 +2471,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 						this.ExtractNextTableStatementToken(ref dimension, out token);
 						parenCount += 1;
 						ti = new TPTableTreeItem();
-						switch((TABLETOKEN)tableToken)
+						switch(tableToken)
 						{
 							case TABLETOKEN.Identifier:
 								// Trailing blanks are trimmed before the lookup because the shared
@@ -2535,7 +2535,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 								break;
 							case TABLETOKEN.Statistic:
 							case TABLETOKEN.ALL:
-								switch((TABLETOKEN)tableToken)
+								switch(tableToken)
 								{
 									case TABLETOKEN.ALL:
 										ti = new TPTableTreeItem();
@@ -2715,7 +2715,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 						while(tableToken == TABLETOKEN.Format || tableToken == TABLETOKEN.CrossAttrib)
 						{
 							dimension = dimension.Substring(nextToken).TrimStart(null);
-							switch((TABLETOKEN)tableToken)
+							switch(tableToken)
 							{
 								case TABLETOKEN.Format:
 									// A format is rebuilt as optional '$', a name, '.', then
