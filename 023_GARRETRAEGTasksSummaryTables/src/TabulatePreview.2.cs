@@ -2395,14 +2395,14 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 		/// A recursive-descent parser for one dimension. Each name becomes a child of rootNode.
 		/// After '*', the rest of the term nests under the last node inserted. The topLevel=false
 		/// calls return after a single item, or after a parenthesised group, so crossing binds
-		/// tighter than listing. SquareParen marks an open '(' at this level.
+		/// tighter than listing. parenOpen marks an open '(' at this level.
 		/// </summary>
 		private bool ParseTableStatementDimension(ref string dimension, DataTreeNode rootNode, bool topLevel)
 		{
 			/*
 			** For this to work, the unpadded parentheses buffer needs to be used.
 			*/
-			bool SquareParen = false;
+			bool parenOpen = false;
 			TABLETOKEN tableToken;
 			string token;
 			int parenCount = 0;
@@ -2422,14 +2422,14 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 					// A ')' that this level did not open belongs to an enclosing call, so it is
 					// left unconsumed and control returns to that caller.
 					case TABLETOKEN.RightParen:
-						if(!SquareParen)
+						if(!parenOpen)
 						{
 							/*
 							** Expected a corresponding opening parenthesis and didn't get one.
 							*/
 							return(true);
 						}
-						SquareParen = false;
+						parenOpen = false;
 						this.ExtractNextTableStatementToken(ref dimension, out token);
 						// parenCount counts items read since the '('. An empty "()" is rejected as
 						// a mismatched parenthesis.
@@ -2442,7 +2442,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 						if(!topLevel) return(true);
 						break;
 					case TABLETOKEN.EndOfStatement:
-						if(SquareParen)
+						if(parenOpen)
 						{
 							this.TableParsingErrorMessage = "The end of the dimension was ecountered before a matching right parenthesis was located at:\n\r\t_" + dimension;
 							return(false);
@@ -2456,7 +2456,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 						** Consume the token.
 						*/
 						this.ExtractNextTableStatementToken(ref dimension, out token);
-						SquareParen = true;
+						parenOpen = true;
 						break;
 					case TABLETOKEN.Identifier:
 					case TABLETOKEN.Statistic:
@@ -2856,7 +2856,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 						
 						// Without a following '*' or an open parenthesis, a nested call ends after
 						// one item. The top-level call keeps looping to read further siblings.
-						if(!SquareParen && tableToken != TABLETOKEN.Asterisk)
+						if(!parenOpen && tableToken != TABLETOKEN.Asterisk)
 							if(!topLevel) return(true);
 						break;
 					case TABLETOKEN.Asterisk:
@@ -2865,7 +2865,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 						// before any item leaves currentNode null, which inserts the items at the
 						// tree's top level.
 						if(!this.ParseTableStatementDimension(ref dimension, currentNode, false)) return(false);
-						if(!SquareParen && !topLevel) return(true);
+						if(!parenOpen && !topLevel) return(true);
 						break;
 					default:
 						this.TableParsingErrorMessage = "An unknown token type was encountered at: " + dimension;
