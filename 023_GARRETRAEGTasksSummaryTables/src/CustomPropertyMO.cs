@@ -35,7 +35,6 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 			PropertyOptionList pOpList = new PropertyOptionList("SortBy", this);
 			pOpList.Description.ID = new ResourceID("SortBy.Description", model.Translatable);
 
-			ResourceManager rm = new ResourceManager(typeof(ClassRolePropertiesPanel));
 			pOpList.Options.Add("Data", "DATA", new ResourceID("SortBy_Data.Description", model.Translatable));
 			pOpList.Options.Add("Formatted", "FORMATTED", new ResourceID("SortBy_Formatted.Description", model.Translatable));
 			pOpList.Options.Add("Descending", "FREQ", new ResourceID("SortBy_Descending.Description", model.Translatable));
