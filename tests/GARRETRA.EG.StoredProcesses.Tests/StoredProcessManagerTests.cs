@@ -171,6 +171,88 @@ namespace GARRETRA.EG.StoredProcesses.Tests
 			Assert.Equal("Class listing|True|" + Code, sheet);
 		}
 
+		[Fact]
+		public void CodeChangedToUseTheChartWidthGetsItsMacroVariable()
+		{
+			GARRETRA.EG.IntrNet.API.IntrNetApp app = new GARRETRA.EG.IntrNet.API.IntrNetApp();
+			app.Name = "Class chart";
+			app.ServerSideGARRETRACode = Code;
+			app.ServerSideGARRETRACode = "goptions hsize=&_EGCHARTWIDTH; " + Code;
+			Assert.Contains("%LET _EGCHARTWIDTH=640;", app.SourceCode);
+		}
+
+		[Fact]
+		public void DeleteKeyOnTheTopGroupRowLeavesTheParameters()
+		{
+			GARRETRA.EG.IntrNet.API.IntrNetApp app = new GARRETRA.EG.IntrNet.API.IntrNetApp();
+			app.ServerSideGARRETRACode = Code;
+			app.ParameterGroup.CreateNewParameter("Minimum age", "minage", "", Types.Integer, Attributes.UserVisible, new ParameterTags());
+			Exception thrown = null;
+			RunOnSta(() =>
+			{
+				Control page = (Control)Activator.CreateInstance(typeof(StoredProcessManager).Assembly.GetType("GARRETRA.EG.StoredProcesses.UI.Pages.Parameters"), Any, null, new object[] { app }, null);
+				Form host = new Form();
+				host.Controls.Add(page);
+				bool pressed = false;
+				Drive(() => host.ShowDialog(), form =>
+				{
+					if (form is GARRETRA.SharedUI.ConfirmDeleteDialog)
+					{
+						form.DialogResult = DialogResult.Yes;
+						return true;
+					}
+					if (form != host || pressed)
+						return false;
+					pressed = true;
+					page.GetType().GetMethod("updateParameterList", Any, null, Type.EmptyTypes, null).Invoke(page, null);
+					ListView list = (ListView)Field(page, "tlvParameters");
+					list.Items[0].Selected = true;
+					// The Delete key on the top group row, confirmed; then the form closes.
+					MethodInfo keyUp = page.GetType().GetMethod("tlvParameters_KeyUp", Any);
+					host.BeginInvoke((MethodInvoker)(() =>
+					{
+						try { keyUp.Invoke(page, new object[] { list, new KeyEventArgs(Keys.Delete) }); }
+						catch (TargetInvocationException e) { thrown = e.InnerException; }
+						host.Close();
+					}));
+					return true;
+				});
+			});
+			Assert.Null(thrown);
+			Assert.Equal(1, app.ParameterGroup.Parameters.Count);
+		}
+
+		[Fact]
+		public void EditedParameterWithAnInvalidDefaultStaysInItsGroup()
+		{
+			GARRETRA.EG.IntrNet.API.IntrNetApp app = new GARRETRA.EG.IntrNet.API.IntrNetApp();
+			app.ServerSideGARRETRACode = Code;
+			GARRETRA.BI.StoredProcess.Parameters.DesignTime.Parameter minage = app.ParameterGroup.CreateNewParameter("Minimum age", "minage", "", Types.Integer, Attributes.UserVisible, new ParameterTags());
+			RunOnSta(() =>
+			{
+				Form editor = (Form)Activator.CreateInstance(typeof(StoredProcessManager).Assembly.GetType("GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs.ParameterEditor"), Any, null, new object[] { app, minage }, null);
+				bool saved = false;
+				Drive(() => editor.ShowDialog(), form =>
+				{
+					if (form is GARRETRA.SharedUI.UtilErrorDialog)
+					{
+						// The default is refused: the user reads why and leaves the editor.
+						form.Close();
+						editor.BeginInvoke((MethodInvoker)editor.Close);
+						return true;
+					}
+					if (form != editor || saved)
+						return false;
+					saved = true;
+					((CheckBox)Field(editor, "ckbxUseDefaultValue")).Checked = true;
+					((TextBox)Field(editor, "defaultValue")).Text = "ten";
+					editor.BeginInvoke((MethodInvoker)((Button)Field(editor, "btnAddSave")).PerformClick);
+					return true;
+				});
+			});
+			Assert.Equal(1, app.ParameterGroup.Parameters.Count);
+		}
+
 		/// <summary>
 		/// One step of a user going through the wizard: on the location page the folder is picked
 		/// from the list, on the execution page the first server and its source folder, on the
