@@ -30,7 +30,7 @@ namespace GARRETRA.EG.StoredProcesses.Misc
 
 	internal class TextLine
 	{
-		private String m_s;
+		private String m_line;
 		private ELineStatus m_eStatus;
 
 		internal ELineStatus Status
@@ -49,11 +49,11 @@ namespace GARRETRA.EG.StoredProcesses.Misc
 		{
 			get
 			{
-				return m_s;
+				return m_line;
 			}
 			set
 			{
-				m_s = value;
+				m_line = value;
 			}
 		}
 
@@ -68,13 +68,13 @@ namespace GARRETRA.EG.StoredProcesses.Misc
 		/// </summary>
 		internal int SetLine(String s)
 		{
-			m_s = s;
-			return m_s.GetHashCode();
+			m_line = s;
+			return m_line.GetHashCode();
 		}
 
 		internal void SetLine(String s, ELineStatus status)
 		{
-			m_s = s;
+			m_line = s;
 			Status = status;
 		}
 	}
