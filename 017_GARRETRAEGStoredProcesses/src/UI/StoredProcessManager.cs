@@ -1044,14 +1044,14 @@ namespace GARRETRA.EG.StoredProcesses.UI
 			switch( sp.LogicalServer.ServerGUID )
 			{
 				// This is a GARRETRA Stored Process Server
-				case "15931E31-667F-11D5-8804-00C04F35AC8C": 
+				case MetadataRepository.StoredProcessServerGUID: 
 				{
 					serverType = SR.GetString( "GARRETRA Stored Process Server" );
 					serverEnum = EServerType.StoredProcessServer;
 					break;
 				}
 					// This is a GARRETRA Application Server
-				case "440196D4-90F0-11D0-9F41-00A024BB830C":
+				case MetadataRepository.WorkSpaceServerGUID:
 				{
 					serverType = SR.GetString( "GARRETRA Workspace Server" );
 					serverEnum = EServerType.WorkspaceServer;

@@ -236,7 +236,7 @@ namespace GARRETRA.EG.StoredProcesses.UI.Pages
             }
 
             // Return false if the execution server is not a Stored Process Server
-            if (m_commonApp.LogicalServer != null && m_commonApp.LogicalServer.ServerGUID != "15931E31-667F-11D5-8804-00C04F35AC8C")
+            if (m_commonApp.LogicalServer != null && m_commonApp.LogicalServer.ServerGUID != MetadataRepository.StoredProcessServerGUID)
             {
                 return false;
             }

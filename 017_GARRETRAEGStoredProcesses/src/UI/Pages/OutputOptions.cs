@@ -100,7 +100,7 @@ namespace GARRETRA.EG.StoredProcesses.UI.Pages
             lvwInputStreams.Width = btnAddStream.Left - lblInputStreams.Right - 6;
 
             // See if streaming is supported by this server
-            if (m_commonApp.LogicalServer != null && m_commonApp.LogicalServer.ServerGUID == "440196D4-90F0-11D0-9F41-00A024BB830C")
+            if (m_commonApp.LogicalServer != null && m_commonApp.LogicalServer.ServerGUID == MetadataRepository.WorkSpaceServerGUID)
             {
                 // On a server with this GUID, streaming cannot be chosen. A stored streaming
                 // result is replaced with a temporary package so that no disabled option stays

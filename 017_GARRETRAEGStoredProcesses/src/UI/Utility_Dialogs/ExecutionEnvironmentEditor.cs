@@ -248,7 +248,7 @@ namespace GARRETRA.EG.StoredProcesses.UI.Utility_Dialogs
 
                 // For a logical server with this ServerGUID, a Stream result is replaced by a
                 // TransientPackage. Other result types and other servers are left as they are.
-                if ((m_commonApp.LogicalServer != null) && (m_commonApp.LogicalServer.ServerGUID == "440196D4-90F0-11D0-9F41-00A024BB830C") && (m_commonApp.Result is BI.StoredProcess.Results.Stream))
+                if ((m_commonApp.LogicalServer != null) && (m_commonApp.LogicalServer.ServerGUID == MetadataRepository.WorkSpaceServerGUID) && (m_commonApp.Result is BI.StoredProcess.Results.Stream))
                 {
                     if (m_archiveStreamResult == null)
                         m_archiveStreamResult = m_commonApp.Result as BI.StoredProcess.Results.Stream;
