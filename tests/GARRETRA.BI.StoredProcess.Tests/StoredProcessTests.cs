@@ -150,6 +150,25 @@ namespace GARRETRA.BI.StoredProcess.Tests
 			Assert.DoesNotContain("SASTAG ERROR", page);
 		}
 
+		[Fact]
+		public void GenerateUIRunsTwiceWithASpecialParameter()
+		{
+			DT.StoredProcess sp = TwoParameterSP(Connect(), "CountPeople");
+			sp.ParameterGroup.CreateNewParameter("Debug", "_DEBUG", "", Types.String, Attributes.Modifiable | Attributes.Visible, null);
+			HTML html = new HTML(sp, new WebConfiguration("http://localhost/stp", WebConfiguration.HTTPMethodOption.Get), ":HTML_Template_Simple");
+			html.GenerateUI();
+			Assert.Contains("<form", html.GenerateUI());
+		}
+
+		[Fact]
+		public void ValidationScriptEscapesALineBreakInADescription()
+		{
+			DT.StoredProcess sp = TwoParameterSP(Connect(), "CountPeople");
+			sp.ParameterGroup.Parameters[0].Description = "How many\npeople";
+			string page = new HTML(sp, new WebConfiguration("http://localhost/stp", WebConfiguration.HTTPMethodOption.Get), ":HTML_Template_Simple").GenerateUI();
+			Assert.Contains(".description = \"How many\\npeople\";", page);
+		}
+
 		/// <summary>
 		/// The run-time parameter list holds the parameters of every group, so a parameter of the
 		/// root group can still be validated when the stored process also has a subgroup.
