@@ -169,6 +169,16 @@ namespace GARRETRA.BI.StoredProcess.Tests
 			Assert.Contains(".description = \"How many\\npeople\";", page);
 		}
 
+		[Fact]
+		public void ReplacingAParameterByIndexKeepsTheNewOne()
+		{
+			DT.StoredProcess sp = TwoParameterSP(Connect(), "CountPeople");
+			Parameters.DesignTime.Parameter total = new Parameters.DesignTime.Parameter(sp.ParameterGroup);
+			total.GarretraVariableName = "TOTAL";
+			sp.ParameterGroup.Parameters[0] = total;
+			Assert.Same(total, sp.ParameterGroup.Parameters[0]);
+		}
+
 		/// <summary>
 		/// The run-time parameter list holds the parameters of every group, so a parameter of the
 		/// root group can still be validated when the stored process also has a subgroup.
