@@ -179,6 +179,14 @@ namespace GARRETRA.BI.StoredProcess.Tests
 			Assert.Same(total, sp.ParameterGroup.Parameters[0]);
 		}
 
+		[Fact]
+		public void DeletingAFolderThatHoldsStoredProcessesIsRefused()
+		{
+			MetadataRepository mr = Connect();
+			Assert.Throws<NotSupportedException>(() => mr.DeleteMDBIPFolder(mr.GetMDBIPFolder(Folder)));
+			Assert.NotNull(Connect().GetMDBIPFolder(Folder));
+		}
+
 		/// <summary>
 		/// The run-time parameter list holds the parameters of every group, so a parameter of the
 		/// root group can still be validated when the stored process also has a subgroup.
