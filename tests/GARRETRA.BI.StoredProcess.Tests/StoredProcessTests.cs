@@ -187,6 +187,32 @@ namespace GARRETRA.BI.StoredProcess.Tests
 			Assert.NotNull(Connect().GetMDBIPFolder(Folder));
 		}
 
+		[Fact]
+		public void AStreamResultRunsTwice()
+		{
+			Serializer.Save(TwoParameterSP(Connect(), "CountPeople"), Serializer.SaveBehavior.PreventOverwrite);
+			RT.StoredProcess sp = Serializer.Load(Connect(), Folder + "/CountPeople");
+			Results.Stream web = new Results.Stream();
+			web.Name = "_WEBOUT";
+			sp.Result = web;
+			Assert.Equal(RT.StoredProcess.ExecutionStatusOptions.Finished, sp.Execute().WaitForCompletion());
+			Assert.Equal(RT.StoredProcess.ExecutionStatusOptions.Finished, sp.Execute().WaitForCompletion());
+			sp.Dispose();
+		}
+
+		[Fact]
+		public void ReplayReturnsItsOutputAsTheWeboutStream()
+		{
+			Serializer.Save(TwoParameterSP(Connect(), "replay"), Serializer.SaveBehavior.PreventOverwrite);
+			RT.StoredProcess sp = Serializer.Load(Connect(), Folder + "/replay");
+			int before = StoredProcessServer.Requests.Count;
+			RT.StoredProcess.Execution run = sp.Execute();
+			Assert.Equal(RT.StoredProcess.ExecutionStatusOptions.Finished, run.WaitForCompletion());
+			Assert.NotNull(run.SelectStreamReader("_WEBOUT"));
+			sp.Dispose();
+			Assert.Equal("STREAM", StoredProcessServer.Requests.Skip(before).Single()["_RESULT"]);
+		}
+
 		/// <summary>
 		/// The run-time parameter list holds the parameters of every group, so a parameter of the
 		/// root group can still be validated when the stored process also has a subgroup.
