@@ -268,7 +268,7 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 			if (n==null)
 				throw new NotSupportedException(r("Invalid constraints format, no 'Configuration' ele"));
 
-			string a;
+			string min;
 			switch(n.FirstChild.LocalName)
 			{
 				case "Enumeration":
@@ -314,18 +314,18 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 						}
 						else if (xn.LocalName=="SelectionRange")
 						{
-							a = XmlHelp.GetOptionalAttributeValue(xn,"min","");
-							string a1 = XmlHelp.GetOptionalAttributeValue(xn,"max","");
+							min = XmlHelp.GetOptionalAttributeValue(xn,"min","");
+							string max = XmlHelp.GetOptionalAttributeValue(xn,"max","");
 
-							if (a.Length != 0)
+							if (min.Length != 0)
 							{
-								constraints.m_selectionRangeMin = Convert.ToInt32(a);
+								constraints.m_selectionRangeMin = Convert.ToInt32(min);
 								constraints.m_selectionRangeSet |= ConstraintsBase.RangeSet.MinSet;
 							}
 
-							if (a1.Length != 0)
+							if (max.Length != 0)
 							{
-								constraints.m_selectionRangeMax = Convert.ToInt32(a1);
+								constraints.m_selectionRangeMax = Convert.ToInt32(max);
 								constraints.m_selectionRangeSet |= ConstraintsBase.RangeSet.MaxSet;
 							}
 						}
@@ -339,18 +339,18 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 					// puts StringLengthRange after Enumeration.
 					if (n.ChildNodes.Count > 1)
 					{
-						a = XmlHelp.GetOptionalAttributeValue(n.ChildNodes[1],"min","");
-						string a1 = XmlHelp.GetOptionalAttributeValue(n.ChildNodes[1],"max","");
+						min = XmlHelp.GetOptionalAttributeValue(n.ChildNodes[1],"min","");
+						string max = XmlHelp.GetOptionalAttributeValue(n.ChildNodes[1],"max","");
 
-						if (a.Length != 0)
+						if (min.Length != 0)
 						{
-							constraints.m_stringLengthMin = Convert.ToInt32(a);
+							constraints.m_stringLengthMin = Convert.ToInt32(min);
 							constraints.m_stringLengthSet |= ConstraintsBase.RangeSet.MinSet;
 						}
 
-					    if (a1.Length != 0)
+					    if (max.Length != 0)
 						{
-							constraints.m_stringLengthMax = Convert.ToInt32(a1);
+							constraints.m_stringLengthMax = Convert.ToInt32(max);
 							constraints.m_stringLengthSet |= ConstraintsBase.RangeSet.MaxSet;
 						}
 					}
@@ -362,25 +362,25 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 
 					node = n.FirstChild;
 
-					a = XmlHelp.GetOptionalAttributeValue(node,"min","");
-					string a1 = XmlHelp.GetOptionalAttributeValue(node,"max","");
-					string a2 = XmlHelp.GetOptionalAttributeValue(node,"increment","");
+					min = XmlHelp.GetOptionalAttributeValue(node,"min","");
+					string max = XmlHelp.GetOptionalAttributeValue(node,"max","");
+					string increment = XmlHelp.GetOptionalAttributeValue(node,"increment","");
 
-					if (a.Length != 0)
+					if (min.Length != 0)
 					{
-						constraints.m_integerRangeMin = Convert.ToInt32(a);
+						constraints.m_integerRangeMin = Convert.ToInt32(min);
 						constraints.m_integerRangeSet |= ConstraintsBase.RangeSet.MinSet;
 					}
 
-				    if (a1.Length != 0)
+				    if (max.Length != 0)
 					{
-						constraints.m_integerRangeMax = Convert.ToInt32(a1);
+						constraints.m_integerRangeMax = Convert.ToInt32(max);
 						constraints.m_integerRangeSet |= ConstraintsBase.RangeSet.MaxSet;
 					}
 
-				    if (a2.Length != 0)
+				    if (increment.Length != 0)
 					{
-						constraints.m_integerIncrement = Convert.ToInt32(a2);
+						constraints.m_integerIncrement = Convert.ToInt32(increment);
 						constraints.m_integerRangeSet |= ConstraintsBase.RangeSet.IncSet;
 					}
 					break;
@@ -390,43 +390,43 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 					XmlNode node;
 					node = n.FirstChild;
 
-					a = XmlHelp.GetOptionalAttributeValue(node,"min","");
-					string a1 = XmlHelp.GetOptionalAttributeValue(node,"max","");
-					string a2 = XmlHelp.GetOptionalAttributeValue(node,"minExclusive","");
-					string a3 = XmlHelp.GetOptionalAttributeValue(node,"maxExclusive","");
-					string a4 = XmlHelp.GetOptionalAttributeValue(node,"increment","");
+					min = XmlHelp.GetOptionalAttributeValue(node,"min","");
+					string max = XmlHelp.GetOptionalAttributeValue(node,"max","");
+					string minExclusive = XmlHelp.GetOptionalAttributeValue(node,"minExclusive","");
+					string maxExclusive = XmlHelp.GetOptionalAttributeValue(node,"maxExclusive","");
+					string increment = XmlHelp.GetOptionalAttributeValue(node,"increment","");
 
-					if (a.Length != 0)
+					if (min.Length != 0)
 					{
-						constraints.m_numericRangeMin = Convert.ToDouble(a);
+						constraints.m_numericRangeMin = Convert.ToDouble(min);
 						constraints.m_numericRangeSet |= ConstraintsBase.RangeSet.MinSet;
 					}
 
 				    // Exclusive bounds are applied after inclusive ones. If both min and
 				    // minExclusive are present, the exclusive value wins and the flag stays set.
-				    if (a2.Length != 0)
+				    if (minExclusive.Length != 0)
 					{
 						constraints.m_numericMinExclusive = true;
-						constraints.m_numericRangeMin = Convert.ToDouble(a2);
+						constraints.m_numericRangeMin = Convert.ToDouble(minExclusive);
 						constraints.m_numericRangeSet |= ConstraintsBase.RangeSet.MinSet;
 					}
 
-				    if (a1.Length != 0)
+				    if (max.Length != 0)
 					{
-						constraints.m_numericRangeMax = Convert.ToDouble(a1);
+						constraints.m_numericRangeMax = Convert.ToDouble(max);
 						constraints.m_numericRangeSet |= ConstraintsBase.RangeSet.MaxSet;
 					}
 
-				    if (a3.Length != 0)
+				    if (maxExclusive.Length != 0)
 					{
 						constraints.m_numericMaxExclusive = true;
-						constraints.m_numericRangeMax = Convert.ToDouble(a3);
+						constraints.m_numericRangeMax = Convert.ToDouble(maxExclusive);
 						constraints.m_numericRangeSet |= ConstraintsBase.RangeSet.MaxSet;
 					}
 
-				    if (a4.Length != 0)
+				    if (increment.Length != 0)
 					{
-						constraints.m_numericIncrement = Convert.ToDouble(a4);
+						constraints.m_numericIncrement = Convert.ToDouble(increment);
 						constraints.m_numericRangeSet |= ConstraintsBase.RangeSet.IncSet;
 					}
 					break;
@@ -436,18 +436,18 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 					XmlNode node;
 					node = n.FirstChild;
 
-					a = XmlHelp.GetOptionalAttributeValue(node,"min","");
-					string a1 = XmlHelp.GetOptionalAttributeValue(node,"max","");
+					min = XmlHelp.GetOptionalAttributeValue(node,"min","");
+					string max = XmlHelp.GetOptionalAttributeValue(node,"max","");
 
-					if (a.Length != 0)
+					if (min.Length != 0)
 					{
-						constraints.m_stringLengthMin = Convert.ToInt32(a);
+						constraints.m_stringLengthMin = Convert.ToInt32(min);
 						constraints.m_stringLengthSet |= ConstraintsBase.RangeSet.MinSet;
 					}
 
-					if (a1.Length != 0)
+					if (max.Length != 0)
 					{
-						constraints.m_stringLengthMax = Convert.ToInt32(a1);
+						constraints.m_stringLengthMax = Convert.ToInt32(max);
 						constraints.m_stringLengthSet |= ConstraintsBase.RangeSet.MaxSet;
 					}
 					break;
