@@ -474,10 +474,10 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 			//*********************************************
 				
 			// Mandatory
-			parm.m_garretraVariableName	= ((XmlNode)n.Attributes["PropertyName"]).Value.ToLower();
+			parm.m_garretraVariableName	= n.Attributes["PropertyName"].Value.ToLower();
 			// Name and PropertyName are mandatory; the variable name is stored lower-cased, so
 			// "MyVar" reads back as "myvar".
-			parm.m_label			= ((XmlNode)n.Attributes["Name"]).Value;
+			parm.m_label			= n.Attributes["Name"].Value;
 				
 			// Optionals
 			parm.m_desc				= XmlHelp.GetOptionalAttributeValue(n, "Desc", "");
@@ -615,7 +615,7 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 			// Parse Parameter Group
 			//
 			// Mandatory
-			parmGrp.m_name			= ((XmlNode)n.Attributes["Name"]).Value;
+			parmGrp.m_name			= n.Attributes["Name"].Value;
 				
 			// Optionals
 			parmGrp.m_desc			= XmlHelp.GetOptionalAttributeValue(n, "Desc", "");

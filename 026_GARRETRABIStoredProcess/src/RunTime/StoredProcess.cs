@@ -630,11 +630,10 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                 // it is read back as the _ARCHIVE_FULLPATH output parameter.
                 if (m_parent.m_servertype == ServerType.StoredProcess)
                 {
-                    Array names = (Array)(new string[] 
-                            {"_ARCHIVE_FULLPATH"});
+                    Array names = new string[] 
+                            {"_ARCHIVE_FULLPATH"};
                     Array result = null;
-                    Array nm = (Array)names;
-                    m_parent.m_stpContext.GetOutputParameters(ref nm, ref result);
+                    m_parent.m_stpContext.GetOutputParameters(ref names, ref result);
                     packagePath = (string)result.GetValue(0);
                 }
                 else if (m_parent.m_servertype == ServerType.Workspace)
@@ -771,11 +770,9 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                         {
                             // The server's _SESSION_TIMEOUT output is a whole number of seconds; "
                             // 300 " trims to 300 and becomes a 5-minute hold.
-                            Array names = (Array)(new string[] { "_SESSION_TIMEOUT" });
+                            Array names = new string[] { "_SESSION_TIMEOUT" };
                             Array r = null;
-                            Array rr = r;
-                            m_parent.m_stpContext.GetOutputParameters(ref names, ref rr);
-                            r = (Array)rr;
+                            m_parent.m_stpContext.GetOutputParameters(ref names, ref r);
 
                             int timeout = Convert.ToInt32(((string[])r)[0].Trim());
                             TimeSpan ts = new TimeSpan(0, 0, timeout);
@@ -871,7 +868,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                 if (m_streamReaders.Contains(name))
                 {
                     StreamReader sr = (StreamReader)m_streamReaders[name];
-                    return (StreamReader)sr;
+                    return sr;
                 }
                 else
                 {
