@@ -394,8 +394,8 @@ namespace GARRETRA.BI.StoredProcess.RunTime
             // settings are not passed to CreateContext.
             SetHints();
             SupportClasses.NamesValues nv = ParameterList.NamesAndValues;
-            Array nameArray = (Array)nv.Names;
-            Array valueArray = (Array)nv.Values;
+            Array nameArray = nv.Names;
+            Array valueArray = nv.Values;
 
             m_stpContext = m_stp.CreateContext(this.SourceCodeDirectory.Path,
                 this.SourceCodeFileName, ref nameArray, ref valueArray, m_sessionId);
@@ -962,7 +962,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                 if (m_parent.m_servertype == ServerType.StoredProcess)
                 {
                     Array result = null;
-                    Array n = (Array)names;
+                    Array n = names;
                     m_parent.m_stpContext.GetOutputParameters(ref n, ref result);
 
                     values = (string[])result;
