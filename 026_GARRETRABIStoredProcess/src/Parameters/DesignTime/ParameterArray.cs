@@ -87,7 +87,7 @@ namespace GARRETRA.BI.StoredProcess.Parameters.DesignTime
     public int Add(Parameter p)
     {
       // Add appends through the indexer at Count and returns that position. For example, with 3
-      // parameters the new one gets index 2... rather, index 3.
+      // parameters the new one gets index 3.
       int i = m_parameter.Count;
 
       this[i] = p;
