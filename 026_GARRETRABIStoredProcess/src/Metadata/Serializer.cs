@@ -901,10 +901,10 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 					}
 
 					XmlNode pathmap=null;
-					string areladname = dirnode.Attributes["IsRelative"].Value;
+					string isRelative = dirnode.Attributes["IsRelative"].Value;
 					if (relative)
 					{
-						if (areladname != "0")
+						if (isRelative != "0")
 							throw new NotSupportedException(r("WebDAV results metadata is invalid (IsRelative!=0)"));
 
 						dav.CollectionPath = "";
@@ -912,7 +912,7 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 					}
 					else
 					{
-						if (areladname != "1")
+						if (isRelative != "1")
 							throw new NotSupportedException(r("WebDAV results metadata is invalid (IsRelative!=1)"));
 						dav.CollectionPath = dirnode.Attributes["DirectoryName"].Value;
 					}
@@ -989,8 +989,8 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 
 					if (dirnode != null)
 					{
-						string areladname = dirnode.Attributes["IsRelative"].Value;
-						if (areladname != "1")
+						string isRelative = dirnode.Attributes["IsRelative"].Value;
+						if (isRelative != "1")
 							throw new NotSupportedException(r("WebDAVPR results metadata is invalid (IsRelative!="));
 						dav.CollectionPath = dirnode.Attributes["DirectoryName"].Value;
 						if (mdr != null) deletionList.Add(dirnode);

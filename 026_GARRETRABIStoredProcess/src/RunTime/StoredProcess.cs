@@ -1000,27 +1000,27 @@ namespace GARRETRA.BI.StoredProcess.RunTime
 				
 				// The three arrays are filled in parallel by the server: carriage control, line
 				// type and text, one entry per line.
-				Array cca = null;
-                Array ta = null;
-                Array ta2 = null;
+				Array carriageControls = null;
+                Array lineTypes = null;
+                Array lines = null;
 				
                 if (m_parent.m_servertype == ServerType.StoredProcess)
                 {
-                    m_parent.m_stpContext.GetGarretraLog(maxlines, ref cca, ref ta, ref ta2);
+                    m_parent.m_stpContext.GetGarretraLog(maxlines, ref carriageControls, ref lineTypes, ref lines);
 
                 }
                 else if (m_parent.m_servertype == ServerType.Workspace)
                 {
 
                     LanguageService l = m_parent.m_wks.LanguageService;
-                    l.FlushLogLines(maxlines, ref cca, ref ta, ref ta2);
+                    l.FlushLogLines(maxlines, ref carriageControls, ref lineTypes, ref lines);
                     while (Marshal.IsComObject(l) && Marshal.ReleaseComObject(l) != 0) ;
                 }
 
                 // examine and massage buffers for a naked/plain text log
-				cc = (StoredProcessContextCarriageControl[])cca;
-				type = (StoredProcessContextLineType[])ta;
-				text = (string[])ta2;
+				cc = (StoredProcessContextCarriageControl[])carriageControls;
+				type = (StoredProcessContextLineType[])lineTypes;
+				text = (string[])lines;
 			}
 
 			//Next method returns strings including crlf
