@@ -91,7 +91,7 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 				// Both the component name and its class identifier must match; the identifier is
 				// upper-cased first so a lower-case GUID in the metadata still matches.
 				if (XmlHelp.GetOptionalAttributeValue(x, "Name", "") == "BIP Service"
-					&& XmlHelp.GetOptionalAttributeValue(x, "ClassIdentifier", "").ToUpper() == "E5F27790-2149-11D6-8828-AA0004006D06")
+					&& XmlHelp.GetOptionalAttributeValue(x, "ClassIdentifier", "").ToUpper() == MetadataRepository.BIPComponentGUID)
 				{
 					foundBIP = true;
 				}

@@ -2065,7 +2065,7 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 			{
 				// Stream results are refused when the logical server has the same ServerGUID value
 				// that GetWorkSpace accepts.
-				if (sp.LogicalServer.ServerGUID == "440196D4-90F0-11D0-9F41-00A024BB830C")
+				if (sp.LogicalServer.ServerGUID == MetadataRepository.WorkSpaceServerGUID)
 					throw new NotSupportedException(r("A Stored process targeted at a workspac"));
 			}
 
@@ -2643,7 +2643,7 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 		internal static Workspace GetWorkSpace(MetadataRepository mdr, MDLogicalServer logicalServer)
 		{
 			Workspace ws = null;
-			if (logicalServer.ServerGUID.ToUpper()=="440196D4-90F0-11D0-9F41-00A024BB830C")
+			if (logicalServer.ServerGUID.ToUpper()==MetadataRepository.WorkSpaceServerGUID)
 			{
 				CredentialsNeededEventArgs cne = new CredentialsNeededEventArgs();
 				cne.m_serverName = logicalServer.Name;
@@ -2680,7 +2680,7 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 		internal static GARRETRAStoredProcess.StoredProcessServer GetSTP(MetadataRepository mdr, MDLogicalServer logicalServer)
 		{
 			GARRETRAStoredProcess.StoredProcessServer stp = null;
-			if (logicalServer.ServerGUID.ToUpper()=="15931E31-667F-11D5-8804-00C04F35AC8C")
+			if (logicalServer.ServerGUID.ToUpper()==MetadataRepository.StoredProcessServerGUID)
 			{
 				CredentialsNeededEventArgs cne = new CredentialsNeededEventArgs();
 				cne.m_serverName = logicalServer.Name;
@@ -2750,7 +2750,7 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 		internal static Workspace GrabWorkSpace(MetadataRepository mdr, MDLogicalServer logicalServer)
 		{
 			Workspace ws = null;
-			if (logicalServer.ServerGUID.ToUpper()=="15931E31-667F-11D5-8804-00C04F35AC8C") // stored proc server
+			if (logicalServer.ServerGUID.ToUpper()==MetadataRepository.StoredProcessServerGUID) // stored proc server
 			{
 				GARRETRAStoredProcess.StoredProcessServer stp = GetSTP(mdr, logicalServer);
 				
@@ -2767,7 +2767,7 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 				}
 				while (Marshal.IsComObject(stp) && Marshal.ReleaseComObject(stp) != 0);
 			}
-			else if (logicalServer.ServerGUID.ToUpper()=="440196D4-90F0-11D0-9F41-00A024BB830C")
+			else if (logicalServer.ServerGUID.ToUpper()==MetadataRepository.WorkSpaceServerGUID)
 			{
 				ws = GetWorkSpace(mdr, logicalServer);
 			}

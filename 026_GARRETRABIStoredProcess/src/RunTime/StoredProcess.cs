@@ -198,7 +198,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
             // The logical server's GUID identifies the workspace server type; comparison is
             // upper-case because ServerGUID may arrive in either case.
             if (LogicalServer.ServerGUID.ToUpper() ==
-                "440196D4-90F0-11D0-9F41-00A024BB830C")
+                Metadata.MetadataRepository.WorkSpaceServerGUID)
             {
                 EventSupport.CredentialsNeededEventArgs cne = new EventSupport.CredentialsNeededEventArgs();
                 cne.m_serverName = LogicalServer.Name;
@@ -242,7 +242,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
         {
             StoredProcessServer stpserver = null;
             if (LogicalServer.ServerGUID.ToUpper() ==
-                "15931E31-667F-11D5-8804-00C04F35AC8C")
+                Metadata.MetadataRepository.StoredProcessServerGUID)
             {
                 EventSupport.CredentialsNeededEventArgs cne = new EventSupport.CredentialsNeededEventArgs();
                 cne.m_serverName = LogicalServer.Name;
@@ -300,13 +300,13 @@ namespace GARRETRA.BI.StoredProcess.RunTime
 
             // These GUID comparisons are case-sensitive, unlike the upper-cased checks in
             // GetWorkSpace and GetSTP.
-            if (m_logicalServer.ServerGUID == "440196D4-90F0-11D0-9F41-00A024BB830C")
+            if (m_logicalServer.ServerGUID == Metadata.MetadataRepository.WorkSpaceServerGUID)
             {
                 m_wks = GetWorkSpace();
                 m_servertype = ServerType.Workspace;
 
             }
-            else if (m_logicalServer.ServerGUID == "15931E31-667F-11D5-8804-00C04F35AC8C")
+            else if (m_logicalServer.ServerGUID == Metadata.MetadataRepository.StoredProcessServerGUID)
             {
                 // With a session id the server comes from the session manager instead of a new
                 // connection.
@@ -353,11 +353,11 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                 // workspace server returns the package to the requester, and any other GUID adds
                 // no hint.
                 if (LogicalServer.ServerGUID ==
-                    "15931E31-667F-11D5-8804-00C04F35AC8C") // STP server 
+                    Metadata.MetadataRepository.StoredProcessServerGUID) // STP server 
                 {
                     ParameterList.AddHint("_RESULT", "PACKAGE_TO_ARCHIVE");
                     ParameterList.AddHint("_ARCHIVE_PATH", "TEMPFILE");
-                } else if (LogicalServer.ServerGUID == "440196D4-90F0-11D0-9F41-00A024BB830C") {
+                } else if (LogicalServer.ServerGUID == Metadata.MetadataRepository.WorkSpaceServerGUID) {
                     ParameterList.AddHint("_RESULT", "PACKAGE_TO_REQUESTER");
                 }
             }

@@ -286,9 +286,9 @@ namespace GARRETRA.BI.StoredProcess.Parameters.RunTime
                         string valu = "";
                         // Values are passed unquoted to the first server type and quoted for macro
                         // use on the workspace server type.
-                        if (m_parentSP.LogicalServer.ServerGUID == "15931E31-667F-11D5-8804-00C04F35AC8C") {
+                        if (m_parentSP.LogicalServer.ServerGUID == MetadataRepository.StoredProcessServerGUID) {
                             valu = pi.Values[i];
-                        } else if (m_parentSP.LogicalServer.ServerGUID  == "440196D4-90F0-11D0-9F41-00A024BB830C") {
+                        } else if (m_parentSP.LogicalServer.ServerGUID  == MetadataRepository.WorkSpaceServerGUID) {
                             valu = QuoteWksValue(pi.Values[i]);
                         } else {
                             // The exception is built here but never thrown, so valu stays empty
@@ -340,9 +340,9 @@ namespace GARRETRA.BI.StoredProcess.Parameters.RunTime
                         for (int i = 0; i < pi.Values.Count; i++) {
                             //for workspaces we need to quote some things
                             string valu = "";
-                            if (m_parentSP.LogicalServer.ServerGUID == "15931E31-667F-11D5-8804-00C04F35AC8C") {
+                            if (m_parentSP.LogicalServer.ServerGUID == MetadataRepository.StoredProcessServerGUID) {
                                 valu = pi.Values[i];
-                            } else if (m_parentSP.LogicalServer.ServerGUID  == "440196D4-90F0-11D0-9F41-00A024BB830C") {
+                            } else if (m_parentSP.LogicalServer.ServerGUID  == MetadataRepository.WorkSpaceServerGUID) {
                                 valu = QuoteWksValue(pi.Values[i]);
                             } else {
                                 new NotSupportedException(r("Unexpected Logical Server type"));
