@@ -166,6 +166,19 @@ namespace GARRETRA.EG.Tasks.MixedModels.Tests
 			Assert.Equal(1, code.Split(new string[] { "PROC GPLOT" }, System.StringSplitOptions.None).Length - 1);
 		}
 
+		// Predicting for additional data only: the DATA step that appends it sets the dependent
+		// column aside, and the step after the fit puts it back.
+		[Fact]
+		public void AdditionalDataIsAppendedAndItsDependentPutBack()
+		{
+			string code = Host.Run(new MixedModels(), Data("TRIAL.csv", Csv), State(Roles, Fixed + "<Property Name=\"PredictionsGroup\"><Property Name=\"Properties_AdditionalData\" Value=\"true\"/>"
+				+ "<Property Name=\"Properties_OriginalSample\" Value=\"false\"/></Property>", "4.0")
+				.Replace("</TaskState>", "<InputData><Dataset Name=\"AdditionalDataToPredict\" Libref=\"WORK\" Member=\"NEWOBS\"/></InputData></TaskState>")).Replace("\r\n", "\n");
+
+			Assert.Contains("\tSET WORK.TRIAL(IN=__ORIG) WORK.NEWOBS;\n\t__FLAG=__ORIG;\n\t__DEP=Score;\n\tif not __FLAG then Score=.;\n", code);
+			Assert.Contains("\tScore=__DEP; \n\tdrop __DEP; \n", code);
+		}
+
 		[Theory]
 		[InlineData("<Property Name=\"Effects\" Value=\"Time\"/><Property Name=\"PropIncludeRepeatedIntercept\" Value=\"true\"/>", false)]
 		[InlineData("<Property Name=\"Effects\" Value=\"Time\"/>", true)]
