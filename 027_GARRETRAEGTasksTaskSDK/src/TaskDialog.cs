@@ -136,8 +136,12 @@ namespace GARRETRA.EG.Tasks.TaskSDK
 			if (entry == null)
 				return;
 			_host.Controls.Clear();
+			// A page is hidden and shown again as it enters the dialog, so that its VisibleChanged
+			// runs on every visit, as the pages expect (Mono raises it only on the first).
+			entry.Panel.Visible = false;
 			entry.Panel.Location = new Point(0, 0);
 			_host.Controls.Add(entry.Panel);
+			entry.Panel.Visible = true;
 			// A panel first shown after the dialog opened lays out its docked controls only when asked (Mono).
 			entry.Panel.PerformLayout();
 			_description.Text = entry.Panel.PageDescription.Length > 0 ? entry.Panel.PageDescription : entry.Panel.Title;
