@@ -1,4 +1,6 @@
+using System.Drawing;
 using EGHost;
+using GARRETRA.EG.Tasks.BaseGraph;
 using GARRETRA.EG.Tasks.BarLine;
 using GARRETRA.EG.Tasks.TaskSDK;
 using Xunit;
@@ -121,6 +123,34 @@ namespace GARRETRA.EG.Tasks.BarLine.Tests
 				((System.Windows.Forms.CheckBox)page.Controls[1]).Checked = false;
 				page.Controls[2].Text = "Units and revenue";
 				Assert.Contains("TITLE1 \"Units and revenue\";", TaskHost.Print(task));
+			}
+		}
+
+		// The layout page draws its preview with the outline colour chosen.
+		[Fact]
+		public void TheLayoutPreviewOutlinesTheBarsInTheColourChosen()
+		{
+			BarLineModel task = new BarLineModel();
+			TaskHost.Connect(task, Data("sales.csv", Csv)).XmlState = State(Roles, P("PropSpecifyOutlineColor", "true") + P("PropBarOutlineColor", "Red"));
+			task.EnsureViews();
+			TaskView view = task.Views.ActiveView;
+			using (TaskDialog dialog = new TaskDialog(task, view))
+			{
+				dialog.Show();
+				int layout = 0;
+				while (view.Panels[layout].Title != "Bar line layout")
+					layout++;
+				ShowPanel(dialog, layout);
+				BarChartExample preview = Find<BarChartExample>(view.Panels[layout]);
+				using (Bitmap drawn = new Bitmap(preview.Width, preview.Height))
+				{
+					preview.DrawToBitmap(drawn, new Rectangle(0, 0, preview.Width, preview.Height));
+					bool red = false;
+					for (int x = 0; x < drawn.Width && !red; x++)
+						for (int y = 0; y < drawn.Height && !red; y++)
+							red = drawn.GetPixel(x, y).ToArgb() == Color.Red.ToArgb();
+					Assert.True(red);
+				}
 			}
 		}
 	}
