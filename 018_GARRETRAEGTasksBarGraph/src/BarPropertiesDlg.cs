@@ -184,7 +184,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
     {
       base.OnModelChanged (e);
 
-      PropertyCollection props = this.Model.State.Properties;
+      PropertyCollection props = this.Model != null ? this.Model.State.Properties : null;
       SortBarsGarretraRadioButtonGroup.Property  = this.Model != null ? props["PropBarOrder"] : null;
     }
 
@@ -194,9 +194,10 @@ namespace GARRETRA.EG.Tasks.BarGraph
 
       
       PropertyGroup numBarsGroup = Model.GetPropertyGroup ("PropNumberBarsGroup");
-      PropertyOptionList numBergListProp = numBarsGroup.GetPropertyOptionList ("PropNumberBars");
+      PropertyOptionList numBarsListProp = numBarsGroup.GetPropertyOptionList ("PropNumberBars");
 
 
+      DiscreteRadioButton.CheckedChanged -= new System.EventHandler(this.DiscreteRadioButton_CheckedChanged);
       // The reverse of the mapping in the handler: a false PropSpecifyNumberBars shows Continuous.
       if (!specifyProp.Value) 
 
@@ -209,20 +210,21 @@ namespace GARRETRA.EG.Tasks.BarGraph
         DiscreteRadioButton.Checked   = true;
         ContinuousRadioButton.Checked = false;
       }
+      DiscreteRadioButton.CheckedChanged += new System.EventHandler(this.DiscreteRadioButton_CheckedChanged);
     }
 
     /// <summary>
     /// Only the discrete button has a handler, but both buttons share the group box, so checking
-    /// Continuous unchecks Discrete and this still runs. The handler also runs when
-    /// UpdateRadioButtonsFromModelProperties sets Checked, which writes the value back to the
-    /// model.
+    /// Continuous unchecks Discrete and this still runs. The handler is detached while
+    /// UpdateRadioButtonsFromModelProperties sets Checked, so loading from the model does not
+    /// write back to the model.
     /// </summary>
     private void DiscreteRadioButton_CheckedChanged(object sender, System.EventArgs e)
     {
       PropertyBool specifyProp = Model.GetPropertyBool ("PropSpecifyNumberBars");  
       
       PropertyGroup  numBarsGroup    = Model.GetPropertyGroup ("PropNumberBarsGroup");
-      PropertyOptionList numBergListProp = numBarsGroup.GetPropertyOptionList ("PropNumberBars");
+      PropertyOptionList numBarsListProp = numBarsGroup.GetPropertyOptionList ("PropNumberBars");
 
       // 	Save changes to the model
       if (((RadioButton)sender).Checked) 
@@ -231,7 +233,7 @@ namespace GARRETRA.EG.Tasks.BarGraph
         specifyProp.Value  = true;
         // This needs PropNumberBars to have at least one option; choosing Discrete resets it to
         // the first option each time.
-        numBergListProp.Value  = numBergListProp.Options[0]; // Default to the first option.
+        numBarsListProp.Value  = numBarsListProp.Options[0]; // Default to the first option.
       } 
 	  else 
 	  {

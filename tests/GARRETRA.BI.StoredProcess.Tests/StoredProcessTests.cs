@@ -150,6 +150,69 @@ namespace GARRETRA.BI.StoredProcess.Tests
 			Assert.DoesNotContain("SASTAG ERROR", page);
 		}
 
+		[Fact]
+		public void GenerateUIRunsTwiceWithASpecialParameter()
+		{
+			DT.StoredProcess sp = TwoParameterSP(Connect(), "CountPeople");
+			sp.ParameterGroup.CreateNewParameter("Debug", "_DEBUG", "", Types.String, Attributes.Modifiable | Attributes.Visible, null);
+			HTML html = new HTML(sp, new WebConfiguration("http://localhost/stp", WebConfiguration.HTTPMethodOption.Get), ":HTML_Template_Simple");
+			html.GenerateUI();
+			Assert.Contains("<form", html.GenerateUI());
+		}
+
+		[Fact]
+		public void ValidationScriptEscapesALineBreakInADescription()
+		{
+			DT.StoredProcess sp = TwoParameterSP(Connect(), "CountPeople");
+			sp.ParameterGroup.Parameters[0].Description = "How many\npeople";
+			string page = new HTML(sp, new WebConfiguration("http://localhost/stp", WebConfiguration.HTTPMethodOption.Get), ":HTML_Template_Simple").GenerateUI();
+			Assert.Contains(".description = \"How many\\npeople\";", page);
+		}
+
+		[Fact]
+		public void ReplacingAParameterByIndexKeepsTheNewOne()
+		{
+			DT.StoredProcess sp = TwoParameterSP(Connect(), "CountPeople");
+			Parameters.DesignTime.Parameter total = new Parameters.DesignTime.Parameter(sp.ParameterGroup);
+			total.GarretraVariableName = "TOTAL";
+			sp.ParameterGroup.Parameters[0] = total;
+			Assert.Same(total, sp.ParameterGroup.Parameters[0]);
+		}
+
+		[Fact]
+		public void DeletingAFolderThatHoldsStoredProcessesIsRefused()
+		{
+			MetadataRepository mr = Connect();
+			Assert.Throws<NotSupportedException>(() => mr.DeleteMDBIPFolder(mr.GetMDBIPFolder(Folder)));
+			Assert.NotNull(Connect().GetMDBIPFolder(Folder));
+		}
+
+		[Fact]
+		public void AStreamResultRunsTwice()
+		{
+			Serializer.Save(TwoParameterSP(Connect(), "CountPeople"), Serializer.SaveBehavior.PreventOverwrite);
+			RT.StoredProcess sp = Serializer.Load(Connect(), Folder + "/CountPeople");
+			Results.Stream web = new Results.Stream();
+			web.Name = "_WEBOUT";
+			sp.Result = web;
+			Assert.Equal(RT.StoredProcess.ExecutionStatusOptions.Finished, sp.Execute().WaitForCompletion());
+			Assert.Equal(RT.StoredProcess.ExecutionStatusOptions.Finished, sp.Execute().WaitForCompletion());
+			sp.Dispose();
+		}
+
+		[Fact]
+		public void ReplayReturnsItsOutputAsTheWeboutStream()
+		{
+			Serializer.Save(TwoParameterSP(Connect(), "replay"), Serializer.SaveBehavior.PreventOverwrite);
+			RT.StoredProcess sp = Serializer.Load(Connect(), Folder + "/replay");
+			int before = StoredProcessServer.Requests.Count;
+			RT.StoredProcess.Execution run = sp.Execute();
+			Assert.Equal(RT.StoredProcess.ExecutionStatusOptions.Finished, run.WaitForCompletion());
+			Assert.NotNull(run.SelectStreamReader("_WEBOUT"));
+			sp.Dispose();
+			Assert.Equal("STREAM", StoredProcessServer.Requests.Skip(before).Single()["_RESULT"]);
+		}
+
 		/// <summary>
 		/// The run-time parameter list holds the parameters of every group, so a parameter of the
 		/// root group can still be validated when the stored process also has a subgroup.

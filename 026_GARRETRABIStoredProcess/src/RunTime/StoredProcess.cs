@@ -198,7 +198,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
             // The logical server's GUID identifies the workspace server type; comparison is
             // upper-case because ServerGUID may arrive in either case.
             if (LogicalServer.ServerGUID.ToUpper() ==
-                "440196D4-90F0-11D0-9F41-00A024BB830C")
+                Metadata.MetadataRepository.WorkSpaceServerGUID)
             {
                 EventSupport.CredentialsNeededEventArgs cne = new EventSupport.CredentialsNeededEventArgs();
                 cne.m_serverName = LogicalServer.Name;
@@ -216,12 +216,14 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                     }
                     catch (COMException ex)
                     {
-                        // When the handler declines, the loop goes on to another attempt until the
-                        // 1000-attempt limit.
+                        // A handler that declines ends the retries by rethrowing the original
+                        // COM error.
                         if (FireCredentialsEventAndTryAgain(cne, ex))
                         {
                             continue;
                         }
+                        else
+                            throw;
                     }
                 }
 
@@ -240,7 +242,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
         {
             StoredProcessServer stpserver = null;
             if (LogicalServer.ServerGUID.ToUpper() ==
-                "15931E31-667F-11D5-8804-00C04F35AC8C")
+                Metadata.MetadataRepository.StoredProcessServerGUID)
             {
                 EventSupport.CredentialsNeededEventArgs cne = new EventSupport.CredentialsNeededEventArgs();
                 cne.m_serverName = LogicalServer.Name;
@@ -298,18 +300,21 @@ namespace GARRETRA.BI.StoredProcess.RunTime
 
             // These GUID comparisons are case-sensitive, unlike the upper-cased checks in
             // GetWorkSpace and GetSTP.
-            if (m_logicalServer.ServerGUID == "440196D4-90F0-11D0-9F41-00A024BB830C")
+            if (m_logicalServer.ServerGUID == Metadata.MetadataRepository.WorkSpaceServerGUID)
             {
                 m_wks = GetWorkSpace();
                 m_servertype = ServerType.Workspace;
 
             }
-            else if (m_logicalServer.ServerGUID == "15931E31-667F-11D5-8804-00C04F35AC8C")
+            else if (m_logicalServer.ServerGUID == Metadata.MetadataRepository.StoredProcessServerGUID)
             {
-                // With a session id the server comes from the session manager and m_servertype
-                // stays Unconnected.
+                // With a session id the server comes from the session manager instead of a new
+                // connection.
                 if (m_sessionId != "")
+                {
                     m_stp = SessionManager.ServerFromSessionId(m_sessionId);
+                    m_servertype = ServerType.StoredProcess;
+                }
                 else
                 {
                     m_stp = GetSTP();
@@ -348,11 +353,11 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                 // workspace server returns the package to the requester, and any other GUID adds
                 // no hint.
                 if (LogicalServer.ServerGUID ==
-                    "15931E31-667F-11D5-8804-00C04F35AC8C") // STP server 
+                    Metadata.MetadataRepository.StoredProcessServerGUID) // STP server 
                 {
                     ParameterList.AddHint("_RESULT", "PACKAGE_TO_ARCHIVE");
                     ParameterList.AddHint("_ARCHIVE_PATH", "TEMPFILE");
-                } else if (LogicalServer.ServerGUID == "440196D4-90F0-11D0-9F41-00A024BB830C") {
+                } else if (LogicalServer.ServerGUID == Metadata.MetadataRepository.WorkSpaceServerGUID) {
                     ParameterList.AddHint("_RESULT", "PACKAGE_TO_REQUESTER");
                 }
             }
@@ -389,8 +394,8 @@ namespace GARRETRA.BI.StoredProcess.RunTime
             // settings are not passed to CreateContext.
             SetHints();
             SupportClasses.NamesValues nv = ParameterList.NamesAndValues;
-            Array nameArray = (Array)nv.Names;
-            Array valueArray = (Array)nv.Values;
+            Array nameArray = nv.Names;
+            Array valueArray = nv.Values;
 
             m_stpContext = m_stp.CreateContext(this.SourceCodeDirectory.Path,
                 this.SourceCodeFileName, ref nameArray, ref valueArray, m_sessionId);
@@ -463,7 +468,6 @@ namespace GARRETRA.BI.StoredProcess.RunTime
         public Execution Execute(string sessionId)
         {
             m_sessionId = sessionId;
-            m_executionContext = new Execution(sessionId, this);
             // A stored process named "replay" always returns its output as the _WEBOUT stream,
             // overriding any Result already set.
             if (Name == "replay")
@@ -472,6 +476,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                 r.Name = "_WEBOUT";
                 this.Result = r;
             }
+            m_executionContext = new Execution(sessionId, this);
 
             m_executionThread = new Thread(new ThreadStart(m_executionContext.Execute));
             // A background thread does not keep the process alive if the caller exits without
@@ -532,9 +537,9 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                 if (m_parent.Result is GARRETRA.BI.StoredProcess.Results.Stream)
                 {
                     GARRETRA.BI.StoredProcess.Results.Stream res = (GARRETRA.BI.StoredProcess.Results.Stream)m_parent.Result;
-                    // The Stream result's name joins the parent's reader list; Add throws if that
-                    // name is already registered, for example on a second Execute.
-                    m_parent.m_readerStreams.Add(res.Name, res.MultiPass);
+                    // The Stream result's name joins the parent's reader list, replacing any entry
+                    // already registered, for example on a second Execute.
+                    m_parent.m_readerStreams[res.Name] = res.MultiPass;
                 }
 
                 // Streams are created only on a stored-process server; on a workspace the
@@ -625,11 +630,10 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                 // it is read back as the _ARCHIVE_FULLPATH output parameter.
                 if (m_parent.m_servertype == ServerType.StoredProcess)
                 {
-                    Array names = (Array)(new string[] 
-                            {"_ARCHIVE_FULLPATH"});
+                    Array names = new string[] 
+                            {"_ARCHIVE_FULLPATH"};
                     Array result = null;
-                    Array nm = (Array)names;
-                    m_parent.m_stpContext.GetOutputParameters(ref nm, ref result);
+                    m_parent.m_stpContext.GetOutputParameters(ref names, ref result);
                     packagePath = (string)result.GetValue(0);
                 }
                 else if (m_parent.m_servertype == ServerType.Workspace)
@@ -746,6 +750,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
             {
                 LanguageService l = null;
                 StoredProcessService stps = null;
+                bool sessionLocked = false;
 
                 try
                 {
@@ -756,6 +761,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                         // The session is locked for the whole run so no other caller uses the same
                         // server session at once.
                         SessionManager.LockSession(m_parent.m_stpContext.SessionID);
+                        sessionLocked = true;
                         string bufferKeepSession = null;
                         m_parent.m_stpContext.Execute(ref bufferKeepSession);
                         // examine buffer.  
@@ -764,14 +770,13 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                         {
                             // The server's _SESSION_TIMEOUT output is a whole number of seconds; "
                             // 300 " trims to 300 and becomes a 5-minute hold.
-                            Array names = (Array)(new string[] { "_SESSION_TIMEOUT" });
+                            Array names = new string[] { "_SESSION_TIMEOUT" };
                             Array r = null;
-                            Array rr = r;
-                            m_parent.m_stpContext.GetOutputParameters(ref names, ref rr);
-                            r = (Array)rr;
+                            m_parent.m_stpContext.GetOutputParameters(ref names, ref r);
 
                             int timeout = Convert.ToInt32(((string[])r)[0].Trim());
                             TimeSpan ts = new TimeSpan(0, 0, timeout);
+                            sessionLocked = false;
                             SessionManager.UnlockSession(m_parent.m_stpContext.SessionID, ts, m_parent.m_stp);
                             // Marks the server object as held by the session manager so Dispose
                             // does not release it.
@@ -779,6 +784,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                         }
                         else
                         {
+                            sessionLocked = false;
                             SessionManager.UnlockSession(m_parent.m_stpContext.SessionID);
                             m_parent.m_sessionKept = false;
                         }
@@ -837,6 +843,8 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                 }
                 finally
                 {
+                    if (sessionLocked)
+                        SessionManager.UnlockSession(m_parent.m_stpContext.SessionID);
                     // The completion event is raised on the background thread after the final
                     // status is set.
                     if (m_parent.ExecutionComplete != null)
@@ -860,7 +868,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                 if (m_streamReaders.Contains(name))
                 {
                     StreamReader sr = (StreamReader)m_streamReaders[name];
-                    return (StreamReader)sr;
+                    return sr;
                 }
                 else
                 {
@@ -954,7 +962,7 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                 if (m_parent.m_servertype == ServerType.StoredProcess)
                 {
                     Array result = null;
-                    Array n = (Array)names;
+                    Array n = names;
                     m_parent.m_stpContext.GetOutputParameters(ref n, ref result);
 
                     values = (string[])result;
@@ -992,27 +1000,27 @@ namespace GARRETRA.BI.StoredProcess.RunTime
 				
 				// The three arrays are filled in parallel by the server: carriage control, line
 				// type and text, one entry per line.
-				Array cca = null;
-                Array ta = null;
-                Array ta2 = null;
+				Array carriageControls = null;
+                Array lineTypes = null;
+                Array lines = null;
 				
                 if (m_parent.m_servertype == ServerType.StoredProcess)
                 {
-                    m_parent.m_stpContext.GetGarretraLog(maxlines, ref cca, ref ta, ref ta2);
+                    m_parent.m_stpContext.GetGarretraLog(maxlines, ref carriageControls, ref lineTypes, ref lines);
 
                 }
                 else if (m_parent.m_servertype == ServerType.Workspace)
                 {
 
                     LanguageService l = m_parent.m_wks.LanguageService;
-                    l.FlushLogLines(maxlines, ref cca, ref ta, ref ta2);
+                    l.FlushLogLines(maxlines, ref carriageControls, ref lineTypes, ref lines);
                     while (Marshal.IsComObject(l) && Marshal.ReleaseComObject(l) != 0) ;
                 }
 
                 // examine and massage buffers for a naked/plain text log
-				cc = (StoredProcessContextCarriageControl[])cca;
-				type = (StoredProcessContextLineType[])ta;
-				text = (string[])ta2;
+				cc = (StoredProcessContextCarriageControl[])carriageControls;
+				type = (StoredProcessContextLineType[])lineTypes;
+				text = (string[])lines;
 			}
 
 			//Next method returns strings including crlf

@@ -1842,17 +1842,26 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 					if(index > 0)
 					{
 						token = token.Substring(index).TrimStart(null);
-						// These index accesses assume text follows "F" and "="; a '*' at the very
-						// end of the buffer would throw here.
-						if(token[0] == '=')
+						// A "*F" at the end crosses with a variable F; a "*F=" at the end names no format.
+						if(token.Length > 0 && token[0] == '=')
 						{
 							token = token.Substring(1).TrimStart(null);
+							if(token.Length == 0)
+							{
+								nextPos = 0;
+								return(TABLETOKEN.Unknown);
+							}
 							if(token[0] != '"' && token[0] != '\'' && token[0] != '{')
 							{
 								nextPos = dimension.Length - token.Length;
 								return(TABLETOKEN.Format);
 							}
 						}
+					}
+					else if(token.Length == 0)
+					{
+						nextPos = 0;
+						return(TABLETOKEN.Unknown);
 					}
 					else if(token[0] == '{')
 					{
@@ -2132,6 +2141,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 
 				if((GRItemTypes & GRTLPIT.AnyPageStat) != 0) pageStatPresent = true;
 
+				if(item != this.RootColumn && item != this.RootRow && item != this.RootPage) return(false);
 				this.RecalcTreeDepthAndWidthInfo(item);
 				item = this.TableTree.GetNextSiblingItem(item);
 			}
@@ -2385,14 +2395,14 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 		/// A recursive-descent parser for one dimension. Each name becomes a child of rootNode.
 		/// After '*', the rest of the term nests under the last node inserted. The topLevel=false
 		/// calls return after a single item, or after a parenthesised group, so crossing binds
-		/// tighter than listing. SquareParen marks an open '(' at this level.
+		/// tighter than listing. parenOpen marks an open '(' at this level.
 		/// </summary>
 		private bool ParseTableStatementDimension(ref string dimension, DataTreeNode rootNode, bool topLevel)
 		{
 			/*
 			** For this to work, the unpadded parentheses buffer needs to be used.
 			*/
-			bool SquareParen = false;
+			bool parenOpen = false;
 			TABLETOKEN tableToken;
 			string token;
 			int parenCount = 0;
@@ -2412,14 +2422,14 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 					// A ')' that this level did not open belongs to an enclosing call, so it is
 					// left unconsumed and control returns to that caller.
 					case TABLETOKEN.RightParen:
-						if(!SquareParen)
+						if(!parenOpen)
 						{
 							/*
 							** Expected a corresponding opening parenthesis and didn't get one.
 							*/
 							return(true);
 						}
-						SquareParen = false;
+						parenOpen = false;
 						this.ExtractNextTableStatementToken(ref dimension, out token);
 						// parenCount counts items read since the '('. An empty "()" is rejected as
 						// a mismatched parenthesis.
@@ -2429,9 +2439,10 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 							return(false);
 						}
 						parenCount = 0;
-						return(true);
+						if(!topLevel) return(true);
+						break;
 					case TABLETOKEN.EndOfStatement:
-						if(SquareParen)
+						if(parenOpen)
 						{
 							this.TableParsingErrorMessage = "The end of the dimension was ecountered before a matching right parenthesis was located at:\n\r\t_" + dimension;
 							return(false);
@@ -2445,7 +2456,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 						** Consume the token.
 						*/
 						this.ExtractNextTableStatementToken(ref dimension, out token);
-						SquareParen = true;
+						parenOpen = true;
 						break;
 					case TABLETOKEN.Identifier:
 					case TABLETOKEN.Statistic:
@@ -2460,7 +2471,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 						this.ExtractNextTableStatementToken(ref dimension, out token);
 						parenCount += 1;
 						ti = new TPTableTreeItem();
-						switch((TABLETOKEN)tableToken)
+						switch(tableToken)
 						{
 							case TABLETOKEN.Identifier:
 								// Trailing blanks are trimmed before the lookup because the shared
@@ -2524,7 +2535,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 								break;
 							case TABLETOKEN.Statistic:
 							case TABLETOKEN.ALL:
-								switch((TABLETOKEN)tableToken)
+								switch(tableToken)
 								{
 									case TABLETOKEN.ALL:
 										ti = new TPTableTreeItem();
@@ -2704,7 +2715,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 						while(tableToken == TABLETOKEN.Format || tableToken == TABLETOKEN.CrossAttrib)
 						{
 							dimension = dimension.Substring(nextToken).TrimStart(null);
-							switch((TABLETOKEN)tableToken)
+							switch(tableToken)
 							{
 								case TABLETOKEN.Format:
 									// A format is rebuilt as optional '$', a name, '.', then
@@ -2725,7 +2736,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 									ti.Format += token + ".";
 									// Also rejects a format with no name and no '$', which would
 									// produce just ".".
-									if(dimension[0] != '.' || ti.Format[0] == '.')
+									if(dimension.Length == 0 || dimension[0] != '.' || ti.Format[0] == '.')
 									{
 										this.TableParsingErrorMessage = "Expected a period to terminate the format name for a dimension item at:\n\r\t" + dimension;
 										return(false);
@@ -2781,9 +2792,9 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 											return(false);
 										}
 										dimension = dimension.Substring(1).TrimStart(null);
-										// Unlike the other keyword checks, this comparison is
-										// case-sensitive, so lower-case "style" inside *{ } fails.
-										if(String.Compare(stringStore, "STYLE") == 0 || String.Compare(stringStore, "S") == 0)
+										// As with the other keyword checks, this comparison
+										// ignores case.
+										if(String.Compare(stringStore, "STYLE", true) == 0 || String.Compare(stringStore, "S", true) == 0)
 										{
 											if(dimension[0] != '{')
 											{
@@ -2845,7 +2856,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 						
 						// Without a following '*' or an open parenthesis, a nested call ends after
 						// one item. The top-level call keeps looping to read further siblings.
-						if(!SquareParen && tableToken != TABLETOKEN.Asterisk)
+						if(!parenOpen && tableToken != TABLETOKEN.Asterisk)
 							if(!topLevel) return(true);
 						break;
 					case TABLETOKEN.Asterisk:
@@ -2854,10 +2865,11 @@ namespace GARRETRA.EG.Tasks.SummaryTables
 						// before any item leaves currentNode null, which inserts the items at the
 						// tree's top level.
 						if(!this.ParseTableStatementDimension(ref dimension, currentNode, false)) return(false);
-						if(!SquareParen && !topLevel) return(true);
+						if(!parenOpen && !topLevel) return(true);
 						break;
 					default:
-						throw(new Exception("An unknown token type was encountered at: " + dimension));
+						this.TableParsingErrorMessage = "An unknown token type was encountered at: " + dimension;
+						return(false);
 				}
 			}
 		}
