@@ -1128,13 +1128,14 @@ namespace GARRETRA.EG.Tasks.ClusterAnalysis
             case "m_fClusterOptions":
               {
                 // The flag value is parsed as decimal and then read bit by bit. For example, 6
-                // gives SIMPLE true, CCC true and PSEUDO false. Bit 0 clear sets NOPRINT to true.
+                // gives SIMPLE true, CCC true and PSEUDO false. Bit 0 set (no printed output) sets
+                // NOPRINT to false.
                 int ier = Convert.ToInt32(pre3TopNode.Attributes.GetNamedItem("Value").Value, 10);
 
-                if ((ier & 1) == 0)
+                if ((ier & 1) != 0)
                 {
                   PropertyBool noprint = (PropertyBool)State.Properties["NOPRINT"];
-                  noprint.Value = true;
+                  noprint.Value = false;
                 }
 
                 PropertyGroup ClusterOptions = (PropertyGroup)State.Properties["Properties_ClusterOptions"];

@@ -102,6 +102,8 @@ namespace GARRETRA.EG.Tasks.ClusterAnalysis.Tests
 		[InlineData("1", "0", "\tMETHOD=CENTROID\n\tOUTTREE=", "SIMPLE")]
 		[InlineData("0", "2", "\tMETHOD=AVERAGE\n\tSIMPLE\tOUTTREE=", "CCC")]
 		[InlineData("9", "8", "\tMETHOD=AVERAGE\n\tPSEUDO\tOUTTREE=", "NOPRINT")]
+		// Bit 0 is the old no-print flag: printing off, so none of the printed options.
+		[InlineData("3", "15", "\tNOPRINT\t;", "SIMPLE")]
 		public void MigrationMapsTheMethodAndTheOptionBits(string method, string options, string present, string absent)
 		{
 			string pre3 = "<ClusterTask><m_listVARVars><m_listVARVars_0><m_strVarname Value=\"Weight\"/></m_listVARVars_0></m_listVARVars>"
