@@ -35,9 +35,9 @@ namespace GARRETRA.EG.Tasks.ClusterAnalysis
 	
 		protected void TreeOrientationChanged(object sender, StateChangedEventArgs e) 
 		{
-			// Only enable-change events swap the tree pictures; other state events leave them
-			// unchanged.
-			if (e.EventType == StateEvent.TaskStateObject_EnableChanged) 
+			// Value-change and enable-change events swap the tree pictures; other state events
+			// leave them unchanged.
+			if (e.EventType == StateChangeType.ValueChanged || e.EventType == StateEvent.TaskStateObject_EnableChanged) 
 			{
 				// Any option other than VERTICAL, including an unset value, shows the horizontal
 				// picture, so exactly one tree picture is visible.

@@ -77,6 +77,27 @@ namespace GARRETRA.EG.Tasks.ClusterAnalysis.Tests
 		}
 
 		[Fact]
+		public void SwitchingTheTreeOrientationShowsItsPicture()
+		{
+			ClusterAnalysisModel task = new ClusterAnalysisModel();
+			Run(ThreeVarsAndId, "", task);
+			PlotsPanel panel = new PlotsPanel();
+			panel.Model = task;
+			using (Form form = new Form())
+			{
+				form.Controls.Add(panel);
+				form.Show();
+				Control vertical = panel.Controls.Find("verticalTreeBmp", true)[0];
+				Control horizontal = panel.Controls.Find("horizontalTreeBmp", true)[0];
+
+				Find<RadioButton>(panel, r => r.Text == "Horizontal").PerformClick();
+				Assert.True(horizontal.Visible && !vertical.Visible);
+				Find<RadioButton>(panel, r => r.Text == "Vertical").PerformClick();
+				Assert.True(vertical.Visible && !horizontal.Visible);
+			}
+		}
+
+		[Fact]
 		public void OldFormatStateMigratesToTheSameProgram()
 		{
 			string pre3 = "<ClusterTask><m_strDMServer Value=\"Local\"/><m_listVARVars>"
