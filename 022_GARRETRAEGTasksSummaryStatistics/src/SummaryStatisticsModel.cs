@@ -1216,9 +1216,14 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics
                     case "m_strWays":
                     {
                         PropertyUserItemList propWaysText = this.State.Properties.GetPropertyUserItemList("specifyWays");
-                        // The saved text is added to the items already in the list, which is
-                        // created in DefineProperties with the entry "0".
-                        propWaysText.Items.Add(rootChildNode.Attributes.GetNamedItem("Value").Value);
+                        // A saved list takes the place of the default list (the "0" of
+                        // DefineProperties, or the one ClassRoleChanged made); an empty one keeps it.
+                        string savedWays = rootChildNode.Attributes.GetNamedItem("Value").Value;
+                        if (savedWays.Trim().Length > 0)
+                        {
+                            propWaysText.Items.Clear();
+                        }
+                        propWaysText.Items.Add(savedWays);
                         break;
                     }
                     case "m_bQMethodP2":

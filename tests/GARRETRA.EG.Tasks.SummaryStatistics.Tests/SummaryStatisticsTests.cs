@@ -156,6 +156,21 @@ namespace GARRETRA.EG.Tasks.SummaryStatistics.Tests
 			Assert.Contains(";\n" + statement + "\tVAR Horsepower MPG;", code);
 		}
 
+		[Theory]
+		[InlineData("1, 2", "\tWAYS 1,2;\n")]
+		[InlineData("", "\tWAYS 0,1,2;\n")]
+		public void OldWaysListTakesThePlaceOfTheDefaultList(string ways, string statement)
+		{
+			string pre3 = "<MeansTask><m_listVARVars><m_listVARVars_0><m_strVarname Value=\"MPG\"/></m_listVARVars_0></m_listVARVars>"
+				+ "<m_listMeansClassVars><m_listMeansClassVars_0><m_strVarname Value=\"Type\"/></m_listMeansClassVars_0>"
+				+ "<m_listMeansClassVars_1><m_strVarname Value=\"Origin\"/></m_listMeansClassVars_1></m_listMeansClassVars>"
+				+ "<m_iWays Value=\"2\"/><m_strWays Value=\"" + ways + "\"/></MeansTask>";
+			ISASTask task = TaskHost.Connect(new SummaryStatisticsModel(), Data("CARS.csv", Csv));
+			task.XmlState = TaskHost.Migrate(task, pre3);
+
+			Assert.Contains(";\n" + statement + "\tVAR MPG;", TaskHost.Print(task).Replace("\r\n", "\n"));
+		}
+
 		[Fact]
 		public void HistogramsClassByTheLastTwoClassVariablesAndGroupByTheOthers()
 		{
