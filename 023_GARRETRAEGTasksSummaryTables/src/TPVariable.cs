@@ -97,9 +97,6 @@ namespace GARRETRA.EG.Tasks.SummaryTables
             set
             {
                 _Label = value;
-                // Every Label assignment also overwrites OriginalLabel, so after any set the two
-                // hold the same string.
-                _OriginalLabel = value;
             }
         }
 
@@ -109,7 +106,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
         /// <value>The variable's original label.</value>
         public string OriginalLabel
         {
-            // There is no setter; this value changes only through the Label setter.
+            // There is no setter; this value is set only when the variable is constructed.
             get
             {
                 return this._OriginalLabel;
@@ -185,6 +182,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
             VarType = varType;
             TableVarType = tableVarType;
             Label = label;
+            _OriginalLabel = label;
             Format = format;
         }
 

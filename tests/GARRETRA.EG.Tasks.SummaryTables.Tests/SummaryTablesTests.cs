@@ -383,5 +383,14 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 			Assert.False(Preview().SetTableStatement("Region*"));
 			Assert.True(Preview().SetTableStatement("Region*F"));
 		}
+
+		[Fact]
+		public void AVariableKeepsTheLabelItWasReadWithAfterItsLabelIsEdited()
+		{
+			TPVariable sales = new TPVariable("Sales", VARTYPE.Numeric, TMVARTYPE.Independent, "Sales in 2020", "DOLLAR8.");
+			sales.Label = "Sales";
+			Assert.Equal("Sales", sales.Label);
+			Assert.Equal("Sales in 2020", sales.OriginalLabel);
+		}
 	}
 }
