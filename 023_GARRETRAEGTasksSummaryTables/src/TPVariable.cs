@@ -128,8 +128,6 @@ namespace GARRETRA.EG.Tasks.SummaryTables
             set
             {
                 this._Format = value;
-                // As with Label, every Format assignment also replaces OriginalFormat.
-                this._OriginalFormat = value;
             }
         }
 
@@ -184,6 +182,7 @@ namespace GARRETRA.EG.Tasks.SummaryTables
             Label = label;
             _OriginalLabel = label;
             Format = format;
+            _OriginalFormat = format;
         }
 
         /// <summary>
