@@ -58,8 +58,14 @@ namespace GARRETRA.EG.Scripting
 					proxy = new Cube(parentProxy, (GARRETRA.EG.ProjectElements.Cube) element);
 					break;
 				case ElementType.CubeChild:
+					// The child type picks the proxy, as in the cube's own lists.
 					if (!onlyTopLevel)
-						proxy = new CubeChild(parentProxy, (GARRETRA.EG.ProjectElements.CubeChild) element);
+					{
+						if (((GARRETRA.EG.ProjectElements.CubeChild) element).ChildType == GARRETRA.EG.ProjectElements.CubeChild.CHILDType.Dimension)
+							proxy = new CubeDetail(parentProxy, (GARRETRA.EG.ProjectElements.CubeDetail) element);
+						else
+							proxy = new CubeSlice(parentProxy, (GARRETRA.EG.ProjectElements.CubeChild) element);
+					}
 					break;
 				case ElementType.StoredProcess:
 					proxy = new StoredProcess(parentProxy, (GARRETRA.EG.ProjectElements.StoredProcess) element);

@@ -162,6 +162,33 @@ namespace GARRETRA.EG.Scripting.Tests
 			Assert.Equal(result, query.QueryOutputTableName);
 		}
 
+		// A link from a cube to its dimension or slice leads to the dimension or slice as scripts
+		// know it.
+		[Fact]
+		public void LinkToACubeDimensionOrSliceGivesItsItem()
+		{
+			ProjectCollection pc = new ProjectCollection();
+			ContainerElement flow = pc.AddContainer(GARRETRA.EG.ProjectElements.ContainerType.Regular);
+			GARRETRA.EG.ProjectElements.Cube cube = new GARRETRA.EG.ProjectElements.Cube("Sales", flow.ID, "olap");
+			GARRETRA.EG.ProjectElements.CubeDetail detail = new GARRETRA.EG.ProjectElements.CubeDetail("Region", cube, "SELECT [Region].Members ON 0 FROM [Sales]");
+			GARRETRA.EG.ProjectElements.CubeSlice slice = new GARRETRA.EG.ProjectElements.CubeSlice("North", cube, "SELECT FROM [Sales] WHERE [Region].[North]");
+			pc.AddElement(cube);
+			pc.AddElement(detail);
+			pc.AddElement(slice);
+			pc.AddElement(new GARRETRA.EG.ProjectElements.Link(cube, detail));
+			pc.AddElement(new GARRETRA.EG.ProjectElements.Link(cube, slice));
+			pc.SaveAs(new LocalFileOpenName(PathOf("Cube.gprj")));
+
+			string reached = "";
+			foreach (ISASEGItem item in m_app.Open(PathOf("Cube.gprj"), "").ContainerCollection[0].Items)
+			{
+				ISASEGLink link = item as ISASEGLink;
+				if (link != null)
+					reached += ((ISASEGItem)link.To).Name + ":" + (SASEGItemType)((ISASEGItem)link.To).Type + ";";
+			}
+			Assert.Equal("Region:egCubeDetail;North:egCubeSlice;", reached);
+		}
+
 		// A stored process made from its definition in the metadata store lists the definition's
 		// parameters; a value a script sets is saved with the project and read back, and the
 		// stored process still runs.
