@@ -80,9 +80,9 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting
 		{
 			PropertyConfidenceLevel pConfidenceLevel = State.Properties[ARIMAForecastingModel.Properties.Properties_ConfidenceLevel.ToString()] as PropertyConfidenceLevel;
 			// The level is parsed with invariant culture, so a "." decimal point is expected in
-			// any locale. The result is the complement: "0.95" gives 100 - 95 = 5. The cast
-			// truncates, so "0.975" gives 100 - 97 = 3.
-			return 100 - (int)((Convert.ToDouble(pConfidenceLevel.ValueAsString, NumberFormatInfo.InvariantInfo))*100);
+			// any locale. The result is the level in percent, the suffix of PROC ARIMA's limit
+			// variables: "0.95" gives 95 (L95, U95). The cast truncates, so "0.975" gives 97.
+			return (int)((Convert.ToDouble(pConfidenceLevel.ValueAsString, NumberFormatInfo.InvariantInfo))*100);
 		}
 
 		private string GetTimeSeriesVar()

@@ -230,6 +230,15 @@ namespace GARRETRA.EG.Tasks.ARIMAForecasting.Tests
 		}
 
 		[Fact]
+		public void TheForecastPlotNamesTheLimitVariablesByTheConfidenceLevel()
+		{
+			string code = Run(State(false, Model));
+			Assert.Contains("\tIF (Month <= &REFDATE) THEN DO;\n\t\tL95 = .;\n\t\tU95 = .;\n", code);
+			Assert.Contains("PROC GPLOT DATA = WORK.TMP3TempTablePlotData NOCACHE\n", code);
+			Assert.Contains("\tL95 * Month = 3\n\tU95 * Month = 3\n", code);
+		}
+
+		[Fact]
 		public void WithBYGroupsThePlotsRunByGroupWithoutTheCommonStep()
 		{
 			string code = Run(State(true, Model));
