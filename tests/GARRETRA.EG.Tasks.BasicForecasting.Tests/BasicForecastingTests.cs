@@ -190,6 +190,14 @@ namespace GARRETRA.EG.Tasks.BasicForecasting.Tests
 		}
 
 		[Fact]
+		public void WithoutLimitsTheForecastPlotLeavesOutTheLimitRowsOfTheConfidenceLevel()
+		{
+			string code = Run(State("Month", false, "ShowForecasts=true", "ShowConfidenceLimits=false"));
+			Assert.Contains("\tWHERE _TYPE_ ^= 'RESIDUAL' & _TYPE_ ^= 'STD' & _TYPE_ ^= 'L95' & _TYPE_ ^= 'U95' & Month >= &STARTDATE;", code);
+			Assert.Contains("& _TYPE_ ^= 'L90' & _TYPE_ ^= 'U90'", Run(State("Month", false, "ShowForecasts=true", "ShowConfidenceLimits=false", "ConfidenceLevel=0.9")));
+		}
+
+		[Fact]
 		public void WithBYGroupsTheForecastAndItsPlotRunByGroupWithoutTheCommonStep()
 		{
 			string code = Run(State("Month", true, "ShowActualValuesPlot=true"));

@@ -5498,8 +5498,8 @@ public class BasicForecastingModel : TaskModel
         
     //*********************************************************************
     /// <summary>
-    /// Method that gets the 'Percent' value for the confidence level
-    /// and subtracts it from 100 to get the correct plot option.
+    /// Method that gets the 'Percent' value for the confidence level,
+    /// the suffix of the limit rows' _TYPE_ in the plot's WHERE clause.
     /// </summary>
     /// <returns></returns>
     //*********************************************************************
@@ -5510,11 +5510,11 @@ public class BasicForecastingModel : TaskModel
             (PropertyConfidenceLevel)this.State.Properties[
             BasicForecastingModel.Properties.Properties_ConfidenceLevel.ToString()
         ];
-        // The fraction is turned into a whole percent and subtracted from 100, which gives the
-        // numeric suffix of the _TYPE_ L and U limit rows that the forecast plot filters out.
-        // Example: a parsed value of 0.95 gives 100 - 95 = 5. The cast truncates, so 0.955 also
-        // gives 5.
-        return 100 - (int)(Convert.ToDouble(
+        // The fraction is turned into a whole percent, which is the numeric suffix of the _TYPE_
+        // L and U limit rows that the forecast plot filters out.
+        // Example: a parsed value of 0.95 gives 95 (L95, U95). The cast truncates, so 0.955 also
+        // gives 95.
+        return (int)(Convert.ToDouble(
             confidenceLevel.ValueAsString) * 100);
     } //private int GetConfidencePercent()
         
