@@ -232,5 +232,35 @@ namespace GARRETRA.BI.StoredProcess.Tests
 			Assert.False(rt.ParameterList.Validate("COUNT", out msgs));
 			Assert.NotNull(rt.ParameterList["TITLE"]);
 		}
+
+		/// <summary>
+		/// A stored process read back from its string takes the logical server and the repository
+		/// that a MetadataNeeded handler hands over.
+		/// </summary>
+		[Fact]
+		public void LoadFromStringKeepsTheServerAndRepositoryGiven()
+		{
+			MetadataRepository mr = Connect();
+			string text = Serializer.SaveToString(TwoParameterSP(mr, "CountPeople"));
+			EventSupport.MetadataNeededHandler handler = (sender, e) =>
+			{
+				if (e.TypeNeeded == typeof(MDLogicalServer))
+					e.ObjectNeeded = mr.GetMDLogicalServers().First(l => l.Name == e.PrimaryHint);
+				else if (e.TypeNeeded == typeof(MetadataRepository))
+					e.ObjectNeeded = mr;
+			};
+			Serializer.MetadataNeeded += handler;
+			try
+			{
+				Serializer.MDConnectionHints hints;
+				DT.StoredProcess sp = Serializer.LoadFromString(text, out hints);
+				Assert.Equal("GARRETRAApp - Logical Stored Process Server", sp.LogicalServer.Name);
+				Assert.Same(mr, sp.MetadataRepository);
+			}
+			finally
+			{
+				Serializer.MetadataNeeded -= handler;
+			}
+		}
 	}
 }

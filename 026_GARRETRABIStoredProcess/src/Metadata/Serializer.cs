@@ -1185,7 +1185,7 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 				args.m_hint2 = "";
 				FireMetadataNeededEvent(args);
 				if (!args.Ignore)
-					sp.m_logicalServer = args.ObjectNeeded as MDLogicalServer;
+					sp.m_metadataRepository = args.ObjectNeeded as MetadataRepository;
 			}
 		}
 		#endregion Reading and Parsing Metadata
