@@ -262,5 +262,33 @@ namespace GARRETRA.BI.StoredProcess.Tests
 				Serializer.MetadataNeeded -= handler;
 			}
 		}
+
+		/// <summary>
+		/// A WebDAV result with no collection path is linked to the base path directory itself,
+		/// which has no parent; it loads back with that base path.
+		/// </summary>
+		[Fact]
+		public void AWebDAVResultOnTheBasePathItselfLoadsBack()
+		{
+			string store = Path.Combine(m_dir, "metadata.xml");
+			File.WriteAllText(store, File.ReadAllText(store).Replace("</Metadata>",
+				"<ServerComponent Id=\"A5GARR01.V0000001\" Name=\"WebDAV Server\" ClassIdentifier=\"" + MetadataRepository.DAVComponentGUID + "\">" +
+				"<SourceConnections><TCPIPConnection ObjRef=\"A5GARR01.V0000002\" /></SourceConnections><DataPackages><Directory ObjRef=\"A5GARR01.V0000003\" /></DataPackages></ServerComponent>" +
+				"<TCPIPConnection Id=\"A5GARR01.V0000002\" Name=\"WebDAV Connection\" HostName=\"localhost\" Port=\"8300\" ApplicationProtocol=\"http\" CommunicationProtocol=\"TCP\" />" +
+				"<Directory Id=\"A5GARR01.V0000003\" Name=\"WebDAV Base\" DirectoryName=\"/dav\" IsRelative=\"0\"><Properties><Property ObjRef=\"A5GARR01.V0000004\" /></Properties></Directory>" +
+				"<Property Id=\"A5GARR01.V0000004\" Name=\"SupportsWebDAV\" PropertyName=\"SupportsWebDAV\" DefaultValue=\"1\" /></Metadata>"));
+			MetadataRepository mr = Connect();
+			DT.StoredProcess sp = TwoParameterSP(mr, "CountPeople");
+			Results.WebDAV dav = new Results.WebDAV();
+			dav.Server = mr.GetDAVServers().Single();
+			dav.BasePath = dav.Server.BasePathDirectories.Single();
+			sp.Result = dav;
+			Serializer.Save(sp, Serializer.SaveBehavior.PreventOverwrite);
+
+			Results.WebDAV back = (Results.WebDAV)Serializer.LoadDT(Connect(), Folder + "/CountPeople").Result;
+			Assert.Equal("", back.CollectionPath);
+			Assert.Equal("/dav", back.BasePath.Path);
+			Assert.Equal("WebDAV Server", back.Server.Name);
+		}
 	}
 }

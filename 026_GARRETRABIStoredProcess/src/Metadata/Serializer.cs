@@ -919,11 +919,16 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 
 					if (mdr != null)
 					{
-						node = GetFirstMatchingChild(dirnode, "Parent/Directory/Properties/Property[@PropertyName=\"HttpServerBasePath\"]", Required);
-						// The Property sits at Directory/Properties/Property, so two ParentNode
-						// steps give the parent Directory that holds the base path.
-						pathmap = node.ParentNode.ParentNode;
-						deletionList.Add(dirnode);
+						// Only a relative Directory has a parent base path and is owned by the
+						// stored process; a direct link is the shared base path itself.
+						if (pathmap == null)
+						{
+							node = GetFirstMatchingChild(dirnode, "Parent/Directory/Properties/Property[@PropertyName=\"HttpServerBasePath\"]", Required);
+							// The Property sits at Directory/Properties/Property, so two ParentNode
+							// steps give the parent Directory that holds the base path.
+							pathmap = node.ParentNode.ParentNode;
+							deletionList.Add(dirnode);
+						}
 						dav.BasePath = new MDDAVBasePathDirectory(sp.m_metadataRepository, pathmap);
 
 						XmlNode server = GetFirstMatchingChild(pathmap, "DeployedComponents/ServerComponent", Required);
