@@ -137,7 +137,7 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 									@"<SoftwareComponent Name="""" ClassIdentifier="""" />" +
 									@"<ServerComponent Name="""" Desc="""" ProductName="""" ClassIdentifier=""""><SourceConnections /></ServerComponent>" +
 									@"<TCPIPConnection Name="""" HostName="""" Port="""" ApplicationProtocol="""" CommunicationProtocol=""""><Domain /><Properties /></TCPIPConnection>" +
-									@"<AuthenticationDomain Name=""""><Logins /></AuthenticationDomain><Login Name="""" UserId="""" Password="""" />" +
+									@"<AuthenticationDomain Name=""""><Logins /></AuthenticationDomain><Login Name="""" UserID="""" Password="""" />" +
 		                            @"<Property Name="""" Desc="""" PropertyName="""" PropertyRole="""" DefaultValue="""" IsExpert="""" IsRequired="""" IsVisible="""" IsUpdateable=""""><ExternalIdentities /><OwningType /><PrimaryPropertyGroup /><Properties /><StoredConfiguration /></Property>" +
 									@"<PropertyGroup Name="""" IsVisible=""""><Properties /><PropertySets /><SubpropertyGroups /></PropertyGroup>" +
 									@"<PropertySet Name=""""><SetProperties /></PropertySet><PropertyType Name=""""><Properties /></PropertyType>" +
