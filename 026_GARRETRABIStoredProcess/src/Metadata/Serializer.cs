@@ -137,7 +137,7 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 									@"<SoftwareComponent Name="""" ClassIdentifier="""" />" +
 									@"<ServerComponent Name="""" Desc="""" ProductName="""" ClassIdentifier=""""><SourceConnections /></ServerComponent>" +
 									@"<TCPIPConnection Name="""" HostName="""" Port="""" ApplicationProtocol="""" CommunicationProtocol=""""><Domain /><Properties /></TCPIPConnection>" +
-									@"<AuthenticationDomain Name=""""><Logins /></AuthenticationDomain><Login Name="""" UserId="""" Password="""" />" +
+									@"<AuthenticationDomain Name=""""><Logins /></AuthenticationDomain><Login Name="""" UserID="""" Password="""" />" +
 		                            @"<Property Name="""" Desc="""" PropertyName="""" PropertyRole="""" DefaultValue="""" IsExpert="""" IsRequired="""" IsVisible="""" IsUpdateable=""""><ExternalIdentities /><OwningType /><PrimaryPropertyGroup /><Properties /><StoredConfiguration /></Property>" +
 									@"<PropertyGroup Name="""" IsVisible=""""><Properties /><PropertySets /><SubpropertyGroups /></PropertyGroup>" +
 									@"<PropertySet Name=""""><SetProperties /></PropertySet><PropertyType Name=""""><Properties /></PropertyType>" +
@@ -919,11 +919,16 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 
 					if (mdr != null)
 					{
-						node = GetFirstMatchingChild(dirnode, "Parent/Directory/Properties/Property[@PropertyName=\"HttpServerBasePath\"]", Required);
-						// The Property sits at Directory/Properties/Property, so two ParentNode
-						// steps give the parent Directory that holds the base path.
-						pathmap = node.ParentNode.ParentNode;
-						deletionList.Add(dirnode);
+						// Only a relative Directory has a parent base path and is owned by the
+						// stored process; a direct link is the shared base path itself.
+						if (pathmap == null)
+						{
+							node = GetFirstMatchingChild(dirnode, "Parent/Directory/Properties/Property[@PropertyName=\"HttpServerBasePath\"]", Required);
+							// The Property sits at Directory/Properties/Property, so two ParentNode
+							// steps give the parent Directory that holds the base path.
+							pathmap = node.ParentNode.ParentNode;
+							deletionList.Add(dirnode);
+						}
 						dav.BasePath = new MDDAVBasePathDirectory(sp.m_metadataRepository, pathmap);
 
 						XmlNode server = GetFirstMatchingChild(pathmap, "DeployedComponents/ServerComponent", Required);
@@ -1185,7 +1190,7 @@ namespace GARRETRA.BI.StoredProcess.Metadata
 				args.m_hint2 = "";
 				FireMetadataNeededEvent(args);
 				if (!args.Ignore)
-					sp.m_logicalServer = args.ObjectNeeded as MDLogicalServer;
+					sp.m_metadataRepository = args.ObjectNeeded as MetadataRepository;
 			}
 		}
 		#endregion Reading and Parsing Metadata
