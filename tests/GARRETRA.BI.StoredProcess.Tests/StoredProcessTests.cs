@@ -232,5 +232,23 @@ namespace GARRETRA.BI.StoredProcess.Tests
 			Assert.False(rt.ParameterList.Validate("COUNT", out msgs));
 			Assert.NotNull(rt.ParameterList["TITLE"]);
 		}
+
+		/// <summary>A saved stored process with a parameter YEAR (default 2024) that callers may not change.</summary>
+		RT.StoredProcess FixedYearSP()
+		{
+			DT.StoredProcess sp = TwoParameterSP(Connect(), "Fixed");
+			sp.ParameterGroup.CreateNewParameter("Year", "YEAR", "", Types.String, Attributes.Visible, null).DefaultValue = "2024";
+			Serializer.Save(sp, Serializer.SaveBehavior.PreventOverwrite);
+			return Serializer.Load(Connect(), Folder + "/Fixed");
+		}
+
+		[Fact]
+		public void AddingToANonModifiableParameterKeepsItsValue()
+		{
+			RT.StoredProcess sp = FixedYearSP();
+			Assert.Throws<NotSupportedException>(() => sp.ParameterList.Add("YEAR", "2025"));
+			Assert.Equal(1, sp.ParameterList["YEAR"].Count);
+			Assert.Equal("2024", sp.ParameterList["YEAR"][0]);
+		}
 	}
 }

@@ -400,10 +400,10 @@ namespace GARRETRA.BI.StoredProcess.Parameters.RunTime
         public void Add(string key, string valu)
         {
             ParamInfo pi = GetOrAddParamInfo(key);
-            // Values are cleared before the modifiable check, so a rejected Add still leaves the
-            // parameter empty.
-            pi.Values.Clear();
+            // Values are cleared only after the modifiable check, so a rejected Add leaves the
+            // parameter as it was.
             ThrowIfNonModifable(pi);
+            pi.Values.Clear();
             pi.Values.Add(valu);
         }
 
