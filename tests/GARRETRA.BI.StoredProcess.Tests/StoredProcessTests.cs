@@ -250,5 +250,13 @@ namespace GARRETRA.BI.StoredProcess.Tests
 			Assert.Equal(1, sp.ParameterList["YEAR"].Count);
 			Assert.Equal("2024", sp.ParameterList["YEAR"][0]);
 		}
+
+		[Fact]
+		public void ContainsFindsAParameterByItsUpperCaseName()
+		{
+			RT.StoredProcess sp = FixedYearSP();
+			Assert.True(sp.ParameterList.Contains("YEAR"));
+			Assert.True(sp.ParameterList.Contains("Region"));
+		}
 	}
 }

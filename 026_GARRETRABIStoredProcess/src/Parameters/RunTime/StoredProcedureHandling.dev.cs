@@ -467,9 +467,8 @@ namespace GARRETRA.BI.StoredProcess.Parameters.RunTime
         /// </summary>
         public bool Contains(string key)
         {
-            // Unlike the other lookups, this one is case-sensitive against lower-cased keys, so
-            // only lower-case keys are found.
-            return (m_params.Contains(key));
+            // Case-insensitive like the other lookups: keys are stored lower-cased.
+            return (m_params.Contains(key.ToLower()));
         }
 
         /// <summary>
