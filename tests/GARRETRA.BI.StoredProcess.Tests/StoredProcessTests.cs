@@ -258,5 +258,20 @@ namespace GARRETRA.BI.StoredProcess.Tests
 			Assert.True(sp.ParameterList.Contains("YEAR"));
 			Assert.True(sp.ParameterList.Contains("Region"));
 		}
+
+		[Fact]
+		public void AWriterStreamCanBeWrittenThroughATextWriter()
+		{
+			Serializer.Save(TwoParameterSP(Connect(), "CountPeople"), Serializer.SaveBehavior.PreventOverwrite);
+			RT.StoredProcess sp = Serializer.Load(Connect(), Folder + "/CountPeople");
+			sp.CreateStreamWriter("upload");
+			RT.StoredProcess.Execution run = sp.Execute();
+			RT.StreamWriter upload = run.SelectStreamWriter("upload");
+			using (StreamWriter text = new StreamWriter(upload))
+				text.Write("hello");
+			Assert.Equal(5, upload.Position);
+			run.WaitForCompletion();
+			sp.Dispose();
+		}
 	}
 }

@@ -88,11 +88,10 @@ namespace GARRETRA.BI.StoredProcess.RunTime
         }
 
         /// <summary>
-        /// Flush is not supported by a StreamWriter.
+        /// Flush has nothing to do: each Write hands its bytes to the cache writer at once.
         /// </summary>
         public override void Flush()
         {
-            throw new NotSupportedException(r("Flush is not supported"));
         }
 
         /// <summary>
