@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using GARRETRA.Interop;
 using GARRETRAStoredProcess;
 
@@ -63,7 +64,8 @@ namespace GARRETRA
 		public string Repository { get; set; }
 		public string ResultPackageArchivePath { get; set; }
 
-		/// <summary>Records the run ("NAME=value " pairs) and writes the archive package if one was set.</summary>
+		/// <summary>Records the run ("NAME=value " pairs; a value in quotes, blanks and all, is one
+		/// pair) and writes the archive package if one was set.</summary>
 		public void Execute(string name, string parameters)
 		{
 			Request r = Record(name, parameters);
@@ -86,8 +88,9 @@ namespace GARRETRA
 			r.Directory = Repository;
 			r.FileName = name;
 			List<string> n = new List<string>(), v = new List<string>();
-			foreach (string p in parameters.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+			foreach (Match m in Regex.Matches(parameters, "(?:\"[^\"]*\"|'[^']*'|[^\\s\"'])+"))
 			{
+				string p = m.Value;
 				int eq = p.IndexOf('=');
 				n.Add(eq < 0 ? p : p.Substring(0, eq));
 				v.Add(eq < 0 ? "" : p.Substring(eq + 1));

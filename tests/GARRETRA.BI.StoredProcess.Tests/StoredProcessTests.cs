@@ -273,5 +273,23 @@ namespace GARRETRA.BI.StoredProcess.Tests
 			run.WaitForCompletion();
 			sp.Dispose();
 		}
+
+		[Fact]
+		public void AWorkspaceRunKeepsAValueWithSpacesWhole()
+		{
+			MetadataRepository mr = Connect();
+			DT.StoredProcess d = TwoParameterSP(mr, "CountPeople");
+			d.LogicalServer = mr.GetMDLogicalServers().First(l => l.Name == "GARRETRAApp - Logical Workspace Server");
+			Serializer.Save(d, Serializer.SaveBehavior.PreventOverwrite);
+			RT.StoredProcess sp = Serializer.Load(Connect(), Folder + "/CountPeople");
+			sp.ParameterList.Add("REGION", "North East");
+			int before = StoredProcessServer.Requests.Count;
+			Assert.Equal(RT.StoredProcess.ExecutionStatusOptions.Finished, sp.Execute().WaitForCompletion());
+			sp.Dispose();
+
+			Request r = StoredProcessServer.Requests.Skip(before).Single();
+			Assert.Equal("\"North East\"", r["REGION"]);
+			Assert.Equal(5, r.Names.Length);
+		}
 	}
 }

@@ -796,8 +796,9 @@ namespace GARRETRA.BI.StoredProcess.RunTime
                         SupportClasses.NamesValues nv = m_parent.ParameterList.NamesAndValues;
                         StringBuilder parms =new StringBuilder();
 
-                        // Parameters become one "NAME=value " string with a trailing space; values
-                        // are not quoted, so a value with spaces becomes several tokens.
+                        // Parameters become one "NAME=value " string with a trailing space; for a
+                        // workspace NamesAndValues gives each value in quotes, so a value with
+                        // spaces stays one token.
                         for (int i = 0; i < nv.Names.Length; i++)
                         {
                             parms.Append(nv.Names[i] + "=" + nv.Values[i] + " ");
