@@ -290,5 +290,64 @@ namespace GARRETRA.BI.StoredProcess.Tests
 			Assert.Equal("/dav", back.BasePath.Path);
 			Assert.Equal("WebDAV Server", back.Server.Name);
 		}
+
+		/// <summary>A saved stored process with a parameter YEAR (default 2024) that callers may not change.</summary>
+		RT.StoredProcess FixedYearSP()
+		{
+			DT.StoredProcess sp = TwoParameterSP(Connect(), "Fixed");
+			sp.ParameterGroup.CreateNewParameter("Year", "YEAR", "", Types.String, Attributes.Visible, null).DefaultValue = "2024";
+			Serializer.Save(sp, Serializer.SaveBehavior.PreventOverwrite);
+			return Serializer.Load(Connect(), Folder + "/Fixed");
+		}
+
+		[Fact]
+		public void AddingToANonModifiableParameterKeepsItsValue()
+		{
+			RT.StoredProcess sp = FixedYearSP();
+			Assert.Throws<NotSupportedException>(() => sp.ParameterList.Add("YEAR", "2025"));
+			Assert.Equal(1, sp.ParameterList["YEAR"].Count);
+			Assert.Equal("2024", sp.ParameterList["YEAR"][0]);
+		}
+
+		[Fact]
+		public void ContainsFindsAParameterByItsUpperCaseName()
+		{
+			RT.StoredProcess sp = FixedYearSP();
+			Assert.True(sp.ParameterList.Contains("YEAR"));
+			Assert.True(sp.ParameterList.Contains("Region"));
+		}
+
+		[Fact]
+		public void AWriterStreamCanBeWrittenThroughATextWriter()
+		{
+			Serializer.Save(TwoParameterSP(Connect(), "CountPeople"), Serializer.SaveBehavior.PreventOverwrite);
+			RT.StoredProcess sp = Serializer.Load(Connect(), Folder + "/CountPeople");
+			sp.CreateStreamWriter("upload");
+			RT.StoredProcess.Execution run = sp.Execute();
+			RT.StreamWriter upload = run.SelectStreamWriter("upload");
+			using (StreamWriter text = new StreamWriter(upload))
+				text.Write("hello");
+			Assert.Equal(5, upload.Position);
+			run.WaitForCompletion();
+			sp.Dispose();
+		}
+
+		[Fact]
+		public void AWorkspaceRunKeepsAValueWithSpacesWhole()
+		{
+			MetadataRepository mr = Connect();
+			DT.StoredProcess d = TwoParameterSP(mr, "CountPeople");
+			d.LogicalServer = mr.GetMDLogicalServers().First(l => l.Name == "GARRETRAApp - Logical Workspace Server");
+			Serializer.Save(d, Serializer.SaveBehavior.PreventOverwrite);
+			RT.StoredProcess sp = Serializer.Load(Connect(), Folder + "/CountPeople");
+			sp.ParameterList.Add("REGION", "North East");
+			int before = StoredProcessServer.Requests.Count;
+			Assert.Equal(RT.StoredProcess.ExecutionStatusOptions.Finished, sp.Execute().WaitForCompletion());
+			sp.Dispose();
+
+			Request r = StoredProcessServer.Requests.Skip(before).Single();
+			Assert.Equal("\"North East\"", r["REGION"]);
+			Assert.Equal(5, r.Names.Length);
+		}
 	}
 }

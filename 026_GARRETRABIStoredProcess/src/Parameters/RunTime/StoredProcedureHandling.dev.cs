@@ -400,10 +400,10 @@ namespace GARRETRA.BI.StoredProcess.Parameters.RunTime
         public void Add(string key, string valu)
         {
             ParamInfo pi = GetOrAddParamInfo(key);
-            // Values are cleared before the modifiable check, so a rejected Add still leaves the
-            // parameter empty.
-            pi.Values.Clear();
+            // Values are cleared only after the modifiable check, so a rejected Add leaves the
+            // parameter as it was.
             ThrowIfNonModifable(pi);
+            pi.Values.Clear();
             pi.Values.Add(valu);
         }
 
@@ -467,9 +467,8 @@ namespace GARRETRA.BI.StoredProcess.Parameters.RunTime
         /// </summary>
         public bool Contains(string key)
         {
-            // Unlike the other lookups, this one is case-sensitive against lower-cased keys, so
-            // only lower-case keys are found.
-            return (m_params.Contains(key));
+            // Case-insensitive like the other lookups: keys are stored lower-cased.
+            return (m_params.Contains(key.ToLower()));
         }
 
         /// <summary>
