@@ -385,19 +385,13 @@ namespace GARRETRA.EG.Tasks.SummaryTables.Tests
 		}
 
 		[Fact]
-		public void AVariableKeepsTheLabelItWasReadWithAfterItsLabelIsEdited()
+		public void AVariableKeepsTheLabelAndFormatItWasReadWithAfterTheyAreEdited()
 		{
 			TPVariable sales = new TPVariable("Sales", VARTYPE.Numeric, TMVARTYPE.Independent, "Sales in 2020", "DOLLAR8.");
 			sales.Label = "Sales";
+			sales.Format = "COMMA10.2";
 			Assert.Equal("Sales", sales.Label);
 			Assert.Equal("Sales in 2020", sales.OriginalLabel);
-		}
-
-		[Fact]
-		public void AVariableKeepsTheFormatItWasReadWithAfterItsFormatIsEdited()
-		{
-			TPVariable sales = new TPVariable("Sales", VARTYPE.Numeric, TMVARTYPE.Independent, "", "DOLLAR8.");
-			sales.Format = "COMMA10.2";
 			Assert.Equal("COMMA10.2", sales.Format);
 			Assert.Equal("DOLLAR8.", sales.OriginalFormat);
 		}
